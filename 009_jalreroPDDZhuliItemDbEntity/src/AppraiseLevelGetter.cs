@@ -1,0 +1,24 @@
+namespace jalrero.PDDZhuliItem.DbEntity
+{
+    public class AppraiseLevelGetter
+    {
+        public static string GetAppraiseLevel(int level)
+        {
+            switch (level)
+            {
+                case 5:
+                    return "5星";
+                case 4:
+                    return "4星";
+                case 3:
+                    return "3星";
+                case 2:
+                    return "2星";
+                case 1:
+                    return "1星";
+                default:
+                    return "";
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace jalrero.PDDZhuliItem.DbEntity
+{
+    public class DeliveryDetails
+    {
+        public string time;
+        public string context;
+        public string ftime;
+    }
+}

@@ -1,0 +1,10 @@
+namespace UpdateUtil
+{
+    public class DownloadException : UpdateException
+    {
+        public DownloadException(string message)
+            : base(message)
+        {
+        }
+    }
+}

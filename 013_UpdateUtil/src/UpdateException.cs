@@ -1,0 +1,12 @@
+using System;
+
+namespace UpdateUtil
+{
+    public class UpdateException : Exception
+    {
+        public UpdateException(String message)
+            : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using PDDZhuli.Common;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
+using Renrafen.ToolBox.Tool.EntityConvert;
+using App.DbMaintenance;
+using DbRepairService;
+using UpgradeServices;
+
+namespace App.DbUpdate
+{
+    class DbUpdatePresenter : IDbMaintenancePresenter, IPresenterBase
+    {
+        private IDbRepairService Model;
+        private IUpgradeService View;
+
+        public DbUpdatePresenter(IDbRepairService m, IUpgradeService v)
+        {
+            Model = null;
+            View = null;
+            Model = m;
+            View = v;
+        }
+
+        #region 平台版本数据库升级
+
+        /// <summary>
+        /// 平台版本数据库升级
+        /// </summary>
+        public void UpdateDb()
+        {
+            ExcuteUseProgessBar.Excute("正在为您升级软件，请耐心等待", UpdateDBExcute);
+        }
+
+        #endregion
+
+        public void RepaireDbSchema()
+        {
+            Model.RepaireDbSchema();
+        }
+
+        private object UpdateDBExcute(params object[] parms)
+        {
+            string token = null;
+            string customerCode = null;
+            string result = View.GetToolBoxCode(out token, out customerCode);
+            Model.UpdateDb(token, customerCode);
+            Model.UpdateData(token, customerCode);
+
+            return null;
+        }
+    }
+}

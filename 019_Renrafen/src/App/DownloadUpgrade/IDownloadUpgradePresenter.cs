@@ -1,0 +1,21 @@
+namespace App.DownloadUpgrade
+{
+    using Core2.ApiClient.Upgrade;
+    using Core2.ToolBox;
+    using Core2.ToolBox.Common;
+    using System.Collections.Generic;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+
+    internal interface IDownloadUpgradePresenter : IPresenterBase
+    {
+        int DownloadOrUpgradeCount();
+        void DownloadOrUpgradeTool(string module, string version, IList<FileBean> files);
+        bool InDownloadOrUpgrade(string module);
+        bool NeedDownloadOrUpgrade(string module, out IList<FileBean> files, out string version);
+
+        event Core2.ToolBox.IPresenter.DownloadOrUpgradeFinishEventHandler DownloadOrUpgradeFinish;
+
+        UserControl DownOrUpgradeToolView { get; }
+    }
+}

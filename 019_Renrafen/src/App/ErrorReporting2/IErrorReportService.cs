@@ -1,0 +1,13 @@
+namespace App.ErrorReporting2
+{
+    using Core2.ToolBox.Common;
+    using System;
+    using System.Collections.Generic;
+
+    internal interface IErrorReportService : IServiceBase
+    {
+        void SendErrorInfo(Exception ex, string errorType);
+        string GetLatestUseTool();
+        Dictionary<string, string> GetAllClientTool();
+    }
+}

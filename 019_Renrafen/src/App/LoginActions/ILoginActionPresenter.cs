@@ -1,0 +1,13 @@
+namespace App.LoginActions
+{
+    using System.Runtime.CompilerServices;
+    using ShopPresenters;
+    using Core2.ToolBox.Common;
+
+    internal interface ILoginActionPresenter : IShopPresenter, IPresenterBase
+    {
+        void OnFindPwd();
+        void OnManualGetApi();
+        void OnRegister();
+    }
+}

@@ -1,0 +1,15 @@
+namespace App.LoginService
+{
+    using Core2.ToolBox.Common;
+    using System.Collections.Generic;
+    using System.Runtime.CompilerServices;
+    using Core2.ToolBox.DbEntity;
+
+    internal interface ILoginService : IServiceBase
+    {
+        IList<Sys_shop> GetShopListBySysId(int srcSysId);
+        string GetWebSiteUrl();
+        void InitialViewEntityUseLastUser(LoginModels.LoginViewEntity user);
+        bool Login(LoginModels.LoginViewEntity user);
+    }
+}

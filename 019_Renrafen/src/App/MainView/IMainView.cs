@@ -1,0 +1,21 @@
+namespace App.MainView
+{
+    using Core2.ToolBox.Common;
+    using Core2.ToolBox.DbEntity;
+    using Core2.ToolBox.Tool;
+    using System.Collections.Generic;
+    using System.Runtime.CompilerServices;
+
+    internal interface IMainView : IViewBase
+    {
+        void Initial(string userName, string curDomainName, string loginDomainName, string expireDate, int curShopRestFreeDays);
+        void AddToolView(ToolViewBase toolView, bool selected);
+        void CloseToolView(string key, params string[] args);
+        ToolViewBase GetCurrentTool();
+        ToolViewBase GetToolView(string toolKey, params string[] args);
+        void DisplayPage(string key, params string[] args);
+        void ShowUseDialog();
+        void MsgPollingInitial(IDictionary<string, string> msgsReadTimeDic);
+        App.MainFrame.IMainFramePresenter Presenter { get; set; }
+    }
+}

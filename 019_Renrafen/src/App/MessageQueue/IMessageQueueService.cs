@@ -1,0 +1,14 @@
+namespace App.MessageQueue
+{
+    using System.Runtime.CompilerServices;
+    using Top.Api.Request;
+    using Top.Api.Response;
+    using Core2.ToolBox.Common;
+
+    internal interface IMessageQueueService : IServiceBase
+    {
+        TmcMessageProduceResponse MessageProduce(TmcMessageProduceRequest request, int shopId);
+        TmcMessagesConfirmResponse MessagesConfirm(TmcMessagesConfirmRequest request, int shopId);
+        TmcMessagesConsumeResponse MessagesConsume(TmcMessagesConsumeRequest request, int shopId);
+    }
+}

@@ -1,0 +1,14 @@
+namespace App.OrderCheck
+{
+    using Core2.ApiClient;
+    using Core2.ToolBox;
+    using Core2.ToolBox.Common;
+    using System.Runtime.CompilerServices;
+
+    internal interface IOrderCheckService : IServiceBase
+    {
+        string GetOrderUrl(int lastUpdateVersion);
+        bool InWhiteList();
+        bool NeedOrderHighVer(string currentVersion, out string newVersion);
+    }
+}

@@ -1,0 +1,14 @@
+namespace App.PictureService
+{
+    using System.Runtime.CompilerServices;
+    using Top.Api.Request;
+    using Top.Api.Response;
+    using Core2.ToolBox.Common;
+    using Core2.ToolBox.DbEntity;
+
+    internal interface IPictureService : IServiceBase
+    {
+        PictureCategoryGetResponse GetPictureCategory(PictureCategoryGetRequest request, int shopId);
+        PictureUploadResponse UploadPicture(PictureUploadRequest request, int shopId);
+    }
+}

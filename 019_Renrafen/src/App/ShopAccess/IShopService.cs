@@ -1,0 +1,11 @@
+namespace App.ShopAccess
+{
+    using Core2.ToolBox.Common;
+    using Core2.ToolBox.DbEntity;
+    using System.Runtime.CompilerServices;
+
+    internal interface IShopService : ShopData2.IShopViewService, IServiceBase
+    {
+        Sys_shop GetShopBySysIdAndAcount(string mainAccount);
+    }
+}

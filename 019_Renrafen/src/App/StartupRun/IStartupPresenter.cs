@@ -1,0 +1,10 @@
+namespace App.StartupRun
+{
+    using System.Runtime.CompilerServices;
+    using Core2.ToolBox.Common;
+
+    internal interface IStartupPresenter : IPresenterBase
+    {
+        int Start();
+    }
+}

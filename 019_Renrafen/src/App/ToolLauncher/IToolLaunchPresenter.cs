@@ -1,0 +1,15 @@
+namespace App.ToolLauncher
+{
+    using Core2.ApiClient;
+    using Core2.ToolBox.Common;
+    using Core2.ToolBox.Tool;
+    using System.Collections.Generic;
+    using System.Runtime.CompilerServices;
+
+    internal interface IToolLaunchPresenter : IPresenterBase
+    {
+        void OnCloseTool(bool isAllClose, ToolViewBase curTool, out bool isCancelClose);
+        void OnInitialTool(out IList<ToolBaseDataTypeEnum> dataTypes);
+        void OnOpenTool(ToolViewBase curTool);
+    }
+}

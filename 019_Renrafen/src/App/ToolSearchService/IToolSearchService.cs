@@ -1,0 +1,18 @@
+namespace App.ToolSearchService
+{
+    using System.Collections.Generic;
+    using Core2.ToolBox.Common;
+    using System.Runtime.CompilerServices;
+    using Core2.CommonUtil;
+    using Conditions2;
+    using Core2.ToolBox.ViewEntity;
+    using ProductView;
+
+    internal interface IToolSearchService : IServiceBase
+    {
+        IList<Bean> GetToolSortList(out Bean allToolSort);
+        IList<Bean> GetToolSysList(out Bean allToolSys);
+        IList<ProductViewModel> FindTool(IList<ConditionItem> srcConditions, ToolSortTypeEnum sortType, int curPageIndex, out int totalCount);
+        IList<ProductViewModel> FindToolNoPage(IList<ConditionItem> srcConditions, ToolSortTypeEnum sortType);
+    }
+}

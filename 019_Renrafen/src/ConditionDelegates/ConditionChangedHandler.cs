@@ -1,0 +1,4 @@
+namespace ConditionDelegates
+{
+    internal delegate void ConditionChangedHandler(Conditions2.ConditionItem conditon);
+}

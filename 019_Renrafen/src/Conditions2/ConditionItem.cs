@@ -1,0 +1,42 @@
+namespace Conditions2
+{
+    internal class ConditionItem
+    {
+        private string field;
+        private string value;
+        private Core2.ToolBox.ViewEntity.ConditionTypeEnum conditionType;
+        public string Field
+        {
+            get
+            {
+                return this.field;
+            }
+            set
+            {
+                this.field = value;
+            }
+        }
+        public string Value
+        {
+            get
+            {
+                return this.value;
+            }
+            set
+            {
+                this.value = value;
+            }
+        }
+        public Core2.ToolBox.ViewEntity.ConditionTypeEnum ConditionType
+        {
+            get
+            {
+                return this.conditionType;
+            }
+            set
+            {
+                this.conditionType = value;
+            }
+        }
+    }
+}

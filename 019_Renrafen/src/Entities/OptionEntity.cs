@@ -1,0 +1,30 @@
+namespace Entities
+{
+    internal class OptionEntity : Core2.ToolBox.Common.ViewEntityBase
+    {
+        private bool isActive;
+        private int priority;
+        public bool IsActive
+        {
+            get
+            {
+                return this.isActive;
+            }
+            set
+            {
+                this.isActive = value;
+            }
+        }
+        public int Priority
+        {
+            get
+            {
+                return this.priority;
+            }
+            set
+            {
+                this.priority = value;
+            }
+        }
+    }
+}

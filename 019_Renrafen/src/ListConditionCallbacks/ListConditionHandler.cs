@@ -1,0 +1,10 @@
+using Core2.ToolBox.Common;
+using Core2.ToolBox.DbEntity;
+using Core2.ToolBox.ViewEntity;
+using System.Collections.Generic;
+using ListConditionCallbacks;
+
+namespace ListConditionCallbacks
+{
+    internal delegate void ListConditionHandler(IList<Conditions2.ConditionItem> listCondition);
+}

@@ -1,0 +1,13 @@
+using Core2.ToolBox.Common;
+using Core2.ToolBox.DbEntity;
+
+namespace OrderPresenter
+{
+    internal interface IOrderPresenter : IPresenterBase
+    {
+        void ShowOrderView(Views.Notice.NoticeView codeAndTool);
+        void OnOpenOrderUrl(int current);
+        string GetOrderUrl(int current);
+        bool NeedOrderHighVer(string detail,string productCode,bool v);
+    }
+}

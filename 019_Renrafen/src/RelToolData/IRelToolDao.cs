@@ -1,0 +1,11 @@
+using Core2.ToolBox.Common;
+using Core2.ToolBox.DbEntity;
+using System.Collections.Generic;
+
+namespace RelToolData
+{
+    internal interface IRelToolDao : IDaoBase
+    {
+        IList<Tool_rel> GetRelTools(string mainCode);
+    }
+}

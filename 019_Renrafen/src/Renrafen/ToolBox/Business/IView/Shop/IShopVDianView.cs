@@ -1,0 +1,14 @@
+using Renrafen.ToolBox.Business.IPresenter.Shop;
+using Renrafen.ToolBox.ViewEntity;
+
+namespace Renrafen.ToolBox.Business.IView.Shop
+{
+    interface IShopVDianView
+    {
+        IShopVDianPresenter Presenter { get; set; }
+        void OnSaveSuc();
+        void OnSaveFail(ShopViewEntity viewEntity);
+        bool ShowViewForAddShop();
+        bool ShowViewForEditShop(ShopViewEntity viewEntity);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Renrafen.ToolBox.IDao
+{
+    public enum UserBaseDataTypeEnum
+    {
+        ShopData = 2
+    }
+}

@@ -1,0 +1,4 @@
+namespace Renrafen.ToolBox.IPresenter
+{
+    public delegate void DownloadOrUpgradeFinishEventHandler(bool downloadOrUpgradeSuc, string toolCode, string toolName);
+}

@@ -1,0 +1,9 @@
+using Renrafen.ToolBox.Common;
+
+namespace Renrafen.ToolBox.IPresenter
+{
+    public interface IProgramPresenter : IPresenterBase
+    {
+        void Start(string[] args);
+    }
+}

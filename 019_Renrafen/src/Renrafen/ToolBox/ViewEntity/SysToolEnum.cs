@@ -1,0 +1,7 @@
+namespace Renrafen.ToolBox.ViewEntity
+{
+    public enum SysToolEnum
+    {
+        None, Tool_StartPage, Tool_ShopSet = 3, Tool_DownOrUpgrade = 5
+    }
+}

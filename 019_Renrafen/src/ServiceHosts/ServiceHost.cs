@@ -1,0 +1,8 @@
+using Renrafen.ToolBox.Common;
+
+namespace ServiceHosts
+{
+    internal class ServiceHost : ServiceHostBase, IServiceBase
+    {
+    }
+}

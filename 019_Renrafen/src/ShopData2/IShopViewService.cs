@@ -1,0 +1,11 @@
+using Core2.ToolBox.Common;
+using Core2.ToolBox.ViewEntity;
+
+namespace ShopData2
+{
+    internal interface IShopViewService : IServiceBase
+    {
+        void InserOrUpdateShop(ShopViewEntity shop);
+        string CheckShop(ShopViewEntity shop);
+    }
+}

@@ -1,0 +1,22 @@
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.ViewEntity;
+
+namespace ShopEditTurnViews
+{
+    internal interface IShopEditTurnView : IViewBase
+    {
+        void OnSaveSuc();
+
+        void OnSaveFail(ShopViewEntity shop);
+
+        bool ShowViewForAddShop();
+
+        bool ShowViewForEditShop(ShopViewEntity shop);
+
+        bool Turn
+        { get; set; }
+
+        gKLDILoU1PBQqdQWpvk.IShopPresenter Presenter
+        { get; set; }
+    }
+}

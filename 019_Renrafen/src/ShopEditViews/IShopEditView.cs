@@ -1,0 +1,19 @@
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.ViewEntity;
+
+namespace ShopEditViews
+{
+    internal interface IShopEditView : IViewBase
+    {
+        NKVcixDAxCNC7AcSvh0.IAddShopHandler Presenter
+        { get; set; }
+
+        void OnSaveSuc();
+
+        void OnSaveFail(ShopViewEntity shop);
+
+        bool ShowViewForAddShop();
+
+        bool ShowViewForEditShop(ShopViewEntity shop);
+    }
+}

@@ -1,0 +1,98 @@
+using Core2.ToolBox.Common;
+using Core2.ToolBox.DbEntity;
+using Core2.ToolBox.ViewEntity;
+using ShopPresenters;
+using ShopEditViews;
+using ShopData2;
+using NKVcixDAxCNC7AcSvh0;
+using uVcHB8gyaY1FWEnYisT;
+namespace ShopEditing2
+{
+    class ShopEditPresenter : IAddShopHandler, IShopPresenter, IPresenterBase
+    {
+        private IShopEditView shopEditView;
+        private IShopCheckable shopChecker;
+
+        public ShopEditPresenter(IShopEditView view, IShopCheckable checker)
+        {
+            this.shopEditView = null;
+            this.shopChecker = null;
+
+            shopEditView = view;
+            shopEditView.Presenter = this;
+            shopChecker = checker;
+        }
+
+        public bool EditNewPDDShop(Sys_shop pddshop)
+        {
+            return false;
+        }
+
+        public bool RefreshPDDCookieNoCode(Sys_shop theShop)
+        {
+            return false;
+        }
+
+        public bool EditOldPDDShop(Sys_shop pddshop)
+        {
+            return false;
+        }
+
+        public bool AddNewPddShop()
+        {
+            return false;
+        }
+
+        public bool AddShop()
+        {
+            return shopEditView.ShowViewForAddShop();
+        }
+
+        public bool EditShop(Sys_shop ms)
+        {
+            ShopViewEntity shopEntity = new ShopViewEntity();
+            shopEntity.Acount = ms.Username;
+            shopEntity.AppKey = ms.Appkey;
+            shopEntity.AppSecret = ms.Appsecret;
+            if (!string.IsNullOrEmpty(shopEntity.AppSecret))
+            {
+                shopEntity.AppSecret = Core2.CommonUtil.RijndaelCrypt.DecryptTo(shopEntity.AppSecret);
+            }
+            shopEntity.AwsSecret = ms.Awssecret;
+            shopEntity.Remark = ms.Remark;
+            shopEntity.ShopId = ms.Id;
+            shopEntity.ShopName = ms.Name;
+            shopEntity.StateInfo = "";
+            shopEntity.SysId = ms.Sysid;
+            shopEntity.SysImg = Core2.ToolBox.Tool.ToolServer.GetSysImg(ms.Sysid);
+            shopEntity.SysName = "";
+            shopEntity.AuthCode = ms.Authcode;
+
+            if (!string.IsNullOrEmpty(shopEntity.AuthCode))
+            {
+                shopEntity.AuthCode = Core2.CommonUtil.RijndaelCrypt.DecryptTo(shopEntity.AuthCode);
+            }
+
+            return shopEditView.ShowViewForEditShop(shopEntity);
+        }
+
+        public void OnSave(ShopViewEntity entity)
+        {
+             if(entity == null)
+                return;
+
+            string errorMsg = ((IShopViewService)shopChecker).CheckShop(entity);
+            if (!string.IsNullOrEmpty(errorMsg))
+            {
+                shopEditView.OnSaveFail(entity);
+                return;
+            }
+
+            ((IShopViewService)shopChecker).InserOrUpdateShop(entity);
+
+            shopEditView.OnSaveSuc();
+            return;
+
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using Core2.ToolBox.Common;
+
+namespace StartablePresenter
+{
+    internal interface IStartablePresenter : IPresenterBase
+    {
+        bool Start();
+    }
+}

@@ -1,0 +1,12 @@
+using Core2.ToolBox.Common;
+using Core2.ToolBox.DbEntity;
+using System.Collections.Generic;
+
+namespace SysInfoData
+{
+    internal interface ISysInfoDao : IDaoBase
+    {
+        IList<Sys_sysInfo> GetSysInfos();
+        Sys_sysInfo GetSysInfoById(int p);
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using ConfigAccess;
+using Newtonsoft.Json;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.DbEntity;
+using SysInfoData;
+
+namespace SysInfoData2
+{
+    class SysInfoDao : AppConfigBase, ISysInfoDao, IDaoBase
+    {
+        public IList<Sys_sysInfo> GetSysInfos()
+        {
+            string where = "select   top 0    Name,ParentId  from Sys_sysInfo where ParentId =@ParentId";
+            object[] paras = null;
+            paras = new object[] { 0 };
+            return CreateSession().GetEntityListByWhere<Sys_sysInfo>(where, paras);
+        }
+
+        public Sys_sysInfo GetSysInfoById(int id)
+        {
+            return CreateSession().GetEntityByKey<Sys_sysInfo>(id);
+        }
+    }
+}

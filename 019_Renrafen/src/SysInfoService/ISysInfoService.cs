@@ -1,0 +1,13 @@
+using Core2.ToolBox.Common;
+using Core2.ToolBox.DbEntity;
+using System.Collections.Generic;
+
+namespace SysInfoService
+{
+    internal interface ISysInfoService : IServiceBase
+    {
+        IList<Sys_sysInfo> GetSysInfos();
+
+        Sys_sysInfo GetSysInfoById(int id);
+    }
+}

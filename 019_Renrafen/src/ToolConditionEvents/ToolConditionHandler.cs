@@ -1,0 +1,10 @@
+using Renrafen.ToolBox.Common;
+
+namespace ToolConditionEvents
+{
+    /// <summary>
+    /// 通知方法类
+    /// </summary>
+    /// <param name="conditon">拼多多类目</param>
+    internal delegate void ToolConditionHandler(sNr1yfyhAFI8O1xRNnI.ConditionItem conditon);
+}

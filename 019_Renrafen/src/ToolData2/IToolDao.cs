@@ -1,0 +1,15 @@
+using Core2.ToolBox.Common;
+using Core2.ToolBox.DbEntity;
+using System.Collections.Generic;
+
+namespace ToolData2
+{
+    internal interface IToolDao : IDaoBase
+    {
+        int GetNotReadMsgCount();
+        bool UseToolEver();
+        Tool_productsInfo GetToolByCode(string productCode);
+        IList<Tool_rel> GetRelToolsByCode(string productCode);
+        void UpdateUseNumer(string productCode);
+    }
+}

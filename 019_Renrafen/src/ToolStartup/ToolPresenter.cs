@@ -1,0 +1,32 @@
+using Core2.ToolBox.Common;
+using Core2.ToolBox.DbEntity;
+using Core2.ToolBox.Tool;
+using Core2.ToolBox.ViewEntity;
+using RenrafenDataUtil;
+using ShopStoreData;
+using ToolInitPresenters;
+using StartPagePresenters2;
+using ShopData2;
+using System.Collections.Generic;
+namespace ToolStartup
+{
+    class ToolPresenter : IToolInitPresenter, IPresenterBase
+    {
+        public void OnInitialTool(out IList<ToolBaseDataTypeEnum> initialData)
+        {
+            initialData = null;
+        }
+
+        public void OnOpenTool(ToolViewBase toolView)
+        {
+            IStartPagePresenter presenter = ObjectGetter.GetPresenter<IStartPagePresenter>();
+            presenter.InitialStartPageView();
+            toolView.DisplayView(presenter.StartPageView);
+        }
+
+        public void OnCloseTool(out bool isforceclose)
+        {
+            isforceclose = false;
+        }
+    }
+}

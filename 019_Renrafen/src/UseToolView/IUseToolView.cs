@@ -1,0 +1,11 @@
+using Core2.ToolBox.Common;
+using System.Collections.Generic;
+
+namespace UseToolView
+{
+    internal interface IUseToolView : IViewBase
+    {
+        SkinPresenters.ISkinPresenter Presenter { get; set; }
+        void ShowUseDialog(Dictionary<string, App.Reports.ReportEntry> codeAndTool);
+    }
+}

@@ -1,0 +1,12 @@
+using Core2.ToolBox.Common;
+using Core2.ToolBox.DbEntity;
+
+namespace UserData
+{
+    internal interface IPasswordDao : IDaoBase
+    {
+        void SaveNewPwd(int uid, string newPwd);
+
+        Sys_user GetLastLoginUser();
+    }
+}

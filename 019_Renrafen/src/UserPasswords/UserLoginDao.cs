@@ -1,0 +1,27 @@
+using UserPasswords;
+using ConfigAccess;
+using Passwords;
+using Core2.ToolBox.Common;
+using Core2.ToolBox.DbEntity;
+
+namespace UserPasswords
+{
+    class UserLoginDao : AppConfigBase, IPasswordDao, IDaoBase
+    {
+        public void SaveNewPwd(int userId,string password)
+        {
+            Sys_user user = new Sys_user();
+            user.Id = userId;
+            user.Password = password;
+            user.AutoLogin = false;
+            user.Rememberpwd = false;
+            CreateSession().UpdateByKey<Sys_user>(user, userId);
+        }
+
+
+        public Sys_user GetLastLoginUser()
+        {
+            return this.CreateSession().GetFristEntityByWhere<Sys_user>("select * from Sys_user order by LastLoginTime desc", null);
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using Core2.ToolBox.DbEntity;
+using Core2.ToolBox.Tool;
+using Core2.ToolBox.ViewEntity;
+using Core2.ToolBox.Tool.SysAPI;
+
+namespace VDianApi
+{
+    class VDianApiClient : IAPIVDian
+    {
+        #region ...variables
+
+        private IAPIVDianOrder _order;
+
+        #endregion ...variables
+
+        #region ...construactors
+        public VDianApiClient(IAPIVDianOrder order)
+        {
+            this._order = order;
+        }
+        #endregion ...construactors
+
+        #region ...Propertys
+        public IAPIVDianOrder Order
+        {
+            get
+            {
+                return _order;
+            }
+            set
+            {
+                _order = value;
+            }
+        }
+        #endregion ...Propertys
+
+    }
+}

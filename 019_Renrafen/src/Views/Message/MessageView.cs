@@ -1,0 +1,21 @@
+using Core2.ToolBox.DbEntity;
+
+namespace Views.Message
+{
+    class MessageView : Core2.ToolBox.Common.ViewEntityBase
+    {
+        private string label;
+
+        public Sys_msg Msg { get; set; }
+
+        public string GetLabel()
+        {
+            return label;
+        }
+
+        public void SetLabel(string value)
+        {
+            label = value;
+        }
+    }
+}

@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using System.Net;
+
+namespace TELBEVEL
+{
+	public class ClothesFabricContentListGetRequest
+	{
+		private string _username;
+
+		private string _password;
+
+		private string _cookie;
+
+		private string _mallId;
+
+		public string username
+		{
+			get
+			{
+				return this._username;
+			}
+			set
+			{
+				this._username = value;
+			}
+		}
+
+		public string password
+		{
+			get
+			{
+				return this._password;
+			}
+			set
+			{
+				this._password = value;
+			}
+		}
+
+		public string cookie
+		{
+			get
+			{
+				return this._cookie;
+			}
+			set
+			{
+				this._cookie = value;
+			}
+		}
+
+		public string mall_id
+		{
+			get
+			{
+				return this._mallId;
+			}
+			set
+			{
+				this._mallId = value;
+			}
+		}
+
+		public ClothesFabricContentListGetResponse ClothesFabricContentListGet()
+		{
+			string email_address = kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(11758) + this.mall_id + kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(17462);
+			IDictionary<string, string> ps = new Dictionary<string, string>();
+			HttpWebRequest webRequest = PostDateFunc.GetWebRequest(email_address, kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(58));
+			webRequest.Headers.Add(kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(2588), this.cookie);
+			string str1 = PostDateFunc.PostDate(webRequest, ps);
+			ClothesFabricContentListGetResponse clothesFabricContentListGetResponse;
+			if (string.IsNullOrEmpty(str1))
+			{
+				clothesFabricContentListGetResponse = new ClothesFabricContentListGetResponse();
+				clothesFabricContentListGetResponse.Body = str1;
+				return clothesFabricContentListGetResponse;
+			}
+			ClothesFabricContentListGetResponse entity;
+			try
+			{
+				entity = (ClothesFabricContentListGetResponse)JsonClassDic.JsonStringToEntity(str1, typeof(ClothesFabricContentListGetResponse));
+				if (entity == null)
+				{
+					return null;
+				}
+				entity.Body = str1;
+				return entity;
+			}
+			catch
+			{
+				clothesFabricContentListGetResponse = new ClothesFabricContentListGetResponse();
+				clothesFabricContentListGetResponse.Body = str1;
+				entity = clothesFabricContentListGetResponse;
+			}
+			return entity;
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using RenrafenCommonUtilV1.PddHelp;
+
+namespace TELBEVEL.Response
+{
+	public class goods_auth_cats_get_response
+	{
+        private IList<Sort> _sortList;
+
+        [JsonProperty("goods_cats_list")]
+		public IList<Sort> SortList
+        {
+            get
+            {
+                return _sortList;
+            }
+            set
+            {
+                _sortList = value;
+            }
+        }
+    }
+}
