@@ -330,7 +330,7 @@ namespace Renrafen.DataUtil
         /// <typeparam name="T">操作的实体类型</typeparam>
         /// <param name="whereSql">删除操作过滤条件</param>
         /// <param name="parms">删除操作的条件参数</param>
-        public void DeleteByWhere<T>(string whereSql, object[] parms) where T : BaseEntity
+        public void DeleteByWhere<T>(string whereSql, params object[] parms) where T : BaseEntity
         {
             IDbHelper db = GetDbHelper(_inTrans, false);
             try
@@ -651,7 +651,7 @@ namespace Renrafen.DataUtil
         /// <param name="whereSql">需更新的数据过滤条件，特殊的查询条件需省略关键词WHERE，如：id=@id</param>
         /// <param name="parms">查询条件的参数</param>
         /// <returns>返回得到的实体数据</returns>
-        public T GetFristEntityByWhere<T>(string whereSql, object[] parms) where T : BaseEntity
+        public T GetFristEntityByWhere<T>(string whereSql, params object[] parms) where T : BaseEntity
         {
             IDbHelper db = GetDbHelper(_inTrans, false);
             try
@@ -848,7 +848,7 @@ namespace Renrafen.DataUtil
         /// <param name="whereSql">需查询的数据过滤条件，特殊的查询条件需省略关键词WHERE，如：id=@id</param>
         /// <param name="parms">查询条件的条件参数</param>
         /// <returns>返回得到的ID，若不存在则返回0</returns>
-        public int GetFirstIdByWhere<T>(string whereSql, object[] parms) where T : BaseEntity
+        public int GetFirstIdByWhere<T>(string whereSql, params object[] parms) where T : BaseEntity
         {
             IDbHelper db = GetDbHelper(_inTrans, false);
             try
@@ -896,7 +896,7 @@ namespace Renrafen.DataUtil
         /// <param name="whereSql">需查询的数据过滤条件，特殊的查询条件需省略关键词WHERE，如：id=@id</param>
         /// <param name="parms">查询条件的条件参数</param>
         /// <returns>返回得到的ID列表，若不存在则返回空列表</returns>
-        public IList<int> GetIdListByWhere<T>(string whereSql, object[] parms) where T : BaseEntity
+        public IList<int> GetIdListByWhere<T>(string whereSql, params object[] parms) where T : BaseEntity
         {
             IDbHelper db = GetDbHelper(_inTrans, false);
             try
@@ -944,7 +944,7 @@ namespace Renrafen.DataUtil
         /// <param name="whereSql">需查询的数据过滤条件，特殊的查询条件需省略关键词WHERE，如：id=@id</param>
         /// <param name="parms">查询条件的参数</param>
         /// <returns>返回得到的实体数据</returns>
-        public IList<T> GetEntityListByWhere<T>(string whereSql, object[] parms) where T : BaseEntity
+        public IList<T> GetEntityListByWhere<T>(string whereSql, params object[] parms) where T : BaseEntity
         {
             IDbHelper db = GetDbHelper(_inTrans, false);
             try

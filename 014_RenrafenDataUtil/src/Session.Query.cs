@@ -52,7 +52,7 @@ namespace Renrafen.DataUtil
         /// <param name="sql">SQL语句</param>
         /// <param name="parms">参数列表</param>
         /// <returns>返回受影响的行数</returns>
-        public int ExecuteNonQuery(string sql, object[] parms)
+        public int ExecuteNonQuery(string sql, params object[] parms)
         {
             #region 执行非查询语句操作
             IDbHelper db = GetDbHelper(_inTrans, false);
@@ -171,7 +171,7 @@ namespace Renrafen.DataUtil
         /// <param name="sql">执行的SQL语句</param>
         /// <param name="parms">SQL的语句中参数列表信息</param>
         /// <returns>首行首列的值</returns>
-        public object ExecuteScalar(string sql, object[] parms)
+        public object ExecuteScalar(string sql, params object[] parms)
         {
             #region 执行查询操作
             IDbHelper db = GetDbHelper(_inTrans, false);
@@ -267,7 +267,7 @@ namespace Renrafen.DataUtil
         /// <param name="sql">执行的SQL语句</param>
         /// <param name="parms">SQL语句中参数列表信息</param>
         /// <returns></returns>
-        public int ExecuteScalarToInt(string sql, object[] parms)
+        public int ExecuteScalarToInt(string sql, params object[] parms)
         {
             return DataConvert.ToInt(ExecuteScalar(sql, parms));
         }
@@ -297,7 +297,7 @@ namespace Renrafen.DataUtil
         /// <param name="sql">执行的SQL语句</param>
         /// <param name="parms">SQL语句中参数列表信息</param>
         /// <returns></returns>
-        public double ExecuteScalarToDouble(string sql, object[] parms)
+        public double ExecuteScalarToDouble(string sql, params object[] parms)
         {
             return DataConvert.ToDouble(ExecuteScalar(sql, parms));
         }
@@ -331,7 +331,7 @@ namespace Renrafen.DataUtil
         /// <param name="sql">执行的SQL语句</param>
         /// <param name="parms">SQL语句中参数列表信息</param>
         /// <returns></returns>
-        public DateTime ExecuteScalarToDate(string sql, object[] parms)
+        public DateTime ExecuteScalarToDate(string sql, params object[] parms)
         {
             return DataConvert.ToDateTime(ExecuteScalar(sql, parms));
         }
@@ -368,7 +368,7 @@ namespace Renrafen.DataUtil
         /// <param name="sql">执行的SQL语句</param>
         /// <param name="parms">SQL语句中参数列表信息</param>
         /// <returns>默认值为空字符串</returns>
-        public string ExecuteScalarToString(string sql, object[] parms)
+        public string ExecuteScalarToString(string sql, params object[] parms)
         {
             object result = ExecuteScalar(sql, parms);
             if (result == null)
@@ -409,7 +409,7 @@ namespace Renrafen.DataUtil
         /// <param name="sql">执行的SQL语句</param>
         /// <param name="parms">SQL语句中参数列表信息</param>
         /// <returns>默认值为null</returns>
-        public string ExecuteScalarToStringNull(string sql, object[] parms)
+        public string ExecuteScalarToStringNull(string sql, params object[] parms)
         {
             return DataConvert.ToString(ExecuteScalar(sql, parms));
         }
@@ -458,7 +458,7 @@ namespace Renrafen.DataUtil
         /// <param name="sql">SQL语句</param>
         /// <param name="parms">查询参数列表</param>
         /// <returns>返回查询结果，SQL语句为空则返回空表</returns>
-        public DataTable GetDataTable(string sql, object[] parms)
+        public DataTable GetDataTable(string sql, params object[] parms)
         {
             return GetDataTableIntenal(sql, parms, 0, 0);
         }
@@ -501,7 +501,7 @@ namespace Renrafen.DataUtil
         /// <param name="whereSql">需更新的数据过滤条件，特殊的查询条件需省略关键词WHERE，如：id=@id</param>
         /// <param name="parms">查询条件的参数</param>
         /// <returns>返回数据表中查询到的数据</returns>
-        public DataTable GetDataTable<T>(string whereSql, object[] parms) where T : BaseEntity
+        public DataTable GetDataTable<T>(string whereSql, params object[] parms) where T : BaseEntity
         {
             IDbHelper db = GetDbHelper(_inTrans, false);
             try
@@ -800,7 +800,7 @@ namespace Renrafen.DataUtil
         /// <param name="sql">查询的SQL语句</param>
         /// <param name="parms">查询条件的参数</param>
         /// <returns>返回记录数</returns>
-        public int GetCount(string sql, object[] parms)
+        public int GetCount(string sql, params object[] parms)
         {
             //整理统计总数SQL语句
             string optSql = null;
@@ -826,7 +826,7 @@ namespace Renrafen.DataUtil
         /// <param name="whereSql">需统计的数据过滤条件，特殊的查询条件需省略关键词WHERE，如：id=@id</param>
         /// <param name="parms">查询条件的参数</param>
         /// <returns>返回查询的记录数量</returns>
-        public int GetCount<T>(string whereSql, object[] parms) where T : BaseEntity
+        public int GetCount<T>(string whereSql, params object[] parms) where T : BaseEntity
         {
             IDbHelper db = GetDbHelper(_inTrans, false);
             try
@@ -899,7 +899,7 @@ namespace Renrafen.DataUtil
         /// <param name="whereSql">需查询的数据过滤条件，特殊的查询条件需省略关键词WHERE，如：id=@id</param>
         /// <param name="parms">查询条件的参数</param>
         /// <returns>返回数据记录的数量</returns>
-        public bool ExistsRecord<T>(string whereSql, object[] parms) where T : BaseEntity
+        public bool ExistsRecord<T>(string whereSql, params object[] parms) where T : BaseEntity
         {
             IDbHelper db = GetDbHelper(_inTrans, false);
             try
