@@ -6,8 +6,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Core2.CommonUtil;
 using UseDialogMessage;
-using Core2.ToolBox.Common;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
 
 namespace AboutDialog {
     internal class AboutForm : XtraForm, IUseDialogMessageView, IViewBase {

@@ -1,6 +1,6 @@
 using Alibaba.Api.Request;
 using Alibaba.Api.Response;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 
 namespace AlibabaApiCore
 {

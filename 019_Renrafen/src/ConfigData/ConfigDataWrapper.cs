@@ -1,6 +1,6 @@
 namespace ConfigData
 {
-    using Core2.ToolBox.Tool;
+    using Renrafen.ToolBox.Tool;
     using System.Collections.Generic;
 
     internal class ConfigDataWrapper : IConfigData

@@ -2,7 +2,7 @@ using ConfigAccess;
 using ConfigDaos;
 using Core2.CommonUtil;
 using Core2.ToolBox.DbEntity;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,6 @@
 namespace Entities
 {
-    internal class OptionEntity : Core2.ToolBox.Common.ViewEntityBase
+    internal class OptionEntity : Renrafen.ToolBox.Common.ViewEntityBase
     {
         private bool isActive;
         private int priority;

@@ -5,9 +5,9 @@ namespace ExceptionHandling
     using ConfirmPresenter;
     using ConfirmView;
     using Core2.CommonUtil;
-    using Core2.ToolBox.Common;
-    using Core2.ToolBox.Engine;
-    using Core2.ToolBox.Tool;
+    using Renrafen.ToolBox.Common;
+    using Renrafen.ToolBox.Engine;
+    using Renrafen.ToolBox.Tool;
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;

@@ -2,7 +2,7 @@ namespace ExitPrompt
 {
     using App.StartupRun;
     using App.UseDialogHost;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using u8wUghx8tlkYUdUK6lG;
     using AlertSettingsService;
 

@@ -1,6 +1,6 @@
 using Top.Api.Request;
 using Top.Api.Response;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Tool;
 
 namespace ItemApi {
     class ItemApiForwarder : IAPITaobaoItem {

@@ -8,11 +8,11 @@ using App.MainFrame;
 using App.MainView;
 using FlagEntities;
 using StringResources;
-using Tool = Core2.ToolBox.Tool;
+using Tool = Renrafen.ToolBox.Tool;
 
 namespace MainShell
 {
-    internal class MainForm : DevExpress.XtraEditors.XtraForm, IMainView, Core2.ToolBox.Common.IViewBase
+    internal class MainForm : DevExpress.XtraEditors.XtraForm, IMainView, Renrafen.ToolBox.Common.IViewBase
     {
         /// <summary>
         /// 必须的设计器变量。
@@ -476,7 +476,7 @@ namespace MainShell
         }
         private void LinkHelp_Click(object sender, EventArgs e)
         {
-            Core2.ToolBox.Engine.WindowsApi.SendMessage(btHelp.Handle, 0x0007, IntPtr.Zero, null);
+            Renrafen.ToolBox.Engine.WindowsApi.SendMessage(btHelp.Handle, 0x0007, IntPtr.Zero, null);
         }
 
         private void 确默ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -569,7 +569,7 @@ namespace MainShell
             if (bShow)
             {
                 this.ShowInTaskbar = true;
-                Core2.ToolBox.Engine.WindowsApi.ShowWinow(this.Handle, Core2.ToolBox.Engine.WindowsApi.ShowWindowFlags.ShowNoActivate);
+                Renrafen.ToolBox.Engine.WindowsApi.ShowWinow(this.Handle, Renrafen.ToolBox.Engine.WindowsApi.ShowWindowFlags.ShowNoActivate);
             }
             else
             {
@@ -887,7 +887,7 @@ namespace MainShell
             }
             else if (frameUrl.IndexOf(StringTable.GetText(47102)) >= 0)
             {
-                IMainFramePresenter topPresenter = Core2.ToolBox.Common.ObjectGetter.GetPresenter<IMainFramePresenter>();
+                IMainFramePresenter topPresenter = Renrafen.ToolBox.Common.ObjectGetter.GetPresenter<IMainFramePresenter>();
                 string toolCode = Tool.FunToolEnum.ProductManageForm.ToString();
                 string pageCaption = StringTable.GetText(46914);
                 topPresenter.OpenAdvert(toolCode, pageCaption, null);

@@ -7,7 +7,7 @@ namespace NOGg4gnitXhm6clqZKM
     using App.Alibaba.Config;
     using Clients;
     using Core2.CommonUtil;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using Core2.ToolBox.DbEntity;
     using ShopData;
     using System;

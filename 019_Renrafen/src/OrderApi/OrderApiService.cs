@@ -8,7 +8,7 @@ using VdianSdk.Request;
 
 namespace OrderApi
 {
-	internal class OrderApiService : VdianOrderService.IVdianOrderService, Core2.ToolBox.Common.IServiceBase
+	internal class OrderApiService : VdianOrderService.IVdianOrderService, Renrafen.ToolBox.Common.IServiceBase
 	{
 		public VOrderDeliverResponse DeliverOrder(VOrderDeliverRequest req, int ty)
 		{

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.CommonUtil;
 using OrderPresenter;
 using App.OrderCheck;

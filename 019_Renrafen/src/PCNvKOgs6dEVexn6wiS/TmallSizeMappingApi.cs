@@ -1,12 +1,12 @@
-using Core2.ToolBox.Tool;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
+using Renrafen.ToolBox.Common;
 using SizeMappingService;
 using Core2.CommonUtil;
 using StringResources;
 
 namespace PCNvKOgs6dEVexn6wiS
 {
-    class TmallSizeMappingApi : Core2.ToolBox.Tool.IAPITmallItemSizeMapping
+    class TmallSizeMappingApi : Renrafen.ToolBox.Tool.IAPITmallItemSizeMapping
     {
         private readonly ISizeMappingService sizeMappingService;
 

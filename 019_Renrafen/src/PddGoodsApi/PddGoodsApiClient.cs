@@ -1,4 +1,4 @@
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Tool;
 using PddGoodsService;
 
 namespace PddGoodsApi

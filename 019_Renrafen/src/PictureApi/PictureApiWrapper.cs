@@ -1,6 +1,6 @@
 namespace PictureApi
 {
-    using Core2.ToolBox.Tool;
+    using Renrafen.ToolBox.Tool;
     using Top.Api.Request;
     using Top.Api.Response;
 

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Tool;
 
 namespace ProductView
 {
-	internal class ProductViewModel : Core2.ToolBox.Common.ViewEntityBase
+	internal class ProductViewModel : Renrafen.ToolBox.Common.ViewEntityBase
 	{
 		private string productTitle;
 

@@ -1,6 +1,6 @@
 using BackgroundUpdate;
 using App.UseDialog;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -121,7 +121,7 @@ namespace ProgressDialog
             this.closeConfirmed = false;
             this.InitializeComponent();
             this.closeConfirmed = false;
-            base.Icon = Core2.ToolBox.Tool.ToolServer.ToolBoxIcon;
+            base.Icon = Renrafen.ToolBox.Tool.ToolServer.ToolBoxIcon;
         }
 
         private void ProgressForm_FormClosing(object sender, FormClosingEventArgs e)

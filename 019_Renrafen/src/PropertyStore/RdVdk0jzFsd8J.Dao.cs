@@ -2,7 +2,7 @@ using App.PropertyData;
 using ConfigAccess;
 using Core2.CommonUtil;
 using Core2.DataUtil;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
 using System;
 using System.Collections.Generic;

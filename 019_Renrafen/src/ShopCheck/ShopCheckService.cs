@@ -1,7 +1,7 @@
 using System;
 using System.Text;
-using Core2.ToolBox.Common;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
 using Core2.ToolBox;
 using Core2.CommonUtil;
 using StringResources;
@@ -179,9 +179,9 @@ namespace ShopCheck
         private static string GetHistoryKey()
         {
             string prime = StringTable.s3p17td4mM(2384);
-            string time = Core2.ToolBox.Tool.ToolServer.Taobao.TaobaoTime.ToString(StringTable.s3p17td4mM(2420)) + StringTable.s3p17td4mM(2444);
+            string time = Renrafen.ToolBox.Tool.ToolServer.Taobao.TaobaoTime.ToString(StringTable.s3p17td4mM(2420)) + StringTable.s3p17td4mM(2444);
             DateTime date = DateTime.Parse(time);
-            TimeSpan span = Core2.ToolBox.Tool.ToolServer.Taobao.TaobaoTime.Subtract(date);
+            TimeSpan span = Renrafen.ToolBox.Tool.ToolServer.Taobao.TaobaoTime.Subtract(date);
             return prime + span.TotalMinutes;
         }
     }

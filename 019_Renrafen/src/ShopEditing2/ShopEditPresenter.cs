@@ -1,4 +1,4 @@
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
 using Core2.ToolBox.ViewEntity;
 using ShopPresenters;
@@ -64,7 +64,7 @@ namespace ShopEditing2
             shopEntity.ShopName = ms.Name;
             shopEntity.StateInfo = "";
             shopEntity.SysId = ms.Sysid;
-            shopEntity.SysImg = Core2.ToolBox.Tool.ToolServer.GetSysImg(ms.Sysid);
+            shopEntity.SysImg = Renrafen.ToolBox.Tool.ToolServer.GetSysImg(ms.Sysid);
             shopEntity.SysName = "";
             shopEntity.AuthCode = ms.Authcode;
 

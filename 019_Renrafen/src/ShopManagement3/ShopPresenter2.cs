@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
 using Core2.ToolBox.IPresenter;
 using Core2.ToolBox.IService;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Tool;
 using Core2.ToolBox.ViewEntity;
 using Core2.CommonUtil;
 using ShopSetPresenter;

@@ -1,8 +1,8 @@
 using DevExpress.XtraEditors.Internal;
 using Core2.CommonUtil;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Tool;
 using Core2.ToolBox.ViewEntity;
 using RenrafenDataUtil;
 using ShopListService;

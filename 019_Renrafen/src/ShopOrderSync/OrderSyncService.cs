@@ -6,7 +6,7 @@ using System.Threading;
 using Alibaba.Api;
 using AppConfig;
 using Core2.CommonUtil;
-using Core2.ToolBox.Tool.ToolServer;
+using Renrafen.ToolBox.Tool.ToolServer;
 using Core2.ToolBox.ViewEntity;
 using VdianClient;
 using VdianSdk.Request.Order;
@@ -17,7 +17,7 @@ namespace ShopOrderSync
     /// <summary>
     /// 账号服务类
     /// </summary>
-    internal class OrderSyncService : ShopSaving.ShopSaverBase, rZIR6lopHW5UnnSt0rH.IOrderSync, ShopData2.IShopViewService, Core2.ToolBox.Common.IServiceBase
+    internal class OrderSyncService : ShopSaving.ShopSaverBase, rZIR6lopHW5UnnSt0rH.IOrderSync, ShopData2.IShopViewService, Renrafen.ToolBox.Common.IServiceBase
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public OrderSyncService(ShopStoreData.IShopStoreDao e)

@@ -84,7 +84,7 @@ namespace ShopSaving {
             o.Name = e.ShopName;
             o.Remark = e.Remark;
             if (string.IsNullOrEmpty(e.SsUserName)) {
-                o.Sszgusername = Core2.ToolBox.Common.CurrentLoginUser.UserName;
+                o.Sszgusername = Renrafen.ToolBox.Common.CurrentLoginUser.UserName;
             } else {
                 o.Sszgusername = e.SsUserName;
             }
@@ -130,7 +130,7 @@ namespace ShopSaving {
                 || (e.SysId == 9 && e.HasExpiryInfo) || (e.SysId == 7 && e.HasExpiryInfo)
                 || (e.SysId == 12 && e.HasExpiryInfo)
                 || (e.SysId == 2) || (e.SysId == 5)) {
-                Core2.ToolBox.Tool.ToolServer.ShopData.RefreshShopBaseData(o.Id);
+                Renrafen.ToolBox.Tool.ToolServer.ShopData.RefreshShopBaseData(o.Id);
             }
 
 
@@ -146,13 +146,13 @@ namespace ShopSaving {
             if (shopId22 == 0) {
                 System.Threading.Thread.CurrentThread.Abort();
             }
-            Core2.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Core2.CommonUtil.DataConvert.ToString(shopId22), "1");
+            Renrafen.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Core2.CommonUtil.DataConvert.ToString(shopId22), "1");
 
-            bool hasOperate = Core2.ToolBox.Tool.ToolServer.ShopData.RefreshPddSort(shopId22);
+            bool hasOperate = Renrafen.ToolBox.Tool.ToolServer.ShopData.RefreshPddSort(shopId22);
             if (hasOperate) {
-                Core2.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Core2.CommonUtil.DataConvert.ToString(shopId22), "2");
+                Renrafen.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Core2.CommonUtil.DataConvert.ToString(shopId22), "2");
             } else {
-                Core2.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Core2.CommonUtil.DataConvert.ToString(shopId22), "0");
+                Renrafen.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Core2.CommonUtil.DataConvert.ToString(shopId22), "0");
             }
             System.Threading.Thread.CurrentThread.Abort();
         }
@@ -166,8 +166,8 @@ namespace ShopSaving {
                 return;
             }
             //确保系统中所有updata是安全的，还是判断一次更好，PS:基础数据一定不能乱Update!!
-            if (Core2.ToolBox.Tool.ToolServer.InvokeLabel.InvokeRequired == false) {
-                Core2.ToolBox.Common.ExcuteUseProgessBar.Excute("保存店铺中...", new Core2.ToolBox.Common.ExcuteDelegate(SaveShopCallback), new object[] { e });
+            if (Renrafen.ToolBox.Tool.ToolServer.InvokeLabel.InvokeRequired == false) {
+                Renrafen.ToolBox.Common.ExcuteUseProgessBar.Excute("保存店铺中...", new Renrafen.ToolBox.Common.ExcuteDelegate(SaveShopCallback), new object[] { e });
             } else {
                 SaveShop(e);
             }

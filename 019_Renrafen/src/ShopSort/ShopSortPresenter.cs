@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 
 using ShopSortView;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using SortView;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Tool;
 using StringResources;
 using Core2.CommonUtil;
 using App.ShopSorts;
@@ -11,7 +11,7 @@ using ShopSync.Views;
 
 namespace ShopSort
 {
-    class ShopSortPresenter : IShopSortPresenter, Core2.ToolBox.Common.IPresenterBase
+    class ShopSortPresenter : IShopSortPresenter, Renrafen.ToolBox.Common.IPresenterBase
     {
         private IShopSortService shopSortService;
         private ISortView view;

@@ -1,4 +1,4 @@
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
 using System.Collections.Generic;
 

@@ -739,18 +739,18 @@ namespace SysSortLookup
 }
 namespace SysSortTool
 {
-    internal class SysSortToolHost : ToolOpenPresenter.IToolOpenPresenter, Core2.ToolBox.Common.IPresenterBase
+    internal class SysSortToolHost : ToolOpenPresenter.IToolOpenPresenter, Renrafen.ToolBox.Common.IPresenterBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void OnInitialTool(out System.Collections.Generic.IList<Core2.ToolBox.Tool.ToolBaseDataTypeEnum> datatype)
+        public void OnInitialTool(out System.Collections.Generic.IList<Renrafen.ToolBox.Tool.ToolBaseDataTypeEnum> datatype)
         {
             datatype = null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void OnOpenTool(Core2.ToolBox.Tool.ToolViewBase view)
+        public void OnOpenTool(Renrafen.ToolBox.Tool.ToolViewBase view)
         {
-            var initPresenter = Core2.ToolBox.Common.ObjectGetter.GetPresenter<App.ToolSearch.IToolSearchPresenter>();
+            var initPresenter = Renrafen.ToolBox.Common.ObjectGetter.GetPresenter<App.ToolSearch.IToolSearchPresenter>();
             if (view.Args != null && view.Args.Length > 0)
             {
                 initPresenter.Start(view.Args[0]);

@@ -4,7 +4,7 @@ using System.Data;
 using ConfigAccess;
 using ToolSortDao;
 using ToolBox.Data;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
 using Core2.CommonUtil;
 using Core2.DataUtil;
@@ -165,7 +165,7 @@ namespace ToolCatalog
                 return false;//添加了权限，但有效账户名单为空
             }
             //比对当前账户是否存在权限名单中
-            string currentUserName = Core2.ToolBox.Common.CurrentLoginUser.UserName.ToLower();
+            string currentUserName = Renrafen.ToolBox.Common.CurrentLoginUser.UserName.ToLower();
             for (int i = 0; i < accounts.Count; i++)
             {
                 if (accounts[i] == null)

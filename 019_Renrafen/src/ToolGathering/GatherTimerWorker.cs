@@ -4,7 +4,7 @@ namespace ToolGathering {
 
     /// <summary>店服务补充采集【操作器线程实现】
     /// </summary>
-    internal class GatherTimerWorker : Core2.ToolBox.Tool.Engine.Operater.BaseGather {
+    internal class GatherTimerWorker : Renrafen.ToolBox.Tool.Engine.Operater.BaseGather {
 
         /// <summary>标识，是补充采集调起的终止
         /// </summary>

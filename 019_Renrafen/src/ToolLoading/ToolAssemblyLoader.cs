@@ -2,7 +2,7 @@ namespace ToolLoading {
     /// <summary>工具插件管理主实现
     /// 说明：用于处理插件的加载
     /// </summary>
-    internal class ToolAssemblyLoader : ToolAssemblyServices.IToolAssemblyService, Core2.ToolBox.Common.IServiceBase {
+    internal class ToolAssemblyLoader : ToolAssemblyServices.IToolAssemblyService, Renrafen.ToolBox.Common.IServiceBase {
         /// <summary>记录当前已加载的工具Code
         /// </summary>
         private static System.Collections.Generic.IList<string> loadedToolCodes;
@@ -86,7 +86,7 @@ namespace ToolLoading {
             }
             string dllloadmyPath = GetToolPath(toolCode);
 
-            Core2.ToolBox.Common.AssemblyLoader b = Core2.ToolBox.Common.AssemblyLoader.Singleton;
+            Renrafen.ToolBox.Common.AssemblyLoader b = Renrafen.ToolBox.Common.AssemblyLoader.Singleton;
             //不限制TOOL加载程序集
             System.Collections.Generic.IList<System.Reflection.Assembly> ok = b.LoadAssembliesOnlyInPath(dllloadmyPath, true, isLoadPlugIn);
 
@@ -101,8 +101,8 @@ namespace ToolLoading {
         private void RegisterAssemblies(System.Collections.Generic.IList<System.Reflection.Assembly> e) {
             if (e != null && e.Count > 0) {
                 for (int i = 0; i < e.Count; i++) {
-                    Autofac.Builder.ContainerBuilder build1 = Core2.ToolBox.Common.ContainerBuilderFactory.GetContainerBuilderFromAssebly(e[i]);
-                    build1.Build(Core2.ToolBox.Common.ObjectGetter.Container);
+                    Autofac.Builder.ContainerBuilder build1 = Renrafen.ToolBox.Common.ContainerBuilderFactory.GetContainerBuilderFromAssebly(e[i]);
+                    build1.Build(Renrafen.ToolBox.Common.ObjectGetter.Container);
                 }
             }
         }

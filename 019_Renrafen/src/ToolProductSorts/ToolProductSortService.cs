@@ -4,7 +4,7 @@ using ConfigAccess;
 using ToolDao;
 using Core2.ToolBox.DbEntity;
 using Core2.CommonUtil;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.DataUtil;
 
 namespace ToolProductSorts

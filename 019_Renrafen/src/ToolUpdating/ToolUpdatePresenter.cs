@@ -1,7 +1,7 @@
 namespace ToolUpdating {
     /// <summary>用于监视初始化数据的进度
     /// </summary>
-    internal class ToolUpdatePresenter : oJfbuBSSdHbrMKPjl1b.IProgressPresenter, Core2.ToolBox.Common.IPresenterBase {
+    internal class ToolUpdatePresenter : oJfbuBSSdHbrMKPjl1b.IProgressPresenter, Renrafen.ToolBox.Common.IPresenterBase {
 
         private ProgressViews.IProgressView view;
 
@@ -32,7 +32,7 @@ namespace ToolUpdating {
 
         /// <summary>开始升级
         /// </summary>
-        public void Start(System.Collections.Generic.IList<Core2.ToolBox.Tool.ToolBaseDataTypeEnum> e) {
+        public void Start(System.Collections.Generic.IList<Renrafen.ToolBox.Tool.ToolBaseDataTypeEnum> e) {
             baseDataService.StartUpdate(e);
         }
 

@@ -6,7 +6,7 @@ using ToolVersions;
 using ConfigAccess;
 using Core2.ToolBox.DbEntity;
 using Core2.CommonUtil;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 
 namespace ToolVersions
 {

@@ -1,5 +1,5 @@
-using Core2.ToolBox.Common;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
 
 namespace ToolViewPresenter
 {

@@ -1,7 +1,7 @@
 namespace ToolViews
 {
     using DevExpress.XtraEditors;
-    using Core2.ToolBox.Tool;
+    using Renrafen.ToolBox.Tool;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Runtime.CompilerServices;

@@ -1,5 +1,5 @@
 using Core2.ToolBox;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.CommonUtil;
 
 using SysBaseService;

@@ -7,8 +7,8 @@ using DevExpress.XtraEditors;
 using Core2.CommonUtil;
 using UseDialogModels;
 using App.UseDialogHost;
-using Core2.ToolBox.Common;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
 
 namespace UsageSelection {
     internal class UsageSelectionForm : XtraForm, IUseDialogHostView, IViewBase {

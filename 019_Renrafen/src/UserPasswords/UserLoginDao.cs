@@ -1,7 +1,7 @@
 using UserPasswords;
 using ConfigAccess;
 using Passwords;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
 
 namespace UserPasswords

@@ -1,7 +1,7 @@
 using Core2.ToolBox.DbEntity;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Tool;
 using Core2.ToolBox.ViewEntity;
-using Core2.ToolBox.Tool.SysAPI;
+using Renrafen.ToolBox.Tool.SysAPI;
 
 namespace VDianApi
 {

@@ -3,7 +3,7 @@ namespace App.AddressData
     using System;
     using System.Runtime.CompilerServices;
     using Core2.ToolBox.DbEntity;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using System.Collections.Generic;
 
     internal interface IAddressService : IServiceBase

@@ -1,6 +1,6 @@
 namespace App.BrowserSetup
 {
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using System.Runtime.CompilerServices;
 
     internal interface IBrowserSetupService : IServiceBase

@@ -1,6 +1,6 @@
 namespace App.DbMaintenance
 {
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using System.Runtime.CompilerServices;
 
     internal interface IDbMaintenancePresenter : IPresenterBase

@@ -1,6 +1,6 @@
 namespace App.DbUpdate2
 {
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using System.Collections.Generic;
 
     internal interface IDbUpdateDao : IDaoBase

@@ -2,7 +2,7 @@ namespace App.DownloadUpgrade
 {
     using Core2.ApiClient.Upgrade;
     using Core2.ToolBox;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;

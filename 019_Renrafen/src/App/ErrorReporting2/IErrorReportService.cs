@@ -1,6 +1,6 @@
 namespace App.ErrorReporting2
 {
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using System;
     using System.Collections.Generic;
 

@@ -1,6 +1,6 @@
 using System;
-using Core2.ToolBox.Common;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
 using Core2.CommonUtil;
 using System.Threading;
 using Core2.ApiClient.Service;

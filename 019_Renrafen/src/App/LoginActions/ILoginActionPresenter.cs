@@ -2,7 +2,7 @@ namespace App.LoginActions
 {
     using System.Runtime.CompilerServices;
     using ShopPresenters;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
 
     internal interface ILoginActionPresenter : IShopPresenter, IPresenterBase
     {

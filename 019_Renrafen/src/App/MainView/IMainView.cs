@@ -1,8 +1,8 @@
 namespace App.MainView
 {
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using Core2.ToolBox.DbEntity;
-    using Core2.ToolBox.Tool;
+    using Renrafen.ToolBox.Tool;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
 

@@ -3,7 +3,7 @@ namespace App.MessageQueue
     using System.Runtime.CompilerServices;
     using Top.Api.Request;
     using Top.Api.Response;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
 
     internal interface IMessageQueueService : IServiceBase
     {

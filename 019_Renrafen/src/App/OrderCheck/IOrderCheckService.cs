@@ -2,7 +2,7 @@ namespace App.OrderCheck
 {
     using Core2.ApiClient;
     using Core2.ToolBox;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using System.Runtime.CompilerServices;
 
     internal interface IOrderCheckService : IServiceBase

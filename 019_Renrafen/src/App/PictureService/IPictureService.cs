@@ -3,7 +3,7 @@ namespace App.PictureService
     using System.Runtime.CompilerServices;
     using Top.Api.Request;
     using Top.Api.Response;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using Core2.ToolBox.DbEntity;
 
     internal interface IPictureService : IServiceBase

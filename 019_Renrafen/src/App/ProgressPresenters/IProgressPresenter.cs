@@ -1,7 +1,7 @@
 namespace App.ProgressPresenters
 {
-    using Core2.ToolBox.Common;
-    using Core2.ToolBox.Tool;
+    using Renrafen.ToolBox.Common;
+    using Renrafen.ToolBox.Tool;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
 

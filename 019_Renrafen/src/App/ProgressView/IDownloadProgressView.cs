@@ -1,7 +1,7 @@
 namespace App.ProgressView
 {
     using Core2.ApiClient.Upgrade;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 

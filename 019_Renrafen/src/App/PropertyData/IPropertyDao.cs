@@ -3,7 +3,7 @@ namespace App.PropertyData
     using System.Runtime.CompilerServices;
     using System.Collections.Generic;
     using Core2.ToolBox.DbEntity;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
 
     internal interface IPropertyDao : IDaoBase
     {

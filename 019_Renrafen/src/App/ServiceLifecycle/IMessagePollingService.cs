@@ -1,6 +1,6 @@
 namespace App.ServiceLifecycle
 {
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
 
     internal interface IMessagePollingService : IServiceBase
     {

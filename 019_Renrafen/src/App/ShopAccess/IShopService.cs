@@ -1,6 +1,6 @@
 namespace App.ShopAccess
 {
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using Core2.ToolBox.DbEntity;
     using System.Runtime.CompilerServices;
 

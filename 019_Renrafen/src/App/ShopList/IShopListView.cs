@@ -1,7 +1,7 @@
 namespace App.ShopList
 {
     using Core2.ToolBox;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using Core2.ToolBox.ViewEntity;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;

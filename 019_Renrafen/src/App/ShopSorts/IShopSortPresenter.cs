@@ -1,6 +1,6 @@
 namespace App.ShopSorts
 {
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
 

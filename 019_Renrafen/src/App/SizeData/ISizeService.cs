@@ -1,6 +1,6 @@
 namespace App.SizeData
 {
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using System.Runtime.CompilerServices;
 
     internal interface ISizeService : IServiceBase

@@ -1,7 +1,7 @@
 namespace App.SortSelect
 {
     using System.Runtime.CompilerServices;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
 
     internal interface ISortSelectPresenter : IPresenterBase
     {

@@ -1,7 +1,7 @@
 namespace App.StartupRun
 {
     using System.Runtime.CompilerServices;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
 
     internal interface IStartupPresenter : IPresenterBase
     {

@@ -2,7 +2,7 @@ namespace App.SysDataAccess
 {
     using System;
     using System.Runtime.CompilerServices;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using Core2.ToolBox.DbEntity;
     using System.Collections.Generic;
 

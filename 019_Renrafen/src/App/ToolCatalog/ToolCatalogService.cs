@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Core2.ToolBox.DbEntity;
-using Core2.ToolBox.Tool;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
+using Renrafen.ToolBox.Common;
 using ToolInfo;
 using ToolData2;
 using System.Threading;

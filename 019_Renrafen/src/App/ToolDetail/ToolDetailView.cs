@@ -8,7 +8,7 @@ using Views.User;
 using ProductView;
 using ToolView;
 using ImageStrip;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using DevExpress.XtraEditors;
 
 namespace App.ToolDetail

@@ -1,8 +1,8 @@
 namespace App.ToolLauncher
 {
     using Core2.ApiClient;
-    using Core2.ToolBox.Common;
-    using Core2.ToolBox.Tool;
+    using Renrafen.ToolBox.Common;
+    using Renrafen.ToolBox.Tool;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
 

@@ -1,7 +1,7 @@
 namespace App.ToolSearch
 {
     using Core2.ApiClient.Api;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using user.Analysis.SDK;

@@ -1,7 +1,7 @@
 namespace App.ToolSearchService
 {
     using System.Collections.Generic;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using System.Runtime.CompilerServices;
     using Core2.CommonUtil;
     using Conditions2;

@@ -1,6 +1,6 @@
 namespace App.UpdateTracking
 {
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using Core2.ToolBox.IDao;
     using System;
     using System.Runtime.CompilerServices;

@@ -1,6 +1,6 @@
 namespace App.UseDialogHost
 {
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using System.Windows.Forms;
     using UseDialogModels;
 

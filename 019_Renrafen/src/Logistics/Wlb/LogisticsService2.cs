@@ -2,7 +2,7 @@ namespace Logistics.Wlb
 {
     using Top.Api.Request;
     using Top.Api.Response;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using Core;
     using LogisticsServices;
     using ShopLookup;

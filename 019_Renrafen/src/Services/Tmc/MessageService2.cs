@@ -3,7 +3,7 @@ using Top.Api.Response;
 
 namespace Services.Tmc
 {
-    class MessageService2 : App.MessageQueue.IMessageQueueService, Core2.ToolBox.Common.IServiceBase
+    class MessageService2 : App.MessageQueue.IMessageQueueService, Renrafen.ToolBox.Common.IServiceBase
     {
         public TmcMessageProduceResponse MessageProduce(TmcMessageProduceRequest request, int pAccId)
         {

@@ -1,6 +1,6 @@
 namespace Services.Waybill
 {
-    class WaybillService2 : WaybillService.IWaybillService, Core2.ToolBox.Common.IServiceBase
+    class WaybillService2 : WaybillService.IWaybillService, Renrafen.ToolBox.Common.IServiceBase
     {
 
         public Top.Api.Response.WlbWaybillICancelResponse WlbWaybillICancel(Top.Api.Request.WlbWaybillICancelRequest request, int pAccId)

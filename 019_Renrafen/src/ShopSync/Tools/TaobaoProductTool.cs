@@ -1,6 +1,6 @@
 namespace ShopSync.Tools
 {
-    using Core2.ToolBox.Tool;
+    using Renrafen.ToolBox.Tool;
 
     /// <summary>
     /// 获取淘宝商品的api接口实现

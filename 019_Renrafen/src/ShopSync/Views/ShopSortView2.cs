@@ -1,6 +1,6 @@
 namespace ShopSync.Views
 {
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using Core2.ToolBox.DbEntity;
     using System.Collections.Generic;
 

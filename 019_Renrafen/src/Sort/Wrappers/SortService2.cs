@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
 using SortDaos;
 using SortService;

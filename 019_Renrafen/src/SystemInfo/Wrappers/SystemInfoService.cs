@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Core2.ToolBox.DbEntity;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using SysInfoData;
 using SysInfoService;
 

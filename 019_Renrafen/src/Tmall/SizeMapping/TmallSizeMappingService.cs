@@ -2,7 +2,7 @@ namespace Tmall.SizeMapping
 {
     using Top.Api.Request;
     using Top.Api.Response;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using Core;
     using SizeMappingService;
     using ShopLookup;

@@ -8,7 +8,7 @@ using Core2.ToolBox.DbEntity;
 using Core2.CommonUtil;
 using Core2.ToolBox.IDao;
 using Newtonsoft.Json;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.ApiClient.Upgrade;
 using Newtonsoft.Json.Bson;
 using ErikEJ.SqlCe;

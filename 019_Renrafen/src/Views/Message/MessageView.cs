@@ -2,7 +2,7 @@ using Core2.ToolBox.DbEntity;
 
 namespace Views.Message
 {
-    class MessageView : Core2.ToolBox.Common.ViewEntityBase
+    class MessageView : Renrafen.ToolBox.Common.ViewEntityBase
     {
         private string label;
 

@@ -1,6 +1,6 @@
 namespace Views.Notice
 {
-    class NoticeView : Core2.ToolBox.Common.ViewEntityBase
+    class NoticeView : Renrafen.ToolBox.Common.ViewEntityBase
     {
         private string name;
         private bool enabled;

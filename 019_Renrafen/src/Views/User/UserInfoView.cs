@@ -1,6 +1,6 @@
 namespace Views.User
 {
-    class UserInfoView : Core2.ToolBox.Common.ViewEntityBase
+    class UserInfoView : Renrafen.ToolBox.Common.ViewEntityBase
     {
         private string remark;
         private string note;

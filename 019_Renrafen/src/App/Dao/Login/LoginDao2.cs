@@ -1,6 +1,6 @@
 using Core2.CommonUtil;
 using Core2.DataUtil;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
 using App.Dao.Login;
 namespace App.Dao.Login {

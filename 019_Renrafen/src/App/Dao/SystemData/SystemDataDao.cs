@@ -9,7 +9,7 @@ namespace App.Dao.SystemData {
     /// <summary>
     /// 系统数据访问类
     /// </summary>
-    internal class SystemDataDao : ConfigAccess.AppConfigBase, UpdateTimeDaos.IUpdateTimeDao, Core2.ToolBox.Common.IDaoBase {
+    internal class SystemDataDao : ConfigAccess.AppConfigBase, UpdateTimeDaos.IUpdateTimeDao, Renrafen.ToolBox.Common.IDaoBase {
         #region 数据表更新信息
 
         /// <summary>

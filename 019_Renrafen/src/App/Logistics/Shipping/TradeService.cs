@@ -2,7 +2,7 @@ using System;
 
 namespace App.Logistics.Shipping
 {
-    internal class TradeService : LogisticsService.ILogisticsService, Core2.ToolBox.Common.IServiceBase
+    internal class TradeService : LogisticsService.ILogisticsService, Renrafen.ToolBox.Common.IServiceBase
     {
         ShopData.IShopDao shopDao;
         ShopStoreData.IShopStoreDao shopStoreDao;
@@ -12,8 +12,8 @@ namespace App.Logistics.Shipping
         {
             shopDao = null;
             shopStoreDao = null;
-            shopDao = Core2.ToolBox.Common.ObjectGetter.GetDao<ShopData.IShopDao>();
-            shopStoreDao = Core2.ToolBox.Common.ObjectGetter.GetDao<ShopStoreData.IShopStoreDao>();
+            shopDao = Renrafen.ToolBox.Common.ObjectGetter.GetDao<ShopData.IShopDao>();
+            shopStoreDao = Renrafen.ToolBox.Common.ObjectGetter.GetDao<ShopStoreData.IShopStoreDao>();
         }
 
 

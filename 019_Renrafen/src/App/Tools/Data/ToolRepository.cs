@@ -1,9 +1,9 @@
 using ConfigAccess;
 using ToolDataAccess;
 using Core2.CommonUtil;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Tool;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -15,7 +15,7 @@ using Alibaba.Api;
 
 namespace App.Tools.Data
 {
-	internal class ToolRepository : AppConfigBase, IToolDataAccess, Core2.ToolBox.Common.IDaoBase
+	internal class ToolRepository : AppConfigBase, IToolDataAccess, Renrafen.ToolBox.Common.IDaoBase
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public IList<Tool_productsInfo> GetOtherTools()
@@ -217,7 +217,7 @@ namespace App.Tools.Data
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private string GetSysShopName(int sysId, bool isTmall)
 		{
-			Sys_sysInfo sys_sysInfo = Core2.ToolBox.Tool.ToolServer.SysData.GetSysInfoById(sysId);
+			Sys_sysInfo sys_sysInfo = Renrafen.ToolBox.Tool.ToolServer.SysData.GetSysInfoById(sysId);
 			if (sys_sysInfo == null)
 			{
 				return StringTable.GetString(19740);
@@ -312,8 +312,8 @@ namespace App.Tools.Data
 					}
 				}
 			}
-			System.Array functions = System.Enum.GetValues(typeof(Core2.ToolBox.Tool.FunToolEnum));
-			foreach (Core2.ToolBox.Tool.FunToolEnum function in functions)
+			System.Array functions = System.Enum.GetValues(typeof(Renrafen.ToolBox.Tool.FunToolEnum));
+			foreach (Renrafen.ToolBox.Tool.FunToolEnum function in functions)
 			{
 				tip = GetFunctionTip(function);
 				if (tip != null)
@@ -324,7 +324,7 @@ namespace App.Tools.Data
 			return tips;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private DocumentEntity GetFunctionTip(Core2.ToolBox.Tool.FunToolEnum function)
+		private DocumentEntity GetFunctionTip(Renrafen.ToolBox.Tool.FunToolEnum function)
 		{
 			DocumentEntity tip;
 			try

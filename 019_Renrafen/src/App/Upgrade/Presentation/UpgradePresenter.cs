@@ -2,7 +2,7 @@ using System;
 
 namespace App.Upgrade.Presentation
 {
-    internal class UpgradePresenter : StartablePresenter.IStartablePresenter, Core2.ToolBox.Common.IPresenterBase
+    internal class UpgradePresenter : StartablePresenter.IStartablePresenter, Renrafen.ToolBox.Common.IPresenterBase
     {
         UseDialog.IUseDialogView useDialogView;
         UpgradeServices.IUpgradeService upgradeService;
@@ -24,8 +24,8 @@ namespace App.Upgrade.Presentation
                 bool isForced = false;
                 bool needsUpgrade = false;
 
-                UpgradeCheckResult r = Core2.ToolBox.Common.ExcuteUseProgessBar.
-                    Excute(StringResources.StringTable.GetString(53160), new Core2.ToolBox.Common.ExcuteDelegate(CheckUpgrade), new object[0]) as UpgradeCheckResult;
+                UpgradeCheckResult r = Renrafen.ToolBox.Common.ExcuteUseProgessBar.
+                    Excute(StringResources.StringTable.GetString(53160), new Renrafen.ToolBox.Common.ExcuteDelegate(CheckUpgrade), new object[0]) as UpgradeCheckResult;
                 if (r != null) { isForced = r.IsForced; needsUpgrade = r.NeedsUpgrade; }
                 if (!needsUpgrade) { return false; }
 

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Core2.ToolBox.Common;
-using Core2.ToolBox.Engine;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.Engine;
+using Renrafen.ToolBox.Tool;
 using App.Views.Progress;
 namespace App.Views.Progress {
     /// <summary>

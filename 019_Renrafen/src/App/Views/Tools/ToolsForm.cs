@@ -5,9 +5,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.ToolBox.Controls;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Tool;
 using App.Views.Tools;
 using App.Reports;
 namespace App.Views.Tools {

@@ -1,4 +1,4 @@
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Tool;
 using Top.Api.Request;
 using Top.Api.Response;
 using LogisticsServices;

@@ -1,9 +1,9 @@
 using System;
 
 using Core2.ToolBox.DbEntity;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Tool;
 using Core2.CommonUtil;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using SaveServices;
 
 namespace Core2.ToolBox.Business

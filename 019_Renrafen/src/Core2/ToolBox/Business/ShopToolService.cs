@@ -4,12 +4,12 @@ using System.Drawing;
 using System.Linq;
 
 using Core2.CommonUtil;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Tool;
 using Core2.ToolBox.Business.Properties;
 using Core2.ToolBox.DbEntity;
 using Core2.ToolBox.ViewEntity;
 using Core2.ToolBox.IService;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using DevExpress.XtraEditors;
 using ShopServices;
 using ToolDataAccess;

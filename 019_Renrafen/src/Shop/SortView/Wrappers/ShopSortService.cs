@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Tool;
 using ShopSortDaos;
 using ShopSortView;
 using ShopSync;

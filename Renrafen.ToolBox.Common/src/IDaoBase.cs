@@ -1,0 +1,6 @@
+namespace Renrafen.ToolBox.Common
+{
+	public interface IDaoBase
+	{
+	}
+}
