@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 
-using CommonUtil;
+using Renrafen.CommonUtil;
 
 
 namespace UpdateUtil
@@ -231,7 +231,7 @@ namespace UpdateUtil
                 //设置进度
                 SetProValue();
             }
-            string md5 = CommonUtil.MD5Crypt.Encrypt(bytes);
+            string md5 = Renrafen.CommonUtil.MD5Crypt.Encrypt(bytes);
 
             if (updateFile.Md5 != md5) {
 

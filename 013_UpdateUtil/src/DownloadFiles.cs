@@ -1,6 +1,6 @@
 using System.Collections;
 
-using CommonUtil;
+using Renrafen.CommonUtil;
 
 
 namespace UpdateUtil

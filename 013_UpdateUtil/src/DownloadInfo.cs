@@ -1,6 +1,6 @@
 using System.IO;
 
-using CommonUtil;
+using Renrafen.CommonUtil;
 
 namespace UpdateUtil
 {

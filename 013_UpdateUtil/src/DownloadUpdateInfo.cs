@@ -2,7 +2,7 @@ using System;
 using System.Net;
 using System.Text;
 
-using CommonUtil;
+using Renrafen.CommonUtil;
 using System.IO;
 
 namespace UpdateUtil

@@ -196,7 +196,7 @@ namespace UpdateUtil
 			{
 				string m_parentKeyName="Daltetec";
 
-				if(CommonUtil.RegisterCom.Register(fileFullName, m_parentKeyName,"拼多多上货助理","http://www.vendor.example") == false) 
+				if(Renrafen.CommonUtil.RegisterCom.Register(fileFullName, m_parentKeyName,"拼多多上货助理","http://www.vendor.example") == false) 
 				{
 					FileInfo fi=new FileInfo(fileFullName);
 					

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 
-using CommonUtil;
+using Renrafen.CommonUtil;
 
 
 namespace UpdateUtil

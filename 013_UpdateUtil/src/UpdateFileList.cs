@@ -1,7 +1,7 @@
 using System;
 using System.Xml;
 
-using CommonUtil;
+using Renrafen.CommonUtil;
 
 namespace UpdateUtil
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace UpdateUtil
 {
-    public class UpdateLog : CommonUtil.Log
+    public class UpdateLog : Renrafen.CommonUtil.Log
     {
         public UpdateLog()
         {

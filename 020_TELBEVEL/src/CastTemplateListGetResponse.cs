@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using RenrafenCommonUtil.JsonConvert;
+using Renrafen.CommonUtil;
 using Newtonsoft.Json;
 using System.Collections;
 

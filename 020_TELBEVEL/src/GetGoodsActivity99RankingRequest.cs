@@ -1,7 +1,7 @@
 using System.Net;
 using Newtonsoft.Json;
 using System.IO;
-using RenrafenCommonUtil;
+using Renrafen.CommonUtil;
 namespace TELBEVEL
 {
     public class GetGoodsActivity99RankingRequest

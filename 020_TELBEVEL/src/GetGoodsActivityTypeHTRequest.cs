@@ -1,4 +1,4 @@
-using RenrafenCommonUtil;
+using Renrafen.CommonUtil;
 using System;
 using System.Net;
 using System.IO;

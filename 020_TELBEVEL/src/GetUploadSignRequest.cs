@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using TELBEVEL.Response;
-using RenrafenCommonUtilV1.PddHelp;
+using Renrafen.CommonUtil;
 using System;
 using System.Net;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System.Web;
-using RenrafenCommonUtil;
+using Renrafen.CommonUtil;
 
 
 namespace TELBEVEL

@@ -4,7 +4,7 @@ using System.Collections;
 using TELBEVEL.Response;
 using System.Net;
 using System.IO;
-using RenrafenCommonUtil;
+using Renrafen.CommonUtil;
 namespace TELBEVEL
 {
     public class NewUploadPicRequest

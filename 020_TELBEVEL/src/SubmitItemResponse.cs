@@ -1,4 +1,4 @@
-using RenrafenCommonUtil;
+using Renrafen.CommonUtil;
 using Newtonsoft.Json;
 
 namespace TELBEVEL

@@ -1,5 +1,5 @@
 using System;
-using RenrafenCommonUtil;
+using Renrafen.CommonUtil;
 using System.Net;
 using Newtonsoft.Json;
 

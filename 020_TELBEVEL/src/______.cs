@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using RenrafenCommonUtil.http;
+using Renrafen.CommonUtil;
 using System.Security.Cryptography;
 using System.Web;
 namespace TELBEVEL

@@ -4,7 +4,7 @@ using System.IO;
 using Microsoft.Win32;
 using App.Upgrade.Files;
 using Core2.ApiClient.Upgrade;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using StringResources;
 
 namespace Archive

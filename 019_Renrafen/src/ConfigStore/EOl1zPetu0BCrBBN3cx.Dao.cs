@@ -1,6 +1,6 @@
 using ConfigAccess;
 using ConfigDaos;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.ToolBox.DbEntity;
 using Core2.ToolBox.Common;
 using System;

@@ -1,6 +1,6 @@
 using App.Upgrade.Files;
 using Core2.ApiClient.Upgrade;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using System;
 using System.Collections.Generic;
 using System.IO;

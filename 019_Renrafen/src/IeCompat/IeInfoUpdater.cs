@@ -1,6 +1,6 @@
 using Microsoft.Win32;
 using App.BrowserSetup;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.ToolBox;
 using Core2.ToolBox.Common;
 using Core2.ToolBox.Engine;
@@ -205,7 +205,7 @@ namespace IeCompat
 					}
 					else
 					{
-						Core2.CommonUtil.RegisterCom.Register(str, StringTable.s3p17td4mM(67668), StringTable.s3p17td4mM(11944), StringTable.s3p17td4mM(53680));
+						Renrafen.CommonUtil.RegisterCom.Register(str, StringTable.s3p17td4mM(67668), StringTable.s3p17td4mM(11944), StringTable.s3p17td4mM(53680));
 						Thread.Sleep(500);
 						flag = this.IsComFileRegistered(text);
 						result = flag;

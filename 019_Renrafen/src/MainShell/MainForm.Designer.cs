@@ -390,7 +390,7 @@ namespace MainShell
             Image.GetThumbnailImageAbort imgAbortCallback;
             try
             {
-                width = Core2.CommonUtil.DataConvert.ToInt(height * 1.0 / img.Height * img.Width);
+                width = Renrafen.CommonUtil.DataConvert.ToInt(height * 1.0 / img.Height * img.Width);
                 if (width <= 0)
                 {
                     return img;
@@ -401,7 +401,7 @@ namespace MainShell
             }
             catch (Exception ex)
             {
-                Core2.CommonUtil.Log.WriteLog(StringTable.GetText(46818), ex);
+                Renrafen.CommonUtil.Log.WriteLog(StringTable.GetText(46818), ex);
                 return null;
             }
             return image;
@@ -488,7 +488,7 @@ namespace MainShell
             }
             catch (Exception ex)
             {
-                Core2.CommonUtil.Log.ErrorHandler(StringTable.GetText(46842), ex);
+                Renrafen.CommonUtil.Log.ErrorHandler(StringTable.GetText(46842), ex);
                 Application.ExitThread();
             }
         }
@@ -522,7 +522,7 @@ namespace MainShell
             }
             catch (Exception ex)
             {
-                Core2.CommonUtil.Log.ErrorHandler(StringTable.GetText(46842), ex);
+                Renrafen.CommonUtil.Log.ErrorHandler(StringTable.GetText(46842), ex);
                 Application.ExitThread();
             }
         }
@@ -544,7 +544,7 @@ namespace MainShell
                     }
                     catch (Exception ex)
                     {
-                        Core2.CommonUtil.Log.WriteLog(StringTable.GetText(46864) + curToolView.Caption + StringTable.GetText(46876), ex);
+                        Renrafen.CommonUtil.Log.WriteLog(StringTable.GetText(46864) + curToolView.Caption + StringTable.GetText(46876), ex);
                     }
                 }
             }
@@ -555,7 +555,7 @@ namespace MainShell
         {
             get
             {
-                return Core2.CommonUtil.AppConfig.GetConfig(StringTable.GetText(1380), StringTable.GetText(8158), StringTable.GetText(8174));
+                return Renrafen.CommonUtil.AppConfig.GetConfig(StringTable.GetText(1380), StringTable.GetText(8158), StringTable.GetText(8174));
             }
         }
 
@@ -775,7 +775,7 @@ namespace MainShell
 
         private void barButtonItemFeedBack_ItemClick(object sender, EventArgs e)
         {
-            string sracUrl = Core2.CommonUtil.AppConfig.CurrentDomainDirectory + StringTable.GetText(46890);
+            string sracUrl = Renrafen.CommonUtil.AppConfig.CurrentDomainDirectory + StringTable.GetText(46890);
 
             if (!System.IO.File.Exists(sracUrl))
             {
@@ -870,7 +870,7 @@ namespace MainShell
                 imgUrl = StringTable.GetText(46960);
             }
 
-            Core2.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(imgUrl);
+            Renrafen.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(imgUrl);
         }
         /// <summary>
         /// 打开浏览器(可能打开广告)
@@ -883,7 +883,7 @@ namespace MainShell
             if (string.IsNullOrEmpty(frameUrl))
             {
                 frameUrl = StringTable.GetText(46960);
-                Core2.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(frameUrl);
+                Renrafen.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(frameUrl);
             }
             else if (frameUrl.IndexOf(StringTable.GetText(47102)) >= 0)
             {
@@ -894,7 +894,7 @@ namespace MainShell
             }
             else
             {
-                Core2.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(frameUrl);
+                Renrafen.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(frameUrl);
             }
         }
 
@@ -929,7 +929,7 @@ namespace MainShell
             }
             catch (Exception ex)
             {
-                Core2.CommonUtil.Log.WriteLog(ex);
+                Renrafen.CommonUtil.Log.WriteLog(ex);
             }
             return process;
         }
@@ -941,7 +941,7 @@ namespace MainShell
             {
                 url = StringTable.GetText(47166);
             }
-            Core2.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(url);
+            Renrafen.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(url);
         }
 
         private void barLargeButtonItemAlibaba_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -951,7 +951,7 @@ namespace MainShell
             {
                 url = StringTable.GetText(47268);
             }
-            Core2.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(url);
+            Renrafen.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(url);
         }
 
         private void barLargeButtonItemPinLink_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -961,7 +961,7 @@ namespace MainShell
             {
                 url = StringTable.GetText(47364);
             }
-            Core2.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(url);
+            Renrafen.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(url);
         }
 
         private void barLargeButtonItemImgDeal_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -980,7 +980,7 @@ namespace MainShell
         private void barLargeButtonItemService_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             string url = StringTable.GetText(47498);
-            Core2.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(url);
+            Renrafen.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(url);
         }
 
         /// <summary>

@@ -148,7 +148,7 @@ namespace OptionsUI
         {
             get
             {
-                return Core2.CommonUtil.DataConvert.ToInt(this.rgNotifyMode.EditValue);
+                return Renrafen.CommonUtil.DataConvert.ToInt(this.rgNotifyMode.EditValue);
             }
             set
             {
@@ -196,7 +196,7 @@ namespace OptionsUI
             get
             {
                 int num;
-                num = Core2.CommonUtil.DataConvert.ToInt(this.cboUrgeDays.SelectedItem);
+                num = Renrafen.CommonUtil.DataConvert.ToInt(this.cboUrgeDays.SelectedItem);
                 if (num <= 0)
                 {
                     num = 7;

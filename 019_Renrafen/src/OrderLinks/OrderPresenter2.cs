@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Core2.ToolBox.Common;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using OrderPresenter;
 using App.OrderCheck;
 using ToolBox.Business.Orders;

@@ -1,7 +1,7 @@
 using Core2.ToolBox.Tool;
 using Core2.ToolBox.Common;
 using SizeMappingService;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using StringResources;
 
 namespace PCNvKOgs6dEVexn6wiS

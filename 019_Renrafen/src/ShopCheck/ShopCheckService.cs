@@ -3,7 +3,7 @@ using System.Text;
 using Core2.ToolBox.Common;
 using Core2.ToolBox.Tool;
 using Core2.ToolBox;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using StringResources;
 using ShopSaving;
 using ShopData2;
@@ -82,7 +82,7 @@ namespace ShopCheck
 
             string historyKey = GetHistoryKey();
             string session = shop.AuthCode + historyKey;
-            session = Core2.CommonUtil.Base16.Byte2HEX(Encoding.UTF8.GetBytes(session));
+            session = Renrafen.CommonUtil.Base16.Byte2HEX(Encoding.UTF8.GetBytes(session));
 
             var client = new TopApi.TopApiClient(StringTable.s3p17td4mM(17826), appKey, parmStr, historyKey, session);
             var request = new Top.Api.Request.UserSellerGetRequest();
@@ -94,7 +94,7 @@ namespace ShopCheck
             }
             catch (Exception err)
             {
-                Core2.CommonUtil.Log.WriteLog(err);
+                Renrafen.CommonUtil.Log.WriteLog(err);
                 return err.Message;
             }
             

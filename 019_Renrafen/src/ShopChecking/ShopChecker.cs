@@ -100,7 +100,7 @@ namespace ShopChecking {
                 Alibaba.Api.DefaultAlibabaClient client = new Alibaba.Api.DefaultAlibabaClient(App.Alibaba.Config.ShopCredentials.GetAlibabaGatewayUrl(), App.Alibaba.Config.ShopCredentials.GetAppKeyOrDefault(e.AppKey), App.Alibaba.Config.ShopCredentials.ResolveAppSecret(e.AppSecret), "param2");
                 if (client == null) {
                     wrongm = true;
-                    Core2.CommonUtil.Log.WriteLog("读取店铺[" + e.Acount + "]授权流控超时，请联系码托客服协助解决");
+                    Renrafen.CommonUtil.Log.WriteLog("读取店铺[" + e.Acount + "]授权流控超时，请联系码托客服协助解决");
                     return false;
                 }
                 Alibaba.Api.Request.AppExpireGetRequest req = new Alibaba.Api.Request.AppExpireGetRequest();
@@ -111,25 +111,25 @@ namespace ShopChecking {
 
                 if (rsp == null) {
                     wrongm = true;
-                    Core2.CommonUtil.Log.WriteLog("获取服务器数据失败");
+                    Renrafen.CommonUtil.Log.WriteLog("获取服务器数据失败");
                     return false;
                 }
 
                 if (rsp.Status == null) {
                     wrongm = true;
-                    Core2.CommonUtil.Log.WriteLog("服务器反馈状态丢失，请联系客服");
+                    Renrafen.CommonUtil.Log.WriteLog("服务器反馈状态丢失，请联系客服");
                     return false;
                 }
 
                 if (!rsp.Status.Code.Equals("0")) {
                     wrongm = true;
-                    Core2.CommonUtil.Log.WriteLog("服务器反馈：该账户无权使用订单系统。Api返回编码[" + rsp.Body);
+                    Renrafen.CommonUtil.Log.WriteLog("服务器反馈：该账户无权使用订单系统。Api返回编码[" + rsp.Body);
                     return false;
                 }
                 //比较当前的服务时间
                 if ((rsp.Responses == null || rsp.Responses.Count <= 0)) {
                     wrongm = true;
-                    Core2.CommonUtil.Log.WriteLog("Api服务器反馈该账户未使用订单系统");
+                    Renrafen.CommonUtil.Log.WriteLog("Api服务器反馈该账户未使用订单系统");
                     return false;
                 }
                 AlibabaSdk.Domain.AppExpireGet.AppExpireResponse expireInfo = null;
@@ -138,14 +138,14 @@ namespace ShopChecking {
                     //申请异常
                     if (expireInfo.Result == null) {
                         wrongm = true;
-                        Core2.CommonUtil.Log.WriteLog("读取时间响应异常");
+                        Renrafen.CommonUtil.Log.WriteLog("读取时间响应异常");
                         continue;
                     }
 
                     //服务器异常
                     if (!string.IsNullOrEmpty(expireInfo.Result.ErrorCode)) {
                         wrongm = true;
-                        Core2.CommonUtil.Log.WriteLog("获取过期时间返回错误编码:" + rsp.Body);
+                        Renrafen.CommonUtil.Log.WriteLog("获取过期时间返回错误编码:" + rsp.Body);
                         continue;
                     } else {
                         if ((expireInfo.Result.ISVOrderItemDtos == null) || (expireInfo.Result.ISVOrderItemDtos.Count <= 0)) {
@@ -187,7 +187,7 @@ namespace ShopChecking {
                     }
                 }
             } catch (Exception ex) {
-                Core2.CommonUtil.Log.WriteLog("读取格式异常，请联系客服", ex);
+                Renrafen.CommonUtil.Log.WriteLog("读取格式异常，请联系客服", ex);
             }
 
             return false;

@@ -56,7 +56,7 @@ namespace ShopEditing2
             shopEntity.AppSecret = ms.Appsecret;
             if (!string.IsNullOrEmpty(shopEntity.AppSecret))
             {
-                shopEntity.AppSecret = Core2.CommonUtil.RijndaelCrypt.DecryptTo(shopEntity.AppSecret);
+                shopEntity.AppSecret = Renrafen.CommonUtil.RijndaelCrypt.DecryptTo(shopEntity.AppSecret);
             }
             shopEntity.AwsSecret = ms.Awssecret;
             shopEntity.Remark = ms.Remark;
@@ -70,7 +70,7 @@ namespace ShopEditing2
 
             if (!string.IsNullOrEmpty(shopEntity.AuthCode))
             {
-                shopEntity.AuthCode = Core2.CommonUtil.RijndaelCrypt.DecryptTo(shopEntity.AuthCode);
+                shopEntity.AuthCode = Renrafen.CommonUtil.RijndaelCrypt.DecryptTo(shopEntity.AuthCode);
             }
 
             return shopEditView.ShowViewForEditShop(shopEntity);

@@ -7,8 +7,8 @@ namespace ShopListService
 {
     internal interface IShopListService : IServiceBase
     {
-        IList<Core2.CommonUtil.BeanWithImg> GetSysList();
-        IList<Core2.CommonUtil.BeanWithImg> GetSysListBySys(int[] sys);
+        IList<Renrafen.CommonUtil.BeanWithImg> GetSysList();
+        IList<Renrafen.CommonUtil.BeanWithImg> GetSysListBySys(int[] sys);
         IList<ShopViewEntity> GetShops();
         void DelShop(int shopId);
     }

@@ -7,7 +7,7 @@ using Core2.ToolBox.IPresenter;
 using Core2.ToolBox.IService;
 using Core2.ToolBox.Tool;
 using Core2.ToolBox.ViewEntity;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using ShopSetPresenter;
 using ShopListService;
 using App.ShopList;

@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors.Internal;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
 using Core2.ToolBox.Tool;

@@ -5,7 +5,7 @@ using System.Text;
 using System.Threading;
 using Alibaba.Api;
 using AppConfig;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.ToolBox.Tool.ToolServer;
 using Core2.ToolBox.ViewEntity;
 using VdianClient;
@@ -86,7 +86,7 @@ namespace ShopOrderSync
             string strResult = string.Empty;
             Core2.ApiClient.Request.Login.LoginRequest request = new Core2.ApiClient.Request.Login.LoginRequest(this.SsServerUrl);
             request.UserName = e.SsUserName;
-            request.Password = Core2.CommonUtil.MD5Crypt.Encrypt(e.SsPwd);
+            request.Password = Renrafen.CommonUtil.MD5Crypt.Encrypt(e.SsPwd);
             Core2.ApiClient.Response.Login.LoginResponse response = request.GetResponse();
             if (response != null && response.IsOk)
             {
@@ -113,7 +113,7 @@ namespace ShopOrderSync
                 }
                 else
                 {
-                    e.OrderDeadLine = Core2.CommonUtil.DataConvert.ToDateTime(userResponse.ExpiryDate);
+                    e.OrderDeadLine = Renrafen.CommonUtil.DataConvert.ToDateTime(userResponse.ExpiryDate);
                     if (((e.OrderDeadLine - this.SSServerDate).TotalDays <= 3))
                     {
                         e.OrderState = 2;
@@ -126,7 +126,7 @@ namespace ShopOrderSync
                     {
                         e.OrderState = 0;
                     }
-                    e.OrderVerNum = Core2.CommonUtil.DataConvert.ToInt(userResponse.VersionNum);
+                    e.OrderVerNum = Renrafen.CommonUtil.DataConvert.ToInt(userResponse.VersionNum);
                     if (e.OrderVerNum == 1)
                     {
                         e.OrderVer = "进阶版";
@@ -144,7 +144,7 @@ namespace ShopOrderSync
 
                 if (response != null && response.IsError)
                 {
-                    int subErrorCode = Core2.CommonUtil.DataConvert.ToInt(response.SubErrorCode);
+                    int subErrorCode = Renrafen.CommonUtil.DataConvert.ToInt(response.SubErrorCode);
                     if (subErrorCode > 0)
                     {
                         strResult = response.SubErrorMessage;
@@ -235,7 +235,7 @@ namespace ShopOrderSync
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return Core2.CommonUtil.AppConfig.GetConfig("AppSettings", "SsServerUrl", "http://api.example/");
+                return Renrafen.CommonUtil.AppConfig.GetConfig("AppSettings", "SsServerUrl", "http://api.example/");
             }
         }
 

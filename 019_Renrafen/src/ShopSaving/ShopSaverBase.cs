@@ -52,12 +52,12 @@ namespace ShopSaving {
                 o.Appkey = e.AppKey;
                 o.Appsecret = e.AppSecret;
                 if (!string.IsNullOrEmpty(o.Appsecret)) {
-                    o.Appsecret = Core2.CommonUtil.RijndaelCrypt.EncryptTo(o.Appsecret);
+                    o.Appsecret = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(o.Appsecret);
                 }
                 o.Awssecret = e.AwsSecret;
                 //把AwsSecret加密起来
                 if (!string.IsNullOrEmpty(o.Awssecret)) {
-                    o.Awssecret = Core2.CommonUtil.RijndaelCrypt.EncryptTo(o.Awssecret);
+                    o.Awssecret = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(o.Awssecret);
                 }
             } else if (e.SysId == 18) {
                 o.R2_expires_in = e.R2_expires_in;
@@ -66,7 +66,7 @@ namespace ShopSaving {
                 }
                 if (!string.IsNullOrEmpty(e.AppSecret)) {
                     o.Appsecret = e.AppSecret;
-                    o.Appsecret = Core2.CommonUtil.RijndaelCrypt.EncryptTo(o.Appsecret);
+                    o.Appsecret = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(o.Appsecret);
                 }
             } else {
                 if (!string.IsNullOrEmpty(e.AppKey)) {
@@ -74,7 +74,7 @@ namespace ShopSaving {
                 }
                 if (!string.IsNullOrEmpty(e.AppSecret)) {
                     o.Appsecret = e.AppSecret;
-                    o.Appsecret = Core2.CommonUtil.RijndaelCrypt.EncryptTo(o.Appsecret);
+                    o.Appsecret = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(o.Appsecret);
                 }
                 o.Awssecret = e.AwsSecret;
             }
@@ -90,7 +90,7 @@ namespace ShopSaving {
             }
             o.Password = e.SsPwd;
             if (!string.IsNullOrEmpty(o.Password)) {
-                o.Password = Core2.CommonUtil.RijndaelCrypt.EncryptTo(o.Password);
+                o.Password = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(o.Password);
             }
             o.Sysid = e.SysId;
             o.Username = e.Acount;
@@ -99,7 +99,7 @@ namespace ShopSaving {
             o.Awssecret = e.AwsSecret;
 
             if (!string.IsNullOrEmpty(e.AuthCode)) {
-                o.Authcode = Core2.CommonUtil.RijndaelCrypt.EncryptTo(e.AuthCode);
+                o.Authcode = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(e.AuthCode);
             }
             if (e.OrderVerNum > 0) {
                 o.OrderDeadLine = e.OrderDeadLine;
@@ -142,17 +142,17 @@ namespace ShopSaving {
         }
 
         private void Excute(object shopId) {
-            int shopId22 = Core2.CommonUtil.DataConvert.ToInt(shopId);
+            int shopId22 = Renrafen.CommonUtil.DataConvert.ToInt(shopId);
             if (shopId22 == 0) {
                 System.Threading.Thread.CurrentThread.Abort();
             }
-            Core2.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Core2.CommonUtil.DataConvert.ToString(shopId22), "1");
+            Core2.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Renrafen.CommonUtil.DataConvert.ToString(shopId22), "1");
 
             bool hasOperate = Core2.ToolBox.Tool.ToolServer.ShopData.RefreshPddSort(shopId22);
             if (hasOperate) {
-                Core2.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Core2.CommonUtil.DataConvert.ToString(shopId22), "2");
+                Core2.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Renrafen.CommonUtil.DataConvert.ToString(shopId22), "2");
             } else {
-                Core2.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Core2.CommonUtil.DataConvert.ToString(shopId22), "0");
+                Core2.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Renrafen.CommonUtil.DataConvert.ToString(shopId22), "0");
             }
             System.Threading.Thread.CurrentThread.Abort();
         }

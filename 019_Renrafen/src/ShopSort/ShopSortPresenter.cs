@@ -5,7 +5,7 @@ using Core2.ToolBox.Common;
 using SortView;
 using Core2.ToolBox.Tool;
 using StringResources;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using App.ShopSorts;
 using ShopSync.Views;
 
@@ -44,11 +44,11 @@ namespace ShopSort
         /// </summary>
         public void OnOpenCannotFindSort()
         {
-            string defaultUrl = Core2.CommonUtil.AppConfig.GetConfig(StringTable.s3p17td4mM(1380), StringTable.s3p17td4mM(10776), StringTable.s3p17td4mM(42916));
+            string defaultUrl = Renrafen.CommonUtil.AppConfig.GetConfig(StringTable.s3p17td4mM(1380), StringTable.s3p17td4mM(10776), StringTable.s3p17td4mM(42916));
             string url = ToolServer.ConfigData.GetSysConfig(StringTable.s3p17td4mM(1380), StringTable.s3p17td4mM(42966),StringTable.s3p17td4mM(42916),defaultUrl);
-            url = Core2.CommonUtil.UrlUtil.AddParmToUrl(url, StringTable.s3p17td4mM(20228),CurrentLoginUser.Sequence);
+            url = Renrafen.CommonUtil.UrlUtil.AddParmToUrl(url, StringTable.s3p17td4mM(20228),CurrentLoginUser.Sequence);
             
-            Core2.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(url);
+            Renrafen.CommonUtil.UrlUtil.OpenUrlUseDefaultBrowser(url);
         }
         /// <summary>
         /// 刷新并显示分类信息

@@ -7,7 +7,7 @@ using DevExpress.XtraEditors.Controls;
 using UseToolView;
 using Core2.ToolBox.Common;
 using Core2.ToolBox.Tool;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using App.Reports;
 using SkinPresenters;
 using DevExpress.LookAndFeel;
@@ -27,7 +27,7 @@ namespace SkinManagement
         {
             this.view = null;
             this.skins = null;
-            this.skinDirectory = Core2.CommonUtil.AppConfig.CurrentDomainDirectory + StringTable.s3p17td4mM(41848);
+            this.skinDirectory = Renrafen.CommonUtil.AppConfig.CurrentDomainDirectory + StringTable.s3p17td4mM(41848);
 
             this.view = toolView;
             this.view.Presenter = this;

@@ -6,7 +6,7 @@ using Core2.ToolBox.Common;
 using Core2.ToolBox.Tool.ToolServer;
 using Core2.ToolBox.ViewEntity;
 using Core2.ToolBox.DbEntity;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using ShopServices;
 using MainView;
 using OrderPresenter;

@@ -6,7 +6,7 @@ using ToolSortDao;
 using ToolBox.Data;
 using Core2.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.DataUtil;
 using ToolCatalog;
 

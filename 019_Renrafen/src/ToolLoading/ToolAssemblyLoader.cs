@@ -71,7 +71,7 @@ namespace ToolLoading {
         /// <param name="e"></param>
         /// <returns></returns>
         private string GetToolPath(string e) {
-            string mypath = Core2.CommonUtil.AppConfig.CurrentDomainDirectory + @"WKTOOLS\" + e;
+            string mypath = Renrafen.CommonUtil.AppConfig.CurrentDomainDirectory + @"WKTOOLS\" + e;
             return mypath;
         }
 

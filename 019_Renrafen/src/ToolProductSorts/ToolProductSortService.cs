@@ -3,7 +3,7 @@ using ToolProductSorts;
 using ConfigAccess;
 using ToolDao;
 using Core2.ToolBox.DbEntity;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.ToolBox.Common;
 using Core2.DataUtil;
 

@@ -5,7 +5,7 @@ using ToolData;
 using ToolVersions;
 using ConfigAccess;
 using Core2.ToolBox.DbEntity;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.ToolBox.Common;
 
 namespace ToolVersions

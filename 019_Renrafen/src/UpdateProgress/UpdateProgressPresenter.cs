@@ -1,6 +1,6 @@
 using Core2.ToolBox;
 using Core2.ToolBox.Common;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 
 using SysBaseService;
 using App.UseDialog;

@@ -1,7 +1,7 @@
 using App.Upgrade.Files;
 using Archive;
 using Core2.ApiClient.Upgrade;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using FileDownload;
 using StringResources;
 using System;

@@ -4,7 +4,7 @@ using System.Resources;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using UseDialogModels;
 using App.UseDialogHost;
 using Core2.ToolBox.Common;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Security.Cryptography;
 using TELBEVEL.Response;
-using RenrafenCommonUtil;
+using Renrafen.CommonUtil;
 using Newtonsoft.Json;
 
 namespace TELBEVEL.Request

@@ -5,7 +5,7 @@ using System.Text;
 using System.Security.Cryptography;
 using TELBEVEL.Response;
 using Newtonsoft.Json;
-using RenrafenCommonUtil;
+using Renrafen.CommonUtil;
 
 namespace TELBEVEL.Request
 {

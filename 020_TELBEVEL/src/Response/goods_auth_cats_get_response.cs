@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using RenrafenCommonUtilV1.PddHelp;
+using Renrafen.CommonUtil;
 
 namespace TELBEVEL.Response
 {

@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using RenrafenCommonUtilV1.PddHelp;
+using Renrafen.CommonUtil;
 
 namespace TELBEVEL.Response
 {

@@ -1,7 +1,7 @@
 using System;
 using Core2.ToolBox.Common;
 using Core2.ToolBox.Tool;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using System.Threading;
 using Core2.ApiClient.Service;
 using Core2.ToolBox.DbEntity;

@@ -1,6 +1,6 @@
 using ConfigAccess;
 using ShopData;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.DataUtil;
 using Core2.ToolBox.Common;
 using Core2.ToolBox.DbEntity;

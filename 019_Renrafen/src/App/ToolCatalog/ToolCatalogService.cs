@@ -7,7 +7,7 @@ using ToolInfo;
 using ToolData2;
 using System.Threading;
 using Core2.ApiClient.Service;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 
 namespace App.ToolCatalog
 {

@@ -5,7 +5,7 @@ using System.Linq;
 using PDDZhuli.Common;
 using Core2.DataUtil;
 using Core2.ToolBox.DbEntity;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.ToolBox.IDao;
 using Newtonsoft.Json;
 using Core2.ToolBox.Common;

@@ -1,4 +1,4 @@
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.DataUtil;
 using Core2.ToolBox.Common;
 using Core2.ToolBox.DbEntity;

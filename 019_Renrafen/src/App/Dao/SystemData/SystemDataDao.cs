@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.DataUtil;
 using Core2.ToolBox.DbEntity;
 using App.Dao.SystemData;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using App.LoginForm;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.ToolBox.Business.Properties;
 using Core2.ToolBox.Common;
 using Core2.ToolBox.Tool;

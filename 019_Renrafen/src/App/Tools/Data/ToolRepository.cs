@@ -1,6 +1,6 @@
 using ConfigAccess;
 using ToolDataAccess;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
 using Core2.ToolBox.Tool;
@@ -333,7 +333,7 @@ namespace App.Tools.Data
 			}
 			catch (System.Exception ex)
 			{
-				Core2.CommonUtil.Log.WriteLog(StringTable.GetString(63824), ex);
+				Renrafen.CommonUtil.Log.WriteLog(StringTable.GetString(63824), ex);
 				tip = null;
 			}
 			return tip;

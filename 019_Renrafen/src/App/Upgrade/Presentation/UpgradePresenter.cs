@@ -43,7 +43,7 @@ namespace App.Upgrade.Presentation
             }
             catch (Exception ex)
             {
-                Core2.CommonUtil.Log.WriteLog(StringResources.StringTable.GetString(53230), ex);
+                Renrafen.CommonUtil.Log.WriteLog(StringResources.StringTable.GetString(53230), ex);
             }
 
             return false;
@@ -61,7 +61,7 @@ namespace App.Upgrade.Presentation
             }
             catch (Exception ex)
             {
-                Core2.CommonUtil.Log.WriteLog(StringResources.StringTable.GetString(53256), ex);
+                Renrafen.CommonUtil.Log.WriteLog(StringResources.StringTable.GetString(53256), ex);
             }
 
             return rslt;

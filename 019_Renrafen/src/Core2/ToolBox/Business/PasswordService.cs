@@ -2,7 +2,7 @@ using System;
 
 using Core2.ToolBox.DbEntity;
 using Core2.ToolBox.Tool;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.ToolBox.Common;
 using SaveServices;
 

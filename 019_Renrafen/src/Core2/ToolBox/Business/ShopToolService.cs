@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.ToolBox.Tool;
 using Core2.ToolBox.Business.Properties;
 using Core2.ToolBox.DbEntity;

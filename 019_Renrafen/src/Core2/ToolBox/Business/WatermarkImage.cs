@@ -4,7 +4,7 @@ using System.Text;
 using System.IO;
 using System.Drawing;
 using System.Drawing.Imaging;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 
 namespace Core2.ToolBox.Business
 {
