@@ -1,0 +1,41 @@
+using Renrafen.CommonUtil;
+using Xunit;
+
+namespace PddZhuli.Tests
+{
+    public class CommonUtilTests
+    {
+        // the data layer picks its database and connection from the config file shipped with the program
+        [Fact]
+        public void AppConfigReadsTheShippedConfig()
+        {
+            Assert.Equal(DbTypeEnum.MySql, AppConfig.DbType);
+            Assert.Equal("renrafen", AppConfig.GetConfig("AppConfig", "MySqlConn", "Database"));
+            Assert.Contains("Server=127.0.0.1;Port=3306;Database=renrafen;", AppConfig.MySql_Conn);
+            Assert.Equal("", AppConfig.GetConfig("AppConfig", "NoSuchSection", "Database"));
+        }
+
+        // MySQL gets backtick quoting only if Mysql and MySql are one value
+        [Fact]
+        public void MysqlIsMySql()
+        {
+            Assert.Equal(DbTypeEnum.MySql, DbTypeEnum.Mysql);
+        }
+
+        // entity getters read unset or null columns as the type's default, and numbers stored as text
+        [Fact]
+        public void DataConvertTurnsEmptyValuesIntoDefaults()
+        {
+            EntityCustom row = new EntityCustom("sp_sku");
+            Assert.Equal(0, DataConvert.ToInt(row["id"]));
+            Assert.Equal("", DataConvert.ToString(row["spec"]));
+            row["ID"] = System.DBNull.Value;
+            Assert.Equal(0, DataConvert.ToInt(row["id"]));
+            row["id"] = "12";
+            Assert.Equal(12, DataConvert.ToInt(row["Id"]));
+            Assert.Equal(12.5m, DataConvert.ToDecimal("12.5"));
+            Assert.True(DataConvert.ToBoolean("True"));
+            Assert.False(DataConvert.ToBoolean("FALSE"));
+        }
+    }
+}
