@@ -4,7 +4,7 @@ namespace ExceptionHandling
     using App.DbMaintenance;
     using ConfirmPresenter;
     using ConfirmView;
-    using Core2.CommonUtil;
+    using Renrafen.CommonUtil;
     using Core2.ToolBox.Common;
     using Core2.ToolBox.Engine;
     using Core2.ToolBox.Tool;

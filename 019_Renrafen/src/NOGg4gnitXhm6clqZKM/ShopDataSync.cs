@@ -6,7 +6,7 @@ namespace NOGg4gnitXhm6clqZKM
     using AlibabaClient;
     using App.Alibaba.Config;
     using Clients;
-    using Core2.CommonUtil;
+    using Renrafen.CommonUtil;
     using Core2.ToolBox.Common;
     using Core2.ToolBox.DbEntity;
     using ShopData;

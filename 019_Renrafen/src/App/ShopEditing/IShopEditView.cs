@@ -1,7 +1,7 @@
 namespace App.ShopEditing
 {
     using Core2.ApiClient.Api;
-    using Core2.CommonUtil;
+    using Renrafen.CommonUtil;
     using Core2.ToolBox.DbEntity;
     using Core2.ToolBox.ViewEntity;
     using System.Runtime.CompilerServices;

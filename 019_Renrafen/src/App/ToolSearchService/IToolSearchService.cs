@@ -3,7 +3,7 @@ namespace App.ToolSearchService
     using System.Collections.Generic;
     using Core2.ToolBox.Common;
     using System.Runtime.CompilerServices;
-    using Core2.CommonUtil;
+    using Renrafen.CommonUtil;
     using Conditions2;
     using Core2.ToolBox.ViewEntity;
     using ProductView;

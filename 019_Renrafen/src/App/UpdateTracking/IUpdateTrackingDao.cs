@@ -5,7 +5,7 @@ namespace App.UpdateTracking
     using System;
     using System.Runtime.CompilerServices;
     using System.Collections.Generic;
-    using Core2.CommonUtil;
+    using Renrafen.CommonUtil;
     using Core2.ToolBox.DbEntity;
 
     internal interface IUpdateTrackingDao : IDaoBase
