@@ -23,14 +23,9 @@ namespace Renrafen.CommonUtil
 
         public static int ToInt(object obj)
         {
-            return ToInt(obj, 0);
-        }
-
-        public static int ToInt(object obj, int defaultValue)
-        {
             if (IsEmpty(obj))
             {
-                return defaultValue;
+                return 0;
             }
             if (obj is bool)
             {
@@ -50,7 +45,7 @@ namespace Renrafen.CommonUtil
             {
                 return (int)dec;
             }
-            return defaultValue;
+            return 0;
         }
 
         public static long ToLong(object obj)

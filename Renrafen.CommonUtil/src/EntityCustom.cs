@@ -23,7 +23,7 @@ namespace Renrafen.CommonUtil
         /// <summary>
         /// 表名
         /// </summary>
-        public string Name { get; set; }
+        public string Name { get; private set; }
 
         /// <summary>
         /// 设置过值的字段，按设置的先后
