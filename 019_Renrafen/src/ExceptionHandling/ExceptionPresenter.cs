@@ -4,7 +4,7 @@ namespace ExceptionHandling
     using App.DbMaintenance;
     using ConfirmPresenter;
     using ConfirmView;
-    using Core2.CommonUtil;
+    using Renrafen.CommonUtil;
     using Renrafen.ToolBox.Common;
     using Renrafen.ToolBox.Engine;
     using Renrafen.ToolBox.Tool;

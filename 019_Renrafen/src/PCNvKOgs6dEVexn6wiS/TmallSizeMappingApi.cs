@@ -1,7 +1,7 @@
 using Renrafen.ToolBox.Tool;
 using Renrafen.ToolBox.Common;
 using SizeMappingService;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using StringResources;
 
 namespace PCNvKOgs6dEVexn6wiS

@@ -2,7 +2,7 @@ using System;
 
 using Core2.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Common;
 using SaveServices;
 
