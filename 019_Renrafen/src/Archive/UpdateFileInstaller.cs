@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using Microsoft.Win32;
 using App.Upgrade.Files;
-using Core2.ApiClient.Upgrade;
+using Renrafen.ApiClient.Upgrade;
 using Core2.CommonUtil;
 using StringResources;
 

@@ -1,5 +1,5 @@
 using App.Upgrade.Files;
-using Core2.ApiClient.Upgrade;
+using Renrafen.ApiClient.Upgrade;
 using Core2.CommonUtil;
 using System;
 using System.Collections.Generic;

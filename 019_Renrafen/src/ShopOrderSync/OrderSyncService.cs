@@ -84,20 +84,20 @@ namespace ShopOrderSync
         private string CheckTaobaoAuthCode(ShopViewEntity e)
         {
             string strResult = string.Empty;
-            Core2.ApiClient.Request.Login.LoginRequest request = new Core2.ApiClient.Request.Login.LoginRequest(this.SsServerUrl);
+            Renrafen.ApiClient.Request.Login.LoginRequest request = new Renrafen.ApiClient.Request.Login.LoginRequest(this.SsServerUrl);
             request.UserName = e.SsUserName;
             request.Password = Core2.CommonUtil.MD5Crypt.Encrypt(e.SsPwd);
-            Core2.ApiClient.Response.Login.LoginResponse response = request.GetResponse();
+            Renrafen.ApiClient.Response.Login.LoginResponse response = request.GetResponse();
             if (response != null && response.IsOk)
             {
                 string sMac = response.Sequence;
                 e.SsSequence = sMac;
 
                 //获取版本信息
-                Core2.ApiClient.Service.GetUserServiceResponse userResponse = Core2.ApiClient.Service.UserService.GetUserService(sMac, this.SsSoftVersion, string.Empty, false);
+                Renrafen.ApiClient.Service.GetUserServiceResponse userResponse = Renrafen.ApiClient.Service.UserService.GetUserService(sMac, this.SsSoftVersion, string.Empty, false);
                 if (userResponse != null && userResponse.IsError)
                 {
-                    if (userResponse.ErrorCode == Core2.ApiClient.APIErrCode.NoThisService)
+                    if (userResponse.ErrorCode == Renrafen.ApiClient.APIErrCode.NoThisService)
                     {
                         strResult = "您还未使用服务。" + Environment.NewLine + "如需体验，请联系旺旺“shop_helper_service”，获取免费8小时试用权限！";
                         return strResult;

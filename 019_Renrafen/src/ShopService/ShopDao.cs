@@ -1,7 +1,6 @@
 namespace ShopService
 {
     using Renrafen.ApiClient;
-    using Renrafen.ApiClient.Response.Logger;
     using Renrafen.ToolBox.Common;
     using Renrafen.ToolBox.DbEntity;
     using System;

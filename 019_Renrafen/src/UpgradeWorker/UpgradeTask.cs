@@ -1,6 +1,6 @@
 using App.Upgrade.Files;
 using Archive;
-using Core2.ApiClient.Upgrade;
+using Renrafen.ApiClient.Upgrade;
 using Core2.CommonUtil;
 using FileDownload;
 using StringResources;

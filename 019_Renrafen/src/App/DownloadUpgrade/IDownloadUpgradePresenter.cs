@@ -1,6 +1,6 @@
 namespace App.DownloadUpgrade
 {
-    using Core2.ApiClient.Upgrade;
+    using Renrafen.ApiClient.Upgrade;
     using Core2.ToolBox;
     using Renrafen.ToolBox.Common;
     using System.Collections.Generic;

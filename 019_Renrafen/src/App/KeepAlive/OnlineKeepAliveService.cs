@@ -3,7 +3,7 @@ using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.Tool;
 using Core2.CommonUtil;
 using System.Threading;
-using Core2.ApiClient.Service;
+using Renrafen.ApiClient.Service;
 using Core2.ToolBox.DbEntity;
 
 namespace App.KeepAlive

@@ -1,7 +1,6 @@
 using Renrafen.ToolBox.Tool;
 using Renrafen.ToolBox.Tool.EntityConvert;
 
-using user.Analysis.SDK.Util;
 using Renrafen.CommonUtil;
 using PDDZhuli.Common;
 using Renrafen.ToolBox.Common;

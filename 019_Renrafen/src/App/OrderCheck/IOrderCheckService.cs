@@ -1,6 +1,6 @@
 namespace App.OrderCheck
 {
-    using Core2.ApiClient;
+    using Renrafen.ApiClient;
     using Core2.ToolBox;
     using Renrafen.ToolBox.Common;
     using System.Runtime.CompilerServices;

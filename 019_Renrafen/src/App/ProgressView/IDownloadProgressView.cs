@@ -1,6 +1,6 @@
 namespace App.ProgressView
 {
-    using Core2.ApiClient.Upgrade;
+    using Renrafen.ApiClient.Upgrade;
     using Renrafen.ToolBox.Common;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;

@@ -1,6 +1,5 @@
 namespace App.ShopEditing
 {
-    using Core2.ApiClient.Api;
     using Core2.CommonUtil;
     using Core2.ToolBox.DbEntity;
     using Core2.ToolBox.ViewEntity;

@@ -6,7 +6,7 @@ using Renrafen.ToolBox.Common;
 using ToolInfo;
 using ToolData2;
 using System.Threading;
-using Core2.ApiClient.Service;
+using Renrafen.ApiClient.Service;
 using Core2.CommonUtil;
 
 namespace App.ToolCatalog

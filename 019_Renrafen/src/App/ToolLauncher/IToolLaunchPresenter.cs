@@ -1,6 +1,6 @@
 namespace App.ToolLauncher
 {
-    using Core2.ApiClient;
+    using Renrafen.ApiClient;
     using Renrafen.ToolBox.Common;
     using Renrafen.ToolBox.Tool;
     using System.Collections.Generic;

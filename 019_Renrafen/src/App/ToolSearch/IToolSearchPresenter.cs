@@ -1,6 +1,5 @@
 namespace App.ToolSearch
 {
-    using Core2.ApiClient.Api;
     using Renrafen.ToolBox.Common;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;

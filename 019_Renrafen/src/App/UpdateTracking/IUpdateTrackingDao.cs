@@ -32,7 +32,7 @@ namespace App.UpdateTracking
         void UpdateToolSys(IList<Tool_SysInfo> entities, IList<string> updateIds);
         void UpdateUserShop(IList<Sys_shop> entities);
         void UpdateUserPicDirectory(IList<Pic_directory> picDir);
-        void SaveTool_pubScopUser(Core2.ApiClient.Upgrade.Tool_pubScopUser[] toolPubScopUser);
+        void SaveTool_pubScopUser(Renrafen.ApiClient.Upgrade.Tool_pubScopUser[] toolPubScopUser);
 
     }
 }

@@ -9,7 +9,7 @@ using Core2.CommonUtil;
 using Core2.ToolBox.IDao;
 using Newtonsoft.Json;
 using Renrafen.ToolBox.Common;
-using Core2.ApiClient.Upgrade;
+using Renrafen.ApiClient.Upgrade;
 using Newtonsoft.Json.Bson;
 using ErikEJ.SqlCe;
 using ConfigAccess;
@@ -603,7 +603,7 @@ namespace ToolBox.Data
             }
         }
 
-        public void SaveTool_pubScopUser(Core2.ApiClient.Upgrade.Tool_pubScopUser[] e)
+        public void SaveTool_pubScopUser(Renrafen.ApiClient.Upgrade.Tool_pubScopUser[] e)
         {
             _Tool_pubScopUsers = new Dictionary<string, IList<string>>();
             if (null == e || e.Length <= 0)

@@ -1,0 +1,338 @@
+// Stand-in for the vendor's servers (not to be had): sign-in, the tool catalogue and upgrade files, messages, error logs
+// and usage analytics, answered from the JSON files of its data folder and from what it is sent. It is a sign-in
+// stand-in, not a licence server: every order, expiry or licence question is answered unpaid/expired.
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.IO;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using System.Web;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace VendorServer
+{
+	public class Program
+	{
+		/// <summary>服务端错误的前缀（客户端 Constant.SERVER_ERRORMESSAGE_PRFIX）</summary>
+		const string ErrorPrefix = "ERROR:";
+		const string TimeFormat = "yyyy-MM-dd HH:mm:ss";
+
+		readonly string _dataDir;
+		readonly Dictionary<string, string> _sessions = new Dictionary<string, string>();
+		readonly object _lock = new object();
+
+		public Program(string dataDir)
+		{
+			_dataDir = dataDir;
+		}
+
+		/// <summary>args: [主机:端口，默认 127.0.0.1:8090] [数据目录，默认程序旁的 data]</summary>
+		public static void Main(string[] args)
+		{
+			string host = args.Length > 0 ? args[0] : "127.0.0.1:8090";
+			string dataDir = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+			HttpListener listener = new HttpListener();
+			listener.Prefixes.Add("http://" + host + "/");
+			listener.Start();
+			Console.WriteLine("VendorServer on http://" + host + "/, data in " + dataDir);
+			new Program(dataDir).Serve(listener);
+		}
+
+		public void Serve(HttpListener listener)
+		{
+			while (listener.IsListening)
+			{
+				HttpListenerContext context;
+				try
+				{
+					context = listener.GetContext();
+				}
+				catch (HttpListenerException)
+				{
+					return;
+				}
+				try
+				{
+					Handle(context);
+				}
+				catch (Exception ex)
+				{
+					Console.WriteLine(ex);
+					context.Response.StatusCode = 500;
+				}
+				context.Response.Close();
+			}
+		}
+
+		void Handle(HttpListenerContext context)
+		{
+			string path = context.Request.Url.AbsolutePath;
+			if (context.Request.HttpMethod == "GET")
+			{
+				SendFile(context, path);
+				return;
+			}
+			string body;
+			using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+				body = reader.ReadToEnd();
+			NameValueCollection form = ParseForm(body);
+			string method = path.Substring(path.LastIndexOf('/') + 1);
+			string reply;
+			lock (_lock)
+				reply = Answer(method, form);
+			byte[] bytes = Encoding.UTF8.GetBytes(reply);
+			context.Response.ContentType = "application/json; charset=utf-8";
+			context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+		}
+
+		/// <summary>表单：urlencoded，或 BaseRequestForNewSop 所发的分段格式</summary>
+		static NameValueCollection ParseForm(string body)
+		{
+			if (!body.StartsWith("--"))
+				return HttpUtility.ParseQueryString(body, Encoding.UTF8);
+			NameValueCollection form = new NameValueCollection();
+			string boundary = body.Substring(0, body.IndexOf("\r\n"));
+			foreach (string part in body.Split(new[] { boundary }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				int nameAt = part.IndexOf("name=\"");
+				int valueAt = part.IndexOf("\r\n\r\n");
+				if (nameAt < 0 || valueAt < 0)
+					continue;
+				nameAt += 6;
+				string value = part.Substring(valueAt + 4);
+				form[part.Substring(nameAt, part.IndexOf('"', nameAt) - nameAt)] = value.EndsWith("\r\n") ? value.Substring(0, value.Length - 2) : value;
+			}
+			return form;
+		}
+
+		public string Answer(string method, NameValueCollection form)
+		{
+			string user;
+			switch (method)
+			{
+				case "AgentLogin":
+					JObject account = FindAccount(FromBase64(form["userName"]), Md5(FromBase64(form["pwd"])));
+					if (account == null)
+						return ErrorPrefix + "用户名或密码错误";
+					return LoginReply(account).ToString();
+				case "Login":
+					account = FindAccount(form["userName"], form["pwd"]);
+					if (account == null)
+						return Error(1, "用户名或密码错误");
+					return LoginReply(account).ToString();
+				case "LoginSafe":
+					if (!_sessions.TryGetValue(form["sequence"] ?? "", out user) || user != form["userName"])
+						return Error(1, "登录已失效，请重新登录");
+					return LoginReply(FindAccount(user, null)).ToString();
+				case "OnlineConfirm":
+					return _sessions.ContainsKey(form["sequence"] ?? "") ? Ok() : Error("1", "登录已失效，请重新登录");
+				case "GetUserService":
+					// 订购信息：一律未订购/已过期
+					JObject service = JObject.Parse(Error("1006", "未订购该服务或订购的服务已过期"));
+					service["ExpiryDate"] = DateTime.Today.AddDays(-1).ToString(TimeFormat);
+					service["LimitsName"] = "未订购";
+					return service.ToString();
+				case "GetUserMsgsNew":
+					if (!_sessions.TryGetValue(form["sequence"] ?? "", out user))
+						return Error("1", "登录已失效，请重新登录");
+					JArray msgs = new JArray();
+					DateTime lastTime = ParseTime(form["lastTime"]);
+					foreach (JObject msg in Load("messages.json"))
+					{
+						string receiver = (string)msg["Receiver"] ?? "";
+						if (ParseTime((string)msg["CrtDate"]) > lastTime && (receiver == "" || receiver == user))
+							msgs.Add(msg);
+					}
+					return new JObject { ["MsgList"] = msgs, ["LastUpdateTime"] = DateTime.Now.ToString(TimeFormat) }.ToString();
+				case "GetToolProduct":
+					return ToolProduct(ParseTime(form["lastTime"])).ToString();
+				case "GetUpradeFileList":
+					return UpgradeFiles(form["productCode"], form["curVer"]);
+				case "UpdateProductUseCount":
+					JArray counts = Load("usecounts.json");
+					counts.Add(new JObject { ["ProductCode"] = form["productCode"], ["Time"] = DateTime.Now.ToString(TimeFormat) });
+					Save("usecounts.json", counts);
+					int useCount = 0;
+					foreach (JObject c in counts)
+						if ((string)c["ProductCode"] == form["productCode"])
+							useCount++;
+					return new JObject { ["UseCount"] = useCount }.ToString();
+				case "UserSortRelGetList":
+					if (!_sessions.TryGetValue(form["sequence"] ?? "", out user))
+						return Error("1", "登录已失效，请重新登录");
+					JArray rels = new JArray();
+					foreach (JObject rel in Load("usersortrels.json"))
+						if ((string)rel["UserName"] == user && ParseTime((string)rel["Modifytime"]) > ParseTime(form["startTime"]))
+							rels.Add(rel);
+					return new JObject { ["UserSortRelList"] = rels, ["LastUpdateTime"] = DateTime.Now.ToString(TimeFormat) }.ToString();
+				case "UserSortRelUpload":
+					if (!_sessions.TryGetValue(form["sequence"] ?? "", out user))
+						return Error("1", "登录已失效，请重新登录");
+					JArray all = Load("usersortrels.json");
+					all.Add(new JObject { ["Id"] = all.Count + 1, ["UserName"] = user, ["Sortid1"] = form["sortId1"], ["Sortid2"] = form["sortId2"], ["Del"] = 0, ["Modifytime"] = DateTime.Now.ToString(TimeFormat) });
+					Save("usersortrels.json", all);
+					return Ok();
+				case "AddUserErrorLog":
+				case "UploadUserPropertyNameRel":
+				case "SavePicUploadInfo":
+				case "UploadFunUse":
+				case "UploadFunDataNum":
+				case "UploadFaultReason":
+				case "UploadShop":
+					// 异常日志、属性名对应、图片搬家登记与统计：收下并存放
+					string store = method == "AddUserErrorLog" ? "errorlogs.json" : method.StartsWith("Upload") ? "analytics.json" : "picuploads.json";
+					JArray list = Load(store);
+					JObject entry = new JObject { ["Id"] = list.Count + 1, ["Method"] = method, ["Time"] = DateTime.Now.ToString(TimeFormat) };
+					foreach (string key in form.AllKeys)
+						entry[key] = form[key];
+					list.Add(entry);
+					Save(store, list);
+					return new JObject { ["PicUploadId"] = list.Count }.ToString();
+				case "GetPicUploadInfo":
+					foreach (JObject pic in Load("picuploads.json"))
+						if ((string)pic["Id"] == form["picUploadId"])
+							return new JObject { ["UserCode"] = pic["userCode"], ["TotalSize"] = pic["totalSize"] }.ToString();
+					return Error("404", "没有该图片上传记录");
+				default:
+					return Error("404", "没有该接口：" + method);
+			}
+		}
+
+		JObject FindAccount(string userName, string pwdMd5)
+		{
+			foreach (JObject account in Load("accounts.json"))
+				if ((string)account["UserName"] == userName && (pwdMd5 == null || string.Equals((string)account["PasswordMd5"], pwdMd5, StringComparison.OrdinalIgnoreCase)))
+					return account;
+			return null;
+		}
+
+		/// <summary>登录成功：发序列号；账号的使用期限一律已过期</summary>
+		JObject LoginReply(JObject account)
+		{
+			string sequence = Guid.NewGuid().ToString("N");
+			_sessions[sequence] = (string)account["UserName"];
+			return new JObject
+			{
+				["UserName"] = account["UserName"],
+				["RealName"] = account["RealName"],
+				["UserLevel"] = account["UserLevel"],
+				["UsefulLife"] = DateTime.Today.AddDays(-1),
+				["Sequence"] = sequence,
+				["Key"] = Guid.NewGuid().ToString("N"),
+				["IV"] = Guid.NewGuid().ToString("N").Substring(0, 16)
+			};
+		}
+
+		/// <summary>工具目录中上次更新后变动的条目</summary>
+		JObject ToolProduct(DateTime lastTime)
+		{
+			JObject catalogue = JObject.Parse(File.ReadAllText(Path.Combine(_dataDir, "tools.json")));
+			JObject reply = new JObject();
+			foreach (KeyValuePair<string, JToken> list in catalogue)
+			{
+				JArray changed = new JArray();
+				foreach (JObject item in list.Value)
+					if (item["Modifytime"] == null || ParseTime((string)item["Modifytime"]) > lastTime)
+						changed.Add(item);
+				reply[list.Key] = changed;
+			}
+			reply["LastUpdateTime"] = DateTime.Now.ToString(TimeFormat);
+			return reply;
+		}
+
+		/// <summary>比客户端版本新的升级文件</summary>
+		string UpgradeFiles(string productCode, string curVer)
+		{
+			JObject upgrades = JObject.Parse(File.ReadAllText(Path.Combine(_dataDir, "upgrades.json")));
+			JObject product = upgrades[productCode ?? ""] as JObject;
+			if (product == null)
+				return Error("404", "没有该产品：" + productCode);
+			Version current;
+			Version.TryParse(curVer, out current);
+			JArray files = new JArray();
+			foreach (JObject file in product["FileList"])
+				if (current == null || Version.Parse((string)file["Version"]) > current)
+					files.Add(file);
+			return new JObject { ["FileList"] = files, ["LatestVer"] = product["LatestVer"], ["IndexUrl"] = product["IndexUrl"] }.ToString();
+		}
+
+		/// <summary>下载升级文件（支持 Range 分段）</summary>
+		void SendFile(HttpListenerContext context, string path)
+		{
+			string root = Path.GetFullPath(Path.Combine(_dataDir, "files")) + Path.DirectorySeparatorChar;
+			string file = Path.GetFullPath(Path.Combine(root, Uri.UnescapeDataString(path).TrimStart('/')));
+			if (!file.StartsWith(root) || !File.Exists(file))
+			{
+				context.Response.StatusCode = 404;
+				return;
+			}
+			byte[] data = File.ReadAllBytes(file);
+			int from = 0, to = data.Length - 1;
+			string range = context.Request.Headers["Range"];
+			if (range != null && range.StartsWith("bytes="))
+			{
+				string[] ends = range.Substring(6).Split('-');
+				from = int.Parse(ends[0]);
+				if (ends[1] != "")
+					to = Math.Min(to, int.Parse(ends[1]));
+				context.Response.StatusCode = 206;
+				context.Response.AddHeader("Content-Range", "bytes " + from + "-" + to + "/" + data.Length);
+			}
+			context.Response.ContentLength64 = to - from + 1;
+			context.Response.OutputStream.Write(data, from, to - from + 1);
+		}
+
+		JArray Load(string name)
+		{
+			string file = Path.Combine(_dataDir, name);
+			return File.Exists(file) ? JArray.Parse(File.ReadAllText(file)) : new JArray();
+		}
+
+		void Save(string name, JArray list)
+		{
+			File.WriteAllText(Path.Combine(_dataDir, name), list.ToString());
+		}
+
+		static string Ok()
+		{
+			return "{}";
+		}
+
+		static string Error(object code, string message)
+		{
+			return new JObject { ["IsError"] = true, ["ErrorCode"] = JToken.FromObject(code), ["ErrorMessage"] = message }.ToString();
+		}
+
+		static DateTime ParseTime(string s)
+		{
+			DateTime t;
+			return DateTime.TryParse(s, out t) ? t : DateTime.MinValue;
+		}
+
+		static string FromBase64(string s)
+		{
+			try
+			{
+				return Encoding.UTF8.GetString(Convert.FromBase64String(s ?? ""));
+			}
+			catch (FormatException)
+			{
+				return "";
+			}
+		}
+
+		static string Md5(string s)
+		{
+			using (MD5 md5 = MD5.Create())
+			{
+				StringBuilder sb = new StringBuilder();
+				foreach (byte b in md5.ComputeHash(Encoding.UTF8.GetBytes(s)))
+					sb.Append(b.ToString("x2"));
+				return sb.ToString();
+			}
+		}
+	}
+}

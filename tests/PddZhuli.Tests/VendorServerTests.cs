@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Renrafen.ApiClient.Request.Login;
+using Renrafen.ApiClient.Response.Login;
+using Renrafen.ApiClient.Service;
+using Renrafen.ApiClient.Upgrade;
+using Xunit;
+
+namespace PddZhuli.Tests
+{
+    // the vendor server's stand-in, started on this machine with a copy of its data, reached through Renrafen.ApiClient
+    public class VendorServerTests : IDisposable
+    {
+        readonly HttpListener _listener = new HttpListener();
+        readonly string _url;
+
+        public VendorServerTests()
+        {
+            string dataDir = Path.Combine(Path.GetTempPath(), "vendor-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dataDir);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data")))
+                File.Copy(file, Path.Combine(dataDir, Path.GetFileName(file)));
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            _url = "http://127.0.0.1:" + port + "/";
+            _listener.Prefixes.Add(_url);
+            _listener.Start();
+            new Thread(() => new VendorServer.Program(dataDir).Serve(_listener)) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            _listener.Close();
+        }
+
+        LoginResponse Login(string password)
+        {
+            LoginRequest request = new LoginRequest(_url + "UserService");
+            request.UserName = "demo";
+            request.Password = Md5(password);
+            return request.GetResponse();
+        }
+
+        [Fact]
+        public void LoginGivesASequenceForTheRightPasswordAndRefusesAWrongOne()
+        {
+            LoginResponse ok = Login("demo123");
+            Assert.True(ok.IsOk);
+            Assert.Equal("demo", ok.UserName);
+            Assert.False(string.IsNullOrEmpty(ok.Sequence));
+
+            LoginResponse wrong = Login("demo124");
+            Assert.False(wrong.IsOk);
+            Assert.Equal("用户名或密码错误", wrong.ErrorMessage);
+            Assert.Null(wrong.Sequence);
+        }
+
+        // a sign-in is not a licence: the service question is always answered "not ordered / expired"
+        [Fact]
+        public void UserServiceIsAnsweredUnpaidEvenAfterLogin()
+        {
+            UserService.Domain = _url + "UserService";
+            GetUserServiceResponse service = UserService.GetUserService(Login("demo123").Sequence, "PDDZHULIITEM", string.Empty, false);
+            Assert.True(service.IsError);
+            Assert.Equal(Renrafen.ApiClient.APIErrCode.NoThisService, service.ErrorCode);
+            Assert.True(DateTime.Parse(service.ExpiryDate) < DateTime.Now);
+        }
+
+        [Fact]
+        public void NeedUpdateListsOnlyFilesNewerThanTheLocalVersion()
+        {
+            UpgradeService.Domain = _url + "UpgradeService";
+            bool hasNew;
+            string index;
+            IList<FileBean> files;
+            Assert.True(UpgradeService.NeedUpdate("PDDZHULIITEM", "1.0.0.0", string.Empty, out hasNew, out index, out files));
+            Assert.Equal("version.txt", Assert.Single(files).Name);
+            Assert.False(UpgradeService.NeedUpdate("PDDZHULIITEM", "1.0.0.1", string.Empty, out hasNew, out index, out files));
+            Assert.Empty(files);
+        }
+
+        static string Md5(string s)
+        {
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+                return BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(s))).Replace("-", "").ToLowerInvariant();
+        }
+    }
+}
