@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors.Internal;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;

@@ -1,7 +1,7 @@
 using System;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.Tool;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using System.Threading;
 using Renrafen.ApiClient.Service;
 using Core2.ToolBox.DbEntity;
