@@ -31,8 +31,10 @@ namespace System.Data.SqlServerCe
         public override void ChangeDatabase(string databaseName) { throw NotHere.Error(); }
         public override void Close() { }
         public override void Open() { throw NotHere.Error(); }
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { throw NotHere.Error(); }
-        protected override DbCommand CreateDbCommand() { return new SqlCeCommand(); }
+        public new SqlCeTransaction BeginTransaction(IsolationLevel isolationLevel) { throw NotHere.Error(); }
+        public new SqlCeCommand CreateCommand() { return new SqlCeCommand { Connection = this }; }
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return BeginTransaction(isolationLevel); }
+        protected override DbCommand CreateDbCommand() { return CreateCommand(); }
     }
 
     public class SqlCeTransaction : DbTransaction
@@ -60,6 +62,7 @@ namespace System.Data.SqlServerCe
     public class SqlCeParameterCollection : DbParameterCollection
     {
         readonly ArrayList _items = new ArrayList();
+        public new SqlCeParameter this[string parameterName] { get { return (SqlCeParameter)GetParameter(parameterName); } }
         public override int Count { get { return _items.Count; } }
         public override object SyncRoot { get { return _items; } }
         public override int Add(object value) { return _items.Add(value); }

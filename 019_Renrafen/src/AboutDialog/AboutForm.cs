@@ -4,10 +4,10 @@ using System.Resources;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using UseDialogMessage;
-using Core2.ToolBox.Common;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
 
 namespace AboutDialog {
     internal class AboutForm : XtraForm, IUseDialogMessageView, IViewBase {

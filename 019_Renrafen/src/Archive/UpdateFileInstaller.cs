@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using Microsoft.Win32;
 using App.Upgrade.Files;
-using Core2.ApiClient.Upgrade;
-using Core2.CommonUtil;
+using Renrafen.ApiClient.Upgrade;
+using Renrafen.CommonUtil;
 using StringResources;
 
 namespace Archive

@@ -4,10 +4,10 @@ namespace ExceptionHandling
     using App.DbMaintenance;
     using ConfirmPresenter;
     using ConfirmView;
-    using Core2.CommonUtil;
-    using Core2.ToolBox.Common;
-    using Core2.ToolBox.Engine;
-    using Core2.ToolBox.Tool;
+    using Renrafen.CommonUtil;
+    using Renrafen.ToolBox.Common;
+    using Renrafen.ToolBox.Engine;
+    using Renrafen.ToolBox.Tool;
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;

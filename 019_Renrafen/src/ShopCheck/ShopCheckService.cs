@@ -1,9 +1,9 @@
 using System;
 using System.Text;
-using Core2.ToolBox.Common;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
 using Core2.ToolBox;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using StringResources;
 using ShopSaving;
 using ShopData2;
@@ -82,7 +82,7 @@ namespace ShopCheck
 
             string historyKey = GetHistoryKey();
             string session = shop.AuthCode + historyKey;
-            session = Core2.CommonUtil.Base16.Byte2HEX(Encoding.UTF8.GetBytes(session));
+            session = Renrafen.CommonUtil.Base16.Byte2HEX(Encoding.UTF8.GetBytes(session));
 
             var client = new TopApi.TopApiClient(StringTable.s3p17td4mM(17826), appKey, parmStr, historyKey, session);
             var request = new Top.Api.Request.UserSellerGetRequest();
@@ -94,7 +94,7 @@ namespace ShopCheck
             }
             catch (Exception err)
             {
-                Core2.CommonUtil.Log.WriteLog(err);
+                Renrafen.CommonUtil.Log.WriteLog(err);
                 return err.Message;
             }
             
@@ -179,9 +179,9 @@ namespace ShopCheck
         private static string GetHistoryKey()
         {
             string prime = StringTable.s3p17td4mM(2384);
-            string time = Core2.ToolBox.Tool.ToolServer.Taobao.TaobaoTime.ToString(StringTable.s3p17td4mM(2420)) + StringTable.s3p17td4mM(2444);
+            string time = Renrafen.ToolBox.Tool.ToolServer.Taobao.TaobaoTime.ToString(StringTable.s3p17td4mM(2420)) + StringTable.s3p17td4mM(2444);
             DateTime date = DateTime.Parse(time);
-            TimeSpan span = Core2.ToolBox.Tool.ToolServer.Taobao.TaobaoTime.Subtract(date);
+            TimeSpan span = Renrafen.ToolBox.Tool.ToolServer.Taobao.TaobaoTime.Subtract(date);
             return prime + span.TotalMinutes;
         }
     }

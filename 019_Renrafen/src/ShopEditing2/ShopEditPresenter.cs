@@ -1,4 +1,4 @@
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Common;
 using Core2.ToolBox.DbEntity;
 using Core2.ToolBox.ViewEntity;
 using ShopPresenters;
@@ -56,7 +56,7 @@ namespace ShopEditing2
             shopEntity.AppSecret = ms.Appsecret;
             if (!string.IsNullOrEmpty(shopEntity.AppSecret))
             {
-                shopEntity.AppSecret = Core2.CommonUtil.RijndaelCrypt.DecryptTo(shopEntity.AppSecret);
+                shopEntity.AppSecret = Renrafen.CommonUtil.RijndaelCrypt.DecryptTo(shopEntity.AppSecret);
             }
             shopEntity.AwsSecret = ms.Awssecret;
             shopEntity.Remark = ms.Remark;
@@ -64,13 +64,13 @@ namespace ShopEditing2
             shopEntity.ShopName = ms.Name;
             shopEntity.StateInfo = "";
             shopEntity.SysId = ms.Sysid;
-            shopEntity.SysImg = Core2.ToolBox.Tool.ToolServer.GetSysImg(ms.Sysid);
+            shopEntity.SysImg = Renrafen.ToolBox.Tool.ToolServer.GetSysImg(ms.Sysid);
             shopEntity.SysName = "";
             shopEntity.AuthCode = ms.Authcode;
 
             if (!string.IsNullOrEmpty(shopEntity.AuthCode))
             {
-                shopEntity.AuthCode = Core2.CommonUtil.RijndaelCrypt.DecryptTo(shopEntity.AuthCode);
+                shopEntity.AuthCode = Renrafen.CommonUtil.RijndaelCrypt.DecryptTo(shopEntity.AuthCode);
             }
 
             return shopEditView.ShowViewForEditShop(shopEntity);

@@ -5,8 +5,8 @@ using System.Text;
 using System.Threading;
 using Alibaba.Api;
 using AppConfig;
-using Core2.CommonUtil;
-using Core2.ToolBox.Tool.ToolServer;
+using Renrafen.CommonUtil;
+using Renrafen.ToolBox.Tool.ToolServer;
 using Core2.ToolBox.ViewEntity;
 using VdianClient;
 using VdianSdk.Request.Order;
@@ -17,7 +17,7 @@ namespace ShopOrderSync
     /// <summary>
     /// 账号服务类
     /// </summary>
-    internal class OrderSyncService : ShopSaving.ShopSaverBase, rZIR6lopHW5UnnSt0rH.IOrderSync, ShopData2.IShopViewService, Core2.ToolBox.Common.IServiceBase
+    internal class OrderSyncService : ShopSaving.ShopSaverBase, rZIR6lopHW5UnnSt0rH.IOrderSync, ShopData2.IShopViewService, Renrafen.ToolBox.Common.IServiceBase
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public OrderSyncService(ShopStoreData.IShopStoreDao e)
@@ -84,20 +84,20 @@ namespace ShopOrderSync
         private string CheckTaobaoAuthCode(ShopViewEntity e)
         {
             string strResult = string.Empty;
-            Core2.ApiClient.Request.Login.LoginRequest request = new Core2.ApiClient.Request.Login.LoginRequest(this.SsServerUrl);
+            Renrafen.ApiClient.Request.Login.LoginRequest request = new Renrafen.ApiClient.Request.Login.LoginRequest(this.SsServerUrl);
             request.UserName = e.SsUserName;
-            request.Password = Core2.CommonUtil.MD5Crypt.Encrypt(e.SsPwd);
-            Core2.ApiClient.Response.Login.LoginResponse response = request.GetResponse();
+            request.Password = Renrafen.CommonUtil.MD5Crypt.Encrypt(e.SsPwd);
+            Renrafen.ApiClient.Response.Login.LoginResponse response = request.GetResponse();
             if (response != null && response.IsOk)
             {
                 string sMac = response.Sequence;
                 e.SsSequence = sMac;
 
                 //获取版本信息
-                Core2.ApiClient.Service.GetUserServiceResponse userResponse = Core2.ApiClient.Service.UserService.GetUserService(sMac, this.SsSoftVersion, string.Empty, false);
+                Renrafen.ApiClient.Service.GetUserServiceResponse userResponse = Renrafen.ApiClient.Service.UserService.GetUserService(sMac, this.SsSoftVersion, string.Empty, false);
                 if (userResponse != null && userResponse.IsError)
                 {
-                    if (userResponse.ErrorCode == Core2.ApiClient.APIErrCode.NoThisService)
+                    if (userResponse.ErrorCode == Renrafen.ApiClient.APIErrCode.NoThisService)
                     {
                         strResult = "您还未使用服务。" + Environment.NewLine + "如需体验，请联系旺旺“shop_helper_service”，获取免费8小时试用权限！";
                         return strResult;
@@ -113,7 +113,7 @@ namespace ShopOrderSync
                 }
                 else
                 {
-                    e.OrderDeadLine = Core2.CommonUtil.DataConvert.ToDateTime(userResponse.ExpiryDate);
+                    e.OrderDeadLine = Renrafen.CommonUtil.DataConvert.ToDateTime(userResponse.ExpiryDate);
                     if (((e.OrderDeadLine - this.SSServerDate).TotalDays <= 3))
                     {
                         e.OrderState = 2;
@@ -126,7 +126,7 @@ namespace ShopOrderSync
                     {
                         e.OrderState = 0;
                     }
-                    e.OrderVerNum = Core2.CommonUtil.DataConvert.ToInt(userResponse.VersionNum);
+                    e.OrderVerNum = Renrafen.CommonUtil.DataConvert.ToInt(userResponse.VersionNum);
                     if (e.OrderVerNum == 1)
                     {
                         e.OrderVer = "进阶版";
@@ -144,7 +144,7 @@ namespace ShopOrderSync
 
                 if (response != null && response.IsError)
                 {
-                    int subErrorCode = Core2.CommonUtil.DataConvert.ToInt(response.SubErrorCode);
+                    int subErrorCode = Renrafen.CommonUtil.DataConvert.ToInt(response.SubErrorCode);
                     if (subErrorCode > 0)
                     {
                         strResult = response.SubErrorMessage;
@@ -235,7 +235,7 @@ namespace ShopOrderSync
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return Core2.CommonUtil.AppConfig.GetConfig("AppSettings", "SsServerUrl", "http://api.example/");
+                return Renrafen.CommonUtil.AppConfig.GetConfig("AppSettings", "SsServerUrl", "http://api.example/");
             }
         }
 

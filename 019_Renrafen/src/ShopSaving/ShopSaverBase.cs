@@ -52,12 +52,12 @@ namespace ShopSaving {
                 o.Appkey = e.AppKey;
                 o.Appsecret = e.AppSecret;
                 if (!string.IsNullOrEmpty(o.Appsecret)) {
-                    o.Appsecret = Core2.CommonUtil.RijndaelCrypt.EncryptTo(o.Appsecret);
+                    o.Appsecret = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(o.Appsecret);
                 }
                 o.Awssecret = e.AwsSecret;
                 //把AwsSecret加密起来
                 if (!string.IsNullOrEmpty(o.Awssecret)) {
-                    o.Awssecret = Core2.CommonUtil.RijndaelCrypt.EncryptTo(o.Awssecret);
+                    o.Awssecret = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(o.Awssecret);
                 }
             } else if (e.SysId == 18) {
                 o.R2_expires_in = e.R2_expires_in;
@@ -66,7 +66,7 @@ namespace ShopSaving {
                 }
                 if (!string.IsNullOrEmpty(e.AppSecret)) {
                     o.Appsecret = e.AppSecret;
-                    o.Appsecret = Core2.CommonUtil.RijndaelCrypt.EncryptTo(o.Appsecret);
+                    o.Appsecret = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(o.Appsecret);
                 }
             } else {
                 if (!string.IsNullOrEmpty(e.AppKey)) {
@@ -74,7 +74,7 @@ namespace ShopSaving {
                 }
                 if (!string.IsNullOrEmpty(e.AppSecret)) {
                     o.Appsecret = e.AppSecret;
-                    o.Appsecret = Core2.CommonUtil.RijndaelCrypt.EncryptTo(o.Appsecret);
+                    o.Appsecret = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(o.Appsecret);
                 }
                 o.Awssecret = e.AwsSecret;
             }
@@ -84,13 +84,13 @@ namespace ShopSaving {
             o.Name = e.ShopName;
             o.Remark = e.Remark;
             if (string.IsNullOrEmpty(e.SsUserName)) {
-                o.Sszgusername = Core2.ToolBox.Common.CurrentLoginUser.UserName;
+                o.Sszgusername = Renrafen.ToolBox.Common.CurrentLoginUser.UserName;
             } else {
                 o.Sszgusername = e.SsUserName;
             }
             o.Password = e.SsPwd;
             if (!string.IsNullOrEmpty(o.Password)) {
-                o.Password = Core2.CommonUtil.RijndaelCrypt.EncryptTo(o.Password);
+                o.Password = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(o.Password);
             }
             o.Sysid = e.SysId;
             o.Username = e.Acount;
@@ -99,7 +99,7 @@ namespace ShopSaving {
             o.Awssecret = e.AwsSecret;
 
             if (!string.IsNullOrEmpty(e.AuthCode)) {
-                o.Authcode = Core2.CommonUtil.RijndaelCrypt.EncryptTo(e.AuthCode);
+                o.Authcode = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(e.AuthCode);
             }
             if (e.OrderVerNum > 0) {
                 o.OrderDeadLine = e.OrderDeadLine;
@@ -130,7 +130,7 @@ namespace ShopSaving {
                 || (e.SysId == 9 && e.HasExpiryInfo) || (e.SysId == 7 && e.HasExpiryInfo)
                 || (e.SysId == 12 && e.HasExpiryInfo)
                 || (e.SysId == 2) || (e.SysId == 5)) {
-                Core2.ToolBox.Tool.ToolServer.ShopData.RefreshShopBaseData(o.Id);
+                Renrafen.ToolBox.Tool.ToolServer.ShopData.RefreshShopBaseData(o.Id);
             }
 
 
@@ -142,17 +142,17 @@ namespace ShopSaving {
         }
 
         private void Excute(object shopId) {
-            int shopId22 = Core2.CommonUtil.DataConvert.ToInt(shopId);
+            int shopId22 = Renrafen.CommonUtil.DataConvert.ToInt(shopId);
             if (shopId22 == 0) {
                 System.Threading.Thread.CurrentThread.Abort();
             }
-            Core2.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Core2.CommonUtil.DataConvert.ToString(shopId22), "1");
+            Renrafen.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Renrafen.CommonUtil.DataConvert.ToString(shopId22), "1");
 
-            bool hasOperate = Core2.ToolBox.Tool.ToolServer.ShopData.RefreshPddSort(shopId22);
+            bool hasOperate = Renrafen.ToolBox.Tool.ToolServer.ShopData.RefreshPddSort(shopId22);
             if (hasOperate) {
-                Core2.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Core2.CommonUtil.DataConvert.ToString(shopId22), "2");
+                Renrafen.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Renrafen.CommonUtil.DataConvert.ToString(shopId22), "2");
             } else {
-                Core2.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Core2.CommonUtil.DataConvert.ToString(shopId22), "0");
+                Renrafen.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("pdd_22rank", "ispddSortRefreshing", Renrafen.CommonUtil.DataConvert.ToString(shopId22), "0");
             }
             System.Threading.Thread.CurrentThread.Abort();
         }
@@ -166,8 +166,8 @@ namespace ShopSaving {
                 return;
             }
             //确保系统中所有updata是安全的，还是判断一次更好，PS:基础数据一定不能乱Update!!
-            if (Core2.ToolBox.Tool.ToolServer.InvokeLabel.InvokeRequired == false) {
-                Core2.ToolBox.Common.ExcuteUseProgessBar.Excute("保存店铺中...", new Core2.ToolBox.Common.ExcuteDelegate(SaveShopCallback), new object[] { e });
+            if (Renrafen.ToolBox.Tool.ToolServer.InvokeLabel.InvokeRequired == false) {
+                Renrafen.ToolBox.Common.ExcuteUseProgessBar.Excute("保存店铺中...", new Renrafen.ToolBox.Common.ExcuteDelegate(SaveShopCallback), new object[] { e });
             } else {
                 SaveShop(e);
             }

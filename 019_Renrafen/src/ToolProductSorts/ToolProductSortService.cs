@@ -3,8 +3,8 @@ using ToolProductSorts;
 using ConfigAccess;
 using ToolDao;
 using Core2.ToolBox.DbEntity;
-using Core2.CommonUtil;
-using Core2.ToolBox.Common;
+using Renrafen.CommonUtil;
+using Renrafen.ToolBox.Common;
 using Core2.DataUtil;
 
 namespace ToolProductSorts

@@ -5,8 +5,8 @@ using ToolData;
 using ToolVersions;
 using ConfigAccess;
 using Core2.ToolBox.DbEntity;
-using Core2.CommonUtil;
-using Core2.ToolBox.Common;
+using Renrafen.CommonUtil;
+using Renrafen.ToolBox.Common;
 
 namespace ToolVersions
 {

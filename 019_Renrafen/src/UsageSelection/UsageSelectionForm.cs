@@ -4,11 +4,11 @@ using System.Resources;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using UseDialogModels;
 using App.UseDialogHost;
-using Core2.ToolBox.Common;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
 
 namespace UsageSelection {
     internal class UsageSelectionForm : XtraForm, IUseDialogHostView, IViewBase {

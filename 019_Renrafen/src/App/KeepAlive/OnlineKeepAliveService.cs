@@ -1,9 +1,9 @@
 using System;
-using Core2.ToolBox.Common;
-using Core2.ToolBox.Tool;
-using Core2.CommonUtil;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
+using Renrafen.CommonUtil;
 using System.Threading;
-using Core2.ApiClient.Service;
+using Renrafen.ApiClient.Service;
 using Core2.ToolBox.DbEntity;
 
 namespace App.KeepAlive

@@ -1,8 +1,8 @@
 namespace App.OrderCheck
 {
-    using Core2.ApiClient;
+    using Renrafen.ApiClient;
     using Core2.ToolBox;
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using System.Runtime.CompilerServices;
 
     internal interface IOrderCheckService : IServiceBase

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using Core2.ToolBox.DbEntity;
-using Core2.ToolBox.Tool;
-using Core2.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
+using Renrafen.ToolBox.Common;
 using ToolInfo;
 using ToolData2;
 using System.Threading;
-using Core2.ApiClient.Service;
-using Core2.CommonUtil;
+using Renrafen.ApiClient.Service;
+using Renrafen.CommonUtil;
 
 namespace App.ToolCatalog
 {

@@ -1,11 +1,11 @@
 namespace App.UpdateTracking
 {
-    using Core2.ToolBox.Common;
+    using Renrafen.ToolBox.Common;
     using Core2.ToolBox.IDao;
     using System;
     using System.Runtime.CompilerServices;
     using System.Collections.Generic;
-    using Core2.CommonUtil;
+    using Renrafen.CommonUtil;
     using Core2.ToolBox.DbEntity;
 
     internal interface IUpdateTrackingDao : IDaoBase
@@ -32,7 +32,7 @@ namespace App.UpdateTracking
         void UpdateToolSys(IList<Tool_SysInfo> entities, IList<string> updateIds);
         void UpdateUserShop(IList<Sys_shop> entities);
         void UpdateUserPicDirectory(IList<Pic_directory> picDir);
-        void SaveTool_pubScopUser(Core2.ApiClient.Upgrade.Tool_pubScopUser[] toolPubScopUser);
+        void SaveTool_pubScopUser(Renrafen.ApiClient.Upgrade.Tool_pubScopUser[] toolPubScopUser);
 
     }
 }

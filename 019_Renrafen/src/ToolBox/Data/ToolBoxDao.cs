@@ -5,11 +5,11 @@ using System.Linq;
 using PDDZhuli.Common;
 using Core2.DataUtil;
 using Core2.ToolBox.DbEntity;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.ToolBox.IDao;
 using Newtonsoft.Json;
-using Core2.ToolBox.Common;
-using Core2.ApiClient.Upgrade;
+using Renrafen.ToolBox.Common;
+using Renrafen.ApiClient.Upgrade;
 using Newtonsoft.Json.Bson;
 using ErikEJ.SqlCe;
 using ConfigAccess;
@@ -603,7 +603,7 @@ namespace ToolBox.Data
             }
         }
 
-        public void SaveTool_pubScopUser(Core2.ApiClient.Upgrade.Tool_pubScopUser[] e)
+        public void SaveTool_pubScopUser(Renrafen.ApiClient.Upgrade.Tool_pubScopUser[] e)
         {
             _Tool_pubScopUsers = new Dictionary<string, IList<string>>();
             if (null == e || e.Length <= 0)

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.DataUtil;
 using Core2.ToolBox.DbEntity;
 using App.Dao.SystemData;
@@ -9,7 +9,7 @@ namespace App.Dao.SystemData {
     /// <summary>
     /// 系统数据访问类
     /// </summary>
-    internal class SystemDataDao : ConfigAccess.AppConfigBase, UpdateTimeDaos.IUpdateTimeDao, Core2.ToolBox.Common.IDaoBase {
+    internal class SystemDataDao : ConfigAccess.AppConfigBase, UpdateTimeDaos.IUpdateTimeDao, Renrafen.ToolBox.Common.IDaoBase {
         #region 数据表更新信息
 
         /// <summary>

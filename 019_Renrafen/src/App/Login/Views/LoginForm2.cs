@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
 using App.LoginForm;
-using Core2.CommonUtil;
+using Renrafen.CommonUtil;
 using Core2.ToolBox.Business.Properties;
-using Core2.ToolBox.Common;
-using Core2.ToolBox.Tool;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using LoginModels;

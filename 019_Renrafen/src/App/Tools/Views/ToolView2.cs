@@ -2,9 +2,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Core2.CommonUtil;
-using Core2.ToolBox.Common;
-using Core2.ToolBox.Tool;
+using Renrafen.CommonUtil;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.Tool;
 using ToolInitPresenters;
 
 namespace App.Tools.Views
