@@ -8,7 +8,6 @@ using System.IO;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
-using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -91,9 +90,16 @@ namespace VendorServer
 		/// <summary>表单：urlencoded，或 BaseRequestForNewSop 所发的分段格式</summary>
 		static NameValueCollection ParseForm(string body)
 		{
-			if (!body.StartsWith("--"))
-				return HttpUtility.ParseQueryString(body, Encoding.UTF8);
 			NameValueCollection form = new NameValueCollection();
+			if (!body.StartsWith("--"))
+			{
+				foreach (string pair in body.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+				{
+					string[] kv = pair.Split(new[] { '=' }, 2);
+					form.Add(Uri.UnescapeDataString(kv[0].Replace('+', ' ')), kv.Length > 1 ? Uri.UnescapeDataString(kv[1].Replace('+', ' ')) : "");
+				}
+				return form;
+			}
 			string boundary = body.Substring(0, body.IndexOf("\r\n"));
 			foreach (string part in body.Split(new[] { boundary }, StringSplitOptions.RemoveEmptyEntries))
 			{
