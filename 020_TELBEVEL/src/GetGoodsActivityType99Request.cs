@@ -1,6 +1,5 @@
 using System.Net;
 
-using PindaoProtect;
 
 namespace TELBEVEL
 {

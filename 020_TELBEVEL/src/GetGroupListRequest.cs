@@ -3,7 +3,6 @@ using System.Net;
 using System.IO;
 using Newtonsoft.Json ;
 
-using FenlaDexSDK.Util;
 
 
 namespace TELBEVEL

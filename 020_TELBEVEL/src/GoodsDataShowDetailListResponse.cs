@@ -40,11 +40,11 @@ namespace TELBEVEL
 
     public class GoodsDataShowDetailListResult
     {
-        private IList<goodsDetailVO> resultList;
+        private IList<goodsSellDetail> resultList;
         private string totalCount;
 
         [JsonProperty("goodsDetailVOList")]
-        public IList<goodsDetailVO> ResultList { get => resultList; set => resultList = value; }
+        public IList<goodsSellDetail> ResultList { get => resultList; set => resultList = value; }
 
         [JsonProperty("total")]
         public string total { get => totalCount; set => totalCount = value; }

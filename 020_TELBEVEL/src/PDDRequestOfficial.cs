@@ -3,10 +3,7 @@ using System.Net;
 using System.Collections.Generic;
 
 using Newtonsoft.Json;
-using WebUtil.Util;
-using ImageUtil;
 using System.Web.UI.WebControls;
-using WebUtil.CrossCountry;
 
 namespace TELBEVEL
 {

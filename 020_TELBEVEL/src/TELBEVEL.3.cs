@@ -8,37 +8,6 @@ using System.Web;
 
 namespace TELBEVEL
 {
-	public class QueryCommitListResult
-	{
-		[JsonProperty(PropertyName = "list")]
-		public List<GoodInfo> goodList { get; set; }
-
-		[JsonProperty(PropertyName = "total")]
-		public string total { get; set; }
-
-		public QueryCommitListResult()
-		{
-		}
-	}
-
-	public class isCommitAvailableResponse
-	{
-		[JsonProperty(PropertyName = "result")]
-		public string result { get; set; }
-
-		[JsonProperty(PropertyName = "error_code")]
-		public string error_code { get; set; }
-
-		[JsonProperty(PropertyName = "error_msg")]
-		public string error_msg { get; set; }
-
-		public string Body { get; set; }
-
-		public isCommitAvailableResponse()
-		{
-		}
-	}
-
 	public class GetItemOnshopDetailRequest
 	{
 		public string goodSn { get; set; }

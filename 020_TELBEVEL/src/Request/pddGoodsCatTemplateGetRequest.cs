@@ -10,7 +10,7 @@ using System.Web;
 
 namespace TELBEVEL.Request
 {
-    public class pddGoodsCatTemplateGetRequest : TELBEVEL.IPDDRequest<TELBEVEL.Response.pddGoodsCatTemplateGetResponse>
+    public class pddGoodsCatTemplateGetRequest : TELBEVEL.Request.IPDDRequest<TELBEVEL.Response.pddGoodsCatTemplateGetResponse>
     {
         /// <summary>
         /// 类目id

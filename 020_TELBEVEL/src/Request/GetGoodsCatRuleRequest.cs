@@ -1,0 +1,19 @@
+using TELBEVEL.Response;
+
+namespace TELBEVEL.Request
+{
+    /// <summary>
+    /// 类目发布规则（pdd.goods.cat.rule.get）
+    /// </summary>
+    public class GetGoodsCatRuleRequest : PDDRequest<GetGoodsCatRuleResponse>
+    {
+        public override string GetApiName()
+        {
+            return "pdd.goods.cat.rule.get";
+        }
+
+        protected override void AddParameters(PDDDictionary parameters)
+        {
+        }
+    }
+}
