@@ -45,7 +45,7 @@ namespace TELBEVEL
             return key;
         }
 
-        private static string Setting(string key, string defaultValue)
+        internal static string Setting(string key, string defaultValue)
         {
             string value = ConfigurationManager.AppSettings[key];
             return string.IsNullOrEmpty(value) ? defaultValue : value.TrimEnd('/');

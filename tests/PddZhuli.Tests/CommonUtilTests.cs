@@ -3,6 +3,9 @@ using Xunit;
 
 namespace PddZhuli.Tests
 {
+    // 019's namespace AppConfig would hide the class
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
+
     public class CommonUtilTests
     {
         // the data layer picks its database and connection from the config file shipped with the program
