@@ -60,7 +60,7 @@ namespace TELBEVEL
 		public GetUploadSignResponse GetUploadSign()
 		{
 			string text = "https://mms.pinduoduo.com/janus/api/business/image/signature";
-			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(text);
+			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(ApiConfig.interfaceUrl(text));
 			httpWebRequest.Timeout = 15000;
 			httpWebRequest.Method = "GET";
 			httpWebRequest.KeepAlive = true;
@@ -69,7 +69,7 @@ namespace TELBEVEL
 			if (string.IsNullOrEmpty(text2))
 			{
 				text = text.Replace("api", "backup-api");
-				httpWebRequest = (HttpWebRequest)WebRequest.Create(text);
+				httpWebRequest = (HttpWebRequest)WebRequest.Create(ApiConfig.interfaceUrl(text));
 				httpWebRequest.Timeout = 2000;
 				httpWebRequest.Method = "GET";
 				httpWebRequest.Headers.Add("Cookie", cookie);

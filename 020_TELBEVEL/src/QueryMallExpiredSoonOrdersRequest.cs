@@ -23,7 +23,7 @@ namespace TELBEVEL
 		public QueryMallExpiredSoonOrdersResponse GetQueryMallExpiredSoonOrders()
 		{
 			string value = "https://mms.pinduoduo.com/mms-gateway/shiji/chenglian/queryMallExpiredSoonOrders";
-			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(value);
+			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(ApiConfig.interfaceUrl(value));
 			httpWebRequest.Timeout = 15000;
 			httpWebRequest.Method = "GET";
 			httpWebRequest.KeepAlive = true;

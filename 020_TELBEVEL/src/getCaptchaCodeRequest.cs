@@ -62,7 +62,7 @@ namespace TELBEVEL
             {
                 text = renrafenUrl + "/captcha?key=" + sszgpwd;
             }
-            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(text);
+            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(ApiConfig.interfaceUrl(text));
             httpWebRequest.Timeout = 15000;
             httpWebRequest.Method = zBULjBgwh1utbLPY4e.U2GRmcJyv5(2740);
             string dateByUTF = global::PostDateFunc.GetDateByUTF8(httpWebRequest);
