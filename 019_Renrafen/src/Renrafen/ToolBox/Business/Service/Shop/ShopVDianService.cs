@@ -2,8 +2,6 @@ using System;
 using System.Text;
 using System.Threading;
 using Alibaba.Api;
-using TopSdk.Request;
-using TopSdk.Response;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.ViewEntity;
