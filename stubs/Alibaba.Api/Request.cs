@@ -54,8 +54,8 @@ namespace Alibaba.Api.Request
 	public class IbankAlbumListRequest : IAlibabaRequest<IbankAlbumListResponse>
 	{
 		public string AlbumType { get; set; }
-		public int PageNo { get; set; }
-		public int PageSize { get; set; }
+		public int? PageNo { get; set; }
+		public int? PageSize { get; set; }
 
 		public string GetApiName()
 		{

@@ -20,7 +20,9 @@ namespace Top.Api
 		public string ErrCode { get; set; }
 		[JsonProperty("msg")]
 		public string ErrMsg { get; set; }
+		[JsonProperty("sub_code")]
 		public string SubErrCode { get; set; }
+		[JsonProperty("sub_msg")]
 		public string SubErrMsg { get; set; }
 		[JsonIgnore]
 		public string Body { get; set; }

@@ -37,8 +37,8 @@ namespace VdianSdk.Request.Order
 		public DateTime? UpdateStart { get; set; }
 		public DateTime? UpdateEnd { get; set; }
 		public string OrderType { get; set; }
-		public int PageNum { get; set; }
-		public int PageSize { get; set; }
+		public int? PageNum { get; set; }
+		public int? PageSize { get; set; }
 
 		public override string GetApiName()
 		{
