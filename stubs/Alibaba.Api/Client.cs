@@ -89,7 +89,7 @@ namespace Alibaba.Api.Util
 	public static class AlibabaUtils
 	{
 		/// <summary>The 1688 authorization page: it sends the seller back to redirectUri with the code.</summary>
-		public static string AuthorizeUrl = "https://auth.1688.com/oauth/authorize";
+		private const string AuthorizeUrl = "https://auth.1688.com/oauth/authorize";
 
 		public static string GetAccessGrantUrl(string appKey, string redirectUri, string appSecret)
 		{
