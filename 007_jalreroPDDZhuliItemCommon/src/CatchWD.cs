@@ -10,6 +10,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Web;
+using Renrafen.CommonUtil;
 
 namespace jalrero.PDDZhuliItem.Common
 {

@@ -6,6 +6,7 @@ using System.Net;
 using System.IO;
 using System.Threading;
 using System.Text.RegularExpressions;
+using Renrafen.CommonUtil;
 
 namespace jalrero.PDDZhuliItem.Common
 {

@@ -18,7 +18,7 @@ namespace jalrero.PDDZhuliItem.Dao
                     throw new Exception("ToolCode不可以为空");
                 }
                 string connString = jalrero.PDDZhuliItem.Common.CommonData.ConnString;
-                return new Renrafen.DataUtil.Session(DbTypeEnum.SqlServer, connString);
+                return new Renrafen.DataUtil.Session(AppConfig.DbType, connString);
             }
         }
 

@@ -39,7 +39,7 @@ namespace jalrero.PDDZhuliItem.Dao
         {
             try
             {
-                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_name='sp_pddItem' and column_name='templateidstring'";
+                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_schema=database() and table_name='sp_pddItem' and column_name='templateidstring'";
                 int num = Session.ExecuteScalarToInt(sql);
                 if (num <= 0)
                 {
@@ -58,7 +58,7 @@ namespace jalrero.PDDZhuliItem.Dao
         {
             try
             {
-                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_name='sp_pddItem' and column_name='Edition'";
+                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_schema=database() and table_name='sp_pddItem' and column_name='Edition'";
                 int num = Session.ExecuteScalarToInt(sql);
                 if (num <= 0)
                 {
@@ -76,7 +76,7 @@ namespace jalrero.PDDZhuliItem.Dao
         {
             try
             {
-                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_name='sp_pddItem' and column_name='DeliveryType'";
+                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_schema=database() and table_name='sp_pddItem' and column_name='DeliveryType'";
                 int num = Session.ExecuteScalarToInt(sql);
                 if (num <= 0)
                 {
@@ -94,7 +94,7 @@ namespace jalrero.PDDZhuliItem.Dao
         {
             try
             {
-                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_name='sp_pddItem' and column_name='bad_fruit_claim'";
+                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_schema=database() and table_name='sp_pddItem' and column_name='bad_fruit_claim'";
                 int num = Session.ExecuteScalarToInt(sql);
                 if (num <= 0)
                 {
@@ -224,7 +224,7 @@ namespace jalrero.PDDZhuliItem.Dao
         {
             try
             {
-                string sql = "delete from pdd_uploadInfo where id in (select top(" + deleteNums + ") id from pdd_uploadInfo order by id)";
+                string sql = "delete from pdd_uploadInfo order by id limit " + deleteNums;
                 Session.ExecuteNonQuery(sql);
             }
             catch (Exception ex)
@@ -237,13 +237,13 @@ namespace jalrero.PDDZhuliItem.Dao
         {
             try
             {
-                String sql = "select count(*) from INFORMATION_SCHEMA.TABLES where table_name='sp_Props'";
+                String sql = "select count(*) from INFORMATION_SCHEMA.TABLES where table_schema=database() and table_name='sp_Props'";
                 int num = Session.ExecuteScalarToInt(sql);
                 if (num <= 0)
                 {
                     String alterSql = @" create table sp_Props
                             (
-                             id int identity(1,1) primary key,
+                             id int auto_increment primary key,
                              item_id int null,
                              vid nvarchar(200) null,
                              pid nvarchar(200) null,

@@ -1,0 +1,31 @@
+using Renrafen.ToolBox.Tool;
+
+namespace jalrero.PDDZhuliItem.Common
+{
+    /// <summary>
+    /// 工具的公共数据：工具编码与工具数据库连接
+    /// </summary>
+    public static class CommonData
+    {
+        private static string _toolCode = string.Empty;
+
+        public static string ToolCode
+        {
+            get { return _toolCode; }
+        }
+
+        /// <summary>
+        /// 工具数据库连接，由宿主的ToolServer保存
+        /// </summary>
+        public static string ConnString
+        {
+            get { return ToolServer.GetDbConnString(_toolCode); }
+        }
+
+        public static void Initial(ToolViewBase toolView, string connString)
+        {
+            _toolCode = toolView.Code;
+            ToolServer.SetDdConnString(_toolCode, connString);
+        }
+    }
+}
