@@ -42,7 +42,7 @@ namespace Renrafen.ToolBox.Engine
         /// <returns>
         /// 关联数据集合(结果可能为空列表)
         /// </returns>
-        public abstract IList<EntityCustom> GetUploadRelEntity(EntityCustom uploadEntity, int optid, string relTableName, int shopId, DataOpeType dataOpeType, string[] fieldNames);
+        public abstract IList<EntityCustom> GetUploadRelEntity(EntityCustom uploadEntity, int optid, string relTableName, int shopId, DataOpeType dataOpeType, params string[] fieldNames);
 
         /// <summary>
         /// 保存已上传数据

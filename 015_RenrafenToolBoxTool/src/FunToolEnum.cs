@@ -11,6 +11,12 @@ namespace Renrafen.ToolBox.Tool
         PDDZSSP = 3,
         DDJB = 4,
         DDZTSP=5,
-        PDDKSSH= 6
+        PDDKSSH= 6,
+        ProductManageForm = 7,
+        ImgDealer = 8,
+        ShopToolForm = 9,
+        ImgToolForm = 10,
+        Plat_TaoBao = 11,
+        Plat_1688 = 12
     }
 }

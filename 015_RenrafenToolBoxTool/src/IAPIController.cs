@@ -116,6 +116,20 @@ namespace Renrafen.ToolBox.Tool
         }
     }
 
+    /// <summary>
+    /// 淘宝产品接口
+    /// </summary>
+    public interface IAPITaobaoProduct
+    {
+    }
+
+    /// <summary>
+    /// 淘宝小件代发接口
+    /// </summary>
+    public interface IAPITaobaoMa
+    {
+    }
+
     public interface IAPITaobaoFenxiao
     {
         Top.Api.Response.FenxiaoLoginUserGetResponse FenxiaoLoginUserGet(Top.Api.Request.FenxiaoLoginUserGetRequest request,int shopId);

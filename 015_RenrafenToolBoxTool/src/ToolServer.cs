@@ -38,7 +38,7 @@ namespace Renrafen.ToolBox.Tool
             {
                 try
                 {
-                    var path2 = AppConfig.CurrentDomainDirectory + AppConfig.GetConfig("AppConfig", "Basic", "UpdatePath") + @"\updateConfig.xml";
+                    var path2 = System.IO.Path.Combine(AppConfig.CurrentDomainDirectory + AppConfig.GetConfig("AppConfig", "Basic", "UpdatePath"), "updateConfig.xml");
                     XmlConfigUtil xmlUtil = new XmlConfigUtil(path2);
 
                     var proCode = DataConvert.ToString(xmlUtil.GetXmlConfig("proCode")).Trim();

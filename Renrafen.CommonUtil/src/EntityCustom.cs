@@ -61,6 +61,15 @@ namespace Renrafen.CommonUtil
             return DataConvert.ToString(this[fieldName]);
         }
 
+        /// <summary>
+        /// 字段值的字符串，没有值时返回 null
+        /// </summary>
+        public string GetStringNull(string fieldName)
+        {
+            object value = this[fieldName];
+            return value == null ? null : DataConvert.ToString(value);
+        }
+
         public int GetInt(string fieldName)
         {
             return DataConvert.ToInt(this[fieldName]);
