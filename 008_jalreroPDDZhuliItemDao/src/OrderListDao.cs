@@ -97,7 +97,7 @@ namespace jalrero.PDDZhuliItem.Dao
         {
             foreach (Sp_property temp in propertyList)
             {
-                Session.DeleteByWhere<Sp_property>("itemid = " + temp.Itemid + "and template_pid = " + temp.Template_pid);
+                Session.DeleteByWhere<Sp_property>("itemid = " + temp.Itemid + " and template_pid = " + temp.Template_pid);
             }
             Session.InsertList<Sp_property>(propertyList);
         }
@@ -121,7 +121,7 @@ namespace jalrero.PDDZhuliItem.Dao
 
         public IList<Sp_img> GetSpImgList(int id)
         {
-            return Session.GetEntityListByWhere<Sp_img>("itemid = " + id + "order by type , priority");
+            return Session.GetEntityListByWhere<Sp_img>("itemid = " + id + " order by type , priority");
         }
 
         public IList<Sp_sku> GetSpSkuList(int id)
@@ -217,7 +217,7 @@ namespace jalrero.PDDZhuliItem.Dao
         #region 商品的批量操作
         public IList<Sp_img> getImgByItemId(int itemId)
         {
-            return Session.GetEntityListByWhere<Sp_img>("itemid = " + itemId + "order by type , priority");
+            return Session.GetEntityListByWhere<Sp_img>("itemid = " + itemId + " order by type , priority");
         }
 
         public IList<Sp_sku> getSkuByItemId(int itemId)

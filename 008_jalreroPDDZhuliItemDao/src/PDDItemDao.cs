@@ -13,7 +13,7 @@ namespace jalrero.PDDZhuliItem.Dao
         }
         public IList<Sp_img> getImgByItemId(int itemId)
         {
-            return Session.GetEntityListByWhere<Sp_img>("itemid = " + itemId + "order by type , priority");
+            return Session.GetEntityListByWhere<Sp_img>("itemid = " + itemId + " order by type , priority");
         }
 
         public IList<Sp_sku> getSkuByItemId(int itemId)
