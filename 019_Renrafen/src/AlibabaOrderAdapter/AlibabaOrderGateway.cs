@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors.Internal;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Common;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
 using Core2.ToolBox.ViewEntity;
 using RenrafenDataUtil;

@@ -1,7 +1,7 @@
 using ConfigAccess;
 using ConfigDaos;
 using Renrafen.CommonUtil;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Common;
 using System;
 using System.Collections.Generic;

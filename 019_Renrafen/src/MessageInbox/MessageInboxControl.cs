@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using App.MessageCenter;
 using Core2.ToolBox.Business.Properties;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using DevExpress.XtraEditors;
 using Views.Message;
 

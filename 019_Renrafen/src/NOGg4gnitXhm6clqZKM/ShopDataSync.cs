@@ -8,7 +8,7 @@ namespace NOGg4gnitXhm6clqZKM
     using Clients;
     using Renrafen.CommonUtil;
     using Renrafen.ToolBox.Common;
-    using Core2.ToolBox.DbEntity;
+    using Renrafen.ToolBox.DbEntity;
     using ShopData;
     using System;
     using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using Renrafen.ToolBox.Common;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 
 namespace OrderPresenter
 {

@@ -11,7 +11,7 @@ namespace ProductView
 
 		private string name;
 
-		private Core2.ToolBox.DbEntity.Tool_productsInfo productInfo;
+		private Renrafen.ToolBox.DbEntity.Tool_productsInfo productInfo;
 
 		private int count;
 
@@ -45,12 +45,12 @@ namespace ProductView
 			}
 		}
 
-		public Core2.ToolBox.DbEntity.Tool_productsInfo GetProductInfo()
+		public Renrafen.ToolBox.DbEntity.Tool_productsInfo GetProductInfo()
 		{
 			return productInfo;
 		}
 
-		public void SetProductInfo(Core2.ToolBox.DbEntity.Tool_productsInfo value)
+		public void SetProductInfo(Renrafen.ToolBox.DbEntity.Tool_productsInfo value)
 		{
 			productInfo = value;
 		}

@@ -25,7 +25,7 @@ namespace ShopChecking {
             return CheckAuthCode(e);
         }
 
-        public Core2.ToolBox.DbEntity.Sys_shop GetShopBySysIdAndAcount(string acount) {
+        public Renrafen.ToolBox.DbEntity.Sys_shop GetShopBySysIdAndAcount(string acount) {
             return shopDao.GetShopBySysIdAndAcount(7, acount);
         }
 
@@ -63,7 +63,7 @@ namespace ShopChecking {
             string err = string.Empty;
             //本地API账户判断
             int state = 0;
-            Core2.ToolBox.DbEntity.Sys_shop msg = new Core2.ToolBox.DbEntity.Sys_shop();
+            Renrafen.ToolBox.DbEntity.Sys_shop msg = new Renrafen.ToolBox.DbEntity.Sys_shop();
             msg.Appkey = e.AppKey;
             msg.Appsecret = e.AppSecret;
 

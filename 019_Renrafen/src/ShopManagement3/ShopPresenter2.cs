@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Renrafen.ToolBox.Common;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using Core2.ToolBox.IPresenter;
 using Core2.ToolBox.IService;
 using Renrafen.ToolBox.Tool;

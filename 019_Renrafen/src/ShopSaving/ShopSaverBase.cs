@@ -32,7 +32,7 @@ namespace ShopSaving {
             if (e == null) {
                 return;
             }
-            Core2.ToolBox.DbEntity.Sys_shop o = null;
+            Renrafen.ToolBox.DbEntity.Sys_shop o = null;
             //如果指定了修改
             if (e.ShopId > 0) {
                 o = shopDao.GetShopById(e.ShopId);
@@ -42,7 +42,7 @@ namespace ShopSaving {
             if (o == null) {
                 o = shopDao.GetShopBySysIdAndAcountContainsDel(e.SysId, e.Acount);
                 if (o == null) {
-                    o = new Core2.ToolBox.DbEntity.Sys_shop();
+                    o = new Renrafen.ToolBox.DbEntity.Sys_shop();
                     o.Crtdate = System.DateTime.Now;
                     ae = true;
                 }
@@ -200,7 +200,7 @@ namespace ShopSaving {
             }
 
             //检测【系统+账户】的数据是否存在
-            Core2.ToolBox.DbEntity.Sys_shop o = shopDao.GetShopBySysIdAndAcount(e.SysId, e.Acount);
+            Renrafen.ToolBox.DbEntity.Sys_shop o = shopDao.GetShopBySysIdAndAcount(e.SysId, e.Acount);
             if (o != null) {
                 if (o.Id != e.ShopId) {
                     err = "该系统平台已经存在相同账户名的店铺";

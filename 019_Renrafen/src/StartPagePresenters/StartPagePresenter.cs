@@ -5,7 +5,7 @@ using Core2.ToolBox.IPresenter;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.Tool.ToolServer;
 using Core2.ToolBox.ViewEntity;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using Renrafen.CommonUtil;
 using ShopServices;
 using MainView;

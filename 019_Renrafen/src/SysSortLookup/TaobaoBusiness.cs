@@ -13,9 +13,9 @@ namespace SysSortLookup
         #region 类变量
 
         private PropertySizeData.IPropertyDao m_sysDataManager; //数据访问
-        private System.Collections.Generic.Dictionary<int, System.Collections.Generic.Dictionary<string, System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort>>> m_sysArrDictDict;//系统ID：分类名称片段与分类列表
-        private System.Collections.Generic.Dictionary<int, System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort>> m_platformSysSortListDict;//系统ID:平台系统分类列表
-        private System.Collections.Generic.Dictionary<int, System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort>> m_allSystemSysSortListDict;//系统ID:系统分类列表
+        private System.Collections.Generic.Dictionary<int, System.Collections.Generic.Dictionary<string, System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort>>> m_sysArrDictDict;//系统ID：分类名称片段与分类列表
+        private System.Collections.Generic.Dictionary<int, System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort>> m_platformSysSortListDict;//系统ID:平台系统分类列表
+        private System.Collections.Generic.Dictionary<int, System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort>> m_allSystemSysSortListDict;//系统ID:系统分类列表
 
         #endregion
 
@@ -34,13 +34,13 @@ namespace SysSortLookup
 
             //给成员变量赋值
             this.m_sysDataManager = sysDataManager;
-            this.m_sysArrDictDict = new System.Collections.Generic.Dictionary<int, System.Collections.Generic.Dictionary<string, System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort>>>();
-            this.m_platformSysSortListDict = new System.Collections.Generic.Dictionary<int, System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort>>();
-            this.m_allSystemSysSortListDict = new System.Collections.Generic.Dictionary<int, System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort>>();
+            this.m_sysArrDictDict = new System.Collections.Generic.Dictionary<int, System.Collections.Generic.Dictionary<string, System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort>>>();
+            this.m_platformSysSortListDict = new System.Collections.Generic.Dictionary<int, System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort>>();
+            this.m_allSystemSysSortListDict = new System.Collections.Generic.Dictionary<int, System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort>>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> GetPlatformSysSortListBySysId(int sysId)
+        private System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> GetPlatformSysSortListBySysId(int sysId)
         {
             //如果已经存在于字典,则直接返回
             if (this.m_platformSysSortListDict.ContainsKey(sysId))
@@ -49,17 +49,17 @@ namespace SysSortLookup
             }
             else
             {
-                System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> allSortList = null;//平台分类列表
-                System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> platformSortList = this.m_sysDataManager.GetSysSortListBySysId(sysId, out allSortList);
+                System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> allSortList = null;//平台分类列表
+                System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> platformSortList = this.m_sysDataManager.GetSysSortListBySysId(sysId, out allSortList);
 
                 if (platformSortList == null)
                 {
-                    platformSortList = new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+                    platformSortList = new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
                 }
 
                 if (allSortList == null)
                 {
-                    allSortList = new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+                    allSortList = new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
                 }
 
                 this.m_allSystemSysSortListDict[sysId] = platformSortList;
@@ -70,7 +70,7 @@ namespace SysSortLookup
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> GetAllSysSortListBySysId(int sysId)
+        private System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> GetAllSysSortListBySysId(int sysId)
         {
             //如果已经存在于字典,则直接返回
             if (this.m_allSystemSysSortListDict.ContainsKey(sysId))
@@ -79,17 +79,17 @@ namespace SysSortLookup
             }
             else
             {
-                System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> platformSortList = null;//平台分类列表
-                System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> allSortList = this.m_sysDataManager.GetSysSortListBySysId(sysId, out platformSortList);
+                System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> platformSortList = null;//平台分类列表
+                System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> allSortList = this.m_sysDataManager.GetSysSortListBySysId(sysId, out platformSortList);
 
                 if (allSortList == null)
                 {
-                    allSortList = new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+                    allSortList = new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
                 }
 
                 if (platformSortList == null)
                 {
-                    platformSortList = new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+                    platformSortList = new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
                 }
 
                 this.m_allSystemSysSortListDict[sysId] = allSortList;
@@ -131,7 +131,7 @@ namespace SysSortLookup
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private System.Collections.Generic.Dictionary<string, System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort>> GetSysArrDict(int sysId)
+        private System.Collections.Generic.Dictionary<string, System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort>> GetSysArrDict(int sysId)
         {
             //如果已经存在于字典,则直接返回
             if (this.m_sysArrDictDict.ContainsKey(sysId))
@@ -140,7 +140,7 @@ namespace SysSortLookup
             }
             else
             {
-                var sysArrDict = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort>>();
+                var sysArrDict = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort>>();
 
                 this.m_sysArrDictDict[sysId] = sysArrDict;
 
@@ -164,14 +164,14 @@ namespace SysSortLookup
                                 continue;
                             }
 
-                            System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> tmpSysSortList = null;
+                            System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> tmpSysSortList = null;
                             if (sysArrDict.ContainsKey(item))
                             {
                                 tmpSysSortList = sysArrDict[item];
                             }
                             else
                             {
-                                tmpSysSortList = new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+                                tmpSysSortList = new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
                                 sysArrDict[item] = tmpSysSortList;
                             }
                             tmpSysSortList.Add(sysSortList[i]);
@@ -192,12 +192,12 @@ namespace SysSortLookup
         /// <param name="sysId">系统ID</param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> SearchSorts(string platformName, string allPath, string title, int sysId)
+        public System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> SearchSorts(string platformName, string allPath, string title, int sysId)
         {
             var checkArr = new char[] { '>' };
 
             //找出系统分类
-            Core2.ToolBox.DbEntity.Sys_sysSort platformSysSort = null;
+            Renrafen.ToolBox.DbEntity.Sys_sysSort platformSysSort = null;
 
             if (!string.IsNullOrEmpty(allPath))
             {
@@ -212,7 +212,7 @@ namespace SysSortLookup
                 if (childList.Count > 0)
                 {
                     //只返回那些分类名称中含有平台名称的分类
-                    var resultNewList = new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+                    var resultNewList = new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
                     var tmpName = string.Empty;
                     for (int i = 0; i < childList.Count; i++)
                     {
@@ -236,21 +236,21 @@ namespace SysSortLookup
             }
 
             //根据平台名称查找
-            System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> platformTextList = new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+            System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> platformTextList = new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
             if (!string.IsNullOrEmpty(platformName))
             {
                 platformTextList = GetPlatformSysSortListByText(sysId, platformName);
             }
 
             //根据标题查找
-            System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> textList = new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+            System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> textList = new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
             if (!string.IsNullOrEmpty(title))
             {
                 textList = GetPlatformSysSortListByText(sysId, title);
             }
 
             //从平台名称与标题的相似部分中查找
-            System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> keywordList = new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+            System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> keywordList = new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
             if (!string.IsNullOrEmpty(platformName) && !string.IsNullOrEmpty(title))
             {
                 var similarityCalculator = new TextSimilarity.SimilarityCalculator();
@@ -277,7 +277,7 @@ namespace SysSortLookup
             }
 
             //将上面查找出的结果合并
-            var resultDict = new System.Collections.Generic.Dictionary<int, Core2.ToolBox.DbEntity.Sys_sysSort>();
+            var resultDict = new System.Collections.Generic.Dictionary<int, Renrafen.ToolBox.DbEntity.Sys_sysSort>();
 
             for (int i = 0; i < platformTextList.Count; i++)
             {
@@ -299,7 +299,7 @@ namespace SysSortLookup
                     resultDict[keywordList[i].Id] = keywordList[i];
                 }
             }
-            var resultList = new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+            var resultList = new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
             foreach (var item in resultDict)
             {
                 resultList.Add(item.Value);
@@ -314,7 +314,7 @@ namespace SysSortLookup
         /// <param name="sysId"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> GetPlatformSysSortListByPlatformSysSort(Core2.ToolBox.DbEntity.Sys_sysSort sysSort, int sysId)
+        private System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> GetPlatformSysSortListByPlatformSysSort(Renrafen.ToolBox.DbEntity.Sys_sysSort sysSort, int sysId)
         {
             var path = sysSort.Path;//路径
 
@@ -357,9 +357,9 @@ namespace SysSortLookup
         /// <param name="parentId"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> GetPlatformSysSortListByParentId(System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> platformSortList, int parentId)
+        private System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> GetPlatformSysSortListByParentId(System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> platformSortList, int parentId)
         {
-            var tmpList = new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+            var tmpList = new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
             for (var i = 0; i < platformSortList.Count; i++)
             {
                 if (platformSortList[i].Parentid == parentId)
@@ -377,9 +377,9 @@ namespace SysSortLookup
         /// <param name="sysId"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private Core2.ToolBox.DbEntity.Sys_sysSort GetPlatformSysInfo(string[] nameArr, int sysId)
+        private Renrafen.ToolBox.DbEntity.Sys_sysSort GetPlatformSysInfo(string[] nameArr, int sysId)
         {
-            Core2.ToolBox.DbEntity.Sys_sysSort resultSysSort = null;
+            Renrafen.ToolBox.DbEntity.Sys_sysSort resultSysSort = null;
 
             if (nameArr == null || nameArr.Length <= 0)
             {
@@ -632,7 +632,7 @@ namespace SysSortLookup
         /// <param name="text"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> GetPlatformSysSortListByText(int sysId, string text)
+        private System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> GetPlatformSysSortListByText(int sysId, string text)
         {
             var keywordDict = this.BuildSearchTerms(text, 2, 4);
             return this.GetPlatformSysSortListByShortText(sysId, keywordDict, 2, 4);
@@ -647,11 +647,11 @@ namespace SysSortLookup
         /// <param name="maxWords">筛选的最大词语长度</param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> GetPlatformSysSortListByShortText(int sysId, System.Collections.Generic.Dictionary<string, int> shortTextDict, int minWords = 1, int maxWords = 4)
+        private System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> GetPlatformSysSortListByShortText(int sysId, System.Collections.Generic.Dictionary<string, int> shortTextDict, int minWords = 1, int maxWords = 4)
         {
             if (shortTextDict == null || shortTextDict.Count <= 0)
             {
-                return new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+                return new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
             }
 
             var sysSortList = this.GetAllSysSortListBySysId(sysId);
@@ -663,7 +663,7 @@ namespace SysSortLookup
             var tmpCount = 0;
             var tmpKeyword = string.Empty;
 
-            var resultDict = new System.Collections.Generic.Dictionary<int, Core2.ToolBox.DbEntity.Sys_sysSort>();
+            var resultDict = new System.Collections.Generic.Dictionary<int, Renrafen.ToolBox.DbEntity.Sys_sysSort>();
 
             foreach (var item in shortTextDict)
             {
@@ -684,7 +684,7 @@ namespace SysSortLookup
                 }
             }
 
-            var resultList = new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+            var resultList = new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
             foreach (var item in resultDict)
             {
                 resultList.Add(item.Value);
@@ -699,14 +699,14 @@ namespace SysSortLookup
         /// <param name="text"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> GetPlatformSysSortListByTitleKeyword(System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> sysSortList, string text)
+        private System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> GetPlatformSysSortListByTitleKeyword(System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> sysSortList, string text)
         {
             if (string.IsNullOrEmpty(text))
             {
-                return new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+                return new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
             }
             var checkArr = new char[] { '>', '/', '\\' };
-            var resultDict = new System.Collections.Generic.Dictionary<Core2.ToolBox.DbEntity.Sys_sysSort, int>();
+            var resultDict = new System.Collections.Generic.Dictionary<Renrafen.ToolBox.DbEntity.Sys_sysSort, int>();
 
             //拆开分类名
             for (int i = 0; i < sysSortList.Count; i++)
@@ -727,7 +727,7 @@ namespace SysSortLookup
                 }
             }
 
-            var tmpList = new System.Collections.Generic.List<Core2.ToolBox.DbEntity.Sys_sysSort>();
+            var tmpList = new System.Collections.Generic.List<Renrafen.ToolBox.DbEntity.Sys_sysSort>();
             foreach (var item in resultDict)
             {
                 tmpList.Add(item.Key);

@@ -5,7 +5,7 @@ using ConfigAccess;
 using ToolSortDao;
 using ToolBox.Data;
 using Renrafen.ToolBox.Common;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using Renrafen.CommonUtil;
 using Core2.DataUtil;
 using ToolCatalog;

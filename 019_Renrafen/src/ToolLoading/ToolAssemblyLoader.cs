@@ -34,7 +34,7 @@ namespace ToolLoading {
             }
 
             //处理额外引入关系
-            System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Tool_rel> dtos = relToolDao.GetRelTools(tooluniqCode);
+            System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Tool_rel> dtos = relToolDao.GetRelTools(tooluniqCode);
             if (dtos != null && dtos.Count > 0) {
                 for (int i = 0; i < dtos.Count; i++) {
                     assebmlys = LoadToolAssemblies(dtos[i].Reltoolcode, true);

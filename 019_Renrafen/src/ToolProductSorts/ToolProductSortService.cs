@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using ToolProductSorts;
 using ConfigAccess;
 using ToolDao;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Common;
 using Core2.DataUtil;

@@ -4,7 +4,7 @@ using System.Linq;
 using ToolData;
 using ToolVersions;
 using ConfigAccess;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Common;
 

@@ -139,7 +139,7 @@ namespace UpgradeWorker
         {
             try
             {
-                Core2.ToolBox.DbEntity.Tool_version toolVer = upgradeDao.GetToolVer(ProductCode);
+                Renrafen.ToolBox.DbEntity.Tool_version toolVer = upgradeDao.GetToolVer(ProductCode);
                 string text = StringTable.Get(5180);
                 string text2 = StringTable.Get(5198);
                 if (toolVer != null)

@@ -2,7 +2,7 @@ using UserPasswords;
 using ConfigAccess;
 using Passwords;
 using Renrafen.ToolBox.Common;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 
 namespace UserPasswords
 {

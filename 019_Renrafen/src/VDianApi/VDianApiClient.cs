@@ -1,4 +1,4 @@
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
 using Core2.ToolBox.ViewEntity;
 using Renrafen.ToolBox.Tool.SysAPI;

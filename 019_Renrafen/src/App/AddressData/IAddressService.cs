@@ -2,7 +2,7 @@ namespace App.AddressData
 {
     using System;
     using System.Runtime.CompilerServices;
-    using Core2.ToolBox.DbEntity;
+    using Renrafen.ToolBox.DbEntity;
     using Renrafen.ToolBox.Common;
     using System.Collections.Generic;
 

@@ -4,7 +4,7 @@ using Renrafen.ToolBox.Tool;
 using Renrafen.CommonUtil;
 using System.Threading;
 using Renrafen.ApiClient.Service;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 
 namespace App.KeepAlive
 {

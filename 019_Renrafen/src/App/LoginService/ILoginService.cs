@@ -3,7 +3,7 @@ namespace App.LoginService
     using Renrafen.ToolBox.Common;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
-    using Core2.ToolBox.DbEntity;
+    using Renrafen.ToolBox.DbEntity;
 
     internal interface ILoginService : IServiceBase
     {

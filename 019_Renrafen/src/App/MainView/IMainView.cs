@@ -1,7 +1,7 @@
 namespace App.MainView
 {
     using Renrafen.ToolBox.Common;
-    using Core2.ToolBox.DbEntity;
+    using Renrafen.ToolBox.DbEntity;
     using Renrafen.ToolBox.Tool;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;

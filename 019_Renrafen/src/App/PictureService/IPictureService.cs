@@ -4,7 +4,7 @@ namespace App.PictureService
     using Top.Api.Request;
     using Top.Api.Response;
     using Renrafen.ToolBox.Common;
-    using Core2.ToolBox.DbEntity;
+    using Renrafen.ToolBox.DbEntity;
 
     internal interface IPictureService : IServiceBase
     {

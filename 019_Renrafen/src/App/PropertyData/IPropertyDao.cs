@@ -2,7 +2,7 @@ namespace App.PropertyData
 {
     using System.Runtime.CompilerServices;
     using System.Collections.Generic;
-    using Core2.ToolBox.DbEntity;
+    using Renrafen.ToolBox.DbEntity;
     using Renrafen.ToolBox.Common;
 
     internal interface IPropertyDao : IDaoBase

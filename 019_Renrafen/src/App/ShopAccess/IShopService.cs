@@ -1,7 +1,7 @@
 namespace App.ShopAccess
 {
     using Renrafen.ToolBox.Common;
-    using Core2.ToolBox.DbEntity;
+    using Renrafen.ToolBox.DbEntity;
     using System.Runtime.CompilerServices;
 
     internal interface IShopService : ShopData2.IShopViewService, IServiceBase

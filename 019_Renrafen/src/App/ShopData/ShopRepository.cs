@@ -3,7 +3,7 @@ using ShopData;
 using Renrafen.CommonUtil;
 using Core2.DataUtil;
 using Renrafen.ToolBox.Common;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,7 +1,7 @@
 namespace App.ShopEditing
 {
     using Renrafen.CommonUtil;
-    using Core2.ToolBox.DbEntity;
+    using Renrafen.ToolBox.DbEntity;
     using Core2.ToolBox.ViewEntity;
     using System.Runtime.CompilerServices;
 

@@ -5,11 +5,11 @@ namespace App.SortSelect
 
     internal interface ISortSelectPresenter : IPresenterBase
     {
-        Core2.ToolBox.DbEntity.Sys_sysSort GetSortById(int id);
-        System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> GetSortList(int parentId, int toolType);
-        System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> GetSortListNew(int parentId, int toolType, int taobaoSortId);
+        Renrafen.ToolBox.DbEntity.Sys_sysSort GetSortById(int id);
+        System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> GetSortList(int parentId, int toolType);
+        System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> GetSortListNew(int parentId, int toolType, int taobaoSortId);
         int SelectPrdSort(int prdSortId);
         int SelectPrdSortNew(int prdSortId, int taobaoPrdSortId);
-        System.Collections.Generic.IList<Core2.ToolBox.DbEntity.Sys_sysSort> SearchSortList(int toolType, string searchStr);
+        System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Sys_sysSort> SearchSortList(int toolType, string searchStr);
     }
 }

@@ -3,7 +3,7 @@ namespace App.SysDataAccess
     using System;
     using System.Runtime.CompilerServices;
     using Renrafen.ToolBox.Common;
-    using Core2.ToolBox.DbEntity;
+    using Renrafen.ToolBox.DbEntity;
     using System.Collections.Generic;
 
     internal interface ISysBaseDataDao : IDaoBase

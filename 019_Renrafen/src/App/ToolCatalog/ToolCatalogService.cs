@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
 using Renrafen.ToolBox.Common;
 using ToolInfo;

@@ -6,7 +6,7 @@ namespace App.UpdateTracking
     using System.Runtime.CompilerServices;
     using System.Collections.Generic;
     using Renrafen.CommonUtil;
-    using Core2.ToolBox.DbEntity;
+    using Renrafen.ToolBox.DbEntity;
 
     internal interface IUpdateTrackingDao : IDaoBase
     {

@@ -1,7 +1,7 @@
 namespace ShopSync.Views
 {
     using Renrafen.ToolBox.Common;
-    using Core2.ToolBox.DbEntity;
+    using Renrafen.ToolBox.DbEntity;
     using System.Collections.Generic;
 
     /// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Renrafen.ToolBox.Common;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using SortDaos;
 using SortService;
 using StringResources;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Common;
 using SysInfoData;
 using SysInfoService;

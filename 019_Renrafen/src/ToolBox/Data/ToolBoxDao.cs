@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using PDDZhuli.Common;
 using Core2.DataUtil;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using Renrafen.CommonUtil;
 using Core2.ToolBox.IDao;
 using Newtonsoft.Json;

@@ -1,4 +1,4 @@
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 
 namespace Views.Message
 {

@@ -1,7 +1,7 @@
 using Renrafen.CommonUtil;
 using Core2.DataUtil;
 using Renrafen.ToolBox.Common;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using App.Dao.Login;
 namespace App.Dao.Login {
     /// <summary>

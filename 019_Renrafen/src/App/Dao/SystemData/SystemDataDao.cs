@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Renrafen.CommonUtil;
 using Core2.DataUtil;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using App.Dao.SystemData;
 namespace App.Dao.SystemData {
     /// <summary>

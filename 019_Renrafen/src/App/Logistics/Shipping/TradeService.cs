@@ -159,8 +159,8 @@ namespace App.Logistics.Shipping
 
         void WriteRequestLog(string url, int shopId)
         {
-            Core2.ToolBox.DbEntity.Sys_shop shop = shopStoreDao.GetShopById(shopId);
-            Core2.ToolBox.DbEntity.Sys_sysLog log = new Core2.ToolBox.DbEntity.Sys_sysLog();
+            Renrafen.ToolBox.DbEntity.Sys_shop shop = shopStoreDao.GetShopById(shopId);
+            Renrafen.ToolBox.DbEntity.Sys_sysLog log = new Renrafen.ToolBox.DbEntity.Sys_sysLog();
             if (shop != null) { log.Userid = shop.Username; }
             log.Createtime = System.DateTime.Now.ToString(StringResources.StringTable.GetString(18136));
             log.Method = StringResources.StringTable.GetString(53150);

@@ -2,7 +2,7 @@ using ConfigAccess;
 using ToolDataAccess;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Common;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using System;
 
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Common;

@@ -6,7 +6,7 @@ using System.Linq;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Tool;
 using Core2.ToolBox.Business.Properties;
-using Core2.ToolBox.DbEntity;
+using Renrafen.ToolBox.DbEntity;
 using Core2.ToolBox.ViewEntity;
 using Core2.ToolBox.IService;
 using Renrafen.ToolBox.Common;

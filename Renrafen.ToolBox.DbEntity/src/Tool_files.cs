@@ -1,0 +1,51 @@
+using System;
+using Renrafen.CommonUtil;
+
+namespace Renrafen.ToolBox.DbEntity
+{
+	public class Tool_files:BaseEntity
+	{
+		/// <summary>
+		///Tool_files Constructor
+		///</summary>
+		public Tool_files()
+		{
+			this.entityCus=new EntityCustom("tool_files");
+		}
+		
+		private EntityCustom entityCus;
+		public override EntityCustom EntityCustom
+		{
+			get 
+			{
+				return this.entityCus;
+			}
+		}
+	
+		#region Properties
+		public int Id
+		{
+			get
+			{ 
+				return DataConvert.ToInt(entityCus["id"]);
+			}
+			set
+			{
+				entityCus["id"]=value;
+			}
+		}
+
+		public int Productid
+		{
+			get
+			{ 
+				return DataConvert.ToInt(entityCus["productid"]);
+			}
+			set
+			{
+				entityCus["productid"]=value;
+			}
+		}
+		#endregion
+	}
+}
