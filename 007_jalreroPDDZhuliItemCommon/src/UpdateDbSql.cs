@@ -1,7 +1,7 @@
 namespace jalrero.PDDZhuliItem.Common
 {
     /// <summary>
-    /// 工具数据库的建表语句（MariaDB），由宿主的IUpgradeToolDb按版本执行
+    /// 工具数据库的建表语句（MariaDB，表名小写，同主程序的表），由宿主的IUpgradeToolDb按版本执行
     /// </summary>
     public static class UpdateDbSql
     {
@@ -9,7 +9,7 @@ namespace jalrero.PDDZhuliItem.Common
         {
             string xmlstring = "<?xml version=\"1.0\" encoding=\"utf-8\"?><root>";
             xmlstring += "<Table Name=\"sp_pddItem\" Version=\"1.0.0.1\"><mycreatesql>";
-            xmlstring += @"CREATE TABLE IF NOT EXISTS sp_pddItem
+            xmlstring += @"CREATE TABLE IF NOT EXISTS sp_pdditem
                 (
                  id int NOT NULL AUTO_INCREMENT PRIMARY KEY,
                  cat_id nvarchar(255) NULL,
@@ -134,7 +134,7 @@ namespace jalrero.PDDZhuliItem.Common
                 )";
             xmlstring += "</mycreatesql></Table>";
             xmlstring += "<Table Name=\"sp_Props\" Version=\"1.0.0.1\"><mycreatesql>";
-            xmlstring += @"CREATE TABLE IF NOT EXISTS sp_Props
+            xmlstring += @"CREATE TABLE IF NOT EXISTS sp_props
                 (
                  id int NOT NULL AUTO_INCREMENT PRIMARY KEY,
                  item_id int NULL,
@@ -160,7 +160,7 @@ namespace jalrero.PDDZhuliItem.Common
                 )";
             xmlstring += "</mycreatesql></Table>";
             xmlstring += "<Table Name=\"pdd_uploadInfo\" Version=\"1.0.0.1\"><mycreatesql>";
-            xmlstring += @"CREATE TABLE IF NOT EXISTS pdd_uploadInfo
+            xmlstring += @"CREATE TABLE IF NOT EXISTS pdd_uploadinfo
                 (
                  id int NOT NULL AUTO_INCREMENT PRIMARY KEY,
                  shopid int NULL,

@@ -39,13 +39,13 @@ namespace jalrero.PDDZhuliItem.Dao
         {
             try
             {
-                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_schema=database() and table_name='sp_pddItem' and column_name='templateidstring'";
+                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_schema=database() and table_name='sp_pdditem' and column_name='templateidstring'";
                 int num = Session.ExecuteScalarToInt(sql);
                 if (num <= 0)
                 {
-                    String alterSql = "alter table sp_pddItem add column templateidstring nvarchar(255) null";
+                    String alterSql = "alter table sp_pdditem add column templateidstring nvarchar(255) null";
                     ExecuteNonQuery(alterSql, true);
-                    String settail = "update sp_pddItem set templateidstring = templateid where id=id";
+                    String settail = "update sp_pdditem set templateidstring = templateid where id=id";
                     ExecuteNonQuery(settail, true);
                 }
             }
@@ -58,11 +58,11 @@ namespace jalrero.PDDZhuliItem.Dao
         {
             try
             {
-                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_schema=database() and table_name='sp_pddItem' and column_name='Edition'";
+                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_schema=database() and table_name='sp_pdditem' and column_name='Edition'";
                 int num = Session.ExecuteScalarToInt(sql);
                 if (num <= 0)
                 {
-                    String alterSql = "alter table sp_pddItem add column Edition nvarchar(255) null";
+                    String alterSql = "alter table sp_pdditem add column Edition nvarchar(255) null";
                     ExecuteNonQuery(alterSql, true);
                 }
             }
@@ -76,11 +76,11 @@ namespace jalrero.PDDZhuliItem.Dao
         {
             try
             {
-                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_schema=database() and table_name='sp_pddItem' and column_name='DeliveryType'";
+                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_schema=database() and table_name='sp_pdditem' and column_name='DeliveryType'";
                 int num = Session.ExecuteScalarToInt(sql);
                 if (num <= 0)
                 {
-                    String alterSql = "alter table sp_pddItem add column DeliveryType nvarchar(10) null";
+                    String alterSql = "alter table sp_pdditem add column DeliveryType nvarchar(10) null";
                     ExecuteNonQuery(alterSql, true);
                 }
             }
@@ -94,11 +94,11 @@ namespace jalrero.PDDZhuliItem.Dao
         {
             try
             {
-                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_schema=database() and table_name='sp_pddItem' and column_name='bad_fruit_claim'";
+                String sql = "select count(*) from INFORMATION_SCHEMA.columns where table_schema=database() and table_name='sp_pdditem' and column_name='bad_fruit_claim'";
                 int num = Session.ExecuteScalarToInt(sql);
                 if (num <= 0)
                 {
-                    String alterSql = "alter table sp_pddItem add column bad_fruit_claim nvarchar(10) null";
+                    String alterSql = "alter table sp_pdditem add column bad_fruit_claim nvarchar(10) null";
                     ExecuteNonQuery(alterSql, true);
                 }
             }
@@ -210,7 +210,7 @@ namespace jalrero.PDDZhuliItem.Dao
         {
             try
             {
-                string sql = "select count(*) from pdd_uploadInfo";
+                string sql = "select count(*) from pdd_uploadinfo";
                 return Session.ExecuteScalarToInt(sql);
             }
             catch (Exception ex)
@@ -224,7 +224,7 @@ namespace jalrero.PDDZhuliItem.Dao
         {
             try
             {
-                string sql = "delete from pdd_uploadInfo order by id limit " + deleteNums;
+                string sql = "delete from pdd_uploadinfo order by id limit " + deleteNums;
                 Session.ExecuteNonQuery(sql);
             }
             catch (Exception ex)
@@ -237,11 +237,11 @@ namespace jalrero.PDDZhuliItem.Dao
         {
             try
             {
-                String sql = "select count(*) from INFORMATION_SCHEMA.TABLES where table_schema=database() and table_name='sp_Props'";
+                String sql = "select count(*) from INFORMATION_SCHEMA.TABLES where table_schema=database() and table_name='sp_props'";
                 int num = Session.ExecuteScalarToInt(sql);
                 if (num <= 0)
                 {
-                    String alterSql = @" create table sp_Props
+                    String alterSql = @" create table sp_props
                             (
                              id int auto_increment primary key,
                              item_id int null,

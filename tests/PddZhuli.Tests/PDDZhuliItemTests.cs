@@ -12,6 +12,8 @@ using Xunit;
 
 namespace PddZhuli.Tests
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
+
     [Collection("Database")]
     public class PDDZhuliItemTests
     {
@@ -30,7 +32,7 @@ namespace PddZhuli.Tests
             CommonData.Initial(new ItemToolView { Code = "PDDZHULIITEM" }, AppConfig.MySql_Conn);
             using (Session session = new Session(AppConfig.DbType, CommonData.ConnString))
             {
-                foreach (string table in new[] { "sp_pddItem", "sp_sku", "sp_img", "sp_property", "sp_Props", "pdd_template", "pdd_uploadInfo" })
+                foreach (string table in new[] { "sp_pdditem", "sp_sku", "sp_img", "sp_property", "sp_props", "pdd_template", "pdd_uploadinfo" })
                     session.ExecuteNonQuery("drop table if exists " + table);
                 XmlDocument xml = new XmlDocument();
                 xml.LoadXml(UpdateDbSql.GetUpdateSql());
