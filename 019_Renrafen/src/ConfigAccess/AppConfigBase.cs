@@ -11,6 +11,7 @@ using System.Runtime.CompilerServices;
 
 namespace ConfigAccess
 {
+	using AppConfig = Renrafen.CommonUtil.AppConfig;
 	internal class AppConfigBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,6 +1,6 @@
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.Tool;
-using Core2.ToolBox.ViewEntity;
+using Renrafen.ToolBox.ViewEntity;
 using StartupPresenters;
 using SaveServices;
 using AccountEditing;

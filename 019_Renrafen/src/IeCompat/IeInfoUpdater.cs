@@ -1,7 +1,7 @@
 using Microsoft.Win32;
 using App.BrowserSetup;
 using Renrafen.CommonUtil;
-using Core2.ToolBox;
+using Renrafen.ToolBox;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.Engine;
 using StringResources;

@@ -1,6 +1,6 @@
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
-using Core2.ToolBox.ViewEntity;
+using Renrafen.ToolBox.ViewEntity;
 using System.Collections.Generic;
 using ListConditionCallbacks;
 

@@ -1,7 +1,7 @@
 using App.PropertyData;
 using ConfigAccess;
 using Renrafen.CommonUtil;
-using Core2.DataUtil;
+using Renrafen.DataUtil;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using System;

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.Tool;
-using Core2.ToolBox;
+using Renrafen.ToolBox;
 using Renrafen.CommonUtil;
 using StringResources;
 using ShopSaving;

@@ -304,7 +304,7 @@ namespace ShopDbRepair
                 //要执行的sql
                 IList<string> lstSql = new List<string>();
                 //要强制执行的sql
-                IDictionary<string, bool> lstForceSql = new Dictionary<string, bool>();
+                Dictionary<string, bool> lstForceSql = new Dictionary<string, bool>();
 
                 XmlNodeList childList = null;
                 XmlNode childNode = null;
@@ -378,7 +378,7 @@ namespace ShopDbRepair
                 //要执行的sql
                 IList<string> lstSql = new List<string>();
                 //要强制执行的sql
-                IDictionary<string, bool> lstForceSql = new Dictionary<string, bool>();
+                Dictionary<string, bool> lstForceSql = new Dictionary<string, bool>();
 
                 XmlNodeList childList = null;
                 XmlNode childNode = null;

@@ -7,7 +7,7 @@ using Alibaba.Api;
 using AppConfig;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Tool.ToolServer;
-using Core2.ToolBox.ViewEntity;
+using Renrafen.ToolBox.ViewEntity;
 using VdianClient;
 using VdianSdk.Request.Order;
 using VdianSdk.Response.Order;

@@ -1,5 +1,5 @@
 using Renrafen.ToolBox.Common;
-using Core2.ToolBox.ViewEntity;
+using Renrafen.ToolBox.ViewEntity;
 using ShopSavePresenter;
 using ToolSetView;
 using AlertSettingsService;

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Core2.ToolBox.IService;
-using Core2.ToolBox.IPresenter;
+using Renrafen.ToolBox.IService;
+using Renrafen.ToolBox.IPresenter;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.Tool.ToolServer;
-using Core2.ToolBox.ViewEntity;
+using Renrafen.ToolBox.ViewEntity;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.CommonUtil;
 using ShopServices;

@@ -7,7 +7,7 @@ using ToolBox.Data;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.CommonUtil;
-using Core2.DataUtil;
+using Renrafen.DataUtil;
 using ToolCatalog;
 
 namespace ToolCatalog

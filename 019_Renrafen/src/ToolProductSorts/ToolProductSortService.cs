@@ -5,7 +5,7 @@ using ToolDao;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Common;
-using Core2.DataUtil;
+using Renrafen.DataUtil;
 
 namespace ToolProductSorts
 {

@@ -1,7 +1,7 @@
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
-using Core2.ToolBox.ViewEntity;
+using Renrafen.ToolBox.ViewEntity;
 using RenrafenDataUtil;
 using ShopStoreData;
 using ToolInitPresenters;

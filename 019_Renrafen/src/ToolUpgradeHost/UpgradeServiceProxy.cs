@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Web;
 using Renrafen.ApiClient.Upgrade;
+using Tool_productsInfo = Renrafen.ToolBox.DbEntity.Tool_productsInfo;
 using Renrafen.ToolBox.Tool;
 using FileMode = System.IO.FileMode;
 using Renrafen.ToolBox.DbEntity;

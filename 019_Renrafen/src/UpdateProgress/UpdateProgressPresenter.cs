@@ -1,4 +1,4 @@
-using Core2.ToolBox;
+using Renrafen.ToolBox;
 using Renrafen.ToolBox.Common;
 using Renrafen.CommonUtil;
 

@@ -1,6 +1,6 @@
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
-using Core2.ToolBox.ViewEntity;
+using Renrafen.ToolBox.ViewEntity;
 using Renrafen.ToolBox.Tool.SysAPI;
 
 namespace VDianApi

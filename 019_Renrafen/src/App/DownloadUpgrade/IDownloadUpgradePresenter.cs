@@ -1,7 +1,7 @@
 namespace App.DownloadUpgrade
 {
     using Renrafen.ApiClient.Upgrade;
-    using Core2.ToolBox;
+    using Renrafen.ToolBox;
     using Renrafen.ToolBox.Common;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;

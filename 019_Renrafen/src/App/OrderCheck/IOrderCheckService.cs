@@ -1,7 +1,7 @@
 namespace App.OrderCheck
 {
     using Renrafen.ApiClient;
-    using Core2.ToolBox;
+    using Renrafen.ToolBox;
     using Renrafen.ToolBox.Common;
     using System.Runtime.CompilerServices;
 

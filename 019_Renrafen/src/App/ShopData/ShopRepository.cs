@@ -1,7 +1,7 @@
 using ConfigAccess;
 using ShopData;
 using Renrafen.CommonUtil;
-using Core2.DataUtil;
+using Renrafen.DataUtil;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using System;

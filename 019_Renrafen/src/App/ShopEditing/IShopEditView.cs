@@ -2,7 +2,7 @@ namespace App.ShopEditing
 {
     using Renrafen.CommonUtil;
     using Renrafen.ToolBox.DbEntity;
-    using Core2.ToolBox.ViewEntity;
+    using Renrafen.ToolBox.ViewEntity;
     using System.Runtime.CompilerServices;
 
     internal interface IShopEditView

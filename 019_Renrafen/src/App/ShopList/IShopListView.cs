@@ -1,8 +1,8 @@
 namespace App.ShopList
 {
-    using Core2.ToolBox;
+    using Renrafen.ToolBox;
     using Renrafen.ToolBox.Common;
-    using Core2.ToolBox.ViewEntity;
+    using Renrafen.ToolBox.ViewEntity;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
 

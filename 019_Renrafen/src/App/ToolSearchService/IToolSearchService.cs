@@ -5,7 +5,7 @@ namespace App.ToolSearchService
     using System.Runtime.CompilerServices;
     using Renrafen.CommonUtil;
     using Conditions2;
-    using Core2.ToolBox.ViewEntity;
+    using Renrafen.ToolBox.ViewEntity;
     using ProductView;
 
     internal interface IToolSearchService : IServiceBase

@@ -1,7 +1,7 @@
 namespace App.UpdateTracking
 {
     using Renrafen.ToolBox.Common;
-    using Core2.ToolBox.IDao;
+    using Renrafen.ToolBox.IDao;
     using System;
     using System.Runtime.CompilerServices;
     using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using Renrafen.CommonUtil;
-using Core2.DataUtil;
+using Renrafen.DataUtil;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using App.Dao.Login;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Renrafen.CommonUtil;
-using Core2.DataUtil;
+using Renrafen.DataUtil;
 using Renrafen.ToolBox.DbEntity;
 using App.Dao.SystemData;
 namespace App.Dao.SystemData {

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Renrafen.ToolBox.Common;
-using Core2.ToolBox.Controls;
+using Renrafen.ToolBox.Controls;
 using Renrafen.ToolBox.Tool;
 using App.Views.Tools;
 using App.Reports;

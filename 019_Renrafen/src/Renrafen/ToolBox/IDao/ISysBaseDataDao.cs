@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.ApiClient.Upgrade;
+using Tool_SysInfo = Renrafen.ToolBox.DbEntity.Tool_SysInfo;
+using Tool_productSort = Renrafen.ToolBox.DbEntity.Tool_productSort;
+using Tool_rel = Renrafen.ToolBox.DbEntity.Tool_rel;
 using Renrafen.CommonUtil;
 
 namespace Renrafen.ToolBox.IDao

@@ -22,6 +22,8 @@ using Renrafen.ToolBox.Business.IView;
 using Renrafen.ToolBox.Business.IPresenter;
 using Renrafen.ToolBox.Business.ViewEntity;
 using Renrafen.ApiClient.Upgrade;
+using Tool_productsInfo = Renrafen.ToolBox.DbEntity.Tool_productsInfo;
+using Tool_rel = Renrafen.ToolBox.DbEntity.Tool_rel;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using user.Analysis.SDK;

@@ -1,5 +1,5 @@
 using System;
-using Renrafen.ToolBox.DataEntity;
+using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Common;
 using System.Drawing;
 
