@@ -14,6 +14,16 @@ namespace PddZhuli.Tests
 	{
 		static readonly Assembly Host = Assembly.Load("Renrafen");
 
+		static object Get(object target, string property)
+		{
+			return target.GetType().GetProperty(property).GetValue(target);
+		}
+
+		static void Set(object target, string property, object value)
+		{
+			target.GetType().GetProperty(property).SetValue(target, value);
+		}
+
 		static object Invoke(object target, string method, params object[] args)
 		{
 			return target.GetType().GetMethod(method).Invoke(target, args);
@@ -37,6 +47,37 @@ namespace PddZhuli.Tests
 				Assert.Equal(new[] { 1, 19, 37 }, pictures.Select(p => p.Left));
 				Assert.All(pictures, p => Assert.NotNull(p.Image));
 				Assert.Equal(55, strip.Width);
+			}
+		}
+
+		// the notice options of the settings dialog (UseDialog2): the boxes carry their captions, and what the dialog
+		// sets comes back: the notice kind through the radio group, the days through the list (7 when none is chosen)
+		[Fact]
+		public void ReportOptionsPanelShowsItsOptionsAndKeepsWhatIsSet()
+		{
+			var panel = (UserControl)Activator.CreateInstance(Host.GetType("OptionsUI.ReportOptionsPanel"), true);
+			using (var form = new Form())
+			{
+				form.Controls.Add(panel);
+				form.Show();
+				Application.DoEvents();
+
+				List<string> texts = panel.Controls.Cast<Control>().Select(c => c.Text).ToList();
+				Assert.Contains("物流消息设置", texts);
+				Assert.Contains("服务消息，商家发货揽件短信提醒", texts);
+				Assert.Contains("天后再催卖家发货", texts);
+				RadioGroup kind = panel.Controls.OfType<RadioGroup>().Single();
+				Assert.Equal(new[] { "短信", "弹窗" }, kind.Controls.Cast<Control>().Select(c => c.Text));
+				Assert.Equal(1, Get(panel, "Mode"));
+				Assert.Equal(7, Get(panel, "Limit"));
+
+				Set(panel, "Mode", 0);
+				Set(panel, "Limit", 3);
+				Set(panel, "HideDetails", false);
+				Assert.Equal(0, Get(panel, "Mode"));
+				Assert.True(((RadioButton)kind.Controls[1]).Checked);
+				Assert.Equal(3, Get(panel, "Limit"));
+				Assert.Equal(false, Get(panel, "HideDetails"));
 			}
 		}
 	}
