@@ -17,7 +17,7 @@ namespace ConfigAccess
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected Session CreateSession()
 		{
-			return new Session(AppConfig.DbType, AppConfig.SqlServerCe_Conn);
+			return new Session();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,0 +1,49 @@
+using System;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using Renrafen.DataUtil;
+using Renrafen.ToolBox.DbEntity;
+using Xunit;
+
+namespace PddZhuli.Tests
+{
+	[Collection("Database")]
+	public class DbEntityTests
+	{
+		static readonly Assembly Host = Assembly.Load("Renrafen");
+
+		// the program's DB update at start (DbUpdatePresenter -> ToolDbUpdater.UpdateDb) creates the host's tables from its
+		// schema on an empty database, and again on a database that has them; then a shop keeps its fields through Session
+		[Fact]
+		public void StartUpdateCreatesTheHostTablesAndAShopIsSavedAndRead()
+		{
+			string schema = StringResources.StringTable.s3p17td4mM(50540);
+			using (Session session = new Session())
+			{
+				foreach (Match m in Regex.Matches(schema, @"CREATE TABLE IF NOT EXISTS `(\w+)`"))
+					session.ExecuteNonQuery("drop table if exists `" + m.Groups[1].Value + "`");
+			}
+
+			object dao = Activator.CreateInstance(Host.GetType("DbSchemaUpdater.DbUpdater"), true);
+			object updater = Activator.CreateInstance(Host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { dao }, null);
+			MethodInfo updateDb = updater.GetType().GetMethod("UpdateDb");
+			Assert.True((bool)updateDb.Invoke(updater, new object[] { null, null }));
+			Assert.True((bool)updateDb.Invoke(updater, new object[] { null, null }));
+
+			using (Session session = new Session())
+			{
+				session.ReloadDbSchema();
+				Sys_shop shop = session.Insert(new Sys_shop { Name = "拼多多小店", Sysid = 9, Username = "pdd123", UserId = 9876543210L, Istmall = 1, Autologin = true, OrderDeadLine = new DateTime(2030, 1, 2, 3, 4, 5) });
+				Assert.True(shop.Id > 0);
+
+				Sys_shop read = session.GetFristEntityByWhere<Sys_shop>("username={0}", "pdd123");
+				Assert.Equal(shop.Id, read.Id);
+				Assert.Equal("拼多多小店", read.Name);
+				Assert.Equal(9876543210L, read.UserId);
+				Assert.True(read.Autologin);
+				Assert.Equal(new DateTime(2030, 1, 2, 3, 4, 5), read.OrderDeadLine);
+				Assert.Equal(0, read.Isdelete);
+			}
+		}
+	}
+}
