@@ -59,6 +59,18 @@ namespace Renrafen.ToolBox.DbEntity
 			}
 		}
 
+		public string Sszgusername
+		{
+			get
+			{ 
+				return DataConvert.ToString(entityCus["sszgusername"]);
+			}
+			set
+			{
+				entityCus["sszgusername"]=value;
+			}
+		}
+
 		public int Del
 		{
 			get

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using Renrafen.CommonUtil;
 
 namespace Renrafen.ToolBox.DbEntity
@@ -59,5 +61,10 @@ namespace Renrafen.ToolBox.DbEntity
 			}
 		}
 		#endregion
+
+		public static IList<Sys_shipCompany> TransDataTableToEntityList(DataTable table)
+		{
+			return TransDataRows<Sys_shipCompany>(table, table == null ? null : table.Rows);
+		}
 	}
 }

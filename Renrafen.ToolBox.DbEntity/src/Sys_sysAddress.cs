@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using Renrafen.CommonUtil;
 
 namespace Renrafen.ToolBox.DbEntity
@@ -35,5 +37,10 @@ namespace Renrafen.ToolBox.DbEntity
 			}
 		}
 		#endregion
+
+		public static IList<Sys_sysAddress> TransDataTableToEntityList(DataTable table)
+		{
+			return TransDataRows<Sys_sysAddress>(table, table == null ? null : table.Rows);
+		}
 	}
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using Renrafen.CommonUtil;
 
 namespace Renrafen.ToolBox.DbEntity
@@ -107,5 +109,20 @@ namespace Renrafen.ToolBox.DbEntity
 			}
 		}
 		#endregion
+
+		public static IList<Sys_sysProperty> TransDataTableToEntityList(DataTable table)
+		{
+			return TransDataRows<Sys_sysProperty>(table, table == null ? null : table.Rows);
+		}
+
+		public static IList<Sys_sysProperty> TransDataRowToEntityList(DataTable table, DataRow row)
+		{
+			return TransDataRows<Sys_sysProperty>(table, new DataRow[] { row });
+		}
+
+		public static IList<Sys_sysProperty> TransDataRowsToEntityList(DataTable table, DataRow[] rows)
+		{
+			return TransDataRows<Sys_sysProperty>(table, rows);
+		}
 	}
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using Renrafen.CommonUtil;
 
 namespace Renrafen.ToolBox.DbEntity
@@ -107,5 +109,15 @@ namespace Renrafen.ToolBox.DbEntity
 			}
 		}
 		#endregion
+
+		public static IList<Sys_sysPropertyValue> TransDataRowToEntityList(DataTable table, DataRow row)
+		{
+			return TransDataRows<Sys_sysPropertyValue>(table, new DataRow[] { row });
+		}
+
+		public static IList<Sys_sysPropertyValue> TransDataRowsToEntityList(DataTable table, DataRow[] rows)
+		{
+			return TransDataRows<Sys_sysPropertyValue>(table, rows);
+		}
 	}
 }

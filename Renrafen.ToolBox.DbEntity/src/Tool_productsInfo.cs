@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using Renrafen.CommonUtil;
 
 namespace Renrafen.ToolBox.DbEntity
@@ -227,5 +229,10 @@ namespace Renrafen.ToolBox.DbEntity
 			}
 		}
 		#endregion
+
+		public static IList<Tool_productsInfo> TransDataTableToEntityList(DataTable table)
+		{
+			return TransDataRows<Tool_productsInfo>(table, table == null ? null : table.Rows);
+		}
 	}
 }

@@ -107,11 +107,11 @@ namespace Renrafen.ToolBox.DbEntity
 			}
 		}
 
-		public string ParentId
+		public int ParentId
 		{
 			get
 			{ 
-				return DataConvert.ToString(entityCus["parentid"]);
+				return DataConvert.ToInt(entityCus["parentid"]);
 			}
 			set
 			{
