@@ -227,6 +227,15 @@ namespace ConfigAccess
 			session.UpdateByKey<Sys_userConfig>(sys_userConfig);
 		}
 
+		/// <summary>
+		/// 拼多多助理登录接口的域名
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected string GetApiContext()
+		{
+			return AppConfig.GetConfig("Url", "Host", "/Api");
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public AppConfigBase()
 		{

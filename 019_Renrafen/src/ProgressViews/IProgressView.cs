@@ -4,7 +4,7 @@ namespace ProgressViews
 {
     internal interface IProgressView : IViewBase
     {
-        oJfbuBSSdHbrMKPjl1b.IProgressPresenter Presenter
+        App.ProgressPresenters.IProgressPresenter Presenter
         { get; set; }
 
         void InitialAndShowUseDialog(string title);

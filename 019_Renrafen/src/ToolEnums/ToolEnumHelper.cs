@@ -28,5 +28,13 @@ namespace ToolEnums {
 			}
 			return "";
 		}
+
+		public static string GetSysTool_Start() {
+			return SysToolEnum.Tool_StartPage.ToString();
+		}
+
+		public static string GetSysTool_StartText() {
+			return StringTable.Get(17622);
+		}
 	}
 }

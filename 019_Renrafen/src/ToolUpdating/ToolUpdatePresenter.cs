@@ -1,7 +1,7 @@
 namespace ToolUpdating {
     /// <summary>用于监视初始化数据的进度
     /// </summary>
-    internal class ToolUpdatePresenter : oJfbuBSSdHbrMKPjl1b.IProgressPresenter, Renrafen.ToolBox.Common.IPresenterBase {
+    internal class ToolUpdatePresenter : App.ProgressPresenters.IProgressPresenter, Renrafen.ToolBox.Common.IPresenterBase {
 
         private ProgressViews.IProgressView view;
 

@@ -24,7 +24,7 @@ using App.MainView;
 using App.MessageCenter;
 using ApiCredentials;
 using MessageService;
-using ProgressPresenter;
+using App.ProgressPresenters;
 using ShopDataServices;
 using ShopSavePresenter;
 using ShopServices;

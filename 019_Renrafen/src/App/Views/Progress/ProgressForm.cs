@@ -98,12 +98,12 @@ namespace App.Views.Progress {
         /// <summary>
         /// 进度条Presenter类
         /// </summary>
-        private oJfbuBSSdHbrMKPjl1b.IProgressPresenter presenter;
+        private App.ProgressPresenters.IProgressPresenter presenter;
 
         /// <summary>
         /// 进度条Presenter类
         /// </summary>
-        public oJfbuBSSdHbrMKPjl1b.IProgressPresenter Presenter {
+        public App.ProgressPresenters.IProgressPresenter Presenter {
             set { this.presenter = value; }
             get { return this.presenter; }
         }

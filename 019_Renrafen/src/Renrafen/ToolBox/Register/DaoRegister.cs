@@ -23,7 +23,6 @@ namespace Renrafen.ToolBox.Register
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::RelToolStore.RelToolDao>()).As<global::RelToolData.IRelToolDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolVersions.ToolVersionDao>()).As<global::ToolData.IUpgradeDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolService2.ToolDao2>()).As<global::ToolDaos.IToolDao>();
-			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::RelToolStore.RelToolDao>()).As<global::RelToolData.IRelToolDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::App.Dao.SystemData.SystemDataDao>()).As<global::UpdateTimeDaos.IUpdateTimeDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolCatalog.ToolDao2>()).As<global::ToolSortDao.IToolSortDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::App.Tools.Data.ToolRepository>()).As<global::ToolDataAccess.IToolDataAccess>();

@@ -43,7 +43,7 @@ using OrderApi;
 using VdianOrderService;
 using ShopAccess;
 using App.LoginService;
-using PasswordServices;
+using Core2.ToolBox.Business;
 using SaveServices;
 using UpgradeChecks;
 using SysBaseData;
@@ -128,8 +128,6 @@ namespace Renrafen.ToolBox.Register
             builder.Register<ToolAssemblyLoader>().As<IToolAssemblyService>().SingletonScoped();
             builder.Register<ClientInfoProvider>().As<IErrorReportService>().SingletonScoped();
             builder.Register<IeInfoUpdater>().As<IBrowserSetupService>();
-            builder.Register<ToolAssemblyLoader>().As<IToolAssemblyService>().SingletonScoped();
-            builder.Register<BaseDataSyncWorker>().As<IBaseDataService>();
             builder.Register<ToolCatalog2.ToolCatalogService>().As<IToolSearchService>();
             builder.Register<ShopToolService>().As<ShopServices.IShopService>();
             builder.Register<SortService2>().As<ISortService>().SingletonScoped();
