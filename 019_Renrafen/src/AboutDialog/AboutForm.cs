@@ -69,7 +69,7 @@ namespace AboutDialog {
             this.labelControl3.Size = new System.Drawing.Size(252, 14);
             this.labelControl3.TabIndex = 3;
             this.labelControl3.Text = "授权归属用户，请联系吱口令客服";
-            this.pictureBox1.Image = global::Core2.ToolBox.Business.Properties.Resources.PDDZhuli;
+            this.pictureBox1.Image = global::Renrafen.ToolBox.Business.Properties.Resources.PDDZhuli;
             this.pictureBox1.Location = new System.Drawing.Point(13, 10);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(261, 96);

@@ -1190,7 +1190,7 @@ namespace MainShell
             this.barLargeButtonItemSet.Caption = StringTable.GetText(47734);
             this.barLargeButtonItemSet.Description = StringTable.GetText(47750);
             this.barLargeButtonItemSet.Id = 10;
-            this.barLargeButtonItemSet.LargeGlyph = Core2.ToolBox.Business.Properties.Resources.ProductTool;
+            this.barLargeButtonItemSet.LargeGlyph = Renrafen.ToolBox.Business.Properties.Resources.ProductTool;
             this.barLargeButtonItemSet.MinSize = new System.Drawing.Size(60, 60);
             this.barLargeButtonItemSet.Name = StringTable.GetText(47768);
             toolTipTitleItem1.Text = StringTable.GetText(47750);
@@ -1202,7 +1202,7 @@ namespace MainShell
             // 
             this.barLargeButtonItemTaoBao.Caption = StringTable.GetText(47796);
             this.barLargeButtonItemTaoBao.Id = 73;
-            this.barLargeButtonItemTaoBao.LargeGlyph = Core2.ToolBox.Business.Properties.Resources.ShopTool;
+            this.barLargeButtonItemTaoBao.LargeGlyph = Renrafen.ToolBox.Business.Properties.Resources.ShopTool;
             this.barLargeButtonItemTaoBao.Name = StringTable.GetText(47812);
             this.barLargeButtonItemTaoBao.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barLargeButtonItemShopTool_ItemClick);
             // 
@@ -1210,7 +1210,7 @@ namespace MainShell
             // 
             this.barLargeButtonItemNotice.Caption = StringTable.GetText(47864);
             this.barLargeButtonItemNotice.Id = 80;
-            this.barLargeButtonItemNotice.LargeGlyph = Core2.ToolBox.Business.Properties.Resources.NoticeTool;
+            this.barLargeButtonItemNotice.LargeGlyph = Renrafen.ToolBox.Business.Properties.Resources.NoticeTool;
             this.barLargeButtonItemNotice.Name = StringTable.GetText(47876);
             this.barLargeButtonItemNotice.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barLargeButtonItemTaoBao_ItemClick);
             // 
@@ -1218,7 +1218,7 @@ namespace MainShell
             // 
             this.barLargeButtonItemContact.Caption = StringTable.GetText(47918);
             this.barLargeButtonItemContact.Id = 72;
-            this.barLargeButtonItemContact.LargeGlyph = Core2.ToolBox.Business.Properties.Resources.ImgDealTool;
+            this.barLargeButtonItemContact.LargeGlyph = Renrafen.ToolBox.Business.Properties.Resources.ImgDealTool;
             this.barLargeButtonItemContact.MinSize = new System.Drawing.Size(60, 60);
             this.barLargeButtonItemContact.Name = StringTable.GetText(47934);
             this.barLargeButtonItemContact.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barLargeButtonItemPin_ItemClick);
@@ -1227,7 +1227,7 @@ namespace MainShell
             // 
             this.barLargeButtonItemImg.Caption = StringTable.GetText(47962);
             this.barLargeButtonItemImg.Id = 78;
-            this.barLargeButtonItemImg.LargeGlyph = Core2.ToolBox.Business.Properties.Resources.ImgTool;
+            this.barLargeButtonItemImg.LargeGlyph = Renrafen.ToolBox.Business.Properties.Resources.ImgTool;
             this.barLargeButtonItemImg.Name = StringTable.GetText(47978);
             this.barLargeButtonItemImg.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barLargeButtonItemImgDeal_ItemClick);
             // 
@@ -1236,7 +1236,7 @@ namespace MainShell
             this.barLargeButtonItemShopSet.Caption = StringTable.GetText(48006);
             this.barLargeButtonItemShopSet.Description = StringTable.GetText(48022);
             this.barLargeButtonItemShopSet.Id = 0;
-            this.barLargeButtonItemShopSet.LargeGlyph = Core2.ToolBox.Business.Properties.Resources.ShopSet;
+            this.barLargeButtonItemShopSet.LargeGlyph = Renrafen.ToolBox.Business.Properties.Resources.ShopSet;
             this.barLargeButtonItemShopSet.MinSize = new System.Drawing.Size(60, 60);
             this.barLargeButtonItemShopSet.Name = StringTable.GetText(48062);
             toolTipTitleItem2.Text = StringTable.GetText(48088);
@@ -1248,7 +1248,7 @@ namespace MainShell
             // 
             this.barLargeButtonItemProduct.Caption = StringTable.GetText(48148);
             this.barLargeButtonItemProduct.Id = 74;
-            this.barLargeButtonItemProduct.LargeGlyph = Core2.ToolBox.Business.Properties.Resources.ProductLink;
+            this.barLargeButtonItemProduct.LargeGlyph = Renrafen.ToolBox.Business.Properties.Resources.ProductLink;
             this.barLargeButtonItemProduct.Name = StringTable.GetText(48164);
             this.barLargeButtonItemProduct.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barLargeButtonItemProductLink_ItemClick);
             // 
@@ -1256,7 +1256,7 @@ namespace MainShell
             // 
             this.barLargeButtonItemPin.Caption = StringTable.GetText(48206);
             this.barLargeButtonItemPin.Id = 76;
-            this.barLargeButtonItemPin.LargeGlyph = Core2.ToolBox.Business.Properties.Resources.PinLink;
+            this.barLargeButtonItemPin.LargeGlyph = Renrafen.ToolBox.Business.Properties.Resources.PinLink;
             this.barLargeButtonItemPin.Name = StringTable.GetText(48220);
             this.barLargeButtonItemPin.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barLargeButtonItemPinLink_ItemClick);
             // 
@@ -1264,13 +1264,13 @@ namespace MainShell
             // 
             this.barLargeButtonItemService.Caption = StringTable.GetText(48262);
             this.barLargeButtonItemService.Id = 79;
-            this.barLargeButtonItemService.LargeGlyph = Core2.ToolBox.Business.Properties.Resources.ServiceLink;
+            this.barLargeButtonItemService.LargeGlyph = Renrafen.ToolBox.Business.Properties.Resources.ServiceLink;
             this.barLargeButtonItemService.Name = StringTable.GetText(48274);
             this.barLargeButtonItemService.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barLargeButtonItemService_ItemClick);
             // 
             // bar3
             // 
-            this.bar3.Appearance.Image = Core2.ToolBox.Business.Properties.Resources.Message;
+            this.bar3.Appearance.Image = Renrafen.ToolBox.Business.Properties.Resources.Message;
             this.bar3.Appearance.Options.UseImage = true;
             this.bar3.BarName = StringTable.GetText(48316);
             this.bar3.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Bottom;
@@ -1357,7 +1357,7 @@ namespace MainShell
             // 
             this.barLargeButtonItemAbout.Caption = StringTable.GetText(17638);
             this.barLargeButtonItemAbout.Id = 2;
-            this.barLargeButtonItemAbout.LargeGlyph = Core2.ToolBox.Business.Properties.Resources.ShopSet;
+            this.barLargeButtonItemAbout.LargeGlyph = Renrafen.ToolBox.Business.Properties.Resources.ShopSet;
             this.barLargeButtonItemAbout.MinSize = new System.Drawing.Size(5, 60);
             this.barLargeButtonItemAbout.Name = StringTable.GetText(49402);
             this.barLargeButtonItemAbout.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemShopSetBill_ItemClick);
@@ -1368,7 +1368,7 @@ namespace MainShell
             this.barLargeButtonHelp.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
             this.barLargeButtonHelp.Caption = StringTable.GetText(49434);
             this.barLargeButtonHelp.Id = 12;
-            this.barLargeButtonHelp.LargeGlyph = Core2.ToolBox.Business.Properties.Resources.商品管理;
+            this.barLargeButtonHelp.LargeGlyph = Renrafen.ToolBox.Business.Properties.Resources.商品管理;
             this.barLargeButtonHelp.MinSize = new System.Drawing.Size(60, 60);
             this.barLargeButtonHelp.Name = StringTable.GetText(49442);
             // 
@@ -1440,14 +1440,14 @@ namespace MainShell
             // 
             this.barButtonItemDeal.Caption = StringTable.GetText(49838);
             this.barButtonItemDeal.Id = 71;
-            this.barButtonItemDeal.LargeGlyph = Core2.ToolBox.Business.Properties.Resources.ShopSet;
+            this.barButtonItemDeal.LargeGlyph = Renrafen.ToolBox.Business.Properties.Resources.ShopSet;
             this.barButtonItemDeal.Name = StringTable.GetText(49850);
             // 
             // barLargeButtonItemAlibaba
             // 
             this.barLargeButtonItemAlibaba.Caption = StringTable.GetText(49882);
             this.barLargeButtonItemAlibaba.Id = 77;
-            this.barLargeButtonItemAlibaba.LargeGlyph = Core2.ToolBox.Business.Properties.Resources.AlibabaLink;
+            this.barLargeButtonItemAlibaba.LargeGlyph = Renrafen.ToolBox.Business.Properties.Resources.AlibabaLink;
             this.barLargeButtonItemAlibaba.Name = StringTable.GetText(49894);
             this.barLargeButtonItemAlibaba.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barLargeButtonItemAlibaba_ItemClick);
             // 
@@ -1543,7 +1543,7 @@ namespace MainShell
             // 
             this.panelControl2.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.panelControl2.Appearance.Options.UseBackColor = true;
-            this.panelControl2.BackgroundImage = Core2.ToolBox.Business.Properties.Resources.HeaderBackground;
+            this.panelControl2.BackgroundImage = Renrafen.ToolBox.Business.Properties.Resources.HeaderBackground;
             this.panelControl2.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.panelControl2.Controls.Add(this.pictureBoxImgRight);
             this.panelControl2.Controls.Add(this.pictureBoxImglogo);
@@ -1565,7 +1565,7 @@ namespace MainShell
             // 
             this.pictureBoxImgRight.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.pictureBoxImgRight.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBoxImgRight.Image = Core2.ToolBox.Business.Properties.Resources.DefaultLogo;
+            this.pictureBoxImgRight.Image = Renrafen.ToolBox.Business.Properties.Resources.DefaultLogo;
             this.pictureBoxImgRight.Location = new System.Drawing.Point(190, 7);
             this.pictureBoxImgRight.Name = StringTable.GetText(12080);
             this.pictureBoxImgRight.Size = new System.Drawing.Size(150, 50);
@@ -1577,7 +1577,7 @@ namespace MainShell
             // 
             this.pictureBoxImglogo.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.pictureBoxImglogo.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBoxImglogo.Image = Core2.ToolBox.Business.Properties.Resources.DefaultLogo;
+            this.pictureBoxImglogo.Image = Renrafen.ToolBox.Business.Properties.Resources.DefaultLogo;
             this.pictureBoxImglogo.Location = new System.Drawing.Point(26, 7);
             this.pictureBoxImglogo.Name = StringTable.GetText(50254);
             this.pictureBoxImglogo.Size = new System.Drawing.Size(150, 50);
@@ -1593,7 +1593,7 @@ namespace MainShell
             this.btnTogetActive.Appearance.Options.UseBackColor = true;
             this.btnTogetActive.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
             this.btnTogetActive.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnTogetActive.Image = Core2.ToolBox.Business.Properties.Resources.Message;
+            this.btnTogetActive.Image = Renrafen.ToolBox.Business.Properties.Resources.Message;
             this.btnTogetActive.Location = new System.Drawing.Point(485, 6);
             this.btnTogetActive.Name = StringTable.GetText(50276);
             this.btnTogetActive.Size = new System.Drawing.Size(68, 23);
@@ -1609,7 +1609,7 @@ namespace MainShell
             this.simpleButtonJRiZhi.Appearance.Options.UseBackColor = true;
             this.simpleButtonJRiZhi.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
             this.simpleButtonJRiZhi.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.simpleButtonJRiZhi.Image = Core2.ToolBox.Business.Properties.Resources.日志;
+            this.simpleButtonJRiZhi.Image = Renrafen.ToolBox.Business.Properties.Resources.日志;
             this.simpleButtonJRiZhi.Location = new System.Drawing.Point(424, 6);
             this.simpleButtonJRiZhi.Name = StringTable.GetText(50300);
             this.simpleButtonJRiZhi.Size = new System.Drawing.Size(68, 23);
@@ -1626,7 +1626,7 @@ namespace MainShell
             this.barLargeButtonItemSetMini.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
             this.barLargeButtonItemSetMini.Cursor = System.Windows.Forms.Cursors.Hand;
             this.barLargeButtonItemSetMini.DropDownControl = this.barLargePopupMenuSet;
-            this.barLargeButtonItemSetMini.Image = Core2.ToolBox.Business.Properties.Resources.Settings;
+            this.barLargeButtonItemSetMini.Image = Renrafen.ToolBox.Business.Properties.Resources.Settings;
             this.barLargeButtonItemSetMini.Location = new System.Drawing.Point(368, 7);
             this.barLargeButtonItemSetMini.Name = StringTable.GetText(50338);
             this.barLargeButtonItemSetMini.ShowArrowButton = false;
@@ -1678,7 +1678,7 @@ namespace MainShell
             // 
             this.barLargeButtonItemPin2.Caption = StringTable.GetText(48206);
             this.barLargeButtonItemPin2.Id = 76;
-            this.barLargeButtonItemPin2.LargeGlyph = Core2.ToolBox.Business.Properties.Resources.PinLink;
+            this.barLargeButtonItemPin2.LargeGlyph = Renrafen.ToolBox.Business.Properties.Resources.PinLink;
             this.barLargeButtonItemPin2.Name = StringTable.GetText(50454);
             // 
             // MainForm

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using App.MessageCenter;
-using Core2.ToolBox.Business.Properties;
+using Renrafen.ToolBox.Business.Properties;
 using Renrafen.ToolBox.DbEntity;
 using DevExpress.XtraEditors;
 using Views.Message;

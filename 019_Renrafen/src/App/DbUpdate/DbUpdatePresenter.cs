@@ -1,7 +1,6 @@
 using PDDZhuli.Common;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.Tool;
-using Renrafen.ToolBox.Tool.EntityConvert;
 using App.DbMaintenance;
 using DbRepairService;
 using UpgradeServices;

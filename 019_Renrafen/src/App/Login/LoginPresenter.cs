@@ -1,5 +1,4 @@
 using Renrafen.ToolBox.Tool;
-using Renrafen.ToolBox.Tool.EntityConvert;
 
 using Renrafen.CommonUtil;
 using PDDZhuli.Common;

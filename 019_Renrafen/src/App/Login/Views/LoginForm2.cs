@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using App.LoginForm;
 using Renrafen.CommonUtil;
-using Core2.ToolBox.Business.Properties;
+using Renrafen.ToolBox.Business.Properties;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.Tool;
 using DevExpress.XtraEditors;

@@ -5,7 +5,7 @@ using System.Linq;
 
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Tool;
-using Core2.ToolBox.Business.Properties;
+using Renrafen.ToolBox.Business.Properties;
 using Renrafen.ToolBox.DbEntity;
 using Core2.ToolBox.ViewEntity;
 using Core2.ToolBox.IService;

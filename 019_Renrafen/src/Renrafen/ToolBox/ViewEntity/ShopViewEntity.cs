@@ -1,5 +1,4 @@
 using System;
-using Renrafen.ToolBox.DataEntity;
 using Renrafen.ToolBox.Common;
 using System.Drawing;
 

@@ -265,7 +265,7 @@ namespace ShopEditView
 
         bool Turn { get; set; }
 
-        ShopEditPresenter.IShopPresenter Presenter { get; set; }
+        ShopPresenter.IShopPresenter Presenter { get; set; }
 
 
     }
@@ -306,7 +306,7 @@ namespace ShopEditForm
 {
     internal interface IShopEditForm : Renrafen.ToolBox.Common.IViewBase
     {
-        ShopEditPresenter.IShopPresenter Presenter { get; set; }
+        ShopPresenter.IShopPresenter Presenter { get; set; }
         void OnSaveSuc();
 
         void OnSaveFail(Renrafen.ToolBox.ViewEntity.ShopViewEntity shopViewEntity);
