@@ -11,12 +11,13 @@ using System.Runtime.CompilerServices;
 
 namespace ConfigAccess
 {
+	using AppConfig = Renrafen.CommonUtil.AppConfig;
 	internal class AppConfigBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected Session CreateSession()
 		{
-			return new Session(AppConfig.DbType, AppConfig.SqlServerCe_Conn);
+			return new Session();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,4 +1,6 @@
 using System;
+
+using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Common;
 using System.Drawing;
 
