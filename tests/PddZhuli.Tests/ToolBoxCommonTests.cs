@@ -2,6 +2,10 @@ using System;
 using System.IO;
 using System.Reflection;
 using Autofac.Builder;
+using jalrero.PDDZhuliItem.Dao;
+using jalrero.PDDZhuliItem.IDao;
+using jalrero.PDDZhuliItem.IService;
+using jalrero.PDDZhuliItem.Service;
 using Renrafen.ToolBox.Common;
 using Xunit;
 
@@ -12,14 +16,13 @@ namespace PddZhuli.Tests
     public class ToolBoxCommonTests
     {
         // a tool plug-in is loaded from its folder, its IRegisterBase classes are run into the program's container,
-        // and its classes are resolved through ObjectGetter, as ToolLoading.ToolAssemblyLoader does
-        // (no Register file of the first commit compiles yet: this assembly's SampleToolRegister stands for one)
+        // and its classes are resolved through ObjectGetter, as ToolLoading.ToolAssemblyLoader does (PDDZhuliItem's registers)
         [Fact]
         public void ToolAssembliesLoadedFromAFolderAreRegisteredAndResolved()
         {
             ObjectGetter.Container = ContainerBuilderFactory.GetContainerBuilderFromAssebly(typeof(ObjectGetter).Assembly).Build();
             string dir = ToolFolder();
-            File.Copy(typeof(SampleToolRegister).Assembly.Location, Path.Combine(dir, "SampleTool.dll"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "jalrero.PDDZhuliItem.Register.dll"), Path.Combine(dir, "jalrero.PDDZhuliItem.Register.dll"));
 
             foreach (Assembly assembly in AssemblyLoader.Singleton.LoadAssembliesOnlyInPath(dir, true, true))
             {
@@ -27,12 +30,9 @@ namespace PddZhuli.Tests
                 builder.Build(ObjectGetter.Container);
             }
 
-            ISampleService service = ObjectGetter.GetService<ISampleService>();
-            Assert.IsType<SampleDao>(service.Dao);
-            Assert.NotSame(service, ObjectGetter.GetService<ISampleService>());
-            Assert.Same(service.Dao, ObjectGetter.GetDao<ISampleDao>());
-            Assert.IsType<SampleView>(ObjectGetter.Container.Resolve("Tool_Sample"));
-            Assert.IsType<SampleView>(ObjectGetter.GetViewByName<IViewBase>("Tool_Sample"));
+            Assert.IsType<OrderListService>(ObjectGetter.GetService<IOrderListService>());
+            Assert.NotSame(ObjectGetter.GetService<IOrderListService>(), ObjectGetter.GetService<IOrderListService>());
+            Assert.IsType<ToolDao>(ObjectGetter.GetDao<IToolDao>());
             Assert.ThrowsAny<Exception>(() => ObjectGetter.GetViewByName<IViewBase>("Tool_None"));
         }
 
@@ -70,43 +70,6 @@ namespace PddZhuli.Tests
             string dir = Path.Combine(Path.GetTempPath(), "WKTOOLS", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
-        }
-    }
-
-    public interface ISampleDao
-    {
-    }
-
-    public class SampleDao : ISampleDao, IDaoBase
-    {
-    }
-
-    public interface ISampleService
-    {
-        ISampleDao Dao { get; }
-    }
-
-    public class SampleService : ISampleService, IServiceBase
-    {
-        public SampleService(ISampleDao dao)
-        {
-            Dao = dao;
-        }
-
-        public ISampleDao Dao { get; private set; }
-    }
-
-    public class SampleView : IViewBase
-    {
-    }
-
-    public class SampleToolRegister : IRegisterBase
-    {
-        public void AddRegister(ContainerBuilder builder)
-        {
-            builder.Register<SampleDao>().As<ISampleDao>().SingletonScoped();
-            builder.Register<SampleService>().As<ISampleService>();
-            builder.Register<SampleView>().As<IViewBase>().Named("Tool_Sample");
         }
     }
 }
