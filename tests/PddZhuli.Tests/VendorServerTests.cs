@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using Renrafen.ApiClient.Request.Login;
 using Renrafen.ApiClient.Response.Login;
@@ -24,11 +24,8 @@ namespace PddZhuli.Tests
             Directory.CreateDirectory(dataDir);
             foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data")))
                 File.Copy(file, Path.Combine(dataDir, Path.GetFileName(file)));
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            _url = "http://127.0.0.1:" + port + "/";
+            // the address the program signs in at (App.config Url/Host "/Api"), served by the stand-in
+            _url = Renrafen.CommonUtil.AppConfig.GetConfig("Url", "Host", "/Api");
             _listener.Prefixes.Add(_url);
             _listener.Start();
             new Thread(() => new VendorServer.Program(dataDir).Serve(_listener)) { IsBackground = true }.Start();
@@ -39,25 +36,24 @@ namespace PddZhuli.Tests
             _listener.Close();
         }
 
+        // the program's own sign-in: LoginDao2.LoginByPassword, the password as typed
         LoginResponse Login(string password)
         {
-            LoginRequest request = new LoginRequest(_url + "UserService");
-            request.UserName = "demo";
-            request.Password = Md5(password);
-            return request.GetResponse();
+            object dao = Activator.CreateInstance(Assembly.Load("Renrafen").GetType("ToolBox.Account.LoginDao2"), true);
+            return (LoginResponse)dao.GetType().GetMethod("LoginByPassword").Invoke(dao, new object[] { "demo", password });
         }
 
         [Fact]
         public void LoginGivesASequenceForTheRightPasswordAndRefusesAWrongOne()
         {
             LoginResponse ok = Login("demo123");
-            Assert.True(ok.IsOk);
+            Assert.False(ok.IsError);
             Assert.Equal("demo", ok.UserName);
             Assert.False(string.IsNullOrEmpty(ok.Sequence));
 
             LoginResponse wrong = Login("demo124");
-            Assert.False(wrong.IsOk);
-            Assert.Equal("用户名或密码错误", wrong.ErrorMessage);
+            Assert.True(wrong.IsError);
+            Assert.Contains("用户名或密码错误", wrong.ErrorMessage);
             Assert.Null(wrong.Sequence);
         }
 
@@ -83,12 +79,6 @@ namespace PddZhuli.Tests
             Assert.Equal("version.txt", Assert.Single(files).Name);
             Assert.False(UpgradeService.NeedUpdate("PDDZHULIITEM", "1.0.0.1", string.Empty, out hasNew, out index, out files));
             Assert.Empty(files);
-        }
-
-        static string Md5(string s)
-        {
-            using (var md5 = System.Security.Cryptography.MD5.Create())
-                return BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(s))).Replace("-", "").ToLowerInvariant();
         }
     }
 }
