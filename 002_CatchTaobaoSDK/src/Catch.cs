@@ -1,4 +1,9 @@
 using CatchTaobaoSDK.Api60;
+using CatchTaobaoSDK.JsonEntity;
+using Renrafen.CommonUtil;
+using TELBEVEL.Util;
+using TBDataConvert = Renrafen.CommonUtil.DataConvert;
+using TBLog = Renrafen.CommonUtil.Log;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,6 +5,7 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Reflection;
 using System.Xml;
+using TBDataConvert = Renrafen.CommonUtil.DataConvert;
 
 namespace CatchTaobaoSDK
 {

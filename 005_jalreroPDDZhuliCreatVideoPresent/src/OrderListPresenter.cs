@@ -510,7 +510,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
                     int ret = 0;
                     string msg = string.Empty;
                     long NumIid = 0;
-                    IList<CatchTaobaoSDK.ItemTaobaoEntity> catchList = data.CatchTaobao(url, out ret, out msg, out NumIid);
+                    IList<CatchTaobaoSDK.JsonEntity.ItemTaobaoEntity> catchList = data.CatchTaobao(url, out ret, out msg, out NumIid);
                     for (int i = 0; i < 3; i++)
                     {
                         if (catchList != null && catchList.Count > 0)
@@ -521,7 +521,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
                     }
                     if (catchList != null && catchList.Count > 0)
                     {
-                        CatchTaobaoSDK.ItemTaobaoEntity item = catchList[0];
+                        CatchTaobaoSDK.JsonEntity.ItemTaobaoEntity item = catchList[0];
                         for (int i = 0; i < 3; i++)
                         {
                             if (item.Data != null && item.Data.ItemInfoModel != null)

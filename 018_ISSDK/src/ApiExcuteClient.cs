@@ -7,6 +7,7 @@ using System.IO;
 using System.Net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using IsMD5Crypt = Renrafen.CommonUtil.MD5Crypt;
 
 namespace ISSDK
 {

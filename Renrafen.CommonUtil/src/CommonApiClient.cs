@@ -21,10 +21,21 @@ namespace Renrafen.CommonUtil
         /// <param name="referer">来源页</param>
         public string Invoke(string url, Encoding encoding, string method, bool isMobile, string referer)
         {
+            return Invoke(url, encoding, method, isMobile, referer, null);
+        }
+
+        /// <param name="cookies">随请求发送的 cookie</param>
+        public string Invoke(string url, Encoding encoding, string method, bool isMobile, string referer, CookieCollection cookies)
+        {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = method.ToUpper();
             request.UserAgent = isMobile ? MobileAgent : PcAgent;
             request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
+            if (cookies != null)
+            {
+                request.CookieContainer = new CookieContainer();
+                request.CookieContainer.Add(cookies);
+            }
             if (!string.IsNullOrEmpty(referer))
             {
                 request.Referer = referer;
