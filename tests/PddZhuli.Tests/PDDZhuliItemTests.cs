@@ -13,6 +13,8 @@ using Xunit;
 namespace PddZhuli.Tests
 {
     using AppConfig = Renrafen.CommonUtil.AppConfig;
+    using ToolDao = jalrero.PDDZhuliItem.Dao.ToolDao;
+    using ToolService = jalrero.PDDZhuliItem.Service.ToolService;
 
     [Collection("Database")]
     public class PDDZhuliItemTests

@@ -12,6 +12,8 @@ using Xunit;
 
 namespace PddZhuli.Tests
 {
+    using UpgradeService = Renrafen.ApiClient.Upgrade.UpgradeService;
+
     // the vendor server's stand-in, started on this machine with a copy of its data, reached through Renrafen.ApiClient
     public class VendorServerTests : IDisposable
     {

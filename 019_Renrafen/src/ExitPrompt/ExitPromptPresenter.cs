@@ -3,7 +3,7 @@ namespace ExitPrompt
     using App.StartupRun;
     using App.UseDialogHost;
     using Renrafen.ToolBox.Common;
-    using u8wUghx8tlkYUdUK6lG;
+    using UseDialogModels;
     using AlertSettingsService;
 
     internal class ExitPromptPresenter : IStartupPresenter, IPresenterBase
@@ -32,17 +32,17 @@ namespace ExitPrompt
                 UseDialogModel model = new UseDialogModel
                 {
                 };
-                model.OaImv7BgNX(false);
-                model.gKsmk5qnF8(selectedOperation);
+                model.SetNoRemindNextTimeWhenExit(false);
+                model.SetSelectOpeWhenExit(selectedOperation);
                 model = useDialogHostView.ShowUseDialog(model);
                 if (model == null)
                 {
                     return -1;
                 }
 
-                alertSettingsService.SelectOpeWhenExit = model.gHIm4aYu39();
-                alertSettingsService.NoRemindNextTimeWhenExit = model.ATGmC3SpVA();
-                return model.gHIm4aYu39();
+                alertSettingsService.SelectOpeWhenExit = model.GetSelectOpeWhenExit();
+                alertSettingsService.NoRemindNextTimeWhenExit = model.GetNoRemindNextTimeWhenExit();
+                return model.GetSelectOpeWhenExit();
             }
         }
     }

@@ -12,7 +12,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ToolSetView;
-using u8wUghx8tlkYUdUK6lG;
+using UseDialogModels;
 using ViewModels;
 
 namespace UseDialogs
@@ -62,8 +62,8 @@ namespace UseDialogs
 
             if (mModeInfo.ExitApp != null)
             {
-                exitUcl.Mode = mModeInfo.ExitApp.gHIm4aYu39();
-                exitUcl.HideDetails = mModeInfo.ExitApp.ATGmC3SpVA();
+                exitUcl.Mode = mModeInfo.ExitApp.GetSelectOpeWhenExit();
+                exitUcl.HideDetails = mModeInfo.ExitApp.GetNoRemindNextTimeWhenExit();
             }
             if (mModeInfo.BackData != null)
             {
@@ -198,8 +198,8 @@ namespace UseDialogs
                 }
                 if (mExitUcl != null)
                 {
-                    mSetInfo.ExitApp.gKsmk5qnF8(mExitUcl.Mode);
-                    mSetInfo.ExitApp.OaImv7BgNX(mExitUcl.HideDetails);
+                    mSetInfo.ExitApp.SetSelectOpeWhenExit(mExitUcl.Mode);
+                    mSetInfo.ExitApp.SetNoRemindNextTimeWhenExit(mExitUcl.HideDetails);
                     mSetInfo.BackData.IsActive = mExitUcl.HiddenOption;
                     mSetInfo.BackData.Priority = mExitUcl.Limit;
                 }

@@ -1,9 +1,9 @@
 namespace ViewModels;
 
-using Downloads;
+using DownloadSettings;
 using Entities;
 using Renrafen.ToolBox.Common;
-using UseDialogs;
+using UseDialogModels;
 
 internal class ViewContext : ViewEntityBase
 {

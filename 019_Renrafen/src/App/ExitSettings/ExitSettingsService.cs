@@ -9,6 +9,7 @@ using Renrafen.ToolBox.Tool.ToolServer;
 using LoginDao;
 using AlertSettingsService;
 using ViewModels;
+using UseDialogModels;
 using Entities;
 
 namespace App.ExitSettings
