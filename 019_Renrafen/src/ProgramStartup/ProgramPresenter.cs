@@ -30,6 +30,8 @@ using UpgradeServices;
 
 namespace ProgramStartup
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
+
     /// <summary>
     /// Program主持类
     /// </summary>

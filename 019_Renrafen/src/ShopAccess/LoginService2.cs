@@ -11,6 +11,8 @@ using ShopData;
 
 namespace ShopAccess
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
+
     /// <summary>
     /// 登录服务：用上次登录的用户登录拼多多助理，检查账号有效期，保存登录信息
     /// </summary>

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using Renrafen.ToolBox.Tool;
 using Renrafen.ToolBox.Common;
-using Renrafen.ToolBox.Service.ToolServer.Taobao;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Business.Service.ToolServer.Taobao;
 using Renrafen.CommonUtil;

@@ -5,6 +5,8 @@ using UpdateUtil;
 
 namespace UpgradeChecks
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
+
     /// <summary>
     /// 拼多多助理主程序的升级检查：升级信息在程序目录的updateConfig.xml（UpdateUtil）
     /// </summary>
