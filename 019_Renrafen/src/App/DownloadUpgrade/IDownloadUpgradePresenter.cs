@@ -14,7 +14,7 @@ namespace App.DownloadUpgrade
         bool InDownloadOrUpgrade(string module);
         bool NeedDownloadOrUpgrade(string module, out IList<FileBean> files, out string version);
 
-        event Core2.ToolBox.IPresenter.DownloadOrUpgradeFinishEventHandler DownloadOrUpgradeFinish;
+        event Renrafen.ToolBox.IPresenter.DownloadOrUpgradeFinishEventHandler DownloadOrUpgradeFinish;
 
         UserControl DownOrUpgradeToolView { get; }
     }

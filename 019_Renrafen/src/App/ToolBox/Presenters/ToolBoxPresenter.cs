@@ -16,7 +16,7 @@ using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Engine;
 using Renrafen.ToolBox.IPresenter;
 using Renrafen.ToolBox.Tool;
-using Renrafen.ToolBox.Tool.ToolServer;
+using static Renrafen.ToolBox.Tool.ToolServer;
 using Renrafen.ToolBox.ViewEntity;
 using App.DownloadUpgrade;
 using App.MainFrame;
