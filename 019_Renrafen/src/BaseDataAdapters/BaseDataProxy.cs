@@ -1,4 +1,4 @@
-using AddressServices;
+using App.AddressData;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;

@@ -1,4 +1,5 @@
 using Renrafen.ToolBox.Common;
+using ServiceHostBases;
 
 namespace ServiceHosts
 {

@@ -3,7 +3,7 @@ using Renrafen.ToolBox.DbEntity;
 
 namespace ServiceHosts2
 {
-    internal class ShopServiceHost : y5uE0sT7r45FXkBJhPM.IExtraApi, IServiceBase
+    internal class ShopServiceHost : ExtraApis.IExtraApi, IServiceBase
     {
         public ShopServiceHost()
         {

@@ -512,7 +512,7 @@ namespace ShopAuthorization
 			}
 		}
 		
-		public gKLDILoU1PBQqdQWpvk.IShopPresenter Presenter
+		public ShopManage.IShopPresenter Presenter
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -528,7 +528,7 @@ namespace ShopAuthorization
 		}
 		
 		private Renrafen.ToolBox.ViewEntity.ShopViewEntity shop;
-		private gKLDILoU1PBQqdQWpvk.IShopPresenter presenter;
+		private ShopManage.IShopPresenter presenter;
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void BindShop(Renrafen.ToolBox.ViewEntity.ShopViewEntity e)
 		{

@@ -12,7 +12,7 @@ using Settings2;
 
 namespace ShopCheck
 {
-    class ShopCheckService : ShopSaverBase, uVcHB8gyaY1FWEnYisT.IShopCheckable, IShopViewService, IServiceBase
+    class ShopCheckService : ShopSaverBase, ShopCheckables.IShopCheckable, IShopViewService, IServiceBase
     {
         public ShopCheckService(IShopStoreDao dao) : base(dao) { }
 

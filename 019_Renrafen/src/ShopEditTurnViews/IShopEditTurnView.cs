@@ -16,7 +16,7 @@ namespace ShopEditTurnViews
         bool Turn
         { get; set; }
 
-        gKLDILoU1PBQqdQWpvk.IShopPresenter Presenter
+        ShopManage.IShopPresenter Presenter
         { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using ShopPresenters;
 using ShopEditViews;
 using ShopData2;
 using NKVcixDAxCNC7AcSvh0;
-using uVcHB8gyaY1FWEnYisT;
+using ShopCheckables;
 namespace ShopEditing2
 {
     class ShopEditPresenter : IAddShopHandler, IShopPresenter, IPresenterBase

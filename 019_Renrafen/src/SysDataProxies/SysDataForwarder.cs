@@ -9,7 +9,7 @@ namespace SysDataProxies
     /// <summary>
     /// 地区功能管理类
     /// </summary>
-    internal class SysDataForwarder : lgsKr81o8drao4Uklne.IAddressService, IServiceBase
+    internal class SysDataForwarder : App.AddressData.IAddressService, IServiceBase
     {
         private ISysBaseDataDao sysBaseDataDao;
 

@@ -6,6 +6,7 @@ using TELBEVEL;
 using ShopSaving;
 using ShopData2;
 using ShopStoreData;
+using ShopCheckers;
 
 namespace App.ShopAuth
 {

@@ -10,6 +10,7 @@ using ShopEditForm;
 using ShopEditView;
 using ShopEditTurnViews;
 using ShopCheck;
+using ShopCheckers;
 using ShopData2;
 
 namespace App.Shops

@@ -12,14 +12,14 @@ namespace ShopSync.Tools
         /// <summary>
         /// 接口操作实例
         /// </summary>
-        private T2tbQmx917jRvV08DRT.ServiceHostBase _apiOpera;
+        private ServiceHostBases.ServiceHostBase _apiOpera;
 
         #endregion
 
         /// <summary>
         /// 设置操作实例
         /// </summary>
-        public TaobaoProductTool(T2tbQmx917jRvV08DRT.ServiceHostBase e)
+        public TaobaoProductTool(ServiceHostBases.ServiceHostBase e)
         {
             _apiOpera = null;
             _apiOpera = e;

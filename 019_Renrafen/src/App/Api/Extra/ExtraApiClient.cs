@@ -1,5 +1,5 @@
 using Renrafen.ToolBox.Tool;
-using ExtraApiServices;
+using ExtraApis;
 
 namespace App.Api.Extra
 {

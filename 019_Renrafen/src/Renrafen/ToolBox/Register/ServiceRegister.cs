@@ -5,7 +5,7 @@ using Autofac.Builder;
 using PDDZhuli.Tool;
 using Renrafen.ToolBox.Business.Service.ToolServer.PDD;
 using SysDataProxies;
-using AddressServices;
+using App.AddressData;
 using ConfigProxies;
 using ConfigService;
 using PropertyCaching;
