@@ -45,5 +45,33 @@ namespace PddZhuli.Tests
 				Assert.Equal(0, read.Isdelete);
 			}
 		}
+
+		// the product-category picker (SortService2 over SortDao): leaves are the sorts no other sort points at, and the
+		// new picker lists under a parent only the categories the PDD shop is authorized for (pdd_sort)
+		[Fact]
+		public void SortDaoFindsLeavesAndTheShopsAuthorizedSorts()
+		{
+			object dbDao = Activator.CreateInstance(Host.GetType("DbSchemaUpdater.DbUpdater"), true);
+			object updater = Activator.CreateInstance(Host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { dbDao }, null);
+			Assert.True((bool)updater.GetType().GetMethod("UpdateDb").Invoke(updater, new object[] { null, null }));
+			using (Session session = new Session())
+			{
+				session.ReloadDbSchema();
+				session.ExecuteNonQuery("delete from sys_sysSort where sysid=99");
+				session.ExecuteNonQuery("delete from pdd_sort where shopid=99");
+				session.Insert(new Sys_sysSort { Id = 9901, Sysid = 99, Name = "服装", Parentid = 0 });
+				session.Insert(new Sys_sysSort { Id = 9902, Sysid = 99, Name = "女装", Parentid = 9901 });
+				session.Insert(new Sys_sysSort { Id = 9903, Sysid = 99, Name = "男装", Parentid = 9901 });
+				session.Insert(new Pdd_sort { Shopid = 99, Cat_id = 9903, Cat_name = "男装", Parent_cat_id = 9901, Level = 2 });
+			}
+
+			object dao = Activator.CreateInstance(Host.GetType("SortStore.SortDao"), true);
+			var leaves = (System.Collections.Generic.IList<int>)dao.GetType().GetMethod("GetAllSortIdWhichHasNoChild").Invoke(dao, new object[] { 99 });
+			Assert.Equal(new[] { 9902, 9903 }, leaves);
+			var all = (System.Collections.Generic.IList<Sys_sysSort>)dao.GetType().GetMethod("GetSortList").Invoke(dao, new object[] { 99, 9901 });
+			Assert.Equal(2, all.Count);
+			var shops = (System.Collections.Generic.IList<Sys_sysSort>)dao.GetType().GetMethod("GetSortListNew").Invoke(dao, new object[] { 99, 9901, 99 });
+			Assert.Equal("男装", Assert.Single(shops).Name);
+		}
 	}
 }

@@ -16,7 +16,7 @@ namespace ShopSortStore
 
         public IList<Sys_shopSort> GetShopSorts(int shopId)
         {
-            string sql = "isdelete=? and shopid=? order by id";
+            string sql = "isdelete={0} and shopid={1} order by id";
             return CreateSession().GetEntityListByWhere<Sys_shopSort>(sql, new object[] { 0, shopId });
         }
 

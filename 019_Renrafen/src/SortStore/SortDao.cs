@@ -21,7 +21,7 @@ namespace SortStore
         /// </summary>
         public IList<int> GetAllSortIdWhichHasNoChild(int sysId)
         {
-            string sql = "select id from sys_sysSort where sysid=? and id not in (select parentid from sys_sysSort where sysid=? and parentid is not null)";
+            string sql = "select id from sys_sysSort where sysid={0} and id not in (select parentid from sys_sysSort where sysid={1} and parentid is not null)";
             DataTable dt = CreateSession().GetDataTable(sql, sysId, sysId);
             IList<int> ids = new List<int>();
             foreach (DataRow row in dt.Rows)
@@ -36,7 +36,7 @@ namespace SortStore
         /// </summary>
         public IList<Sys_sysSort> GetSortList(int sysId, int parentId)
         {
-            string sql = "sysid=? and parentid=? order by id";
+            string sql = "sysid={0} and parentid={1} order by id";
             return CreateSession().GetEntityListByWhere<Sys_sysSort>(sql, new object[] { sysId, parentId });
         }
 
@@ -45,7 +45,7 @@ namespace SortStore
         /// </summary>
         public IList<Sys_sysSort> GetSortListNew(int sysId, int parentId, int shopId)
         {
-            string sql = "sysid=? and parentid=? and id in (select cat_id from pdd_sort where shopid=?) order by id";
+            string sql = "sysid={0} and parentid={1} and id in (select cat_id from pdd_sort where shopid={2}) order by id";
             return CreateSession().GetEntityListByWhere<Sys_sysSort>(sql, new object[] { sysId, parentId, shopId });
         }
 
@@ -54,13 +54,13 @@ namespace SortStore
         /// </summary>
         public IList<Sys_sysSort> SearchSortList(int sysId, string keyword)
         {
-            string sql = "sysid=? and name like ? order by id";
+            string sql = "sysid={0} and name like {1} order by id";
             return CreateSession().GetEntityListByWhere<Sys_sysSort>(sql, new object[] { sysId, "%" + keyword + "%" });
         }
 
         public Sys_sysSort GetSortById(int sortId)
         {
-            return CreateSession().GetFristEntityByWhere<Sys_sysSort>("id=?", new object[] { sortId });
+            return CreateSession().GetFristEntityByWhere<Sys_sysSort>("id={0}", new object[] { sortId });
         }
 
         #endregion

@@ -39,7 +39,7 @@ namespace ToolServices
         /// </summary>
         public string GetToolSorts(string toolCode)
         {
-            string sql = "select s.name from tool_productSort p inner join tool_sort s on s.code=p.sortcode where p.productcode=? order by s.ordernum";
+            string sql = "select s.name from tool_productSort p inner join tool_sort s on s.code=p.sortcode where p.productcode={0} order by s.ordernum";
             DataTable dt = CreateSession().GetDataTable(sql, toolCode);
             StringBuilder sorts = new StringBuilder();
             foreach (DataRow row in dt.Rows)
