@@ -61,11 +61,11 @@ namespace ShopAuthorization2
         private static string RefreshAccessToken(Renrafen.ToolBox.DbEntity.Sys_shop pddShop, bool updateAccess)
         {
             string currentCookie = null;
-            RZtqBrntdQm75AfAhHw.IShopEditPresenter ShopController;
+            ShopEditPresenter.IShopEditPresenter ShopController;
             bool ret;            
             if (pddShop == null)
             {
-                ShopController = Renrafen.ToolBox.Common.ObjectGetter.GetPresenter<RZtqBrntdQm75AfAhHw.IShopEditPresenter>();
+                ShopController = Renrafen.ToolBox.Common.ObjectGetter.GetPresenter<ShopEditPresenter.IShopEditPresenter>();
                 ret = ShopController.EditShop(pddShop);
                 return currentCookie;
             }
@@ -125,7 +125,7 @@ namespace ShopAuthorization2
                                 }
                                 else
                                 {
-                                    ShopController = Renrafen.ToolBox.Common.ObjectGetter.GetPresenter<RZtqBrntdQm75AfAhHw.IShopEditPresenter>();
+                                    ShopController = Renrafen.ToolBox.Common.ObjectGetter.GetPresenter<ShopEditPresenter.IShopEditPresenter>();
                                     ret = ShopController.EditShop(pddShop);
                                 }
                             }
@@ -155,7 +155,7 @@ namespace ShopAuthorization2
                 }
                 catch (Exception ex)
                 {
-                    ShopController = Renrafen.ToolBox.Common.ObjectGetter.GetPresenter<RZtqBrntdQm75AfAhHw.IShopEditPresenter>();
+                    ShopController = Renrafen.ToolBox.Common.ObjectGetter.GetPresenter<ShopEditPresenter.IShopEditPresenter>();
                     ret = ShopController.EditShop(pddShop);
                     Renrafen.CommonUtil.Log.WriteLog(StringTable.s3p17td4mM(52422));
                     Renrafen.CommonUtil.Log.WriteLog(ex);

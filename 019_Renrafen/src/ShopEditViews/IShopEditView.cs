@@ -5,7 +5,7 @@ namespace ShopEditViews
 {
     internal interface IShopEditView : IViewBase
     {
-        NKVcixDAxCNC7AcSvh0.IAddShopHandler Presenter
+        IAddShopHandler Presenter
         { get; set; }
 
         void OnSaveSuc();

@@ -4,7 +4,6 @@ using Renrafen.ToolBox.ViewEntity;
 using ShopPresenters;
 using ShopEditViews;
 using ShopData2;
-using NKVcixDAxCNC7AcSvh0;
 using ShopCheckables;
 namespace ShopEditing2
 {

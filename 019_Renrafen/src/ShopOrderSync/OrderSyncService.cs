@@ -6,7 +6,7 @@ using System.Threading;
 using Alibaba.Api;
 using AppConfig;
 using Renrafen.CommonUtil;
-using Renrafen.ToolBox.Tool.ToolServer;
+using static Renrafen.ToolBox.Tool.ToolServer;
 using Renrafen.ToolBox.ViewEntity;
 using VdianClient;
 using VdianSdk.Request.Order;

@@ -5,7 +5,7 @@ using Renrafen.ToolBox.Business.ViewEntity;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Common;
-using Renrafen.ToolBox.Tool.ToolServer;
+using static Renrafen.ToolBox.Tool.ToolServer;
 using LoginDao;
 using AlertSettingsService;
 using ViewModels;

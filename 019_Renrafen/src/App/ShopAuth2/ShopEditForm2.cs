@@ -43,7 +43,7 @@ namespace App.ShopAuth2
 
         private ShopViewEntity viewEntity;
 
-        public RZtqBrntdQm75AfAhHw.IShopEditPresenter Presenter { get; set; }
+        public ShopEditPresenter.IShopEditPresenter Presenter { get; set; }
 
         public ShopEditForm2()
         {
