@@ -11,6 +11,9 @@ using Xunit;
 
 namespace PddZhuli.Tests
 {
+    // 019's namespace ToolDao would hide the class
+    using ToolDao = jalrero.PDDZhuliItem.Dao.ToolDao;
+
     // ObjectGetter.Container is one for the whole program: tests that set it run one at a time
     [Collection("ObjectGetter")]
     public class ToolBoxCommonTests

@@ -6,7 +6,7 @@ using System.Threading;
 using Alibaba.Api;
 using AppConfig;
 using Renrafen.CommonUtil;
-using Renrafen.ToolBox.Tool.ToolServer;
+using static Renrafen.ToolBox.Tool.ToolServer;
 using Renrafen.ToolBox.ViewEntity;
 using VdianClient;
 using VdianSdk.Request.Order;
@@ -17,7 +17,7 @@ namespace ShopOrderSync
     /// <summary>
     /// 账号服务类
     /// </summary>
-    internal class OrderSyncService : ShopSaving.ShopSaverBase, rZIR6lopHW5UnnSt0rH.IOrderSync, ShopData2.IShopViewService, Renrafen.ToolBox.Common.IServiceBase
+    internal class OrderSyncService : ShopSaving.ShopSaverBase, OrderSyncContracts.IOrderSync, ShopData2.IShopViewService, Renrafen.ToolBox.Common.IServiceBase
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public OrderSyncService(ShopStoreData.IShopStoreDao e)
