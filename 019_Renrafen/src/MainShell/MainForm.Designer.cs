@@ -74,7 +74,7 @@ namespace MainShell
         private DevExpress.XtraBars.BarLargeButtonItem barLargeButtonItemProduct;
         private DevExpress.XtraBars.BarLargeButtonItem barLargeButtonItemPin;
         private DevExpress.XtraBars.BarLargeButtonItem barLargeButtonItemAlibaba;
-        private Core2.ToolBox.Controls.RenrafenActiveMsgView activeMsgView;
+        private Renrafen.ToolBox.Controls.RenrafenActiveMsgView activeMsgView;
         private DevExpress.XtraBars.BarLargeButtonItem barLargeButtonItemImg;
         private DevExpress.XtraBars.BarLargeButtonItem barLargeButtonItemNotice;
         private DevExpress.XtraBars.BarLargeButtonItem barLargeButtonItemService;
@@ -1057,7 +1057,7 @@ namespace MainShell
             this.cmsTabHeaderMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.客户关闭ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ctlHeader = new DevExpress.XtraEditors.PanelControl();
-            this.activeMsgView = new Core2.ToolBox.Controls.RenrafenActiveMsgView();
+            this.activeMsgView = new Renrafen.ToolBox.Controls.RenrafenActiveMsgView();
             this.simpleButtonSetShopTop = new DevExpress.XtraEditors.SimpleButton();
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
             this.pictureBoxImgRight = new System.Windows.Forms.PictureBox();

@@ -10,7 +10,7 @@ namespace ProgressDialog
     internal class ProgressForm : DevExpress.XtraEditors.XtraForm, IUseDialogView, IViewBase
     {
         private System.ComponentModel.IContainer components;
-        private Core2.ToolBox.Controls.RenrafenProgressBar stbProgressName;
+        private Renrafen.ToolBox.Controls.RenrafenProgressBar stbProgressName;
         private DevExpress.XtraEditors.ProgressBarControl pgwBackground;
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private System.Windows.Forms.Label lbEn;
@@ -37,7 +37,7 @@ namespace ProgressDialog
             webBrowser1 = new System.Windows.Forms.WebBrowser();
             lbEn = new System.Windows.Forms.Label();
             peDash = new DevExpress.XtraEditors.PictureEdit();
-            stbProgressName = new Core2.ToolBox.Controls.RenrafenProgressBar();
+            stbProgressName = new Renrafen.ToolBox.Controls.RenrafenProgressBar();
             SimpleButton1 = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(pgwBackground.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(groupControl1)).BeginInit();

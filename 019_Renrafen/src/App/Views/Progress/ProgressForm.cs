@@ -23,7 +23,7 @@ namespace App.Views.Progress {
         /// <summary>
         /// 任务进度条
         /// </summary>
-        private Core2.ToolBox.Controls.RenrafenProgressBar renrafenProgressBar;
+        private Renrafen.ToolBox.Controls.RenrafenProgressBar renrafenProgressBar;
         /// <summary>
         /// 释放所有正在使用的资源
         /// </summary>
@@ -41,7 +41,7 @@ namespace App.Views.Progress {
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProgressForm));
             this.progressBarControl1 = new DevExpress.XtraEditors.ProgressBarControl();
-            this.renrafenProgressBar = new Core2.ToolBox.Controls.RenrafenProgressBar();
+            this.renrafenProgressBar = new Renrafen.ToolBox.Controls.RenrafenProgressBar();
             ((System.ComponentModel.ISupportInitialize)(this.progressBarControl1.Properties)).BeginInit();
             this.SuspendLayout();
             // 
