@@ -1317,7 +1317,7 @@ namespace ShopTools
                 menuItem.Top = top;
                 menuItem.Left = left;
                 menuItem.ToolClick += new ToolClickHandler(this.OnToolClicked);
-                menuItem.ShowOperateInfo(currentTip.Title(), i + 1, currentTip.Description(), currentTip.Rank(), currentTip.Tags());
+                menuItem.ShowOperateInfo(currentTip.Title, i + 1, currentTip.Description, currentTip.Rank, currentTip.Tags);
                 displayControl.Controls.Add(menuItem);
                 top = top + menuItem.Height + spacing;
             }
