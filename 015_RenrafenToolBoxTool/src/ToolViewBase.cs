@@ -22,6 +22,11 @@ namespace Renrafen.ToolBox.Tool
         public string Caption { get; set; }
 
         /// <summary>
+        /// 同一工具编码是否可打开多个
+        /// </summary>
+        public bool AllowSameCode { get; set; }
+
+        /// <summary>
         /// 打开工具的参数
         /// </summary>
         public string[] Args { get; set; }

@@ -175,7 +175,7 @@ namespace MainShell
                     continue;
                 }
 
-                curToolCode = info.Caption();
+                curToolCode = info.Caption;
                 if (String.Compare(curToolCode, ToolCode, true) != 0)
                 {
                     continue;
@@ -362,8 +362,8 @@ namespace MainShell
                 throw new Exception(StringTable.GetText(46774));
             }
             OptionEntity funPageinfo = new OptionEntity();
-            funPageinfo.SetToolCode(toolView.Code);
-            funPageinfo.SetClosedAfterDone(closeAfterDown);
+            funPageinfo.Caption = toolView.Code;
+            funPageinfo.IsSelected = closeAfterDown;
             DevExpress.XtraTab.XtraTabPage page = new DevExpress.XtraTab.XtraTabPage();
             page.Text = toolView.Caption;
             page.Tag = funPageinfo;
@@ -471,7 +471,7 @@ namespace MainShell
         #endregion
         private void barButtonItem1_ItemClick(object sender, EventArgs e)
         {
-            Core2.ToolBox.View.AttentionForm attentionForm = new Core2.ToolBox.View.AttentionForm();
+            Renrafen.ToolBox.View.AttentionForm attentionForm = new Renrafen.ToolBox.View.AttentionForm();
             attentionForm.ShowDialog();
         }
         private void LinkHelp_Click(object sender, EventArgs e)
@@ -705,7 +705,7 @@ namespace MainShell
                 xtraTabControlTools.TabPages.Remove(tp);
 
                 OptionEntity funPageinfo = tp.Tag as OptionEntity;
-                if (funPageinfo != null && funPageinfo.IsSelected() && !tp.Disposing && !tp.IsDisposed)
+                if (funPageinfo != null && funPageinfo.IsSelected && !tp.Disposing && !tp.IsDisposed)
                 {
                     if (tv != null)
                     {
@@ -807,7 +807,7 @@ namespace MainShell
             }
 
 
-            Core2.ToolBox.View.ActiveTipsView actToops = new Core2.ToolBox.View.ActiveTipsView();
+            Renrafen.ToolBox.View.ActiveTipsView actToops = new Renrafen.ToolBox.View.ActiveTipsView();
             actToops.ActiveUrl = activeUrl;
             actToops.OrderUrl = orderUrl;
             actToops.ShowDialog();
