@@ -84,7 +84,7 @@ namespace Renrafen.ToolBox.Controls
 
         private void UpdateTotalInfo()
         {
-            TopLeftHeaderCell.Value = dispalyTotalInfo ? Rows.Count.ToString() : null;
+            TopLeftHeaderCell.Value = dispalyTotalInfo ? (Rows.Count - (AllowUserToAddRows ? 1 : 0)).ToString() : null;
         }
     }
 }
