@@ -11,8 +11,6 @@ using Xunit;
 
 namespace PddZhuli.Tests
 {
-    // 019's namespace ToolDao would hide the class
-    using ToolDao = jalrero.PDDZhuliItem.Dao.ToolDao;
 
     // ObjectGetter.Container is one for the whole program: tests that set it run one at a time
     [Collection("ObjectGetter")]
@@ -35,7 +33,7 @@ namespace PddZhuli.Tests
 
             Assert.IsType<OrderListService>(ObjectGetter.GetService<IOrderListService>());
             Assert.NotSame(ObjectGetter.GetService<IOrderListService>(), ObjectGetter.GetService<IOrderListService>());
-            Assert.IsType<ToolDao>(ObjectGetter.GetDao<IToolDao>());
+            Assert.IsType<jalrero.PDDZhuliItem.Dao.ToolDao>(ObjectGetter.GetDao<IToolDao>());
             Assert.ThrowsAny<Exception>(() => ObjectGetter.GetViewByName<IViewBase>("Tool_None"));
         }
 
