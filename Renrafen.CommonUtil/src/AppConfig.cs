@@ -25,6 +25,11 @@ namespace Renrafen.CommonUtil
         public const string RenrafenJsQQ_Url = "RenrafenJsQQ_Url";
 
         /// <summary>
+        /// 已安装工具的程序路径的配置节
+        /// </summary>
+        public const string InstallProductPath = "InstallProductPath";
+
+        /// <summary>
         /// 获取配置信息
         /// </summary>
         /// <param name="sectionGroup">sectionGroup</param>

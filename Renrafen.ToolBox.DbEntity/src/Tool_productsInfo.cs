@@ -145,11 +145,11 @@ namespace Renrafen.ToolBox.DbEntity
 			}
 		}
 
-		public string Pic
+		public byte[] Pic
 		{
 			get
 			{ 
-				return DataConvert.ToString(entityCus["pic"]);
+				return entityCus["pic"] as byte[];
 			}
 			set
 			{

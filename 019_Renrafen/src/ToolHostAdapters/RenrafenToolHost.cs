@@ -236,7 +236,7 @@ namespace ToolHostAdapters
             int isvipInt = isvip ? 1 : 0;
 
             user.Analysis.SDK.Response.FunUseResponse response = null;
-            user.Analysis.SDK.ApiClient.UploadFunUse(AnalysisContext.GetUserCode(), AnalysisContext.GetSequence(), AnalysisContext.GetUserId(), tablename, functionname, isvipInt, shopId.ToString(), clickdate, true, out response);
+            user.Analysis.SDK.ApiClient.UploadFunUse(AnalysisContext.GetUserCode(), AnalysisContext.GetSequence(), AnalysisContext.GetUserId().ToString(), tablename, functionname, isvipInt, shopId.ToString(), clickdate, true, out response);
         }
 
         public void UploadFunDataNum(string tableName, string functionName, int shopId, int num1, int num2, DateTime clickdate)
@@ -246,7 +246,7 @@ namespace ToolHostAdapters
                 return;
             }
             user.Analysis.SDK.Response.FunDataNumResponse response = null;
-            user.Analysis.SDK.ApiClient.UploadFunDataNum(AnalysisContext.GetUserCode(), AnalysisContext.GetSequence(), AnalysisContext.GetUserId(), tableName, functionName, shopId, num1, num2, clickdate, true, out response);
+            user.Analysis.SDK.ApiClient.UploadFunDataNum(AnalysisContext.GetUserCode(), AnalysisContext.GetSequence(), AnalysisContext.GetUserId().ToString(), tableName, functionName, shopId, num1, num2, clickdate, true, out response);
         }
 
         public void UploadFaultReason(string tableName, string functionName, string reason, string code, string dealResult, string status, string title)
@@ -257,7 +257,7 @@ namespace ToolHostAdapters
             }
 
             user.Analysis.SDK.Response.FaultReasonResponse response = null;
-            user.Analysis.SDK.ApiClient.UploadFaultReason(AnalysisContext.GetUserCode(), AnalysisContext.GetSequence(), AnalysisContext.GetUserId(), title, reason, code, functionName, tableName, dealResult, status, true, out response);
+            user.Analysis.SDK.ApiClient.UploadFaultReason(AnalysisContext.GetUserCode(), AnalysisContext.GetSequence(), AnalysisContext.GetUserId().ToString(), title, reason, code, functionName, tableName, dealResult, status, true, out response);
 
         }
         #endregion

@@ -124,7 +124,7 @@ namespace Renrafen.ApiClient.Upgrade
 		public string Description { get; set; }
 		public string Summary { get; set; }
 		public string Indexurl { get; set; }
-		public string Pic { get; set; }
+		public byte[] Pic { get; set; }
 		public bool Ispub { get; set; }
 		public bool Isrecommend { get; set; }
 		public string Newver { get; set; }

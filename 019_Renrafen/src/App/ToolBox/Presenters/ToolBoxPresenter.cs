@@ -37,6 +37,8 @@ using ViewUseDialog;
 
 namespace App.ToolBox.Presenters
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
+
     class ToolBoxPresenter:IMainFramePresenter,IPresenterBase
     {
         private IMainView _view;
@@ -284,7 +286,7 @@ namespace App.ToolBox.Presenters
                     {
                         try
                         {
-                            ConfigData.SetUserConfig(AppConfig.EnumConfigType.AppSetting, ConfigData.InstallProductPath, tBean.Code, str_path);
+                            ToolServer.ConfigData.SetUserConfig(AppConfig.EnumConfigType.AppSetting, AppConfig.InstallProductPath, tBean.Code, str_path);
 
                             string toolProcessName = System.IO.Path.GetFileNameWithoutExtension(str_path);
                             Process[] processes = Process.GetProcessesByName(toolProcessName);
@@ -400,7 +402,7 @@ namespace App.ToolBox.Presenters
                         {
                             try
                             {
-                                ConfigData.SetUserConfig(AppConfig.EnumConfigType.AppSetting, ConfigData.InstallProductPath, tBean.Code, str_path);
+                                ToolServer.ConfigData.SetUserConfig(AppConfig.EnumConfigType.AppSetting, AppConfig.InstallProductPath, tBean.Code, str_path);
 
                                 string toolProcessName = System.IO.Path.GetFileNameWithoutExtension(str_path);
                                 Process[] processes = Process.GetProcessesByName(toolProcessName);
