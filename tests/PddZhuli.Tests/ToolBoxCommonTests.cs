@@ -32,7 +32,7 @@ namespace PddZhuli.Tests
 
             Assert.IsType<OrderListService>(ObjectGetter.GetService<IOrderListService>());
             Assert.NotSame(ObjectGetter.GetService<IOrderListService>(), ObjectGetter.GetService<IOrderListService>());
-            Assert.IsType<ToolDao>(ObjectGetter.GetDao<IToolDao>());
+            Assert.IsType<jalrero.PDDZhuliItem.Dao.ToolDao>(ObjectGetter.GetDao<IToolDao>());
             Assert.ThrowsAny<Exception>(() => ObjectGetter.GetViewByName<IViewBase>("Tool_None"));
         }
 
