@@ -4,7 +4,7 @@ namespace Conditions2
     {
         private string field;
         private string value;
-        private Core2.ToolBox.ViewEntity.ConditionTypeEnum conditionType;
+        private Renrafen.ToolBox.ViewEntity.ConditionTypeEnum conditionType;
         public string Field
         {
             get
@@ -27,7 +27,7 @@ namespace Conditions2
                 this.value = value;
             }
         }
-        public Core2.ToolBox.ViewEntity.ConditionTypeEnum ConditionType
+        public Renrafen.ToolBox.ViewEntity.ConditionTypeEnum ConditionType
         {
             get
             {

@@ -19,7 +19,7 @@ namespace ShopCheck
         /// <summary>
         /// 检查并修正淘宝账号信息
         /// </summary>
-        public string CheckShop(Core2.ToolBox.ViewEntity.ShopViewEntity shop)
+        public string CheckShop(Renrafen.ToolBox.ViewEntity.ShopViewEntity shop)
         {
             string errMsg = ValidateShop(shop);
             if (false == string.IsNullOrEmpty(errMsg))
@@ -32,7 +32,7 @@ namespace ShopCheck
         /// <summary>
         /// 检查并修正淘宝账号信息
         /// </summary>
-        private string CheckShopInfo(Core2.ToolBox.ViewEntity.ShopViewEntity shop)
+        private string CheckShopInfo(Renrafen.ToolBox.ViewEntity.ShopViewEntity shop)
         {
             string errMsg = string.Empty;
 
@@ -67,7 +67,7 @@ namespace ShopCheck
         /// <summary>
         /// 良好检查shop授权信息的Session的合法性
         /// </summary>
-        private string CheckSession(Core2.ToolBox.ViewEntity.ShopViewEntity shop)
+        private string CheckSession(Renrafen.ToolBox.ViewEntity.ShopViewEntity shop)
         {
             string appKey = RuntimeSettings.PrimaryValue();
             string parmStr = StringTable.s3p17td4mM(17668);

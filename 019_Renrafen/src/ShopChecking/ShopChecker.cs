@@ -17,7 +17,7 @@ namespace ShopChecking {
         /// </summary>
         /// <param name="e">店铺对象</param>
         /// <returns>返回检查结果 空为通过</returns>
-        public string CheckShop(Core2.ToolBox.ViewEntity.ShopViewEntity e) {
+        public string CheckShop(Renrafen.ToolBox.ViewEntity.ShopViewEntity e) {
             string res = ValidateShop(e);
             if (!string.IsNullOrEmpty(res)) {
                 return res;
@@ -36,7 +36,7 @@ namespace ShopChecking {
         /// </summary>
         /// <param name="e">店铺对象</param>
         /// <returns></returns>
-        private string CheckAuthCode(Core2.ToolBox.ViewEntity.ShopViewEntity e) {
+        private string CheckAuthCode(Renrafen.ToolBox.ViewEntity.ShopViewEntity e) {
             string err = string.Empty;
 
             //校验AuthCode
@@ -58,7 +58,7 @@ namespace ShopChecking {
         /// </summary>
         /// <param name="e"></param>
         /// <returns></returns>
-        private string CheckApiCredentials(Core2.ToolBox.ViewEntity.ShopViewEntity e) {
+        private string CheckApiCredentials(Renrafen.ToolBox.ViewEntity.ShopViewEntity e) {
 
             string err = string.Empty;
             //本地API账户判断
@@ -94,7 +94,7 @@ namespace ShopChecking {
         /// <param name="time"></param>
         /// <param name="wrongm">是否出现错误，出现错误时不再继续查询</param>
         /// <returns></returns>
-        private bool TryGetOrderExpiry(Core2.ToolBox.ViewEntity.ShopViewEntity e, DateTime time, out bool wrongm) {
+        private bool TryGetOrderExpiry(Renrafen.ToolBox.ViewEntity.ShopViewEntity e, DateTime time, out bool wrongm) {
             wrongm = false;
             try {
                 Alibaba.Api.DefaultAlibabaClient client = new Alibaba.Api.DefaultAlibabaClient(App.Alibaba.Config.ShopCredentials.GetAlibabaGatewayUrl(), App.Alibaba.Config.ShopCredentials.GetAppKeyOrDefault(e.AppKey), App.Alibaba.Config.ShopCredentials.ResolveAppSecret(e.AppSecret), "param2");
@@ -197,7 +197,7 @@ namespace ShopChecking {
         /// </summary>
         /// <param name="e"></param>
         /// <returns></returns>
-        private bool CheckOrderServiceExpiry(Core2.ToolBox.ViewEntity.ShopViewEntity e) {
+        private bool CheckOrderServiceExpiry(Renrafen.ToolBox.ViewEntity.ShopViewEntity e) {
             bool isAct = false;
             bool wrongm = false;
             //从13个月后开始逐月往回查

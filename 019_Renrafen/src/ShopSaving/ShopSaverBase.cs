@@ -23,12 +23,12 @@ namespace ShopSaving {
         /// <returns></returns>
         private object SaveShopCallback(params object[] parms) {
             if (parms != null && parms.Length >= 1) {
-                Core2.ToolBox.ViewEntity.ShopViewEntity e = parms[0] as Core2.ToolBox.ViewEntity.ShopViewEntity;
+                Renrafen.ToolBox.ViewEntity.ShopViewEntity e = parms[0] as Renrafen.ToolBox.ViewEntity.ShopViewEntity;
                 SaveShop(e);
             }
             return null;
         }
-        private void SaveShop(Core2.ToolBox.ViewEntity.ShopViewEntity e) {
+        private void SaveShop(Renrafen.ToolBox.ViewEntity.ShopViewEntity e) {
             if (e == null) {
                 return;
             }
@@ -161,7 +161,7 @@ namespace ShopSaving {
         /// PS:如果传入的ShopId有数值，那么也会先进行ID查找，如果没找到，才会进行系统系和账户的再查找，可以根据这个进行店铺的修改
         /// </summary>
         /// <param name="e">店铺数据</param>
-        public void InserOrUpdateShop(Core2.ToolBox.ViewEntity.ShopViewEntity e) {
+        public void InserOrUpdateShop(Renrafen.ToolBox.ViewEntity.ShopViewEntity e) {
             if (e == null) {
                 return;
             }
@@ -178,7 +178,7 @@ namespace ShopSaving {
         /// </summary>
         /// <param name="e">店铺对象</param>
         /// <returns>检查通过返回空否则返回错误消息字符串</returns>
-        protected string ValidateShop(Core2.ToolBox.ViewEntity.ShopViewEntity e) {
+        protected string ValidateShop(Renrafen.ToolBox.ViewEntity.ShopViewEntity e) {
             string err = string.Empty;
             if (e == null) {
                 throw new Exception("传入的对象为空");
