@@ -23,6 +23,8 @@ using ToolViewPresenter;
 
 namespace ToolHostAdapters
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
+
     class RenrafenToolHost : IRenrafenData
     {
         private string _sortUrl = string.Empty;
@@ -61,7 +63,7 @@ namespace ToolHostAdapters
                     tdResp.ErrorMessage = "ShopId: " + sysId + " Not Found!";
                     return tdResp;
                 }
-                else if (shopEntity.Sysid != (int)SysShopType.Taobao && shopEntity.Sysid != (int)SysShopType.TB1688)
+                else if (shopEntity.Sysid != (int)Renrafen.ToolBox.IService.ShopServiceTypeEnum.ShopService_TB && shopEntity.Sysid != (int)Renrafen.ToolBox.IService.ShopServiceTypeEnum.ShopService_Alibaba)
                 {
                     SavePicUploadInfoResponse tdResp = new SavePicUploadInfoResponse();
                     tdResp.ErrorCode = "500";
