@@ -18,6 +18,9 @@ using Response = Renrafen.ApiClient.Response;
 
 namespace SysBaseData
 {
+	using AppConfig = Renrafen.CommonUtil.AppConfig;
+	using UpgradeService = Renrafen.ApiClient.Upgrade.UpgradeService;
+
 	/// <summary>
 	/// 基础数据异步后台更新执行服务
 	/// </summary>

@@ -12,6 +12,8 @@ using ToolCatalog;
 
 namespace ToolCatalog
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
+
     class ToolDao2 : AppConfigBase, IToolSortDao, IDaoBase
     {
         #region 属性

@@ -11,6 +11,8 @@ using Renrafen.CommonUtil;
 
 namespace App.ToolCatalog
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
+
     /// <summary>
     /// 工具业务
     /// </summary>
