@@ -179,6 +179,15 @@ namespace Renrafen.ToolBox.Tool
             return GetSysImg(sysId, false);
         }
 
+        /// <summary>
+        /// 根据平台ID获得平台名称
+        /// </summary>
+        public static string GetSysName(int sysId)
+        {
+            Sys_sysInfo sys = SysData.GetSysInfoById(sysId);
+            return sys == null ? "" : sys.Name;
+        }
+
         public static IUpgradeToolDb UpgradeToolDb
         {
             get { return _upgradeToolDb; }

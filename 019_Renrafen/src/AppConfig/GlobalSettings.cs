@@ -20,6 +20,8 @@ internal static class GlobalSettings
 
 	private static string version;
 
+	private static string appSecret;
+
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[global::System.Runtime.CompilerServices.SpecialName]
 	internal static bool GetEnabled()
@@ -130,6 +132,13 @@ internal static class GlobalSettings
 	internal static void SetVersion(string value)
 	{
 		version = value;
+	}
+
+	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	[global::System.Runtime.CompilerServices.SpecialName]
+	internal static string GetAppSecret()
+	{
+		return appSecret;
 	}
 
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

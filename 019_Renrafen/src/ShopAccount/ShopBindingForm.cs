@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Renrafen.CommonUtil.Utils;
 using Renrafen.CommonUtil;
 
 using Alibaba.Api.Util;

@@ -512,7 +512,7 @@ namespace ShopAuthorization
 			}
 		}
 		
-		public ShopManage.IShopPresenter Presenter
+		public ShopPresenter.IShopPresenter Presenter
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
@@ -528,7 +528,7 @@ namespace ShopAuthorization
 		}
 		
 		private Renrafen.ToolBox.ViewEntity.ShopViewEntity shop;
-		private ShopManage.IShopPresenter presenter;
+		private ShopPresenter.IShopPresenter presenter;
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void BindShop(Renrafen.ToolBox.ViewEntity.ShopViewEntity e)
 		{
@@ -703,10 +703,10 @@ namespace ShopAuthorization
 					{
 						return;
 					}
-					PddClients.PddShopClient ar= LNy8g3biTWvMU3Qv1NE.ShopTokenManager.CreateAppInfo(ae);
+					PddClients.PddShopClient ar= ShopTokenManager.CreateAppInfo(ae);
 					if (noExclusiveLinkCheckBox.Checked)
 					{
-						ar = LNy8g3biTWvMU3Qv1NE.ShopTokenManager.CreateAppInfoFromKey(ae);
+						ar = ShopTokenManager.CreateAppInfoFromKey(ae);
 					}
 					
 					TELBEVEL.Request.pddGoodsCountryGetRequest @as= new pddGoodsCountryGetRequest();
@@ -956,7 +956,7 @@ namespace ShopAuthorization
 			TELBEVEL.Request.pddPopAuthTokenCreateRequest dd=new TELBEVEL.Request.pddPopAuthTokenCreateRequest();
 			dd.code=e;
 			
-			TELBEVEL.PDDClient cc2= LNy8g3biTWvMU3Qv1NE.ShopTokenManager.CreateAppInfo("");
+			TELBEVEL.PDDClient cc2= ShopTokenManager.CreateAppInfo("");
 			
 			TELBEVEL.Response.pddPopAuthTokenCreateResponse cc3=cc2.Execute<TELBEVEL.Response.pddPopAuthTokenCreateResponse>(dd);
 			

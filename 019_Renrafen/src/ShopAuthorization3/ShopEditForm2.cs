@@ -13,6 +13,7 @@ using Renrafen.ToolBox.Tool;
 
 namespace ShopAuthorization3
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
     /// <summary>
     /// 添加店铺窗口
     /// </summary>

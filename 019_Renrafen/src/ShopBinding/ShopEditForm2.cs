@@ -15,9 +15,11 @@ using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Business.Service.Cache;
 using Renrafen.ToolBox.Tool;
+using ShopPresenter;
 
 namespace ShopBinding
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
     /// <summary>
     /// 授权操作
     /// </summary>

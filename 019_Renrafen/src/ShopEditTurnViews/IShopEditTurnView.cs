@@ -16,7 +16,7 @@ namespace ShopEditTurnViews
         bool Turn
         { get; set; }
 
-        ShopManage.IShopPresenter Presenter
+        ShopPresenter.IShopPresenter Presenter
         { get; set; }
     }
 }

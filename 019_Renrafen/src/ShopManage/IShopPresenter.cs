@@ -1,11 +1,9 @@
-using Renrafen.ToolBox.Common;
-
 namespace ShopManage
 {
     /// <summary>
-    /// 拼多多店铺编辑窗体的控制器（操作经由 ShopPresenters.IShopPresenter）
+    /// 拼多多店铺编辑窗体的控制器（即 ShopPresenter.IShopPresenter）
     /// </summary>
-    internal interface IShopPresenter : IPresenterBase
+    internal interface IShopPresenter : ShopPresenter.IShopPresenter
     {
     }
 }

@@ -30,7 +30,7 @@ namespace ShopManagement
         private string captchaToken;
         private string urlQuery;
         private bool turn;
-        private Presenters.IShopPresenter presenter;
+        private ShopPresenter.IShopPresenter presenter;
 
         protected override void Dispose(bool disposing)
         {
@@ -305,7 +305,7 @@ namespace ShopManagement
             base.Close();
         }
 
-        public Presenters.IShopPresenter Presenter
+        public ShopPresenter.IShopPresenter Presenter
         {
             get
             {

@@ -236,7 +236,7 @@ namespace App.ShopAuth2
             remark = string.Empty;
 
             string moduleName = AppConfig.GlobalSettings.GetProductName();
-            string pwd = AppConfig.GlobalSettings.WMe0DoAKOG();
+            string pwd = AppConfig.GlobalSettings.GetAppSecret();
             string verifesUrl = "http://api.shopassist.example/PDDPlatAccountVerifyHandlerV2.ashx?";
             verifesUrl = UrlUtil.AddParmToUrl(verifesUrl, "AppKey", moduleName);
             verifesUrl = UrlUtil.AddParmToUrl(verifesUrl, "AppSecret", pwd);

@@ -214,6 +214,18 @@ namespace App.Shops
             return this.shopManageDialog.ShowViewForEditShop(shopView);
         }
 
+        public Sys_shop GetShopBySysIdAndAcount(string account)
+        {
+            foreach (Sys_shop shop in ToolServer.ShopData.GetShopsBySys(new int[] { 26 }))
+            {
+                if (shop.Username == account)
+                {
+                    return shop;
+                }
+            }
+            return null;
+        }
+
         public void OnSave(ShopViewEntity e)
         {
             if (e == null)

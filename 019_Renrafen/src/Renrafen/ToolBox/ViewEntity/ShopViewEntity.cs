@@ -8,6 +8,11 @@ namespace Renrafen.ToolBox.ViewEntity
 {
     public class ShopViewEntity : ViewEntityBase
     {
+        /// <summary>与界面控件关联的属性名</summary>
+        public const string StrUserName = "Acount";
+        public const string StrAuthCode = "AuthCode";
+        public const string StrShopName = "ShopName";
+
         public bool HasExpiryInfo { get; set; } //是否有到期时间
 
         public bool IsMall { get; set; } //是否天猫店

@@ -1,8 +1,8 @@
 using Renrafen.ToolBox.Common;
-using Renrafen.ToolBox.Business.IView.Shop;
-using Renrafen.ToolBox.Business.IPresenter.Shop;
+using App.ShopEditing;
+using OrderSyncContracts;
 using Renrafen.ToolBox.ViewEntity;
-using Renrafen.ToolBox.Business.IService.Shop;
+using ShopData2;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Tool;
 using Renrafen.ToolBox.DbEntity;
@@ -10,20 +10,20 @@ using Renrafen.ToolBox.IService;
 
 namespace Renrafen.ToolBox.Business.Presenter.Shop
 {
-    class ShopVDianPresenter : IShopVDianPresenter
+    class ShopVDianPresenter : ShopEditPresenter.IShopEditPresenter, ShopPresenters.IShopPresenter
     {
         #region field
-        private IShopVDianView _ShopVDianView = null;
-        private IShopVDianService _ShopVDianService = null;
+        private IShopEditView _ShopVDianView = null;
+        private IShopViewService _ShopVDianService = null;
         #endregion
 
         #region construct
-        public ShopVDianPresenter(IShopVDianService service, IShopVDianView view)
+        public ShopVDianPresenter(IOrderSync service, IShopEditView view)
         {
             _ShopVDianView = view;
             _ShopVDianView.Presenter = this;
 
-            _ShopVDianService = service;
+            _ShopVDianService = (IShopViewService)service;
         }
         #endregion
 
@@ -71,7 +71,7 @@ namespace Renrafen.ToolBox.Business.Presenter.Shop
             viewEntity.ShopName = shop.Name;
             viewEntity.StateInfo = "";
             viewEntity.SysId = shop.Sysid;
-            viewEntity.SysImg = ToolServer.GetSysImg(shop.Sysid);
+            viewEntity.SysImg = Renrafen.ToolBox.Tool.ToolServer.GetSysImg(shop.Sysid);
             viewEntity.SysName = "口袋购物微店";
 
             viewEntity.AuthCode = shop.Authcode;
@@ -108,7 +108,7 @@ namespace Renrafen.ToolBox.Business.Presenter.Shop
             }
             viewEntity.SysId = 18;
             viewEntity.SysName = "口袋购物微店";
-            viewEntity.SysImg = ToolServer.GetSysImg(viewEntity.SysId);
+            viewEntity.SysImg = Renrafen.ToolBox.Tool.ToolServer.GetSysImg(viewEntity.SysId);
             viewEntity.OrderState = 1;
             viewEntity.OrderVerNum = 1;
             //检查
