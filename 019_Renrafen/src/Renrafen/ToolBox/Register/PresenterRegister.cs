@@ -45,6 +45,15 @@ namespace Renrafen.ToolBox.Register
             builder.Register<global::VDianApi.VDianApiClient>().As<global::Renrafen.ToolBox.Tool.IAPIVDian>();
             builder.Register<global::App.Alibaba.Api.AlibabaApiAdapter>().As<global::Renrafen.ToolBox.Tool.IAPIAlibaba>();
             builder.Register<global::ToolUpgrade.ToolDbUpgrader>().As<global::Renrafen.ToolBox.Tool.IUpgradeToolDb>();
+            builder.Register<global::ShopManagement3.ShopPresenter2>().As<global::ShopSetPresenter.IShopSetPresenter>();
+            builder.Register<global::ShopEditing2.ShopEditPresenter>().As<global::ShopPresenters.IShopPresenter>()
+                .Named(global::Renrafen.ToolBox.IService.ShopPresenterTypeEnum.ShopPresenter_TB.ToString());
+            builder.Register<global::ShopPresentation.ShopEditPresenter>().As<global::ShopPresenters.IShopPresenter>()
+                .Named(global::Renrafen.ToolBox.IService.ShopPresenterTypeEnum.ShopPresenter_Alibaba.ToString());
+            builder.Register<global::Renrafen.ToolBox.Business.Presenter.Shop.ShopVDianPresenter>().As<global::ShopPresenters.IShopPresenter>().As<global::ShopEditPresenter.IShopEditPresenter>()
+                .Named(global::Renrafen.ToolBox.IService.ShopPresenterTypeEnum.ShopPresenter_VDain.ToString());
+            builder.Register<global::App.Shops.ShopPresenter2>().As<global::ShopPresenters.IShopPresenter>().As<global::ShopPresenter.IShopPresenter>()
+                .Named(global::Renrafen.ToolBox.IService.ShopPresenterTypeEnum.ShopPresenter_Taobao.ToString());
         }
     }
 }
