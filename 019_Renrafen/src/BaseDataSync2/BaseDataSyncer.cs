@@ -153,7 +153,7 @@ namespace BaseDataSync2
 
                         if (SysDataUpdateUtil.IsEntityName(entityName))
                         {
-                            SysDataUpdateUtil.OperateUpdateData(entityName, operations, node.InnerText, ref entities);
+                            SysDataUpdateUtil.OperateUpdateData(entityName, operations, node.InnerText, ref entities, 0, 0);
                         }
 
                         if (operations.Contains(StringResources.StringTable.s3p17td4mM(18230)))

@@ -13,6 +13,8 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 namespace IeCompat
 {
+	using AppConfig = Renrafen.CommonUtil.AppConfig;
+	using SystemInfo = Renrafen.CommonUtil.SystemInfo;
 	internal class IeInfoUpdater : IBrowserSetupService, IServiceBase
 	{
 		private int ieMajorVersion;

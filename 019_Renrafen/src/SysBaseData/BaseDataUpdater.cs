@@ -490,8 +490,8 @@ namespace SysBaseData
 		/// <returns></returns>
 		protected string GetSessionSequence()
 		{
-			string user = Base64.FromBase64(Base16.FromBase16("YOUR_LOGIN_USER_BASE16"));
-			string pwd = Base64.FromBase64(Base16.FromBase16("YOUR_LOGIN_PASSWORD_BASE16"));
+			string user = Base64.FromBase64(Base16.FromBase16(""));
+			string pwd = Base64.FromBase64(Base16.FromBase16(""));
 			string sequence = string.Empty;
 			Request.Login.LoginRequest request = new LoginRequest(ServerUrl);
 			request.UserName = user;

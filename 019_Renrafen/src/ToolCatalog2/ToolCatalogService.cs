@@ -217,7 +217,7 @@ namespace ToolCatalog2
                 }
                 toolInfo.SetMainImage(ImageUtil.ConvertBytesToImg(listTools[i].Pic));
                 toolInfo.SetThumbnails(this.GetToolShotImgList(listTools[i], imgRecommend, imgNew, imgUpdate));
-                toolInfo.SetSysImageList(this.GetToolSysImgList(toolInfo.GetProductTitle()));
+                toolInfo.SetDetailImages(this.GetToolSysImgList(toolInfo.GetProductTitle()));
                 toolInfo.SetProductInfo(listTools[i]);
                 listTool.Add(toolInfo);
             }

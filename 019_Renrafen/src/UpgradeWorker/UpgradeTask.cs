@@ -12,6 +12,8 @@ using ToolData;
 
 namespace UpgradeWorker
 {
+    using UpgradeService = Renrafen.ApiClient.Upgrade.UpgradeService;
+
     internal class UpgradeTask : UpgradeFileLocator
     {
         private bool isRunning;

@@ -32,6 +32,22 @@ namespace Renrafen.ApiClient.Service
 		{
 			return new ServiceRequest<GetUserMsgsResponse>(Domain, "GetUserMsgsNew", "appId", appId, "sequence", sequence, "lastTime", lastTime.ToString("yyyy-MM-dd HH:mm:ss"), "type", type).GetResponse();
 		}
+
+		/// <summary>
+		/// 账号是否在白名单中（白名单中的账号不需订购）
+		/// </summary>
+		public static InWhiteListResponse InWhiteList(string sequence)
+		{
+			return new ServiceRequest<InWhiteListResponse>(Domain, "InWhiteList", "sequence", sequence).GetResponse();
+		}
+
+		/// <summary>
+		/// 上传操作日志
+		/// </summary>
+		public static BaseResponse UploadSysLog(string userId, string url, string method, string createTime, string tradeIds)
+		{
+			return new ServiceRequest<BaseResponse>(Domain, "UploadSysLog", "userId", userId, "url", url, "method", method, "createTime", createTime, "tradeIds", tradeIds).GetResponse();
+		}
 	}
 
 	public class GetUserServiceResponse : BaseResponse
@@ -45,6 +61,11 @@ namespace Renrafen.ApiClient.Service
 		/// 版本名称
 		/// </summary>
 		public string LimitsName { get; set; }
+	}
+
+	public class InWhiteListResponse : BaseResponse
+	{
+		public bool InWhiteList { get; set; }
 	}
 
 	public class GetUserMsgsResponse : BaseResponse

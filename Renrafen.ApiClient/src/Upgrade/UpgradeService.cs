@@ -79,6 +79,11 @@ namespace Renrafen.ApiClient.Upgrade
 		public long Size { get; set; }
 
 		public string Version { get; set; }
+
+		/// <summary>
+		/// 1：安装后需注册（COM组件）
+		/// </summary>
+		public int NeedReg { get; set; }
 	}
 
 	public class GetUpradeFileListResponse : BaseResponse

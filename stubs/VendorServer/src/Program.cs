@@ -78,12 +78,15 @@ namespace VendorServer
 			using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
 				body = reader.ReadToEnd();
 			NameValueCollection form = ParseForm(body);
+			form.Add(context.Request.QueryString);
 			string method = path.Substring(path.LastIndexOf('/') + 1);
 			string reply;
 			lock (_lock)
 				reply = Answer(method, form);
-			byte[] bytes = Encoding.UTF8.GetBytes(reply);
-			context.Response.ContentType = "application/json; charset=utf-8";
+			// 推送消息接口的客户端按 gb2312 读取
+			Encoding encoding = method == "GetMsgLogistics" ? Encoding.GetEncoding("gb2312") : Encoding.UTF8;
+			byte[] bytes = encoding.GetBytes(reply);
+			context.Response.ContentType = "application/json; charset=" + encoding.WebName;
 			context.Response.OutputStream.Write(bytes, 0, bytes.Length);
 		}
 
@@ -141,6 +144,9 @@ namespace VendorServer
 					service["ExpiryDate"] = DateTime.Today.AddDays(-1).ToString(TimeFormat);
 					service["LimitsName"] = "未订购";
 					return service.ToString();
+				case "InWhiteList":
+					// 白名单：一律不在
+					return new JObject { ["InWhiteList"] = false }.ToString();
 				case "GetUserMsgsNew":
 					if (!_sessions.TryGetValue(form["sequence"] ?? "", out user))
 						return Error("1", "登录已失效，请重新登录");
@@ -153,6 +159,13 @@ namespace VendorServer
 							msgs.Add(msg);
 					}
 					return new JObject { ["MsgList"] = msgs, ["LastUpdateTime"] = DateTime.Now.ToString(TimeFormat) }.ToString();
+				case "GetMsgLogistics":
+					// 推送消息：发给所有人的消息
+					JArray pushed = new JArray();
+					foreach (JObject msg in Load("messages.json"))
+						if (string.IsNullOrEmpty((string)msg["Receiver"]) && ParseTime((string)msg["CrtDate"]) > ParseTime(form["lastDate"]))
+							pushed.Add(msg);
+					return new JObject { ["MsgList"] = pushed, ["LastUpdateTime"] = DateTime.Now.ToString(TimeFormat) }.ToString();
 				case "GetToolProduct":
 					return ToolProduct(ParseTime(form["lastTime"])).ToString();
 				case "GetUpradeFileList":
@@ -188,6 +201,7 @@ namespace VendorServer
 				case "UploadFunDataNum":
 				case "UploadFaultReason":
 				case "UploadShop":
+				case "UploadSysLog":
 					// 异常日志、属性名对应、图片搬家登记与统计：收下并存放
 					string store = method == "AddUserErrorLog" ? "errorlogs.json" : method.StartsWith("Upload") ? "analytics.json" : "picuploads.json";
 					JArray list = Load(store);

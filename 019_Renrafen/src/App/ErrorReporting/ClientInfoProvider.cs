@@ -12,6 +12,8 @@ using CommonUtil = Renrafen.CommonUtil;
 
 namespace App.ErrorReporting
 {
+    using SystemInfo = Renrafen.CommonUtil.SystemInfo;
+
     /// <summary>
     /// 异常信息服务
     /// </summary>

@@ -1,7 +1,5 @@
 using System;
-using Renrafen.ToolBox.Business.Facade;
 using System.Windows.Forms;
-using Renrafen.ToolBox.Business.ViewEntity;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Common;
@@ -11,6 +9,7 @@ using AlertSettingsService;
 using ViewModels;
 using UseDialogModels;
 using Entities;
+using DownloadSettings;
 
 namespace App.ExitSettings
 {
@@ -227,7 +226,7 @@ namespace App.ExitSettings
         /// </summary>
         private string GetSetting(string section, string group, string key, string defaultValue)
         {
-            return ConfigData.GetUserConfig(section, group, key, defaultValue);
+            return Renrafen.ToolBox.Tool.ToolServer.ConfigData.GetUserConfig(section, group, key, defaultValue);
         }
 
         /// <summary>
@@ -235,7 +234,7 @@ namespace App.ExitSettings
         /// </summary>
         private void SetSetting(string section, string group, string key, string value)
         {
-            ConfigData.SetUserConfig(section, group, key, value);
+            Renrafen.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig(section, group, key, value);
         }
 
     }

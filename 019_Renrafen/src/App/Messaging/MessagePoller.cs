@@ -16,6 +16,8 @@ using IService = Renrafen.ToolBox.IService;
 
 namespace App.Messaging
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
+
     /// <summary>
     /// 消息轮询类
     /// </summary>

@@ -5,6 +5,8 @@ using Renrafen.CommonUtil;
 
 namespace App.Upgrade.Files
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
+
     /// <summary>
     /// 文件保存路径处理类
     /// </summary>
@@ -17,7 +19,7 @@ namespace App.Upgrade.Files
         /// <returns></returns>
         protected string BuildAppPath(string version)
         {
-            return AppConfig.CurrentDomainDirectory + @"\Upgrade\" + version + @"\";
+            return Path.Combine(AppConfig.CurrentDomainDirectory, "Upgrade", version) + Path.DirectorySeparatorChar;
         }
 
         /// <summary>
@@ -64,9 +66,9 @@ namespace App.Upgrade.Files
             {
                 path = BuildAppPath(version) + file.Path;
 
-                if (!path.EndsWith(@"\"))
+                if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 {
-                    path += @"\";
+                    path += Path.DirectorySeparatorChar;
                 }
 
                 EnsureWithin(BuildAppPath(version), path);
@@ -99,8 +101,8 @@ namespace App.Upgrade.Files
             string path = null;
             if (file != null)
             {
-                path = BuildAppPath(version) + @"\Temp\" + file.UuidName;
-                EnsureWithin(BuildAppPath(version) + @"\Temp\", path);
+                path = Path.Combine(BuildAppPath(version), "Temp", file.UuidName);
+                EnsureWithin(Path.Combine(BuildAppPath(version), "Temp"), path);
             }
 
             return path;

@@ -5,6 +5,7 @@ using Renrafen.ToolBox.Tool;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Common;
 using SaveServices;
+using UserData;
 
 namespace Core2.ToolBox.Business
 {

@@ -176,9 +176,9 @@ namespace Core2.ToolBox.Business
             IList<ProductViewModel> result = new List<ProductViewModel>();
             if (list.Count <= 0) { return result; }
 
-            Image currentImg = ToolBox.Business.Properties.Resources.Current;
-            Image upgradeImg = ToolBox.Business.Properties.Resources.Upgrade;
-            Image newImg = ToolBox.Business.Properties.Resources.New;
+            Image currentImg = Renrafen.ToolBox.Business.Properties.Resources.Current;
+            Image upgradeImg = Renrafen.ToolBox.Business.Properties.Resources.Upgrade;
+            Image newImg = Renrafen.ToolBox.Business.Properties.Resources.New;
 
             ProductViewModel info = null;
             for (int i = 0; i < list.Count; i++)
@@ -192,7 +192,7 @@ namespace Core2.ToolBox.Business
                 }
                 info.SetMainImage(ImageUtil.ConvertBytesToImg(list[i].Pic));
                 info.SetThumbnails(this.GetStateImages(list[i], currentImg, upgradeImg, newImg));
-                info.SetSysImages(this.GetSysImg(info.GetProductTitle()));
+                info.SetDetailImages(this.GetSysImg(info.GetProductTitle()));
                 info.SetProductInfo(list[i]);
                 result.Add(info);
             }
@@ -207,7 +207,7 @@ namespace Core2.ToolBox.Business
         private void setDefaultToolPic(Tool_productsInfo _info)
         {
             if (_info == null || (_info.Pic != null && _info.Pic.Length > 0)) { return; }
-            _info.Pic = ImageUtil.ConvertImgToBytes(ToolBox.Business.Properties.Resources.icon_question_36);
+            _info.Pic = ImageUtil.ConvertImgToBytes(Renrafen.ToolBox.Business.Properties.Resources.icon_question_36);
             this.facade.UpdateTool(_info);
         }
 

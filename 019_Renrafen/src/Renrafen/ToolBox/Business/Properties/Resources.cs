@@ -26,6 +26,7 @@ namespace Renrafen.ToolBox.Business.Properties
         public static Bitmap AlibabaLink { get { return Blank(); } }
         public static Bitmap Caramel_back { get { return Blank(); } }
         public static Bitmap ChooseFile { get { return Blank(); } }
+        public static Bitmap Current { get { return Blank(); } }
         public static Bitmap DDGJ { get { return Blank(); } }
         public static Bitmap DDJBTool { get { return Blank(); } }
         public static Bitmap DefaultLogo { get { return Blank(); } }
@@ -40,6 +41,7 @@ namespace Renrafen.ToolBox.Business.Properties
         public static Bitmap HeaderBackground { get { return Blank(); } }
         public static Bitmap ImgDealTool { get { return Blank(); } }
         public static Bitmap ImgTool { get { return Blank(); } }
+        public static Bitmap New { get { return Blank(); } }
         public static Bitmap Message { get { return Blank(); } }
         public static Bitmap NoticeTool { get { return Blank(); } }
         public static Bitmap PDDZhuli { get { return Blank(); } }
@@ -69,8 +71,10 @@ namespace Renrafen.ToolBox.Business.Properties
         public static Bitmap TaobaoIcon { get { return Blank(); } }
         public static Bitmap ThirdGroupIcon { get { return Blank(); } }
         public static Bitmap TipIcon { get { return Blank(); } }
+        public static Bitmap Upgrade { get { return Blank(); } }
         public static Bitmap YJXD { get { return Blank(); } }
         public static Bitmap button_help { get { return Blank(); } }
+        public static Bitmap icon_question_36 { get { return Blank(); } }
         public static Bitmap down_up_16 { get { return Blank(); } }
         public static Bitmap iconWindowsQuestionLV { get { return Blank(); } }
         public static Bitmap letter16_16 { get { return Blank(); } }
