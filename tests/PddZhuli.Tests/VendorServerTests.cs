@@ -82,5 +82,18 @@ namespace PddZhuli.Tests
             Assert.False(UpgradeService.NeedUpdate("PDDZHULIITEM", "1.0.0.1", string.Empty, out hasNew, out index, out files));
             Assert.Empty(files);
         }
+
+        // the licence gate before a tool opens (OrderPresenter2 -> OrderUrlService -> the server): an unpaid account must order
+        [Fact]
+        public void ToolNeedsOrderingForAnUnpaidAccount()
+        {
+            UserService.Domain = _url + "UserService";
+            Renrafen.ToolBox.Common.CurrentLoginUser.Sequence = Login("demo123").Sequence;
+            Assembly host = Assembly.Load("Renrafen");
+            object service = Activator.CreateInstance(host.GetType("OrderUrls.OrderUrlService"), true);
+            object presenter = Activator.CreateInstance(host.GetType("OrderLinks.OrderPresenter2"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { service }, null);
+            Assert.True((bool)presenter.GetType().GetMethod("NeedOrderHighVer").Invoke(presenter, new object[] { "DDJB", "", false }));
+            Assert.False((bool)service.GetType().GetMethod("InWhiteList").Invoke(service, null));
+        }
     }
 }
