@@ -357,10 +357,10 @@ namespace FileDownload
     [MethodImpl(MethodImplOptions.NoInlining)]
     private string CreateTempFile(string fileName)
     {
-      string path = BuildAppPath(appFolder) + "\\tempfile";
+      string path = Path.Combine(BuildAppPath(appFolder), "tempfile");
       if (!Directory.Exists(path))
         Directory.CreateDirectory(path);
-      string str = path + "\\" + fileName;
+      string str = Path.Combine(path, fileName);
       if (System.IO.File.Exists(str))
         System.IO.File.Delete(str);
       using (FileStream fileStream = System.IO.File.Create(str))

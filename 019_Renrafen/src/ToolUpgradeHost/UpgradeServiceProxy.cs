@@ -259,9 +259,9 @@ namespace ToolUpgradeHost
                     if (!string.IsNullOrEmpty(file.Path))
                     {
                         path = domainPath + file.Path;
-                        if (!path.EndsWith("\\"))
+                        if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
                         {
-                            path += @"\";
+                            path += Path.DirectorySeparatorChar;
                         }
 
                         if (!IsUnderFolder(path, domainPath))
@@ -311,7 +311,7 @@ namespace ToolUpgradeHost
         /// </summary>
         private string GetDomainPath(string toolCode)
         {
-            return Renrafen.CommonUtil.AppConfig.CurrentDomainDirectory + @"tools\" + toolCode + @"\";
+            return Path.Combine(Renrafen.CommonUtil.AppConfig.CurrentDomainDirectory, "tools", toolCode) + Path.DirectorySeparatorChar;
         }
 
         #endregion
