@@ -246,7 +246,7 @@ namespace ConditionBar
             {
                 bool isNew = false;
                 ConditionEditor tempItem = GetSelectItem(con.ConditionType, out isNew);
-                tempItem.SetCondition(con);
+                tempItem.SetLink(con);
 
                 //新添加项
                 if (isNew)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Renrafen.ToolBox.IService;
 using Renrafen.ToolBox.IPresenter;
 using Renrafen.ToolBox.Common;
-using Renrafen.ToolBox.Tool.ToolServer;
+using static Renrafen.ToolBox.Tool.ToolServer;
 using Renrafen.ToolBox.ViewEntity;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.CommonUtil;
@@ -19,6 +19,7 @@ using StartPagePresenters2;
 
 namespace StartPagePresenters
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
     internal class StartPagePresenter : IStartPagePresenter, IPresenterBase
     {
         private IShopService m_OtherToolService;
@@ -127,7 +128,7 @@ namespace StartPagePresenters
 
         public void OnRefreshBaseData(int shopId)
         {
-            ShopData.RefreshShopBaseData(shopId);
+            Renrafen.ToolBox.Tool.ToolServer.ShopData.RefreshShopBaseData(shopId);
             this.DisplayShopInfo(shopId);
         }
 
@@ -195,7 +196,7 @@ namespace StartPagePresenters
 
         public void OnViewShop(int id)
         {
-            Sys_shop shop = ShopData.GetShopById(id);
+            Sys_shop shop = Renrafen.ToolBox.Tool.ToolServer.ShopData.GetShopById(id);
             if (shop == null)
             {
                 return;

@@ -51,8 +51,8 @@ namespace ToolBoxPanels
             this.InitializeComponent();
             this.BackgroundVisible = true;
 
-            this.btnSetting.Confirmed += new EventHandler(btnSetting_Confirmed);
-            this.platImageCache1.LinkClick += new EventHandler(platImageCache1_LinkClick);
+            this.btnSetting.AddConfirmed(new EventHandler(btnSetting_Confirmed));
+            this.platImageCache1.AddClicked(new EventHandler(platImageCache1_LinkClick));
         }
         #endregion
 
@@ -81,7 +81,7 @@ namespace ToolBoxPanels
         {
             mToolId = toolId;
             tmpMapId = marketPlaceId;
-            this.platImageCache1.BlindData(marketPlaceId, platName, platImpList);
+            this.platImageCache1.SetContent(marketPlaceId, platName, platImpList);
             this.MarketInfoCach.AddImages(classImpList);
             addBtClassImp1.Image = addBtClassImp;
             lbVersion.Text = version;

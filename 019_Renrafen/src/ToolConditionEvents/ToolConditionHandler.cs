@@ -6,5 +6,5 @@ namespace ToolConditionEvents
     /// 通知方法类
     /// </summary>
     /// <param name="conditon">拼多多类目</param>
-    internal delegate void ToolConditionHandler(sNr1yfyhAFI8O1xRNnI.ConditionItem conditon);
+    internal delegate void ToolConditionHandler(Conditions2.ConditionItem conditon);
 }

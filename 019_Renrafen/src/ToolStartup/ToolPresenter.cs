@@ -2,7 +2,7 @@ using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
 using Renrafen.ToolBox.ViewEntity;
-using RenrafenDataUtil;
+using Renrafen.DataUtil;
 using ShopStoreData;
 using ToolInitPresenters;
 using StartPagePresenters2;

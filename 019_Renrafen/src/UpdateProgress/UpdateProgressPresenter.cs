@@ -27,8 +27,8 @@ namespace UpdateProgress
             this.view = dialogView;
             this.view.Presenter = this;
             this.sysBaseService = service;
-            this.sysBaseService.SysBaseDataProgressChanged += new Core2.ToolBox.IService.SysBaseDataProgressChangedEventHanlder(this.Event_SysBaseDataProgressChanged);
-            this.sysBaseService.SysBaseDataProgressFinish += new Core2.ToolBox.IService.SysBaseDataProgressFinishEventHanlder(this.OnFinish);
+            this.sysBaseService.SysBaseDataProgressChanged += new Renrafen.ToolBox.IService.SysBaseDataProgressChangedEventHanlder(this.Event_SysBaseDataProgressChanged);
+            this.sysBaseService.SysBaseDataProgressFinish += new Renrafen.ToolBox.IService.SysBaseDataProgressFinishEventHanlder(this.OnFinish);
         }
         /// <summary>
         /// 基于数据更新进度改变事件临听器

@@ -132,13 +132,13 @@ this.Icon = ToolServer.ToolBoxIcon; }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public UseDialogModel ShowUseDialog(UseDialogModel epViewEntity) {
-            this.启用类型RadioGroup.EditValue = epViewEntity.GetLicenseType();
-            int iIndex = this.启用类型RadioGroup.Properties.Items.GetItemIndexByValue((decimal)epViewEntity.GetLicenseType());
+            this.启用类型RadioGroup.EditValue = epViewEntity.GetSelectOpeWhenExit();
+            int iIndex = this.启用类型RadioGroup.Properties.Items.GetItemIndexByValue((decimal)epViewEntity.GetSelectOpeWhenExit());
             this.启用类型RadioGroup.SelectedIndex = iIndex;
             DialogResult result = this.ShowDialog();
             if (result == DialogResult.OK) {
-                epViewEntity.SetLicenseType(DataConvert.ToInt(this.启用类型RadioGroup.EditValue));
-                epViewEntity.SetIsTryUser(是否启用试用CheckEdit.Checked);
+                epViewEntity.SetSelectOpeWhenExit(DataConvert.ToInt(this.启用类型RadioGroup.EditValue));
+                epViewEntity.SetNoRemindNextTimeWhenExit(是否启用试用CheckEdit.Checked);
                 return epViewEntity;
             } else {
                 return null;

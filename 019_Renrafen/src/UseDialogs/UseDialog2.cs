@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 using Entities;
-using GXynWASuot8k2XCbbD0;
+using DownloadSettings;
 using OptionsUI;
 using ShopSavePresenter;
 using Renrafen.CommonUtil;

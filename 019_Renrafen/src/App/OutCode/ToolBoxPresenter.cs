@@ -5,6 +5,7 @@ using UseDialogMessage;
 
 namespace App.OutCode
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
     class ToolBoxPresenter : StartPresenter.IStartPresenter, Renrafen.ToolBox.Common.IPresenterBase
     {
         IUpgradeService upgradeService;

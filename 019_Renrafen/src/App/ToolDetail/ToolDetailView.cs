@@ -83,7 +83,7 @@ namespace App.ToolDetail
             _code = ti.GetProductInfo().Code;
             _name = ti.GetProductInfo().Name;
 
-            this.lblChargeMode.Text = ti.GetProductInfo().Chargemode;
+            this.lblChargeMode.Text = ti.GetProductInfo().Chargemode.ToString();
             this.lblCompany.Text = ti.GetProductInfo().Company;
             this.lblStatus.Text = ti.GetProductInfo().Isrecommend ? "正常使用" : "未测试";
             this.lblCode.Text = showCode;

@@ -6,7 +6,7 @@ namespace App.ToolPolling
 
     internal interface IToolPollingView : IViewBase
     {
-        void ShowView(IList<Views.Message.MessageView> lastMsgs, IList<Views.Message.MessageView> msgs, string curLoginUser);
+        void ShowView(IList<global::Views.Message.MessageView> lastMsgs, IList<global::Views.Message.MessageView> msgs, string curLoginUser);
         App.MessageCenter.IMessagePresenter Presenter { get; set; }
     }
 }

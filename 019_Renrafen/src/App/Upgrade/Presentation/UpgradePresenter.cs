@@ -4,10 +4,10 @@ namespace App.Upgrade.Presentation
 {
     internal class UpgradePresenter : StartablePresenter.IStartablePresenter, Renrafen.ToolBox.Common.IPresenterBase
     {
-        UseDialog.IUseDialogView useDialogView;
+        global::UseDialog.IUseDialogView useDialogView;
         UpgradeServices.IUpgradeService upgradeService;
 
-        public UpgradePresenter(UpgradeServices.IUpgradeService service, UseDialog.IUseDialogView view)
+        public UpgradePresenter(UpgradeServices.IUpgradeService service, global::UseDialog.IUseDialogView view)
             :base()
         {
             useDialogView = null;

@@ -35,7 +35,7 @@ namespace Renrafen.ToolBox.Register
             builder.Register<global::ShopAuthorization3.ShopEditForm2>().As<global::ShopEditViews.IShopEditView>();
             builder.Register<global::App.ShopAuth2.ShopEditForm2>().As<global::App.ShopEditing.IShopEditView>();
             builder.Register<global::App.ToolDetail.ToolDetailView>().As<global::ToolView.IToolView>();
-            builder.Register<global::UsageSelectionForm>().As<global::App.UseDialogHost.IUseDialogHostView>();
+            builder.Register<global::UsageSelection.UsageSelectionForm>().As<global::App.UseDialogHost.IUseDialogHostView>();
             builder.Register<global::UseDialogs.UseDialog2>().As<global::ToolSetView.IToolSetView>();
             builder.Register<global::AboutDialog.AboutForm>().As<global::UseDialogMessage.IUseDialogMessageView>();
             builder.Register<global::App.Views.Tools.ToolsForm>().As<global::UseToolView.IUseToolView>();

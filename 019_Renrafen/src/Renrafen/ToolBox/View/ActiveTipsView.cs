@@ -8,6 +8,7 @@ using Renrafen.ToolBox.Engine;
 
 namespace Renrafen.ToolBox.View
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
     public class ActiveTipsView : DevExpress.XtraEditors.XtraForm
     {
         private System.ComponentModel.IContainer components = null;

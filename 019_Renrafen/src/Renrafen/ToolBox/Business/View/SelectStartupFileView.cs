@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 using ViewUseDialog;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Common;
-using Renrafen.ToolBox.Tool.ToolServer;
+using static Renrafen.ToolBox.Tool.ToolServer;
 
 namespace Renrafen.ToolBox.Business.View
 {
@@ -77,7 +77,7 @@ namespace Renrafen.ToolBox.Business.View
                     if (_exeName.Equals(tempName, StringComparison.OrdinalIgnoreCase))
                     {
                         _startupFile = file.FileName;
-                        ConfigData.SetUserConfig("userSetting", "Tool.StartupFile", _toolCode, _startupFile);
+                        Renrafen.ToolBox.Tool.ToolServer.ConfigData.SetUserConfig("userSetting", "Tool.StartupFile", _toolCode, _startupFile);
                     }
                     else
                     {
@@ -132,7 +132,7 @@ namespace Renrafen.ToolBox.Business.View
                 this.btnSetupOnline.Visible = false;
                 this.pictureBox2.Visible = false;
 
-                var temp = ConfigData.GetUserConfig("userSetting", "Tool.StartupFile", toolCode, string.Empty);
+                var temp = Renrafen.ToolBox.Tool.ToolServer.ConfigData.GetUserConfig("userSetting", "Tool.StartupFile", toolCode, string.Empty);
                 if (!string.IsNullOrEmpty(temp))
                 {
                     this.lblText4.Visible = true;

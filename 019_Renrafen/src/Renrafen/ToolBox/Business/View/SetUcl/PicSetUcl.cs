@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Renrafen.CommonUtil;
-using Renrafen.ToolBox.Tool.ToolServer;
+using static Renrafen.ToolBox.Tool.ToolServer;
 namespace Renrafen.ToolBox.Business.View.SetUcl
 {
     public class PicSetUcl : XtraUserControl
@@ -96,7 +96,7 @@ namespace Renrafen.ToolBox.Business.View.SetUcl
             InitializeComponent();
             try
             {
-                bool isShow = DataConvert.ToBoolean(ConfigData.GetSysConfig("common",
+                bool isShow = DataConvert.ToBoolean(Renrafen.ToolBox.Tool.ToolServer.ConfigData.GetSysConfig("common",
                     "module_visible", "visible_downloadSeepUp", "False"));
 
                 this.chkDownloadSeepUp.Visible = isShow;
