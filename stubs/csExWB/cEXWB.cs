@@ -47,6 +47,9 @@ namespace csExWB
         public IfacesEnumsStructsClasses.DOCHOSTUIDBLCLK WBDOCHOSTUIDBLCLK { get; set; }
         public int WBDOCHOSTUIFLAG { get; set; }
 
+        // the control's name text; the WebBrowser of Windows Forms refuses a Text
+        public override string Text { get; set; }
+
         public void Navigate2(string url)
         {
             Navigate(url);
