@@ -4,6 +4,7 @@ using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PddClients;
+using ShopPresenter;
 using ShopStoreData;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Business.Service.Cache;

@@ -132,9 +132,23 @@ internal static class GlobalSettings
 		version = value;
 	}
 
+	/// <summary>
+	/// 微店应用的 AppSecret（AppKey 为 productName）
+	/// </summary>
+	internal static string WMe0DoAKOG()
+	{
+		return global::Renrafen.ToolBox.Business.Service.Cache.VDianAppInfo.VDAppSecret;
+	}
+
+	internal static string GetAppSecret()
+	{
+		return WMe0DoAKOG();
+	}
+
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	static GlobalSettings()
 	{
 		DefaultText = "";
+		productName = global::Renrafen.ToolBox.Business.Service.Cache.VDianAppInfo.VDAppKey;
 	}
 }

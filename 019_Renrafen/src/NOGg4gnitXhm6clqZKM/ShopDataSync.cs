@@ -86,7 +86,7 @@ namespace NOGg4gnitXhm6clqZKM
                     }
                     //解密后的授权码
                     string authCode = RijndaelCrypt.DecryptTo(e.Authcode);
-                    AlibabaClientAdapter api = ShopInfoBuilder.CreateClient(authCode,
+                    AlibabaClientAdapter api = ShopInfoBuilder.CreateClientWithSession(authCode,
                         false, e);
                     //请求实例
                     DeliveryTemplateListRequest request = new DeliveryTemplateListRequest();
@@ -192,7 +192,7 @@ namespace NOGg4gnitXhm6clqZKM
                     }
                     //解密后的授权码
                     string authCode = RijndaelCrypt.DecryptTo(e.Authcode);
-                    AlibabaClientAdapter api = ShopInfoBuilder.CreateClient(authCode,
+                    AlibabaClientAdapter api = ShopInfoBuilder.CreateClientWithSession(authCode,
                         false, e);
                     if (api == null)
                     {
@@ -355,7 +355,7 @@ namespace NOGg4gnitXhm6clqZKM
                     }
                     //解密后的授权码
                     string authCode = RijndaelCrypt.DecryptTo(e.Authcode);
-                    AlibabaClientAdapter api = ShopInfoBuilder.CreateClient(authCode,
+                    AlibabaClientAdapter api = ShopInfoBuilder.CreateClientWithSession(authCode,
                         false, e);
                     if (api == null)
                     {

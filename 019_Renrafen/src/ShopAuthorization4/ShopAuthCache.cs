@@ -303,7 +303,7 @@ internal static class ShopAuthCache
                 {
                     authCodes[shopid] = getAuthCode;
                     //更新在线用户
-                    ShopSyncService.GetInstance().SyncShop(shop);
+                    ShopDataSync.GetInstance().SyncShop(shop);
                     return getAuthCode;
                 }
             }
@@ -534,7 +534,7 @@ internal static class ShopAuthCache
                     {
                         authCodes[e.Id] = sessionStr;
                         //更新在线用户
-                        ShopSyncService.GetInstance().SyncShop(e);
+                        ShopDataSync.GetInstance().SyncShop(e);
                     }
                 }
             }

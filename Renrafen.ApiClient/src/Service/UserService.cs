@@ -45,6 +45,11 @@ namespace Renrafen.ApiClient.Service
 		/// 版本名称
 		/// </summary>
 		public string LimitsName { get; set; }
+
+		/// <summary>
+		/// 版本号
+		/// </summary>
+		public string VersionNum { get; set; }
 	}
 
 	public class GetUserMsgsResponse : BaseResponse

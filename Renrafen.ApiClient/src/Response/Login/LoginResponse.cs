@@ -13,6 +13,10 @@ namespace Renrafen.ApiClient.Response.Login
 
 		public string ErrorMessage { get; set; }
 
+		public string SubErrorCode { get; set; }
+
+		public string SubErrorMessage { get; set; }
+
 		public bool IsOk
 		{
 			get { return !IsError; }

@@ -1,0 +1,13 @@
+namespace Renrafen.ToolBox.DbEntity
+{
+	/// <summary>
+	/// 平台（sys_shop.sysid）
+	/// </summary>
+	public class TBSysEntity
+	{
+		public enum SysEnum
+		{
+			PDD = 26,
+		}
+	}
+}
