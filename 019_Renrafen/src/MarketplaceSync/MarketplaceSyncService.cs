@@ -12,7 +12,7 @@ using TELBEVEL.Response;
 namespace MarketplaceSync
 {
     /// <summary>
-    /// 店铺数据服务：读本地的店铺数据，并按平台从淘宝（ShopSyncer）、1688（ShopDataSync）、拼多多下载刷新
+    /// 店铺数据服务：读本地的店铺数据，并按平台从淘宝/天猫（ShopSyncer）、1688（ShopDataSync）、拼多多下载刷新
     /// </summary>
     internal class MarketplaceSyncService : IShopDataService, IServiceBase
     {
@@ -89,7 +89,7 @@ namespace MarketplaceSync
             {
                 ShopDataSync.GetInstance().SyncShop(shop);
             }
-            else
+            else if (IsTaobao(shop))
             {
                 ShopSyncer.GetInstance().SyncShop(shop);
             }
@@ -97,7 +97,10 @@ namespace MarketplaceSync
 
         public void RefreshSizeMapping(int shopId)
         {
-            ShopSyncer.GetInstance().SyncSizeMappingTemplates(shopId);
+            if (IsTaobao(_dao.GetShopById(shopId)))
+            {
+                ShopSyncer.GetInstance().SyncSizeMappingTemplates(shopId);
+            }
         }
 
         public void RefreshShopShip(int shopId)
@@ -107,7 +110,7 @@ namespace MarketplaceSync
             {
                 ShopDataSync.GetInstance().SyncDeliveryTemplates(shop);
             }
-            else
+            else if (IsTaobao(shop))
             {
                 ShopSyncer.GetInstance().SyncShipTemplates(shopId);
             }
@@ -124,7 +127,7 @@ namespace MarketplaceSync
             {
                 ShopDataSync.GetInstance().SyncShopSorts(shop);
             }
-            else
+            else if (IsTaobao(shop))
             {
                 ShopSyncer.GetInstance().SyncShopSorts(shop);
             }
@@ -137,19 +140,23 @@ namespace MarketplaceSync
             {
                 ShopDataSync.GetInstance().SyncPictureCategories(shop);
             }
-            else
+            else if (IsTaobao(shop))
             {
                 ShopSyncer.GetInstance().SyncPictureCategories(shopId);
             }
         }
 
         /// <summary>
-        /// 清掉缓存的 sessionkey，重新取淘宝的调用对象
+        /// 淘宝授权过期时刷新（需要时静默重新授权）
         /// </summary>
         public bool RefreshTaobaoSession(int shopId)
         {
-            ShopAuthorization4.ShopAuthCache.ClearAuthCode(shopId);
-            return ShopLookup.ShopLookup2.CreateToolInfo(shopId) != null;
+            Sys_shop shop = _dao.GetShopById(shopId);
+            if (!IsTaobao(shop))
+            {
+                return false;
+            }
+            return ShopAuthentication.ShopSessionCache.GetTopContext(shop, true, true) != null;
         }
 
         /// <summary>
@@ -201,6 +208,14 @@ namespace MarketplaceSync
         }
 
         #endregion
+
+        /// <summary>
+        /// 淘宝（1）或天猫（11）店铺
+        /// </summary>
+        private static bool IsTaobao(Sys_shop shop)
+        {
+            return shop != null && (shop.Sysid == 1 || shop.Sysid == 11);
+        }
 
         private bool SavePddSorts(int shopId, IList<TELBEVEL.Response.Sort> sorts)
         {
