@@ -20,7 +20,6 @@ internal static class GlobalSettings
 
 	private static string version;
 
-	private static string appSecret;
 
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[global::System.Runtime.CompilerServices.SpecialName]
@@ -134,16 +133,23 @@ internal static class GlobalSettings
 		version = value;
 	}
 
-	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	[global::System.Runtime.CompilerServices.SpecialName]
+	/// <summary>
+	/// 微店应用的 AppSecret（AppKey 为 productName）
+	/// </summary>
+	internal static string WMe0DoAKOG()
+	{
+		return global::Renrafen.ToolBox.Business.Service.Cache.VDianAppInfo.VDAppSecret;
+	}
+
 	internal static string GetAppSecret()
 	{
-		return appSecret;
+		return WMe0DoAKOG();
 	}
 
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	static GlobalSettings()
 	{
 		DefaultText = "";
+		productName = global::Renrafen.ToolBox.Business.Service.Cache.VDianAppInfo.VDAppKey;
 	}
 }
