@@ -175,6 +175,7 @@ namespace ErikEJ.SqlCe
         public SqlCeBulkCopy(string connectionString, SqlCeBulkCopyOptions options) { }
         public string DestinationTableName { get; set; }
         public void WriteToServer(DataTable table) { throw new NotSupportedException("SQL Server Compact is not available on this machine"); }
+        public void WriteToServer(System.Collections.IEnumerable list, Type entityType) { throw new NotSupportedException("SQL Server Compact is not available on this machine"); }
         public void Dispose() { }
     }
 }

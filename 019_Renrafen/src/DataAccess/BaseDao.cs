@@ -1,9 +1,9 @@
 namespace DataAccess;
 
 using ConfigAccess;
-using DataInterfaces;
+using BaseDataAccess;
 using Renrafen.ToolBox.Common;
 
-internal class BaseDao : AppConfigBase, DAO_CategorySync, IDaoBase
+internal class BaseDao : AppConfigBase, IBaseDao, IDaoBase
 {
 }

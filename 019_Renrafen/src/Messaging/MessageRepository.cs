@@ -4,7 +4,6 @@ using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using System;
-using Renrafen.ToolBox.DaoCommon;
 
 #pragma warning disable 612,618
 namespace Messaging

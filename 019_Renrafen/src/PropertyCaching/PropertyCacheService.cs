@@ -435,7 +435,7 @@ namespace PropertyCaching {
 
             PropertyValueResolver pz = this.CreatePropertyValueResolver();
 
-            IList<Sys_sysProperty> list = pz.fUgCtxDowG(property, tbPropertyNameList, sortId, targetSortId, sourceSysId, dt, valueDt);
+            IList<Sys_sysProperty> list = pz.GetPropertyResult(property, tbPropertyNameList, sortId, targetSortId, sourceSysId, dt, valueDt);
             //判断商品属性和非商品属性转换问题
             return FilterConvertedProperties(property, list);
         }

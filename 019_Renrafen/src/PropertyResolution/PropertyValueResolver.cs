@@ -10,6 +10,7 @@ using PropertyService;
 using PropertySizeData;
 using TextMatching;
 using DataConvert = Renrafen.CommonUtil.DataConvert;
+using StringSimilar = Renrafen.CommonUtil.StringSimilar;
 
 namespace PropertyResolution
 {

@@ -14,7 +14,7 @@ namespace ToolVersions
     {
         public Tool_productsInfo GetProduct(string toolCode)
         {
-            IList<Tool_productsInfo> lst = this.CreateSession().GetEntityListByWhere<Tool_productsInfo>("select * from Tool_productsInfo where Code=?", new object[] { toolCode });
+            IList<Tool_productsInfo> lst = this.CreateSession().GetEntityListByWhere<Tool_productsInfo>("select * from Tool_productsInfo where Code={0}", new object[] { toolCode });
             if(lst==null||lst.Count<=0)
             {
                 return null;
@@ -29,7 +29,7 @@ namespace ToolVersions
         /// </summary>
         public Tool_version GetToolVer(string toolCode)
         {
-            IList<Tool_version> lst = this.CreateSession().GetEntityListByWhere<Tool_version>("select * from Tool_version where Toolcode=?", new object[] { toolCode });
+            IList<Tool_version> lst = this.CreateSession().GetEntityListByWhere<Tool_version>("select * from Tool_version where Toolcode={0}", new object[] { toolCode });
             if (lst == null || lst.Count <= 0)
             {
                 return null;
@@ -50,7 +50,7 @@ namespace ToolVersions
             {
                 return;
             }
-            IList<Tool_version> lst = this.CreateSession().GetEntityListByWhere<Tool_version>("select * from Tool_version where Toolcode=?", new object[] { toolCode });
+            IList<Tool_version> lst = this.CreateSession().GetEntityListByWhere<Tool_version>("select * from Tool_version where Toolcode={0}", new object[] { toolCode });
             Tool_version v = null;
             if (lst != null && lst.Count > 0)
             {

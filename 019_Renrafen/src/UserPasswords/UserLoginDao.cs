@@ -1,6 +1,6 @@
 using UserPasswords;
 using ConfigAccess;
-using Passwords;
+using UserData;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 

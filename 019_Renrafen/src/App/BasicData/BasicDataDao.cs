@@ -24,7 +24,7 @@ namespace App.BasicData
                 {
                     object[] parameter = { 0 };
                     IList<Sys_sysInfo> list = this.CreateSession().GetEntityListByWhere<Sys_sysInfo>("Verify=?", parameter, "ID");
-                    _sys_IdSection = Sys_sysInfo.ConnectValuesWithChar(list, "ID");
+                    _sys_IdSection = Sys_sysInfo.ConnectValuesWithChar(list, "ID", WrapCharType.None, false);
                 }
                 return _sys_IdSection;
             }

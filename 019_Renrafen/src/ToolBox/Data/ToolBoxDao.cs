@@ -22,6 +22,8 @@ using App.UpdateTracking;
 
 namespace ToolBox.Data
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
+
     internal class ToolBoxDao : AppConfigBase, IUpdateTrackingDao, IDaoBase
     {
         private static Dictionary<string, IList<string>> _Tool_pubScopUsers = new Dictionary<string, IList<string>>();
@@ -44,6 +46,11 @@ namespace ToolBox.Data
 
         public void InsertListQuickly<T>(List<T> e, Type o, string t) where T : BaseEntity
         {
+            if (AppConfig.DbType != DbTypeEnum.SqlServerCe)
+            {
+                InsertList(e);
+                return;
+            }
             SqlCeBulkCopyOptions _options = 0;
             _options = _options | SqlCeBulkCopyOptions.KeepNulls;
             _options = _options | SqlCeBulkCopyOptions.KeepIdentity;
@@ -87,10 +94,10 @@ namespace ToolBox.Data
 
         public DateTime GetLastUpdateTime(string e)
         {
-            string _Const_StrWhere = "datatype=? AND tablename=?";
+            string _Const_StrWhere = "datatype={0} AND tablename={1}";
             object[] _Paramlist = new object[]
             {
-                (int)SysBaseDataTypeEnum.Table,e
+                1,e
             };
             Sys_dataUpdateInfo _entity = CreateSession().GetFristEntityByWhere<Sys_dataUpdateInfo>(_Const_StrWhere, _Paramlist);
             DateTime _result = DateTime.Now;
@@ -107,16 +114,16 @@ namespace ToolBox.Data
 
         public void UpdateLastUpdateTime(string e, DateTime o)
         {
-            string _Const_StrWhere = "datatype=? AND tablename=?";
+            string _Const_StrWhere = "datatype={0} AND tablename={1}";
             object[] _Paramlist = new object[]
             {
-                (int)SysBaseDataTypeEnum.Table,e
+                1,e
             };
             Sys_dataUpdateInfo _entity = CreateSession().GetFristEntityByWhere<Sys_dataUpdateInfo>(_Const_StrWhere, _Paramlist);
             if (null == _entity)
             {
                 _entity = new Sys_dataUpdateInfo();
-                _entity.Datatype = (int)SysBaseDataTypeEnum.Table;
+                _entity.Datatype = 1;
                 _entity.Tablename = e;
                 _entity.Updatetime = o;
                 CreateSession().Insert(_entity);

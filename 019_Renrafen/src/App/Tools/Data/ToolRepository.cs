@@ -260,10 +260,10 @@ namespace App.Tools.Data
 			if (shopsCount <= 0)
 			{
 				tip = new DocumentEntity();
-				tip.SetTipType(5);
-				tip.SetParams(null);
-				tip.SetText(StringTable.GetString(63614));
-				tip.SetCode(StringTable.GetString(63696));
+				tip.Rank = 5;
+				tip.Tags = null;
+				tip.Description = StringTable.GetString(63614);
+				tip.Title = StringTable.GetString(63696);
 				tips.Add(tip);
 			}
 			else
@@ -277,37 +277,37 @@ namespace App.Tools.Data
 					if (shops[index].Sysid != 12 && shops[index].OrderDeadLine <= new System.DateTime(2000, 1, 1))
 					{
 						tip = new DocumentEntity();
-						tip.SetCode(StringTable.GetString(61402));
-						tip.SetParams(new string[]
+						tip.Title = StringTable.GetString(61402);
+						tip.Tags = new string[]
 						{
 							shops[index].Id.ToString()
-						});
-						tip.SetTipType(4);
-						tip.SetText(shopName + StringTable.GetString(61380) + shops[index].Username + StringTable.GetString(63714));
+						};
+						tip.Rank = 4;
+						tip.Description = shopName + StringTable.GetString(61380) + shops[index].Username + StringTable.GetString(63714);
 						tips.Add(tip);
 					}
 					else if (shops[index].Sysid != 12 && shops[index].OrderDeadLine <= now)
 					{
 						tip = new DocumentEntity();
-						tip.SetCode(StringTable.GetString(63750));
-						tip.SetParams(new string[]
+						tip.Title = StringTable.GetString(63750);
+						tip.Tags = new string[]
 						{
 							shops[index].Id.ToString()
-						});
-						tip.SetTipType(4);
-						tip.SetText(shopName + StringTable.GetString(61380) + shops[index].Username + StringTable.GetString(63772));
+						};
+						tip.Rank = 4;
+						tip.Description = shopName + StringTable.GetString(61380) + shops[index].Username + StringTable.GetString(63772);
 						tips.Add(tip);
 					}
 					else if (shops[index].Sysid != 12 && (shops[index].OrderDeadLine - now).TotalDays <= 3.0)
 					{
 						tip = new DocumentEntity();
-						tip.SetCode(StringTable.GetString(63750));
-						tip.SetParams(new string[]
+						tip.Title = StringTable.GetString(63750);
+						tip.Tags = new string[]
 						{
 							shops[index].Id.ToString()
-						});
-						tip.SetTipType(3);
-						tip.SetText(shopName + StringTable.GetString(61380) + shops[index].Username + StringTable.GetString(63796));
+						};
+						tip.Rank = 3;
+						tip.Description = shopName + StringTable.GetString(61380) + shops[index].Username + StringTable.GetString(63796);
 						tips.Add(tip);
 					}
 				}

@@ -17,7 +17,7 @@ namespace Renrafen.ToolBox.Register
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::PropertyStore.PropertyDao>()).As<global::App.PropertyData.IPropertyDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::DataAccess.BaseDao>()).As<global::BaseDataAccess.IBaseDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolBox.Account.LoginDao2>()).As<global::LoginDaos.ILoginDao>();
-			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::UserPasswords.UserLoginDao>()).As<global::PasswordData.IPasswordDao>();
+			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::UserPasswords.UserLoginDao>()).As<global::UserData.IPasswordDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolBox.Data.ToolBoxDao>()).As<global::App.UpdateTracking.IUpdateTrackingDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolBox.Tools.ToolUsageDao>()).As<global::ToolData2.IToolDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::RelToolStore.RelToolDao>()).As<global::RelToolData.IRelToolDao>();

@@ -3,6 +3,7 @@ using Renrafen.CommonUtil;
 
 namespace Renrafen.ToolBox.Business.Service
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
     /// <summary>
     /// web服务工厂类
     /// </summary>

@@ -1,0 +1,8 @@
+using Renrafen.ToolBox.Common;
+
+namespace BaseDataAccess
+{
+	internal interface IBaseDao : IDaoBase
+	{
+	}
+}
