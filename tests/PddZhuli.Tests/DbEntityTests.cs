@@ -73,5 +73,31 @@ namespace PddZhuli.Tests
 			var shops = (System.Collections.Generic.IList<Sys_sysSort>)dao.GetType().GetMethod("GetSortListNew").Invoke(dao, new object[] { 99, 9901, 99 });
 			Assert.Equal("男装", Assert.Single(shops).Name);
 		}
+
+		// the message centre's store (MessagePoller saves, MessagePresenter reads through IMessageDao = MessageRepository):
+		// the latest are the unread messages of the last week that are not the logistics polling ones; deleted ones go
+		[Fact]
+		public void MessageRepositoryKeepsLatestPollingAndDeletedMessagesApart()
+		{
+			object dbDao = Activator.CreateInstance(Host.GetType("DbSchemaUpdater.DbUpdater"), true);
+			object updater = Activator.CreateInstance(Host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { dbDao }, null);
+			Assert.True((bool)updater.GetType().GetMethod("UpdateDb").Invoke(updater, new object[] { null, null }));
+			using (Session session = new Session())
+			{
+				session.ReloadDbSchema();
+				session.ExecuteNonQuery("delete from sys_msg");
+			}
+			object dao = Activator.CreateInstance(Host.GetType("Messaging.MessageRepository"), true);
+			Func<string, object[], object> call = (name, args) => dao.GetType().GetMethod(name).Invoke(dao, args);
+			call("InsertOrUpdateMsg", new object[] { new Sys_msg { Id = 1, Title = "新", Receiver = "pdd123", Crtdate = DateTime.Now, Isread = 0, Isdo = 0 } });
+			call("InsertOrUpdateMsg", new object[] { new Sys_msg { Id = 2, Title = "旧", Receiver = "pdd123", Crtdate = DateTime.Now.AddDays(-10), Isread = 0, Isdo = 0 } });
+			call("InsertOrUpdateMsg", new object[] { new Sys_msg { Id = 3, Title = "物流", Receiver = "Logistics", Crtdate = DateTime.Now, Isread = 0, Isdo = 0 } });
+
+			var latest = (System.Collections.Generic.IList<Sys_msg>)call("GetLatestMsg", null);
+			Assert.Equal("新", Assert.Single(latest).Title);
+			Assert.Equal("物流", Assert.Single((System.Collections.Generic.IList<Sys_msg>)call("GetMsgPollingLatestMsg", null)).Title);
+			call("DelMsg", new object[] { latest });
+			Assert.Empty((System.Collections.Generic.IList<Sys_msg>)call("GetLatestMsg", null));
+		}
 	}
 }
