@@ -18,7 +18,7 @@ namespace ShopService
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public IList<Sys_shop> GetShops()
         {
-            string sql = "SELECT * FROM Sys_shop WHERE isdelete = 0 ";
+            string sql = "isdelete = 0 ";
             return CreateSession().GetEntityListByWhere<Sys_shop>(sql, null);
         }
 
@@ -36,24 +36,21 @@ namespace ShopService
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Sys_shop GetShopBySysIdAndAcountContainsDel( int sysid, string accountName )
         {
-            string sql = @"SELECT *
-FROM [dbo].[Sys_shop] poop
-
-WHERE Isdelete=0 and sysid = @0 and username=@1";
+            string sql = @"Isdelete=0 and sysid = {0} and username={1}";
             return CreateSession().GetFristEntityByWhere<Sys_shop>(sql, new object[] { sysid, accountName });
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Sys_shop GetShopBySysIdAndAcount( int sysid, string accountName )
         {
-            string sql = "SELECT * FROM Sys_shop WHERE isdelete = 0 and sysid = @0 and username=@1";
+            string sql = "isdelete = 0 and sysid = {0} and username={1}";
             return CreateSession().GetFristEntityByWhere<Sys_shop>(sql, new object[] { sysid, accountName });
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Sys_shop GetShopByName( string accountName )
         {
-            string sql = "SELECT * FROM Sys_shop WHERE isdelete = 0 and  username=@0";
+            string sql = "isdelete = 0 and  username={0}";
             return CreateSession().GetFristEntityByWhere<Sys_shop>(sql, new object[] { accountName });
         }
 

@@ -14,7 +14,7 @@ namespace ToolProductSorts
         public string GetToolProductSorts(string code)
         {
             //获取小组件分类
-            string sql = "select * from Tool_productSort where ToolCode={0} order by OrderNum";
+            string sql = "ToolCode={0} order by OrderNum";
             Session session = CreateSession();
             IList<Tool_productSort> lst = session.GetEntityListByWhere<Tool_productSort>(sql, new object[]{code}, new string[]{"SortCode"});
 
@@ -25,7 +25,7 @@ namespace ToolProductSorts
             }
 
             //获取已排序的分类集
-            sql = "select * from Tool_sort where SortCode in(" + strSorts + ") order by OrderNum";
+            sql = "SortCode in(" + strSorts + ") order by OrderNum";
             IList<Tool_sort> lstSorts = session.GetEntityListByWhere<Tool_sort>(sql, null, new string[] { "Code" });
             return Tool_sort.ConnectValuesWithChar(lstSorts, "Code", WrapCharType.Non, true);
         }

@@ -10,11 +10,12 @@ using Renrafen.ToolBox.Common;
 
 namespace ToolVersions
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
     class ToolVersionDao : AppConfigBase, IUpgradeDao, IDaoBase
     {
         public Tool_productsInfo GetProduct(string toolCode)
         {
-            IList<Tool_productsInfo> lst = this.CreateSession().GetEntityListByWhere<Tool_productsInfo>("select * from Tool_productsInfo where Code={0}", new object[] { toolCode });
+            IList<Tool_productsInfo> lst = this.CreateSession().GetEntityListByWhere<Tool_productsInfo>("Code={0}", new object[] { toolCode });
             if(lst==null||lst.Count<=0)
             {
                 return null;
@@ -29,7 +30,7 @@ namespace ToolVersions
         /// </summary>
         public Tool_version GetToolVer(string toolCode)
         {
-            IList<Tool_version> lst = this.CreateSession().GetEntityListByWhere<Tool_version>("select * from Tool_version where Toolcode={0}", new object[] { toolCode });
+            IList<Tool_version> lst = this.CreateSession().GetEntityListByWhere<Tool_version>("Toolcode={0}", new object[] { toolCode });
             if (lst == null || lst.Count <= 0)
             {
                 return null;
@@ -50,7 +51,7 @@ namespace ToolVersions
             {
                 return;
             }
-            IList<Tool_version> lst = this.CreateSession().GetEntityListByWhere<Tool_version>("select * from Tool_version where Toolcode={0}", new object[] { toolCode });
+            IList<Tool_version> lst = this.CreateSession().GetEntityListByWhere<Tool_version>("Toolcode={0}", new object[] { toolCode });
             Tool_version v = null;
             if (lst != null && lst.Count > 0)
             {
@@ -83,7 +84,7 @@ namespace ToolVersions
         {
             get
             {
-                return GetThirdConfig();
+                return AppConfig.GetConfig("UpdateHost", "DownloadUrl", "http://kucun.pdd321.com/");
             }
         }
     }

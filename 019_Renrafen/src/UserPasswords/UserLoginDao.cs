@@ -21,7 +21,7 @@ namespace UserPasswords
 
         public Sys_user GetLastLoginUser()
         {
-            return this.CreateSession().GetFristEntityByWhere<Sys_user>("select * from Sys_user order by LastLoginTime desc", null);
+            return this.CreateSession().GetFristEntityByWhere<Sys_user>("1=1 order by latestlogintime desc", null);
         }
     }
 }
