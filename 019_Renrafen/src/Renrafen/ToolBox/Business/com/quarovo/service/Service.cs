@@ -1,3 +1,5 @@
+// Stand-in for the web-reference proxy (SoapHttpClientProtocol) of the vendor's SOAP service "SpeedServer" (category
+// properties, default values, base data): without System.Web.Services, it posts SOAP 1.1 envelopes to its Url.
 namespace Renrafen.ToolBox.Business.com.quarovo.service {
     using System.IO;
     using System.Net;
