@@ -99,5 +99,32 @@ namespace PddZhuli.Tests
 			call("DelMsg", new object[] { latest });
 			Assert.Empty((System.Collections.Generic.IList<Sys_msg>)call("GetLatestMsg", null));
 		}
+
+		// the shop list and the save's duplicate check (IShopStoreDao = ShopDao): deleted shops drop out of the list and of
+		// the account lookup
+		[Fact]
+		public void ShopStoreListsLiveShopsAndFindsThemByAccount()
+		{
+			object dbDao = Activator.CreateInstance(Host.GetType("DbSchemaUpdater.DbUpdater"), true);
+			object updater = Activator.CreateInstance(Host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { dbDao }, null);
+			Assert.True((bool)updater.GetType().GetMethod("UpdateDb").Invoke(updater, new object[] { null, null }));
+			Sys_shop shop;
+			using (Session session = new Session())
+			{
+				session.ReloadDbSchema();
+				session.ExecuteNonQuery("delete from sys_shop where sysid=98");
+				shop = session.Insert(new Sys_shop { Name = "店一", Sysid = 98, Username = "acc98", Isdelete = 0 });
+				session.Insert(new Sys_shop { Name = "店二", Sysid = 98, Username = "gone98", Isdelete = 1 });
+			}
+			object dao = Activator.CreateInstance(Host.GetType("ShopService.ShopDao"), true);
+			Func<string, object[], object> call = (name, args) => dao.GetType().GetMethod(name).Invoke(dao, args);
+			var shops = (System.Collections.Generic.IList<Sys_shop>)call("GetShops", null);
+			Assert.Contains(shops, s => s.Username == "acc98");
+			Assert.DoesNotContain(shops, s => s.Username == "gone98");
+			Assert.Equal(shop.Id, ((Sys_shop)call("GetShopBySysIdAndAcount", new object[] { 98, "acc98" })).Id);
+			Assert.Null(call("GetShopBySysIdAndAcount", new object[] { 98, "gone98" }));
+			call("DeleteShop", new object[] { shop.Id });
+			Assert.Null(call("GetShopByName", new object[] { "acc98" }));
+		}
 	}
 }

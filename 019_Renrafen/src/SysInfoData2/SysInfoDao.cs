@@ -11,7 +11,7 @@ namespace SysInfoData2
     {
         public IList<Sys_sysInfo> GetSysInfos()
         {
-            string where = "select   top 0    Name,ParentId  from Sys_sysInfo where ParentId =@ParentId";
+            string where = "1=1 order by Id";
             object[] paras = null;
             paras = new object[] { 0 };
             return CreateSession().GetEntityListByWhere<Sys_sysInfo>(where, paras);
