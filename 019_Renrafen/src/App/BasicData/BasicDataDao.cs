@@ -24,7 +24,7 @@ namespace App.BasicData
                 {
                     object[] parameter = { 0 };
                     IList<Sys_sysInfo> list = this.CreateSession().GetEntityListByWhere<Sys_sysInfo>("Verify=?", parameter, "ID");
-                    _sys_IdSection = Sys_sysInfo.ConnectValuesWithChar(list, "ID");
+                    _sys_IdSection = Sys_sysInfo.ConnectValuesWithChar(list, "ID", WrapCharType.None, false);
                 }
                 return _sys_IdSection;
             }
@@ -480,7 +480,7 @@ namespace App.BasicData
         /// <returns></returns>
         public DateTime GetLastUpdateTime(string tablename)
         {
-            string where = "Datatype=?  AND Tablename = ?";
+            string where = "Datatype={0}  AND Tablename = {1}";
             object[] parameter = { 1, tablename };
             Sys_dataUpdateInfo dataInfo = this.CreateSession().GetFristEntityByWhere<Sys_dataUpdateInfo>(where, parameter);
             DateTime lastupdatetime = DateTime.Now;
@@ -501,7 +501,7 @@ namespace App.BasicData
         /// <param name="updatetime"></param>
         public void UpdateLastUpdateTime(string tablename, DateTime updatetime)
         {
-            string where = "Datatype=?  AND Tablename = ?";
+            string where = "Datatype={0}  AND Tablename = {1}";
             object[] parameter = { 1, tablename };
             Sys_dataUpdateInfo dataInfo = this.CreateSession().GetFristEntityByWhere<Sys_dataUpdateInfo>(where, parameter);
 
