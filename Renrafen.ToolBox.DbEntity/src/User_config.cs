@@ -13,6 +13,13 @@ namespace Renrafen.ToolBox.DbEntity
 			this.entityCus=new EntityCustom("user_config");
 		}
 		
+		/// <summary>
+		/// 用户分类映射的配置组、"已按最新时间清空过"标志及其值（BaseDataSyncWorker.UpdateUserSortMapping）
+		/// </summary>
+		public const string GROUP = "UserSortMapping";
+		public const string SORT_MAPPING_NEWEST_TIME_UPDATED_FLAG = "SortMappingNewestTimeUpdated";
+		public const string CURRENT_LOGIN_USER_ID = "CurrentLoginUserId";
+
 		private EntityCustom entityCus;
 		public override EntityCustom EntityCustom
 		{
