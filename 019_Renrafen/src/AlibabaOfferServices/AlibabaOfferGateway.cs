@@ -1,6 +1,6 @@
 using Alibaba.Api.Request;
 using Alibaba.Api.Response;
-using Renrafen.Common;
+using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.ViewEntity;
 using Renrafen.ApiClient;
@@ -52,13 +52,13 @@ namespace AlibabaOfferServices
 
         public OfferModifyResponse OfferModify(OfferModifyRequest req, int shopId)
         {
-            AlibabaClientAdapter client = ShopInfoBuilder.BuildClient(shopId, false);
+            AlibabaClientAdapter client = ShopInfoBuilder.CreateClient(shopId, false);
             return client.Execute<OfferModifyResponse>(req);
         }
 
         public OfferNewResponse OfferNew(OfferNewRequest req, int shopId)
         {
-            AlibabaClientAdapter client = ShopInfoBuilder.BuildClient(shopId, false);
+            AlibabaClientAdapter client = ShopInfoBuilder.CreateClient(shopId, false);
             return client.Execute<OfferNewResponse>(req);
         }
 
@@ -94,7 +94,7 @@ namespace AlibabaOfferServices
 
         public IbankImageUploadResponse IbankImageUpload(IbankImageUploadRequest req, int shopId)
         {
-            AlibabaClientAdapter client = ShopInfoBuilder.BuildClient(shopId, false);
+            AlibabaClientAdapter client = ShopInfoBuilder.CreateClient(shopId, false);
             return client.Execute<IbankImageUploadResponse>(req);
         }
 

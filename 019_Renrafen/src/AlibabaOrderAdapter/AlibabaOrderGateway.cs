@@ -4,7 +4,7 @@ using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
 using Renrafen.ToolBox.ViewEntity;
-using RenrafenDataUtil;
+using Renrafen.DataUtil;
 using ShopListService;
 using ShopStoreData;
 using ShopData2;

@@ -1,4 +1,4 @@
-using Renrafen.Common;
+using Renrafen.CommonUtil;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
 using Alibaba.Api;

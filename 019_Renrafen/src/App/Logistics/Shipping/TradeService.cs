@@ -4,7 +4,7 @@ namespace App.Logistics.Shipping
 {
     internal class TradeService : LogisticsService.ILogisticsService, Renrafen.ToolBox.Common.IServiceBase
     {
-        ShopData.IShopDao shopDao;
+        global::ShopData.IShopDao shopDao;
         ShopStoreData.IShopStoreDao shopStoreDao;
        
         public TradeService()
@@ -12,7 +12,7 @@ namespace App.Logistics.Shipping
         {
             shopDao = null;
             shopStoreDao = null;
-            shopDao = Renrafen.ToolBox.Common.ObjectGetter.GetDao<ShopData.IShopDao>();
+            shopDao = Renrafen.ToolBox.Common.ObjectGetter.GetDao<global::ShopData.IShopDao>();
             shopStoreDao = Renrafen.ToolBox.Common.ObjectGetter.GetDao<ShopStoreData.IShopStoreDao>();
         }
 

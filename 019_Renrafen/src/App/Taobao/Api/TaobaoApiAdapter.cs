@@ -1,7 +1,7 @@
 using System;
 using Top.Api.Request;
 using Top.Api.Response;
-using Renrafen.Common;
+using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Tool;
 using ShopLookup;
 using TopApi;
