@@ -40,7 +40,9 @@ namespace Top.Api
 
 		public DefaultTopClient(string serverUrl, string appKey, string appSecret, string format)
 		{
-			this.serverUrl = serverUrl;
+			// the TOP gateway (or the vendor's relay to it) that the program names is re-rooted on this machine (appSettings TopGateway)
+			string gateway = System.Configuration.ConfigurationManager.AppSettings["TopGateway"];
+			this.serverUrl = string.IsNullOrEmpty(gateway) ? serverUrl : gateway;
 			this.appKey = appKey;
 		}
 

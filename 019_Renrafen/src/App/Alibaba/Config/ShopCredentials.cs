@@ -148,8 +148,8 @@ namespace App.Alibaba.Config
 
 		static ShopCredentials()
 		{
-			taobaoGatewayUrl = StringTable.GetString(90900);
-			alibabaGatewayUrl = StringTable.GetString(91018);
+			taobaoGatewayUrl = Renrafen.ToolBox.Service.Cache.AlibabaAppInfo.OrdiRequestUrl;
+			alibabaGatewayUrl = Renrafen.ToolBox.Service.Cache.AlibabaAppInfo.RequestUrl;
 			signatureMethod = StringTable.GetString(91156);
 			defaultFormat = StringTable.GetString(91230);
 		}
