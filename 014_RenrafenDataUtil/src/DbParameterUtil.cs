@@ -32,6 +32,17 @@ namespace Renrafen.DataUtil
             if (parms == null || sql == null)
                 return;
 
+            //"?"参数按出现的次序即{0}、{1}……
+            if (optResSql.IndexOf("{0}") < 0)
+            {
+                string[] pieces = optResSql.Split('?');
+                for (int i = 1; i < pieces.Length; i++)
+                {
+                    pieces[i] = "{" + (i - 1).ToString() + "}" + pieces[i];
+                }
+                optResSql = string.Concat(pieces);
+            }
+
             string preLikStr = null;
             string curLikeStr = null;
             DbParameter newParm = null;

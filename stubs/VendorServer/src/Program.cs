@@ -1,6 +1,7 @@
-// Stand-in for the vendor's servers (not to be had): sign-in, the tool catalogue and upgrade files, messages, error logs
-// and usage analytics, answered from the JSON files of its data folder and from what it is sent. It is a sign-in
-// stand-in, not a licence server: every order, expiry or licence question is answered unpaid/expired.
+// Stand-in for the vendor's servers (not to be had): sign-in, the tool catalogue and upgrade files, messages, error logs,
+// usage analytics and the relay to Taobao's open platform (server time only), answered from the JSON files of its data
+// folder and from what it is sent. It is a sign-in stand-in, not a licence server: every order, expiry or licence
+// question is answered unpaid/expired.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -216,6 +217,11 @@ namespace VendorServer
 						if ((string)pic["Id"] == form["picUploadId"])
 							return new JObject { ["UserCode"] = pic["userCode"], ["TotalSize"] = pic["totalSize"] }.ToString();
 					return Error("404", "没有该图片上传记录");
+				case "TopApiDefaultTopClientHandler.ashx":
+					// 淘宝开放平台（TOP）的转发：淘宝不可达，只答服务器时间，其余接口答错误
+					if (form["method"] == "taobao.time.get")
+						return new JObject { ["time_get_response"] = new JObject { ["time"] = DateTime.Now.ToString(TimeFormat) } }.ToString();
+					return new JObject { ["error_response"] = new JObject { ["code"] = 22, ["msg"] = "Invalid method: " + form["method"] } }.ToString();
 				default:
 					return Error("404", "没有该接口：" + method);
 			}

@@ -389,7 +389,7 @@ namespace ToolBox.Data
             {
                 //修改商品分类对应关系
                 _Session.BeginTransaction();
-                _Const_StrWhere = "productid IN (" + _Const_StrWhere + ")";
+                _Const_StrWhere = "productcode IN (" + _Const_StrWhere + ")";
                 object[] _Paramlist = new object[] { };
                 IList<Tool_productSort> _hislist = _Session.GetEntityListByWhere<Tool_productSort>(_Const_StrWhere, _Paramlist);
                 Tool_productSort _entity = null;
@@ -448,7 +448,7 @@ namespace ToolBox.Data
                 //修改映射表
                 _Session.BeginTransaction();
                 string _Const_StrValues = _Const_StrWhere;
-                _Const_StrWhere = "ewhcode IN (" + _Const_StrValues + ")";
+                _Const_StrWhere = "toolcode IN (" + _Const_StrValues + ")";
                 object[] _Paramlist = new object[] { _Const_StrValues };
                 IList<Tool_rel> _hislist = _Session.GetEntityListByWhere<Tool_rel>(_Const_StrWhere, _Paramlist);
                 Tool_rel _entity = null;
@@ -505,7 +505,7 @@ namespace ToolBox.Data
                 //修改映射表
                 _Session.BeginTransaction();
                 string _Const_StrValues = _Const_StrWhere;
-                _Const_StrWhere = "ewhcode IN (" + _Const_StrValues + ")";
+                _Const_StrWhere = "toolcode IN (" + _Const_StrValues + ")";
                 object[] _Paramlist = new object[] { _Const_StrValues };
                 IList<Tool_SysInfo> _hislist = _Session.GetEntityListByWhere<Tool_SysInfo>(_Const_StrWhere, _Paramlist);
                 Tool_SysInfo _entity = null;
@@ -548,15 +548,15 @@ namespace ToolBox.Data
         public void DeleteToolProductWhichHasDel()
         {
             Session _Session = CreateSession();
-            string _Const_StrWhere = "1=1";
+            string _Const_StrWhere = "del=1";
             object[] _Paramlist = new object[] { };
-            string[] _strarr_select = { "productname", "productid" };
+            string[] _strarr_select = { "name", "code" };
             IList<Tool_productsInfo> _productlist = _Session.GetEntityListByWhere<Tool_productsInfo>(_Const_StrWhere, _Paramlist, _strarr_select);
             if (null == _productlist || _productlist.Count <= 0)
             {
                 return;
             }
-            string _Const_DelProduct = Tool_productsInfo.ConnectValuesWithChar(_productlist, "productid", WrapCharType.SingleQuotes, true);
+            string _Const_DelProduct = Tool_productsInfo.ConnectValuesWithChar(_productlist, "code", WrapCharType.SingleQuotes, true);
             if (string.IsNullOrEmpty(_Const_DelProduct))
             {
                 return;
@@ -564,14 +564,14 @@ namespace ToolBox.Data
             try
             {
                 _Session.BeginTransaction();
-                _Session.DeleteByWhere<Tool_productSort>("productid IN (" + _Const_DelProduct + ")", null);
-                _Session.DeleteByWhere<Tool_SysInfo>("productid IN (" + _Const_DelProduct + ")", null);
-                _Session.DeleteByWhere<Tool_rel>("productid IN (" + _Const_DelProduct + ")", null);
-                _Session.DeleteByWhere<Tool_rel>("whecode IN (" + _Const_DelProduct + ")", null);
+                _Session.DeleteByWhere<Tool_productSort>("productcode IN (" + _Const_DelProduct + ")", null);
+                _Session.DeleteByWhere<Tool_SysInfo>("toolcode IN (" + _Const_DelProduct + ")", null);
+                _Session.DeleteByWhere<Tool_rel>("toolcode IN (" + _Const_DelProduct + ")", null);
+                _Session.DeleteByWhere<Tool_rel>("reltoolcode IN (" + _Const_DelProduct + ")", null);
                 _Session.DeleteByWhere<Tool_useHistory>("productid IN (" + _Const_DelProduct + ")", null);
-                _Session.DeleteByWhere<Tool_version>("productid IN (" + _Const_DelProduct + ")", null);
+                _Session.DeleteByWhere<Tool_version>("toolcode IN (" + _Const_DelProduct + ")", null);
                 _Session.DeleteByWhere<Tool_files>("productid IN (" + _Const_DelProduct + ")", null);
-                _Session.DeleteByWhere<Tool_latestUse>("productid IN (" + _Const_DelProduct + ")", null);
+                _Session.DeleteByWhere<Tool_latestUse>("toolcode IN (" + _Const_DelProduct + ")", null);
                 _Session.DeleteByWhere<Tool_Often>("productid IN (" + _Const_DelProduct + ")", null);
                 _Session.DeleteByWhere<Tool_productsInfo>(_Const_StrWhere, null);
                 _Session.Commit();
@@ -587,15 +587,15 @@ namespace ToolBox.Data
         public void DeleteToolSortWhichHasDel()
         {
             Session _Session = CreateSession();
-            string _Const_StrWhere = "1=1";
+            string _Const_StrWhere = "del=1";
             object[] _Paramlist = new object[] { };
-            string[] _strarr_select = { "productname", "productid" };
+            string[] _strarr_select = { "name", "code" };
             IList<Tool_sort> _productlist = _Session.GetEntityListByWhere<Tool_sort>(_Const_StrWhere, _Paramlist, _strarr_select);
             if (null == _productlist || _productlist.Count <= 0)
             {
                 return;
             }
-            string _Const_DelProduct = Tool_sort.ConnectValuesWithChar(_productlist, "productid", WrapCharType.SingleQuotes, true);
+            string _Const_DelProduct = Tool_sort.ConnectValuesWithChar(_productlist, "code", WrapCharType.SingleQuotes, true);
             if (string.IsNullOrEmpty(_Const_DelProduct))
             {
                 return;
@@ -603,7 +603,7 @@ namespace ToolBox.Data
             try
             {
                 _Session.BeginTransaction();
-                _Session.DeleteByWhere<Tool_productSort>("sortid IN (" + _Const_DelProduct + ")", null);
+                _Session.DeleteByWhere<Tool_productSort>("sortcode IN (" + _Const_DelProduct + ")", null);
                 _Session.DeleteByWhere<Tool_sort>(_Const_StrWhere, null);
                 _Session.Commit();
             }
