@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
-using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
@@ -40,7 +39,7 @@ namespace StubSupport
 			{
 				if (kv.Value == null) continue;
 				if (sb.Length > 0) sb.Append('&');
-				sb.Append(HttpUtility.UrlEncode(kv.Key)).Append('=').Append(HttpUtility.UrlEncode(kv.Value));
+				sb.Append(WebUtility.UrlEncode(kv.Key)).Append('=').Append(WebUtility.UrlEncode(kv.Value));
 			}
 			using (WebClient wc = new WebClient { Encoding = Encoding.UTF8 })
 			{
