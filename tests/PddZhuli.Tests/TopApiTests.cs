@@ -28,7 +28,8 @@ namespace PddZhuli.Tests
             registrar.GetType().GetMethod("As").MakeGenericMethod(host.GetType("ConfigDaos.IConfigDao")).Invoke(registrar, null);
             ObjectGetter.Container = builder.Build();
 
-            string url = "http://127.0.0.1:8068/router/rest/";
+            string gateway = System.Configuration.ConfigurationManager.AppSettings["TopGateway"];
+            string url = gateway.Substring(0, gateway.LastIndexOf('/') + 1);
             Dictionary<string, string> sent = new Dictionary<string, string>();
             using (HttpListener listener = new HttpListener())
             {
