@@ -34,6 +34,7 @@ namespace Renrafen.ToolBox.Business.Service
                 request = (HttpWebRequest)WebRequest.Create(requestUrl);
                 request.Method = "POST";
                 request.ContentType = "application/x-www-form-urlencoded";
+                request.ContentLength = 0;
 
                 using (WebResponse response = request.GetResponse())
                 {
