@@ -217,6 +217,11 @@ namespace VendorServer
 						if ((string)pic["Id"] == form["picUploadId"])
 							return new JObject { ["UserCode"] = pic["userCode"], ["TotalSize"] = pic["totalSize"] }.ToString();
 					return Error("404", "没有该图片上传记录");
+				case "get_data_list":
+					// 基础数据：data/basedata 下按表名存放的更新 XML，没有的表即没有更新
+					string tableFile = Path.Combine(_dataDir, "basedata", Path.GetFileName(form["TableName"] ?? "") + ".xml");
+					string baseData = File.Exists(tableFile) ? Convert.ToBase64String(File.ReadAllBytes(tableFile)) : "";
+					return new JObject { ["LastUpdateTime"] = DateTime.Now.ToString(TimeFormat), ["LastUpdateId"] = 0, ["HasNextPage"] = false, ["BaseData"] = baseData }.ToString();
 				case "TopApiDefaultTopClientHandler.ashx":
 					// 淘宝开放平台（TOP）的转发：淘宝不可达，只答服务器时间，其余接口答错误
 					if (form["method"] == "taobao.time.get")

@@ -137,7 +137,7 @@ namespace ToolBox.Data
 
         public string GetLoginDomainName()
         {
-            return Environment.UserDomainName;
+            return GetApiContext();
         }
 
         public void InsertOrUpdateEntity<T>(T o) where T : BaseEntity
