@@ -8,6 +8,7 @@ using Renrafen.ApiClient.Request.Login;
 using Renrafen.ApiClient.Response.Login;
 using Renrafen.ApiClient.Service;
 using Renrafen.ApiClient.Upgrade;
+using Renrafen.DataUtil;
 using Xunit;
 
 namespace PddZhuli.Tests
@@ -81,6 +82,35 @@ namespace PddZhuli.Tests
             Assert.Equal("version.txt", Assert.Single(files).Name);
             Assert.False(UpgradeService.NeedUpdate("PDDZHULIITEM", "1.0.0.1", string.Empty, out hasNew, out index, out files));
             Assert.Empty(files);
+        }
+
+        // the start's tool-catalogue update (BaseDataUpdater: UpgradeService.GetToolProduct from the server, ToolBoxDao) fills
+        // the tool tables on a database that the start's DB update created
+        [Fact]
+        public void ToolCatalogueUpdateFillsTheToolTables()
+        {
+            UpgradeService.Domain = _url + "UpgradeService";
+            Assembly host = Assembly.Load("Renrafen");
+            object dbDao = Activator.CreateInstance(host.GetType("DbSchemaUpdater.DbUpdater"), true);
+            object dbUpdater = Activator.CreateInstance(host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { dbDao }, null);
+            Assert.True((bool)dbUpdater.GetType().GetMethod("UpdateDb").Invoke(dbUpdater, new object[] { null, null }));
+            using (Session session = new Session())
+                foreach (string table in new[] { "tool_productsinfo", "tool_productsort", "tool_sysinfo", "tool_rel", "tool_sort", "sys_dataupdateinfo" })
+                    session.ExecuteNonQuery("delete from " + table);
+
+            // the start has set up ToolServer (its progress goes through ToolServer.InvokeLabel) before the update runs
+            Renrafen.ToolBox.Tool.ToolServer.Initial(null, null, null, null, null, null, null, null, null);
+            object dao = Activator.CreateInstance(host.GetType("ToolBox.Data.ToolBoxDao"), true);
+            object updater = Activator.CreateInstance(host.GetType("SysBaseData.BaseDataUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { dao }, null);
+            Type dataType = host.GetType("Renrafen.ToolBox.IDao.SysBaseDataTypeEnum");
+            updater.GetType().GetMethod("updateTool_ProductsInfo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(updater, new[] { Enum.Parse(dataType, "Tool_ProductsInfo") });
+
+            using (Session session = new Session())
+            {
+                session.ReloadDbSchema();
+                Assert.Contains(session.GetEntityListByWhere<Renrafen.ToolBox.DbEntity.Tool_productsInfo>("del=0", new object[0]), t => t.Code == "PDDZHULIITEM");
+                Assert.NotEmpty(session.GetEntityListByWhere<Renrafen.ToolBox.DbEntity.Tool_productSort>("productcode={0}", "PDDZHULIITEM"));
+            }
         }
 
         // the licence gate before a tool opens (OrderPresenter2 -> OrderUrlService -> the server): an unpaid account must order
