@@ -506,7 +506,7 @@ internal static class ShopAuthCache
     private static void RefreshShopAuth(Sys_shop e)
     {
         //更新成1688 cookie 失效info
-        IShopPresenter presenter = ObjectGetter.GetPresenter<IShopPresenter>();
+        ShopPresenters.IShopPresenter presenter = ObjectGetter.GetPresenterByName<ShopPresenters.IShopPresenter>(Renrafen.ToolBox.IService.ShopPresenterTypeEnum.ShopPresenter_Alibaba.ToString());
         //先清除一下
         e.Authcode = string.Empty;
         bool displayMessageFlag = presenter.EditShop(e);
