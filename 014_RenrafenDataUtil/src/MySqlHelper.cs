@@ -366,6 +366,9 @@ namespace Renrafen.DataUtil
                 case "bigint":
                     return DbType.Int64;
                 case "binary":
+                case "blob":
+                case "mediumblob":
+                case "longblob":
                     return DbType.Binary;
                 case "bit":
                     return DbType.Boolean;

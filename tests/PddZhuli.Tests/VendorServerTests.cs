@@ -111,6 +111,14 @@ namespace PddZhuli.Tests
                 Assert.Contains(session.GetEntityListByWhere<Renrafen.ToolBox.DbEntity.Tool_productsInfo>("del=0", new object[0]), t => t.Code == "PDDZHULIITEM");
                 Assert.NotEmpty(session.GetEntityListByWhere<Renrafen.ToolBox.DbEntity.Tool_productSort>("productcode={0}", "PDDZHULIITEM"));
             }
+
+            // a tool without a picture gets the default one when the start page first lists it (ShopToolService), kept in its blob
+            object repository = Activator.CreateInstance(host.GetType("App.Tools.Data.ToolRepository"), true);
+            Renrafen.ToolBox.DbEntity.Tool_productsInfo tool = ((System.Collections.Generic.IList<Renrafen.ToolBox.DbEntity.Tool_productsInfo>)repository.GetType().GetMethod("GetOtherTools").Invoke(repository, null))[0];
+            tool.Pic = Renrafen.CommonUtil.ImageUtil.ConvertImgToBytes(new System.Drawing.Bitmap(2, 2));
+            repository.GetType().GetMethod("UpdateTool").Invoke(repository, new object[] { tool });
+            using (Session session = new Session())
+                Assert.Equal(tool.Pic, session.GetFristEntityByWhere<Renrafen.ToolBox.DbEntity.Tool_productsInfo>("code={0}", tool.Code).Pic);
         }
 
         // the licence gate before a tool opens (OrderPresenter2 -> OrderUrlService -> the server): an unpaid account must order
