@@ -16,7 +16,7 @@ namespace PropertyStore
     internal class PropertyDao : AppConfigBase, IPropertyDao, IDaoBase
     {
 
-        public string DominName => System.Environment.UserDomainName;
+        public string DominName => GetApiContext();
 
         /// <summary>
         /// 获取商品属性下载进度

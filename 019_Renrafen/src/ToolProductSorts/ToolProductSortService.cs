@@ -14,7 +14,7 @@ namespace ToolProductSorts
         public string GetToolProductSorts(string code)
         {
             //获取小组件分类
-            string sql = "ToolCode={0} order by OrderNum";
+            string sql = "ToolCode=? order by OrderNum";
             Session session = CreateSession();
             IList<Tool_productSort> lst = session.GetEntityListByWhere<Tool_productSort>(sql, new object[]{code}, new string[]{"SortCode"});
 

@@ -15,7 +15,7 @@ namespace ToolVersions
     {
         public Tool_productsInfo GetProduct(string toolCode)
         {
-            IList<Tool_productsInfo> lst = this.CreateSession().GetEntityListByWhere<Tool_productsInfo>("Code={0}", new object[] { toolCode });
+            IList<Tool_productsInfo> lst = this.CreateSession().GetEntityListByWhere<Tool_productsInfo>("Code=?", new object[] { toolCode });
             if(lst==null||lst.Count<=0)
             {
                 return null;
@@ -30,7 +30,7 @@ namespace ToolVersions
         /// </summary>
         public Tool_version GetToolVer(string toolCode)
         {
-            IList<Tool_version> lst = this.CreateSession().GetEntityListByWhere<Tool_version>("Toolcode={0}", new object[] { toolCode });
+            IList<Tool_version> lst = this.CreateSession().GetEntityListByWhere<Tool_version>("Toolcode=?", new object[] { toolCode });
             if (lst == null || lst.Count <= 0)
             {
                 return null;
@@ -51,7 +51,7 @@ namespace ToolVersions
             {
                 return;
             }
-            IList<Tool_version> lst = this.CreateSession().GetEntityListByWhere<Tool_version>("Toolcode={0}", new object[] { toolCode });
+            IList<Tool_version> lst = this.CreateSession().GetEntityListByWhere<Tool_version>("Toolcode=?", new object[] { toolCode });
             Tool_version v = null;
             if (lst != null && lst.Count > 0)
             {

@@ -480,7 +480,7 @@ namespace App.BasicData
         /// <returns></returns>
         public DateTime GetLastUpdateTime(string tablename)
         {
-            string where = "Datatype={0}  AND Tablename = {1}";
+            string where = "Datatype=?  AND Tablename = ?";
             object[] parameter = { 1, tablename };
             Sys_dataUpdateInfo dataInfo = this.CreateSession().GetFristEntityByWhere<Sys_dataUpdateInfo>(where, parameter);
             DateTime lastupdatetime = DateTime.Now;
@@ -501,7 +501,7 @@ namespace App.BasicData
         /// <param name="updatetime"></param>
         public void UpdateLastUpdateTime(string tablename, DateTime updatetime)
         {
-            string where = "Datatype={0}  AND Tablename = {1}";
+            string where = "Datatype=?  AND Tablename = ?";
             object[] parameter = { 1, tablename };
             Sys_dataUpdateInfo dataInfo = this.CreateSession().GetFristEntityByWhere<Sys_dataUpdateInfo>(where, parameter);
 

@@ -94,7 +94,7 @@ namespace ToolBox.Data
 
         public DateTime GetLastUpdateTime(string e)
         {
-            string _Const_StrWhere = "datatype={0} AND tablename={1}";
+            string _Const_StrWhere = "datatype=? AND tablename=?";
             object[] _Paramlist = new object[]
             {
                 1,e
@@ -114,7 +114,7 @@ namespace ToolBox.Data
 
         public void UpdateLastUpdateTime(string e, DateTime o)
         {
-            string _Const_StrWhere = "datatype={0} AND tablename={1}";
+            string _Const_StrWhere = "datatype=? AND tablename=?";
             object[] _Paramlist = new object[]
             {
                 1,e

@@ -18,7 +18,7 @@ namespace App.Dao.SystemData {
         /// <param name="tableName">数据表名</param>
         /// <returns>返回指定数据表的更新时间</returns>
         public DateTime GetLastUpdateTime(string tableName) {
-            string whereStr = "Datatype={0} and Tablename={1}";
+            string whereStr = "Datatype=? and Tablename=?";
             object[] param = new object[] { 1, tableName };
             Sys_dataUpdateInfo info = this.CreateSession().GetFristEntityByWhere<Sys_dataUpdateInfo>(whereStr, param);
             DateTime time = DateTime.Now;
@@ -37,7 +37,7 @@ namespace App.Dao.SystemData {
         /// <param name="tableName">数据表名</param>
         /// <param name="updateTime">更新时间</param>
         public void UpdateLastUpdateTime(string tableName, DateTime updateTime) {
-            string whereStr = "Datatype={0} and Tablename={1}";
+            string whereStr = "Datatype=? and Tablename=?";
             object[] param = new object[] { 1, tableName };
             Sys_dataUpdateInfo info = this.CreateSession().GetFristEntityByWhere<Sys_dataUpdateInfo>(whereStr, param);
             if (info == null) {
@@ -73,7 +73,7 @@ namespace App.Dao.SystemData {
         /// </summary>
         /// <returns>返回登录账户</returns>
         public string GetLoginDomainName() {
-            return Environment.UserDomainName;
+            return this.GetApiContext();
         }
 
         #endregion
@@ -95,7 +95,7 @@ namespace App.Dao.SystemData {
         /// <param name="primaryKeyName">主键名id</param>
         public void DeleteDataWhichHasDel<T>(string primaryKeyName) where T:BaseEntity {
             if (string.IsNullOrEmpty(primaryKeyName) || !IsIdentifier(primaryKeyName)) { return; }
-            string strWhere = primaryKeyName+"={0}";                         //通过主键id筛选出需要进行删除的数据
+            string strWhere = primaryKeyName+"=?";                         //通过主键id筛选出需要进行删除的数据
             this.CreateSession().DeleteByWhere<T>(strWhere, null);
         }
 
@@ -116,7 +116,7 @@ namespace App.Dao.SystemData {
             if (string.IsNullOrEmpty(primaryKey) || string.IsNullOrEmpty(tableName)) { return; }
             if (!IsIdentifier(tableName) || !IsIdentifier(primaryKey)) { return; }
             try {
-                string strWhere = "where " + primaryKey + "={0}";                         //通过主键id筛选出需要进行删除的数据
+                string strWhere = "where " + primaryKey + "=?";                         //通过主键id筛选出需要进行删除的数据
                 string commandText = "DELETE FROM " + tableName + " "+ strWhere;
                 this.CreateSession().ExecuteNonQuery(commandText);
             } catch (Exception ex) {
