@@ -8,6 +8,7 @@ namespace jalrero.PDDZhuliItem.Common
     public static class CommonData
     {
         private static string _toolCode = string.Empty;
+        private static ToolViewBase _toolView = null;
 
         public static string ToolCode
         {
@@ -22,8 +23,17 @@ namespace jalrero.PDDZhuliItem.Common
             get { return ToolServer.GetDbConnString(_toolCode); }
         }
 
+        /// <summary>
+        /// 工具的视图：工具的界面在其中显示（DisplayView）
+        /// </summary>
+        public static ToolViewBase ToolView
+        {
+            get { return _toolView; }
+        }
+
         public static void Initial(ToolViewBase toolView, string connString)
         {
+            _toolView = toolView;
             _toolCode = toolView.Code;
             ToolServer.SetDdConnString(_toolCode, connString);
         }

@@ -67,7 +67,7 @@ namespace Renrafen.CommonUtil
             return 0;
         }
 
-        public static decimal ToDecimal(object obj)
+        public static decimal ToDecimal(this object obj)
         {
             if (IsEmpty(obj))
             {

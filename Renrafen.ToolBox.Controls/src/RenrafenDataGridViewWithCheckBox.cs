@@ -20,6 +20,24 @@ namespace Renrafen.ToolBox.Controls
             Columns.Add(checkColumn);
         }
 
+        /// <summary>加入勾选列（清空列之后重新加入，放在第一列）</summary>
+        public void AddCheckBoxColumn()
+        {
+            if (!Columns.Contains(checkColumn))
+            {
+                Columns.Insert(0, checkColumn);
+            }
+        }
+
+        /// <summary>行头按当前顺序重新编号</summary>
+        public void SortRowHeaderIndex()
+        {
+            foreach (DataGridViewRow row in Rows)
+            {
+                row.HeaderCell.Value = (row.Index + 1).ToString();
+            }
+        }
+
         /// <summary>是否显示勾选列</summary>
         public bool CheckBoxColumnVisible
         {

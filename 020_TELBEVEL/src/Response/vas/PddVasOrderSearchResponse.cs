@@ -37,5 +37,8 @@ namespace TELBEVEL.Response.vas
 
         [JsonProperty("time_length")]
         public string TimeLength { get; set; }
+
+        [JsonProperty("sku_id")]
+        public string SkuId { get; set; }
     }
 }

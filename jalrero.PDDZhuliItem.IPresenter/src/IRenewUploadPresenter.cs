@@ -1,0 +1,6 @@
+namespace jalrero.PDDZhuliItem.IPresenter
+{
+    public interface IRenewUploadPresenter
+    {
+    }
+}

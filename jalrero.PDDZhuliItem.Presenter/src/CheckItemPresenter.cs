@@ -1,0 +1,8 @@
+using jalrero.PDDZhuliItem.IPresenter;
+
+namespace jalrero.PDDZhuliItem.Presenter
+{
+    public class CheckItemPresenter : ICheckItemPresenter
+    {
+    }
+}

@@ -1,0 +1,123 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Renrafen.CommonUtil;
+using Renrafen.ToolBox.Common;
+using jalrero.PDDZhuliItem.Common;
+using jalrero.PDDZhuliItem.DbEntity;
+using jalrero.PDDZhuliItem.DbEntity.ViewEntity;
+using jalrero.PDDZhuliItem.IPresenter;
+using jalrero.PDDZhuliItem.IService;
+using jalrero.PDDZhuliItem.View;
+
+namespace jalrero.PDDZhuliItem.Presenter
+{
+    public class OrderListPresenter : IOrderListPresenter, IPresenterBase
+    {
+        private OrderListView _orderListView = null;
+        private IOrderListService _orderListService;
+
+        public OrderListPresenter(IOrderListService orderListService)
+        {
+            this._orderListService = orderListService;
+        }
+
+        /// <summary>
+        /// 视图
+        /// </summary>
+        private OrderListView View
+        {
+            get
+            {
+                if (this._orderListView == null)
+                {
+                    this._orderListView = new OrderListView();
+                    this._orderListView.OrderListPresenter = this;
+                    this._orderListView.InitFrozenColumn();
+                    this._orderListView.InitShop();
+                }
+                return this._orderListView;
+            }
+        }
+
+        public void Start()
+        {
+            CommonData.ToolView.DisplayView(View);
+            Search(0, 0, "");
+        }
+
+        /// <summary>
+        /// 查询采集的商品，算出各商品SKU的单买价、拼团价区间，分页显示
+        /// </summary>
+        public void Search(int shopId, int state, string key)
+        {
+            IList<Sp_pddItem> items = _orderListService.GetItems(shopId, state, key);
+            IDictionary<int, IList<decimal>> priceDic = View.GetMinAndMaxPriceDic(items);
+            foreach (Sp_pddItem item in items)
+            {
+                IList<decimal> prices = priceDic[item.Id];
+                item.minSinglePrice = DataConvert.ToString(prices[0]);
+                item.maxSinglePrice = DataConvert.ToString(prices[1]);
+                item.minTeamPrice = DataConvert.ToString(prices[2]);
+                item.maxTeamPrice = DataConvert.ToString(prices[3]);
+            }
+            View.LoadOrderListAndPage(items);
+        }
+
+        public Sp_pddItem GetSpItem(int itemId)
+        {
+            return _orderListService.GetSpItem(itemId);
+        }
+
+        public IList<Sp_sku> getSkuByItemId(int itemId)
+        {
+            return _orderListService.getSkuByItemId(itemId);
+        }
+
+        public DialogResult OnStartPageSizeView()
+        {
+            using (PageSizeView view = new PageSizeView())
+            {
+                return view.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// 清除所有已提交（已上传）的商品
+        /// </summary>
+        public void DeleteCommitItem()
+        {
+            _orderListService.DeleteCommitItem();
+        }
+
+        /// <summary>
+        /// 删除选中的商品，连同其图片目录
+        /// </summary>
+        public void delItemListByIds(IList<int> itemIdList)
+        {
+            _orderListService.delItemListByIds(itemIdList);
+        }
+
+        // 批量修改（issue 23）
+        public void BatchEditShopAndCat(List<int> itemIds) { }
+        public void BatchEditTemplate(List<int> itemIds) { }
+        public void BatchEditDesc(List<int> itemIds) { }
+        public void BatchEditFabric(List<int> itemIds) { }
+        public void BatchEditFoodInfo(List<int> itemIds) { }
+        public void BatchEditPreSaleInfo(List<int> itemIds) { }
+        public void BatchEditGoodsType(List<int> itemIds) { }
+        public void BatchEditSkuNums(List<int> itemIds) { }
+        public void BatchSetProperty(List<int> itemIds) { }
+        public void BatchEditIsFolt(List<int> itemIds, bool isFolt) { }
+        public void BatchEditIsRefundable(List<int> itemIds, bool isRefundable) { }
+        public void BatchEditPriceBySku(List<int> itemIds, bool high) { }
+        public void BatchEditIsQuanguolianbao(List<int> itemIds, bool isQuanguolianbao) { }
+        public void BatchEditSendTime(List<int> itemIds, string seconds) { }
+        public void BatchEditProperty(Dictionary<int, BatchEditPropertyEntity> dicBatchEditPropertyEntity) { }
+
+        // 抓取、复制店铺（issue 24）
+        public int CatchPDDShopCopy(string fromShopId, PDDCommonProperty common) { return 0; }
+        public int CatchJDUrls(string catchUrls, PDDCommonProperty common) { return 0; }
+        public int CopyTBShop(Dictionary<string, PDDCommonProperty> dicItemKeyAndCommon) { return 0; }
+        public int CopyVDianShop(Dictionary<string, PDDCommonProperty> dicItemKeyAndCommon) { return 0; }
+    }
+}
