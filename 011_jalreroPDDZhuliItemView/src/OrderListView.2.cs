@@ -587,7 +587,7 @@ namespace jalrero.PDDZhuliItem.View
         private object CheckPicLenght(object[] obj)
         {
             //获取缓存文件夹
-            string path = AppConfig.CurrentDomainDirectory + @"downloadPic\";
+            string path = System.IO.Path.Combine(AppConfig.CurrentDomainDirectory, "downloadPic");
             long size = GetDirectoryLength(path);
             return size;
         }
@@ -665,7 +665,7 @@ namespace jalrero.PDDZhuliItem.View
         {
             DateTime time = DataConvert.ToDateTime(obj[0]);
             //获取缓存文件夹
-            string path = AppConfig.CurrentDomainDirectory + @"downloadPic\";
+            string path = System.IO.Path.Combine(AppConfig.CurrentDomainDirectory, "downloadPic");
             long retlong = 0;
             if (System.IO.Directory.Exists(path))
             {
@@ -677,7 +677,7 @@ namespace jalrero.PDDZhuliItem.View
                         if (dic.CreationTime < time)
                         {
                             //检测路径是否存在
-                            string tUgcDir = AppConfig.CurrentDomainDirectory + @"downloadPic\" + dic.Name;
+                            string tUgcDir = System.IO.Path.Combine(AppConfig.CurrentDomainDirectory, "downloadPic", dic.Name);
                             long dirlong = GetDirectoryLength(tUgcDir);
                             if (System.IO.Directory.Exists(tUgcDir))
                             {
@@ -703,7 +703,7 @@ namespace jalrero.PDDZhuliItem.View
             try
             {
                 //获取缓存文件夹
-                string path = AppConfig.CurrentDomainDirectory + @"downloadPic\";
+                string path = System.IO.Path.Combine(AppConfig.CurrentDomainDirectory, "downloadPic");
                 System.IO.Directory.Delete(path, true);
                 System.IO.Directory.CreateDirectory(path);
                 return true;

@@ -9,6 +9,8 @@ using jalrero.PDDZhuliItem.DbEntity;
 using jalrero.PDDZhuliItem.IPresenter;
 using jalrero.PDDZhuliItem.Service;
 using jalrero.PDDZhuliItem.View;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 using Renrafen.DataUtil;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
@@ -77,6 +79,7 @@ namespace PddZhuli.Tests
             }
             ObjectGetter.Container = container;
             PDDZhuliItemTests.StartTool();
+            ToolServer.ConfigData.SetUserConfig("AppConfig", "PDDZhuliItemPage", "PDDZhuliItemPageCount", "100");
         }
 
         static OrderListView OpenTool(Form form)
@@ -185,6 +188,92 @@ namespace PddZhuli.Tests
                 Assert.Equal(new[] { "留下的" }, Names(grid));
                 Assert.False(Directory.Exists(picPath));
                 Assert.Empty(new OrderListService(new OrderListDao()).getSkuByItemId(gone.Id));
+            }
+        }
+
+        // the price columns sort by their numbers (the hidden sort columns), not as text; a title column's width is kept
+        [Fact]
+        public void PriceColumnsSortByNumberAndColumnWidthsAreKept()
+        {
+            StartHost();
+            Item(3, "九块九", 0, "9.9");
+            Item(3, "一百", 0, "100");
+            Item(3, "五十九", 0, "59");
+            using (Form form = new Form())
+            {
+                OrderListView view = OpenTool(form);
+                DataGridView grid = Field<DataGridView>(view, "dgvOrderList");
+                int price = grid.Columns["colProductPrice"].Index;
+                view.GetType().GetMethod("dgvOrderList_ColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(view, new object[] { grid, new DataGridViewCellMouseEventArgs(price, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                Assert.Equal(new[] { "一百", "五十九", "九块九" }, Names(grid));
+
+                grid.Columns["colProductName"].Width = 321;
+                Assert.Equal("321", ToolServer.ConfigData.GetUserConfig("AppConfig", "PDDItem", "colProductName", ""));
+            }
+        }
+
+        // the dialogs keep their choices where the code reads them: the page size, the collect settings, the banned words
+        [Fact]
+        public void SettingsDialogsKeepTheirChoicesInTheUserConfig()
+        {
+            StartHost();
+            PageSizeView pageSize = new PageSizeView();
+            Field<NumericUpDown>(pageSize, "txtPageSize").Value = 30;
+            Click(pageSize, "btnOk_Click");
+            Assert.Equal("30", ToolServer.ConfigData.GetUserConfig("AppConfig", "PDDZhuliItemPage", "PDDZhuliItemPageCount", ""));
+
+            CatchSetView catchSet = new CatchSetView();
+            Field<NumericUpDown>(catchSet, "txbJDNum").Value = 50;
+            Field<NumericUpDown>(catchSet, "txbImgLenght").Value = 2;
+            Field<CheckBox>(catchSet, "ckbNotCheckImg").Checked = true;
+            Click(catchSet, "btnOk_Click");
+            Assert.Equal("50", ToolServer.ConfigData.GetUserConfig("PddCatch", "JDNum", "JDNum", ""));
+            Assert.Equal("2", ToolServer.ConfigData.GetUserConfig("PddCheck", "txbImgLenght", "txbImgLenght", ""));
+            Assert.True(Renrafen.CommonUtil.DataConvert.ToBoolean(ToolServer.ConfigData.GetUserConfig("PddCheck", "ckbNotCheckImg", "ckbNotCheckImg", "")));
+
+            ContrabandWordsView words = new ContrabandWordsView();
+            Field<TextBox>(words, "txtWords").Lines = new[] { "最好", "第一" };
+            Click(words, "btnOk_Click");
+            Assert.Equal("最好,第一", ToolServer.ConfigData.GetUserConfig("PddCheck", "ContrabandWords", "ContrabandWords", ""));
+        }
+
+        // 导出: the selected items' titles and source URLs go to an Excel sheet under its title row
+        [Fact]
+        public void ExportWritesTitlesAndSourceUrls()
+        {
+            string file = Path.GetTempFileName();
+            new ExportView { ItemList = new List<Sp_pddItem> { new Sp_pddItem { Goods_name = "纯棉T恤", CatchUrl = "https://item.example/1" } } }.Export(file);
+            using (FileStream stream = File.OpenRead(file))
+            {
+                ISheet sheet = new HSSFWorkbook(stream).GetSheetAt(0);
+                Assert.Equal("商品源链接", sheet.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal("抓取源链接", sheet.GetRow(1).GetCell(1).StringCellValue);
+                Assert.Equal("纯棉T恤", sheet.GetRow(2).GetCell(0).StringCellValue);
+                Assert.Equal("https://item.example/1", sheet.GetRow(2).GetCell(1).StringCellValue);
+            }
+        }
+
+        // 清理图片缓存: "Uploaded" takes the picture folders made before the time chosen, "All" empties the cache
+        [Fact]
+        public void ClearingThePictureCache()
+        {
+            StartHost();
+            string cache = Path.Combine(AppConfig.CurrentDomainDirectory, "downloadPic");
+            Directory.CreateDirectory(Path.Combine(cache, "item1"));
+            File.WriteAllText(Path.Combine(cache, "item1", "1.jpg"), "12345");
+            using (Form form = new Form())
+            {
+                OrderListView view = OpenTool(form);
+                MethodInfo uploaded = view.GetType().GetMethod("ClearPicUploaded", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.Equal(0L, uploaded.Invoke(view, new object[] { new object[] { DateTime.Now.AddHours(-1) } }));
+                Assert.True(Directory.Exists(Path.Combine(cache, "item1")));
+                Assert.Equal(5L, uploaded.Invoke(view, new object[] { new object[] { DateTime.Now.AddHours(1) } }));
+                Assert.False(Directory.Exists(Path.Combine(cache, "item1")));
+
+                File.WriteAllText(Path.Combine(cache, "2.jpg"), "");
+                Assert.Equal(true, view.GetType().GetMethod("ClearPic", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new object[0] }));
+                Assert.Empty(Directory.GetFileSystemEntries(cache));
             }
         }
     }
