@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Start 拼多多助理 on this machine: build it, start MariaDB and the vendor's stand-in server if they are not running,
+# Start 拼多多助理 on this machine: build it, start MariaDB, the vendor's and the platforms' stand-in servers if they are not running,
 # then the program under Xvfb (arguments are handed to the program).
 cd "$(dirname "$0")"
 dotnet build PddZhuli.slnx -nologo -v:q || exit 1
@@ -11,4 +11,5 @@ touch $BIN/RenrafenCom.dll
 KEY="/etc/mono/registry/ClassesRoot/clsid/{6f1c3a52-8d47-4b2e-9a0d-3e5b7c21f846}/inprocserver32"
 mkdir -p "$KEY" && printf '<values>\n<value name=""\ntype="string">%s</value>\n</values>\n' $BIN/RenrafenCom.dll > "$KEY/values.xml"
 (exec 3<> /dev/tcp/127.0.0.1/8090) 2> /dev/null || { mono stubs/VendorServer/bin/Debug/VendorServer.exe 127.0.0.1:8090 & sleep 2; }
+(exec 3<> /dev/tcp/127.0.0.1/8068) 2> /dev/null || { mono stubs/PlatformServer/bin/Debug/PlatformServer.exe 127.0.0.1:8068 & sleep 2; }
 exec xvfb-run -a -s "-screen 0 1600x1000x24" mono 019_Renrafen/bin/Debug/Renrafen.exe "$@"

@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using TELBEVEL;
+using TELBEVEL.Request;
+using TELBEVEL.Response;
+using Xunit;
+
+namespace PddZhuli.Tests
+{
+    // the platforms' stand-in, started on the address the settings name (PddGateway) with a copy of its data,
+    // reached through the program's own clients
+    [Collection("PlatformServer")]
+    public class PlatformServerTests : IDisposable
+    {
+        readonly HttpListener _listener = new HttpListener();
+        readonly string _root;
+
+        public PlatformServerTests()
+        {
+            string dataDir = Path.Combine(Path.GetTempPath(), "platform-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dataDir);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform")))
+                File.Copy(file, Path.Combine(dataDir, Path.GetFileName(file)));
+            _root = new Uri(ApiConfig.Gateway).GetLeftPart(UriPartial.Authority) + "/";
+            _listener.Prefixes.Add(_root);
+            _listener.Start();
+            new Thread(() => new PlatformServer.Program(dataDir).Serve(_listener)) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            _listener.Close();
+        }
+
+        // the merchant signs in on the authorize page: the code comes back on the redirect
+        string AuthorizeCode(string account, string password)
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_root + "open.html?response_type=code&client_id=YOUR_CLIENT_ID&state=1");
+            request.Method = "POST";
+            request.AllowAutoRedirect = false;
+            request.ContentType = "application/x-www-form-urlencoded";
+            byte[] body = Encoding.UTF8.GetBytes("owner_name=" + account + "&password=" + password);
+            request.GetRequestStream().Write(body, 0, body.Length);
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            {
+                string location = response.Headers["Location"];
+                return location == null ? null : location.Substring(location.IndexOf("code=") + 5, 32);
+            }
+        }
+
+        // ShopTokenManager.CreateAppInfo: the program's client of the open platform for a token
+        static PDDClient Client(string token)
+        {
+            Type manager = Assembly.Load("Renrafen").GetType("ShopTokenManager");
+            return (PDDClient)manager.GetMethod("CreateAppInfo").Invoke(null, new object[] { token });
+        }
+
+        // a shop's token from a code (as the PDD shop dialog's CreateToken does), then a goods commit that the goods list returns
+        [Fact]
+        public void PddTokenFromCodeThenAddedGoodsAreListed()
+        {
+            Assert.Null(AuthorizeCode("demo_pdd", "wrong"));
+            pddPopAuthTokenCreateResponse created = Client("").Execute(new pddPopAuthTokenCreateRequest { code = AuthorizeCode("demo_pdd", "demo123") });
+            Assert.Null(created.errorResponse);
+            Assert.Equal("700001", created.Response.owner_id);
+            string token = created.Response.access_token;
+
+            GoodsEditGoodsCommitResponse added = Client(token).Execute(new GoodsEditGoodsCommitRequest { goods_name = "测试商品", outer_goods_id = "A-1", cat_id = "1" });
+            Assert.Null(added.errorResponse);
+            GetGoodsResponse list = Client(token).Execute(new GetGoodsRequest { outerID = "A-1", page = "1", pageSize = "10" });
+            Assert.Equal("1", list.Response.TotalCount);
+            Assert.Equal(added.goods_update_response.goods_id, list.Response.Goods[0].GoodsId);
+            Assert.Equal("测试商品", list.Response.Goods[0].GoodsName);
+        }
+
+        // a code serves once; a token that is unknown gets the platform's token error
+        [Fact]
+        public void PddUsedCodeAndWrongTokenAreRefused()
+        {
+            string code = AuthorizeCode("demo_pdd", "demo123");
+            Assert.Null(Client("").Execute(new pddPopAuthTokenCreateRequest { code = code }).errorResponse);
+            Assert.Equal("10000", Client("").Execute(new pddPopAuthTokenCreateRequest { code = code }).errorResponse.error_code);
+            GetGoodsResponse list = Client("no-such-token").Execute(new GetGoodsRequest { page = "1", pageSize = "10" });
+            Assert.Equal("10019", list.errorResponse.error_code);
+            Assert.Null(list.Response);
+        }
+    }
+}
