@@ -77,6 +77,35 @@ namespace PddZhuli.Tests
             Assert.Equal("测试商品", list.Response.Goods[0].GoodsName);
         }
 
+        string Token()
+        {
+            return Client("").Execute(new pddPopAuthTokenCreateRequest { code = AuthorizeCode("demo_pdd", "demo123") }).Response.access_token;
+        }
+
+        // the tool's trial check reads the value-added-service orders: the stand-in has none to give
+        [Fact]
+        public void PddVasOrderSearchFindsNoOrder()
+        {
+            TELBEVEL.Response.vas.PddVasOrderSearchResponse orders = Client(Token()).Execute(new TELBEVEL.Request.vas.PddVasOrderSearchRequest { MallId = "700001", Page = 1, PageSize = 10 });
+            Assert.Null(orders.errorResponse);
+            Assert.Equal("0", orders.Response.Total);
+            Assert.Empty(orders.Response.Orders);
+        }
+
+        // the merchant back end: the sign-in's cookie deletes the shop's goods (CreatVideo's DelGoods: the check, then the delete)
+        [Fact]
+        public void PddBackEndCookieDeletesGoods()
+        {
+            string token = Token();
+            string goodsId = Client(token).Execute(new GoodsEditGoodsCommitRequest { goods_name = "待删商品" }).goods_update_response.goods_id;
+            Assert.Equal("1000", new LoginRequest { UserName = "demo_pdd", Password = "wrong" }.Login().error_code);
+            string cookie = new LoginRequest { UserName = "demo_pdd", Password = "demo123" }.Login().cookie;
+            Assert.Equal("700001", new goodsLimitDeleteRequest { cookie = cookie, mall_id = "700001" }.goodsLimitDelete().Result);
+            Assert.Equal("43001", new goodsDeleteRequest { cookie = "PASS_ID=none", goods_id = goodsId, mall_id = "700001" }.goodsDelete().error_code);
+            Assert.Equal("true", new goodsDeleteRequest { cookie = cookie, goods_id = goodsId, mall_id = "700001" }.goodsDelete().success);
+            Assert.Equal("0", Client(token).Execute(new GetGoodsRequest { page = "1", pageSize = "10" }).Response.TotalCount);
+        }
+
         // a code serves once; a token that is unknown gets the platform's token error
         [Fact]
         public void PddUsedCodeAndWrongTokenAreRefused()

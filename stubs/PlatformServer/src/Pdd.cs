@@ -336,7 +336,7 @@ namespace PlatformServer
 			return int.TryParse(s, out i) ? i : defaultValue;
 		}
 
-		/// <summary>店铺：店铺信息、推广协议</summary>
+		/// <summary>店铺：店铺信息、推广协议、类目、规格、国家、运费模板、图片和视频、推广单元、服务市场订单</summary>
 		string PddMall(string method, NameValueCollection form, string mallId)
 		{
 			JObject account = Find(Load("accounts.json"), "owner_id", mallId);
@@ -346,6 +346,142 @@ namespace PlatformServer
 					return PddReply("mall_info_get_response", new JObject { ["mall_id"] = mallId, ["mall_name"] = account["mall_name"], ["logo"] = account["logo"], ["mall_desc"] = account["mall_desc"], ["merchant_type"] = account["merchant_type"] });
 				case "pdd.mall.cps.protocol.status.query":
 					return PddReply("mall_cps_protocol_status_query_response", new JObject { ["status"] = (bool?)account["cps_protocol"] ?? false });
+				case "pdd.goods.cats.get":
+				case "pdd.goods.authorization.cats":
+					// 给了 parent_cat_id 时只列其子类目
+					JArray cats = new JArray();
+					foreach (JObject cat in Load("cats.json"))
+						if (string.IsNullOrEmpty(form["parent_cat_id"]) || (string)cat["parent_cat_id"] == form["parent_cat_id"])
+							cats.Add(cat);
+					return PddReply(method == "pdd.goods.cats.get" ? "goods_cats_get_response" : "goods_auth_cats_get_response", new JObject { ["goods_cats_list"] = cats });
+				case "pdd.goods.country.get":
+					return PddReply("goods_country_get_response", new JObject { ["country_list"] = Load("countries.json") });
+				case "pdd.goods.spec.get":
+					return PddReply("goods_spec_get_response", new JObject { ["goods_spec_list"] = Select(Load("specs.json"), "cat_id", form["cat_id"]) });
+				case "pdd.goods.spec.id.get":
+					return SpecId(form);
+				case "pdd.goods.cat.rule.get":
+					JObject rule = Find(Load("cat_rules.json"), "cat_id", form["cat_id"]);
+					return rule == null ? PddError(10000, "类目不存在：" + form["cat_id"]) : PddReply("cat_rule_get_response", rule);
+				case "pdd.goods.logistics.template.get":
+					JArray templates = Select(Load("logistics_templates.json"), "owner_id", mallId);
+					return PddReply("goods_logistics_template_get_response", new JObject { ["total_count"] = templates.Count, ["logistics_template_list"] = Page(templates, form["page"], form["page_size"]) });
+				case "pdd.goods.image.upload":
+					string image = form["image"];
+					if (string.IsNullOrEmpty(image))
+						return PddError(10000, "image不能为空");
+					return PddReply("goods_image_upload_response", new JObject { ["image_url"] = (string)StoreFile(mallId, Convert.FromBase64String(image.Substring(image.IndexOf(',') + 1)), ".jpg")["url"] });
+				case "pdd.goods.video.upload":
+					if (string.IsNullOrEmpty(form["file"]))
+						return PddError(10000, "file不能为空");
+					JObject video = StoreFile(mallId, Convert.FromBase64String(form["file"]), ".mp4");
+					return PddReply("goods_video_upload_response", new JObject { ["id"] = video["file_id"], ["url"] = video["url"] });
+				case "pdd.goods.file.info.get":
+					JArray infos = new JArray();
+					string urls = form["url_list"] ?? "";
+					foreach (JObject file in Load("files.json"))
+						if ((string)file["owner_id"] == mallId && urls.Contains((string)file["url"]))
+							infos.Add(new JObject { ["file_id"] = file["file_id"], ["url"] = file["url"], ["status"] = 2 });
+					return PddReply("goods_file_info_get_response", new JObject { ["list"] = infos });
+				case "pdd.vas.order.search":
+					// 服务市场订单：只有数据目录的 vas_orders.json 里有的才有，不带任何订单
+					JArray orders = Select(Load("vas_orders.json"), "mall_id", mallId);
+					return PddReply("vas_order_search_response", new JObject { ["total"] = orders.Count, ["result"] = Page(orders, form["page"], form["page_size"]) });
+			}
+			return method.StartsWith("pdd.goods.cps.") ? CpsUnit(method, form, mallId) : null;
+		}
+
+		static JArray Select(JArray list, string key, string value)
+		{
+			JArray selected = new JArray();
+			foreach (JObject item in list)
+				if ((string)item[key] == value)
+					selected.Add(item);
+			return selected;
+		}
+
+		static JArray Page(JArray list, string page, string pageSize)
+		{
+			int size = Math.Max(1, ToInt(pageSize, 20));
+			int from = (Math.Max(1, ToInt(page, 1)) - 1) * size;
+			JArray selected = new JArray();
+			for (int i = from; i < list.Count && i < from + size; i++)
+				selected.Add(list[i]);
+			return selected;
+		}
+
+		/// <summary>自定义规格：同一父规格下同名的规格取已有的编号，否则新建</summary>
+		string SpecId(NameValueCollection form)
+		{
+			if (string.IsNullOrEmpty(form["parent_spec_id"]) || string.IsNullOrEmpty(form["spec_name"]))
+				return PddError(10000, "parent_spec_id和spec_name不能为空");
+			JArray custom = Load("custom_specs.json");
+			foreach (JObject spec in Select(custom, "parent_spec_id", form["parent_spec_id"]))
+				if ((string)spec["spec_name"] == form["spec_name"])
+					return PddReply("goods_spec_id_get_response", spec);
+			JObject created = new JObject { ["parent_spec_id"] = form["parent_spec_id"], ["spec_name"] = form["spec_name"], ["spec_id"] = NextId(custom, "spec_id", 5000001) };
+			custom.Add(created);
+			Save("custom_specs.json", custom);
+			return PddReply("goods_spec_id_get_response", created);
+		}
+
+		/// <summary>上传的图片和视频存在数据目录的 files 下，以 /files/ 下的地址取回</summary>
+		JObject StoreFile(string mallId, byte[] bytes, string extension)
+		{
+			JArray files = Load("files.json");
+			JObject file = new JObject { ["file_id"] = NextId(files, "file_id", 1), ["owner_id"] = mallId };
+			string name = DateTime.Now.ToString("yyyy-MM-dd") + "/" + NewKey() + extension;
+			string path = Path.Combine(_dataDir, "files", name);
+			Directory.CreateDirectory(Path.GetDirectoryName(path));
+			File.WriteAllBytes(path, bytes);
+			file["url"] = _root + "files/" + name;
+			files.Add(file);
+			Save("files.json", files);
+			return file;
+		}
+
+		/// <summary>多多进宝推广：先开通全店推广，才能给商品建推广单元；客户端在返回的顶层读结果</summary>
+		string CpsUnit(string method, NameValueCollection form, string mallId)
+		{
+			JArray units = Load("cps_units.json");
+			JObject mallUnit = Find(Select(units, "owner_id", mallId), "goods_id", "0");
+			switch (method)
+			{
+				case "pdd.goods.cps.mall.unit.create":
+					int rate = ToInt(form["rate"], -1);
+					if (rate < 10 || rate > 900)
+						return PddError(10000, "rate须在10到900之间");
+					if (mallUnit == null)
+						units.Add(mallUnit = new JObject { ["owner_id"] = mallId, ["goods_id"] = "0", ["unit_id"] = NextId(units, "unit_id", 1) });
+					mallUnit["rate"] = rate;
+					Save("cps_units.json", units);
+					return new JObject { ["is_create_success"] = true }.ToString();
+				case "pdd.goods.cps.unit.create":
+					JArray failed = new JArray();
+					foreach (JObject wanted in JArray.Parse(form["units"] ?? "[]"))
+					{
+						string goodsId = (string)wanted["goods_id"];
+						JObject goods = Find(Load("goods.json"), "goods_id", goodsId);
+						string reason = mallUnit == null ? "未开通全店推广" : goods == null || (string)goods["owner_id"] != mallId ? "商品不存在" : Find(Select(units, "owner_id", mallId), "goods_id", goodsId) != null ? "推广单元已存在" : null;
+						if (reason != null)
+							failed.Add(new JObject { ["goods_id"] = goodsId, ["reason"] = reason });
+						else
+							units.Add(new JObject { ["owner_id"] = mallId, ["goods_id"] = goodsId, ["unit_id"] = NextId(units, "unit_id", 1), ["rate"] = ToInt((string)wanted["rate"], 0), ["status"] = 1 });
+					}
+					Save("cps_units.json", units);
+					return new JObject { ["failed_vos"] = failed }.ToString();
+			}
+			JObject unit = string.IsNullOrEmpty(form["goods_id"]) || form["goods_id"] == "0" ? null : Find(Select(units, "owner_id", mallId), "goods_id", form["goods_id"]);
+			if (unit == null)
+				return PddError(10000, "商品没有推广单元：" + form["goods_id"]);
+			switch (method)
+			{
+				case "pdd.goods.cps.unit.change":
+					unit["rate"] = ToInt(form["rate"], (int)unit["rate"]);
+					Save("cps_units.json", units);
+					return new JObject { ["is_change_success"] = true }.ToString();
+				case "pdd.goods.cps.unit.query":
+					return new JObject { ["unit_id"] = unit["unit_id"], ["goods_id"] = unit["goods_id"], ["rate"] = unit["rate"], ["rate_to_be"] = unit["rate"], ["status"] = unit["status"], ["status_to_be"] = unit["status"] }.ToString();
 			}
 			return null;
 		}

@@ -20,6 +20,8 @@ namespace PlatformServer
 		readonly string _dataDir;
 		readonly object _lock = new object();
 		readonly Random _random = new Random();
+		/// <summary>本服务的地址（上传文件的地址以此开头）</summary>
+		string _root;
 
 		public Program(string dataDir)
 		{
@@ -76,6 +78,7 @@ namespace PlatformServer
 			public NameValueCollection Form = new NameValueCollection();
 			public Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
 			public string Cookie;
+			public string SetCookie;
 			public string Body;
 			public Uri Url;
 		}
@@ -84,6 +87,12 @@ namespace PlatformServer
 		{
 			Call call = new Call { Path = context.Request.Url.AbsolutePath, HttpMethod = context.Request.HttpMethod, Url = context.Request.Url };
 			call.Cookie = context.Request.Headers["Cookie"] ?? "";
+			_root = context.Request.Url.GetLeftPart(UriPartial.Authority) + "/";
+			if (call.Path.StartsWith("/files/") && call.HttpMethod == "GET")
+			{
+				SendFile(context, call.Path);
+				return;
+			}
 			byte[] raw;
 			using (MemoryStream ms = new MemoryStream())
 			{
@@ -132,6 +141,8 @@ namespace PlatformServer
 			}
 			else
 				context.Response.StatusCode = status;
+			if (call.SetCookie != null)
+				context.Response.AddHeader("Set-Cookie", call.SetCookie);
 			byte[] bytes = Encoding.UTF8.GetBytes(reply);
 			context.Response.ContentType = type;
 			context.Response.OutputStream.Write(bytes, 0, bytes.Length);
@@ -144,7 +155,22 @@ namespace PlatformServer
 				return PddGateway(call.Form);
 			if (call.Path == "/oauth/token")
 				return OAuthToken(call.Form);
-			return null;
+			return PddBackEnd(call);
+		}
+
+		/// <summary>上传过的图片和视频</summary>
+		void SendFile(HttpListenerContext context, string path)
+		{
+			string root = Path.GetFullPath(Path.Combine(_dataDir, "files")) + Path.DirectorySeparatorChar;
+			string file = Path.GetFullPath(Path.Combine(root, Uri.UnescapeDataString(path.Substring(7))));
+			if (!file.StartsWith(root) || !File.Exists(file))
+			{
+				context.Response.StatusCode = 404;
+				return;
+			}
+			byte[] data = File.ReadAllBytes(file);
+			context.Response.ContentLength64 = data.Length;
+			context.Response.OutputStream.Write(data, 0, data.Length);
 		}
 
 		/// <summary>表单：urlencoded，或 JSON 对象（各键的值取其文本）</summary>
