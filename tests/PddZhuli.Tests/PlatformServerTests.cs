@@ -3,7 +3,10 @@ using System.IO;
 using System.Net;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
+using Autofac.Builder;
+using Renrafen.ToolBox.Common;
 using TELBEVEL;
 using TELBEVEL.Request;
 using TELBEVEL.Response;
@@ -13,7 +16,7 @@ namespace PddZhuli.Tests
 {
     // the platforms' stand-in, started on the address the settings name (PddGateway) with a copy of its data,
     // reached through the program's own clients
-    [Collection("PlatformServer")]
+    [Collection("ObjectGetter")]
     public class PlatformServerTests : IDisposable
     {
         readonly HttpListener _listener = new HttpListener();
@@ -36,10 +39,10 @@ namespace PddZhuli.Tests
             _listener.Close();
         }
 
-        // the merchant signs in on the authorize page: the code comes back on the redirect
-        string AuthorizeCode(string account, string password)
+        // the merchant signs in on the authorize page: the code (Taobao: the session) comes back on the redirect
+        string AuthorizeCode(string account, string password, string clientId = "YOUR_CLIENT_ID", string name = "code")
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_root + "open.html?response_type=code&client_id=YOUR_CLIENT_ID&state=1");
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_root + "open.html?response_type=code&client_id=" + clientId + "&state=1");
             request.Method = "POST";
             request.AllowAutoRedirect = false;
             request.ContentType = "application/x-www-form-urlencoded";
@@ -48,7 +51,7 @@ namespace PddZhuli.Tests
             using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
             {
                 string location = response.Headers["Location"];
-                return location == null ? null : location.Substring(location.IndexOf("code=") + 5, 32);
+                return location == null ? null : Regex.Match(location, "[?&]" + name + "=([^&]*)").Groups[1].Value;
             }
         }
 
@@ -104,6 +107,33 @@ namespace PddZhuli.Tests
             Assert.Equal("43001", new goodsDeleteRequest { cookie = "PASS_ID=none", goods_id = goodsId, mall_id = "700001" }.goodsDelete().error_code);
             Assert.Equal("true", new goodsDeleteRequest { cookie = cookie, goods_id = goodsId, mall_id = "700001" }.goodsDelete().success);
             Assert.Equal("0", Client(token).Execute(new GetGoodsRequest { page = "1", pageSize = "10" }).Response.TotalCount);
+        }
+
+        // the Taobao shop check (ShopSessionCache.ValidateSeller): the session from the authorize page, through the vendor's TOP relay
+        [Fact]
+        public void TaobaoSessionValidatesTheSellerThroughTheRelay()
+        {
+            Assembly host = Assembly.Load("Renrafen");
+            ContainerBuilder builder = new ContainerBuilder();
+            foreach (string[] dao in new[] { new[] { "ConfigStore.ConfigDao", "ConfigDaos.IConfigDao" }, new[] { "ShopService.ShopDao", "ShopStoreData.IShopStoreDao" } })
+            {
+                object registrar = typeof(ContainerBuilder).GetMethod("Register").MakeGenericMethod(host.GetType(dao[0])).Invoke(builder, null);
+                registrar.GetType().GetMethod("As").MakeGenericMethod(host.GetType(dao[1])).Invoke(registrar, null);
+            }
+            ObjectGetter.Container = builder.Build();
+            string gateway = System.Configuration.ConfigurationManager.AppSettings["TopGateway"];
+            using (HttpListener relay = new HttpListener())
+            {
+                relay.Prefixes.Add(gateway.Substring(0, gateway.LastIndexOf('/') + 1));
+                relay.Start();
+                new Thread(() => new VendorServer.Program(Path.GetTempPath()).Serve(relay)) { IsBackground = true }.Start();
+                MethodInfo validate = host.GetType("ShopAuthentication.ShopSessionCache").GetMethod("ValidateSeller", BindingFlags.Static | BindingFlags.NonPublic);
+                object[] args = { 1, AuthorizeCode("demo_tb", "demo123", "YOUR_KEY", "top_session"), "demo_tb", 0L, false, 0 };
+                Assert.True((bool)validate.Invoke(null, args));
+                Assert.Equal(800001L, args[3]);
+                args[1] = "tbwrong";
+                Assert.False((bool)validate.Invoke(null, args));
+            }
         }
 
         // a code serves once; a token that is unknown gets the platform's token error

@@ -160,7 +160,11 @@ namespace PlatformServer
 			location = null;
 			NameValueCollection form = call.Form;
 			if (call.Path == "/callback")
-				return "<html><body><p>授权成功，请复制以下授权链接：</p><textarea cols=\"100\" rows=\"4\">" + Html(call.Url.ToString()) + "</textarea></body></html>";
+			{
+				// 淘宝店铺的授权码即会话（taobao:top_session=…），拼多多的是整个链接（带 code 和 owner_name）
+				string paste = form["top_session"] != null ? "taobao:top_session=" + form["top_session"] : call.Url.ToString();
+				return "<html><body><p>授权成功，请复制以下授权码：</p><textarea cols=\"100\" rows=\"4\">" + Html(paste) + "</textarea></body></html>";
+			}
 			JObject app = Find(Load("apps.json"), "client_id", form["client_id"]);
 			if (app == null)
 				return "<html><body><p>client_id不存在：" + Html(form["client_id"]) + "</p></body></html>";
@@ -171,14 +175,22 @@ namespace PlatformServer
 				foreach (JObject a in Load("accounts.json"))
 					if ((string)a["platform"] == (string)app["platform"] && (string)a["owner_name"] == form["owner_name"] && (string)a["password"] == form["password"])
 						account = a;
+				string redirect = string.IsNullOrEmpty(form["redirect_uri"]) ? call.Url.GetLeftPart(UriPartial.Authority) + "/callback" : form["redirect_uri"];
+				redirect += (redirect.Contains("?") ? "&" : "?") + "state=" + Uri.EscapeDataString(form["state"] ?? "");
+				if (account != null && (string)app["platform"] == "taobao")
+				{
+					JObject session = TaobaoSession(account, (string)app["client_id"]);
+					location = redirect + "&top_session=" + session["access_token"] + "&taobao_user_nick=" + Uri.EscapeDataString((string)account["owner_name"]) + "&taobao_user_id=" + account["owner_id"]
+						+ "&expires_in=" + AccessTokenSeconds + "&refresh_token_valid_period=" + RefreshTokenSeconds;
+					return "";
+				}
 				if (account != null)
 				{
 					JArray codes = Load("codes.json");
 					string code = NewKey();
 					codes.Add(new JObject { ["code"] = code, ["owner_id"] = account["owner_id"], ["owner_name"] = account["owner_name"], ["client_id"] = app["client_id"], ["expires_at"] = UnixNow() + CodeSeconds, ["used"] = false });
 					Save("codes.json", codes);
-					string redirect = string.IsNullOrEmpty(form["redirect_uri"]) ? call.Url.GetLeftPart(UriPartial.Authority) + "/callback" : form["redirect_uri"];
-					location = redirect + (redirect.Contains("?") ? "&" : "?") + "code=" + code + "&state=" + Uri.EscapeDataString(form["state"] ?? "") + "&owner_name=" + Uri.EscapeDataString((string)account["owner_name"]);
+					location = redirect + "&code=" + code + "&owner_name=" + Uri.EscapeDataString((string)account["owner_name"]);
 					return "";
 				}
 				message = "<p>账号或密码错误</p>";

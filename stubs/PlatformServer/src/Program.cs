@@ -155,6 +155,8 @@ namespace PlatformServer
 				return PddGateway(call.Form);
 			if (call.Path == "/oauth/token")
 				return OAuthToken(call.Form);
+			if (call.Path == "/router/rest")
+				return Taobao(call.Form);
 			return PddBackEnd(call);
 		}
 

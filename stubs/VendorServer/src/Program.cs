@@ -223,12 +223,43 @@ namespace VendorServer
 					string baseData = File.Exists(tableFile) ? Convert.ToBase64String(File.ReadAllBytes(tableFile)) : "";
 					return new JObject { ["LastUpdateTime"] = DateTime.Now.ToString(TimeFormat), ["LastUpdateId"] = 0, ["HasNextPage"] = false, ["BaseData"] = baseData }.ToString();
 				case "TopApiDefaultTopClientHandler.ashx":
-					// 淘宝开放平台（TOP）的转发：淘宝不可达，只答服务器时间，其余接口答错误
+					// 淘宝开放平台（TOP）的转发：服务器时间自答，其余接口以店铺的会话转给淘宝（此机上的平台替身）
 					if (form["method"] == "taobao.time.get")
 						return new JObject { ["time_get_response"] = new JObject { ["time"] = DateTime.Now.ToString(TimeFormat) } }.ToString();
-					return new JObject { ["error_response"] = new JObject { ["code"] = 22, ["msg"] = "Invalid method: " + form["method"] } }.ToString();
+					return RelayToTaobao(form);
 				default:
 					return Error("404", "没有该接口：" + method);
+			}
+		}
+
+		/// <summary>淘宝开放平台的地址（此机上的平台替身）</summary>
+		public static string TaobaoGateway = "http://127.0.0.1:8068/router/rest";
+
+		/// <summary>转给淘宝：客户端的会话是店铺令牌加签名（sign 和分钟数）的十六进制，还原出令牌</summary>
+		static string RelayToTaobao(NameValueCollection form)
+		{
+			string session = form["session"] ?? "";
+			if (session.Length % 2 == 0 && System.Text.RegularExpressions.Regex.IsMatch(session, "^[0-9A-Fa-f]+$"))
+			{
+				byte[] bytes = new byte[session.Length / 2];
+				for (int i = 0; i < bytes.Length; i++)
+					bytes[i] = Convert.ToByte(session.Substring(i * 2, 2), 16);
+				form["session"] = System.Text.RegularExpressions.Regex.Replace(Encoding.UTF8.GetString(bytes), "sign-?[0-9.]*$", "");
+			}
+			StringBuilder query = new StringBuilder();
+			foreach (string key in form.AllKeys)
+				query.Append(query.Length > 0 ? "&" : "").Append(Uri.EscapeDataString(key)).Append('=').Append(Uri.EscapeDataString(form[key] ?? ""));
+			try
+			{
+				using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
+				{
+					client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded; charset=utf-8";
+					return client.UploadString(TaobaoGateway, query.ToString());
+				}
+			}
+			catch (WebException ex)
+			{
+				return new JObject { ["error_response"] = new JObject { ["code"] = 15, ["msg"] = "Remote service error", ["sub_msg"] = ex.Message } }.ToString();
 			}
 		}
 
