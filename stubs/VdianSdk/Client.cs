@@ -51,7 +51,9 @@ namespace VdianSdk
 
 		public DefaultClient(string serverUrl, string appKey, string appSecret, string format)
 		{
-			this.serverUrl = serverUrl;
+			// the Weidian gateway that the program names is re-rooted on this machine (appSettings VdianGateway)
+			string gateway = System.Configuration.ConfigurationManager.AppSettings["VdianGateway"];
+			this.serverUrl = string.IsNullOrEmpty(gateway) ? serverUrl : gateway;
 			this.appKey = appKey;
 		}
 

@@ -136,6 +136,38 @@ namespace PddZhuli.Tests
             }
         }
 
+        // 1688: the shop's token from a code (getToken, as ShopAuthCache posts it), then the shop check's subscription question
+        // (ShopChecker: app.expire.get), which finds no order
+        [Fact]
+        public void AlibabaTokenFromCodeThenTheAppSubscriptionHasNoOrder()
+        {
+            string gateway = System.Configuration.ConfigurationManager.AppSettings["AliGateway"];
+            var grant = new System.Collections.Generic.Dictionary<string, string> { ["grant_type"] = "authorization_code", ["code"] = AuthorizeCode("demo_1688", "demo123", "YOUR_ALI_APP_KEY") };
+            string token = (string)Newtonsoft.Json.Linq.JObject.Parse(new Alibaba.Api.Util.WebUtils().DoPost(gateway + "/param2/1/system.oauth2/getToken/YOUR_ALI_APP_KEY", grant))["access_token"];
+            Alibaba.Api.Response.AppExpireGetResponse rsp = new Alibaba.Api.DefaultAlibabaClient(gateway, "", "", "json").Execute(new Alibaba.Api.Request.AppExpireGetRequest { MemberId = "b2b-900001" }, token);
+            Assert.Equal("0", rsp.Status.Code);
+            Assert.Empty(rsp.Responses[0].Result.ISVOrderItemDtos);
+            Assert.Equal("401", new Alibaba.Api.DefaultAlibabaClient(gateway, "", "", "json").Execute(new Alibaba.Api.Request.AppExpireGetRequest(), "wrong").Status.Code);
+        }
+
+        // Weidian: the shop check's order list (OrderSyncService.VerifyPFWShop's request, sent by the client VdianApiClient
+        // derives from) with a shop's token, and the expired-token text that the check looks for
+        [Fact]
+        public void VdianOrderListAnswersTheShopAndRefusesAWrongToken()
+        {
+            string root = System.Configuration.ConfigurationManager.AppSettings["VdianGateway"];
+            string body;
+            using (WebClient web = new WebClient())
+                body = web.DownloadString(root + "/oauth2/access_token?grant_type=authorization_code&appkey=YOUR_VD_APP_KEY&code=" + AuthorizeCode("demo_vd", "demo123", "YOUR_VD_APP_KEY"));
+            Type client = Assembly.Load("Renrafen").GetType("VdianClient.VdianApiClient");
+            object vdk = Activator.CreateInstance(client, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { "OT100002", "", "", "V0", "" }, null);
+            MethodInfo execute = typeof(VdianSdk.DefaultClient).GetMethod("xWxkJcuYHQ", BindingFlags.Instance | BindingFlags.NonPublic).MakeGenericMethod(typeof(VdianSdk.Response.Order.VorderList1Response));
+            var request = new VdianSdk.Request.Order.VOrderList1Request { PageNum = 1, PageSize = 100, AddStart = DateTime.Now.AddDays(-1), AddEnd = DateTime.Now };
+            var orders = (VdianSdk.Response.Order.VorderList1Response)execute.Invoke(vdk, new object[] { request, (string)Newtonsoft.Json.Linq.JObject.Parse(body)["result"]["access_token"], 0 });
+            Assert.False(orders.IsError);
+            Assert.Contains("用户登陆凭证(token)已失效", ((VdianSdk.Response.Order.VorderList1Response)execute.Invoke(vdk, new object[] { request, "wrong", 0 })).Body);
+        }
+
         // a code serves once; a token that is unknown gets the platform's token error
         [Fact]
         public void PddUsedCodeAndWrongTokenAreRefused()

@@ -157,6 +157,12 @@ namespace PlatformServer
 				return OAuthToken(call.Form);
 			if (call.Path == "/router/rest")
 				return Taobao(call.Form);
+			if (call.Path.StartsWith("/openapi"))
+				return Alibaba(call);
+			if (call.Path.StartsWith("/vdian"))
+				return Vdian(call);
+			if (call.Path == "/fx")
+				return Ssfx(call.Form);
 			return PddBackEnd(call);
 		}
 

@@ -103,12 +103,13 @@ namespace PlatformServer
 			return TopError(22, "Invalid method", "isv.invalid-method:" + method);
 		}
 
-		static readonly string[] TopSystemParameters = { "method", "app_key", "session", "timestamp", "format", "v", "sign", "sign_method", "num_iid" };
+		/// <summary>各平台的系统参数，不是商品字段</summary>
+		static readonly string[] SystemParameters = { "method", "app_key", "appkey", "client_id", "session", "access_token", "timestamp", "_aop_timestamp", "format", "v", "sign", "sign_method", "num_iid", "offer_id" };
 
 		static void SetItemFields(JObject item, NameValueCollection form)
 		{
 			foreach (string key in form.AllKeys)
-				if (Array.IndexOf(TopSystemParameters, key) < 0)
+				if (Array.IndexOf(SystemParameters, key) < 0)
 					item[key] = form[key];
 		}
 
