@@ -95,6 +95,19 @@ namespace PddZhuli.Tests
             Assert.Empty(orders.Response.Orders);
         }
 
+        // CPS units (CreatVideo's SetGoodsCpsUnit): a goods unit needs the shop's unit first, then the query reads its rate
+        [Fact]
+        public void PddCpsUnitNeedsTheMallUnitThenIsQueried()
+        {
+            string token = Token();
+            string goodsId = Client(token).Execute(new GoodsEditGoodsCommitRequest { goods_name = "推广商品" }).goods_update_response.goods_id;
+            var create = new pddGoodsCpsUnitCreateRequest { unitsEntityList = new System.Collections.Generic.List<TELBEVEL.Common.unitsEntity> { new TELBEVEL.Common.unitsEntity { goods_id = goodsId, rate = "30" } } };
+            Assert.Equal("未开通全店推广", Client(token).Execute(create).failed_vos[0].reason);
+            Assert.Equal("True", Client(token).Execute(new pddGoodsCpsMallUnitCreateRequest { rate = "20" }).is_create_success, true);
+            Assert.Empty(Client(token).Execute(create).failed_vos);
+            Assert.Equal("30", Client(token).Execute(new pddGoodsCpsUnitQueryRequest { goods_id = goodsId }).rate);
+        }
+
         // the merchant back end: the sign-in's cookie deletes the shop's goods (CreatVideo's DelGoods: the check, then the delete)
         [Fact]
         public void PddBackEndCookieDeletesGoods()

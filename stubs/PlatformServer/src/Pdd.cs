@@ -303,14 +303,15 @@ namespace PlatformServer
 			return false;
 		}
 
-		/// <summary>存下业务字段；图集、SKU 等 JSON 字段存为 JSON；每次提交有新的提交号</summary>
+		/// <summary>存下业务字段（非空的）；图集、SKU 等 JSON 字段存为 JSON；每次提交有新的提交号</summary>
 		void SetGoodsFields(JObject goods, NameValueCollection form)
 		{
 			foreach (string key in form.AllKeys)
 			{
-				if (CommonParameters.Contains(key) || key == "goods_id")
-					continue;
 				string value = form[key];
+				// 020 的有些请求把空字段也发来：空值不覆盖
+				if (CommonParameters.Contains(key) || key == "goods_id" || string.IsNullOrEmpty(value))
+					continue;
 				string field = key == "skus_list" ? "sku_list" : key;
 				goods[field] = value.StartsWith("[") || value.StartsWith("{") ? JToken.Parse(value) : value;
 			}
