@@ -81,10 +81,11 @@ namespace PlatformServer
 				JObject refreshed = RefreshToken(form["refresh_token"]);
 				return refreshed == null ? PddError(10000, "refresh_token不存在或已过期") : PddReply("pop_auth_token_refresh_response", TokenReply(refreshed));
 			}
-			if (token == null)
-				return PddError(10019, "access_token不存在");
-			if ((long)token["expires_at"] < UnixNow())
+			if (token != null && (long)token["expires_at"] < UnixNow())
 				return PddError(10019, "access_token已过期");
+			// 令牌须是拼多多店铺的
+			if (TokenAccount(form["access_token"], "pdd") == null)
+				return PddError(10019, "access_token不存在");
 			string mallId = (string)token["owner_id"];
 			string reply = PddGoods(method, form, mallId) ?? PddMall(method, form, mallId);
 			return reply ?? PddError(10001, "type不存在：" + method);
