@@ -154,6 +154,7 @@ namespace jalrero.PDDZhuliItem.View
             this.dgvOrderList.SelectionChanged += new EventHandler(this.dgvOrderList_SelectionChanged);
             this.dgvOrderList.ColumnWidthChanged += new DataGridViewColumnEventHandler(this.dgvOrderList_ColumnWidthChanged);
             this.dgvOrderList.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(this.dgvOrderList_ColumnHeaderMouseClick);
+            this.dgvOrderList.CellContentClick += new DataGridViewCellEventHandler(this.dgvOrderList_CellContentClick);
 
             this.btnPrev = new System.Windows.Forms.Button { Text = "上一页", Location = new Point(10, 5), Width = 70 };
             this.btnPrev.Click += new EventHandler(this.btnPrev_Click);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Renrafen.CommonUtil;
+using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
 using jalrero.PDDZhuliItem.DbEntity;
@@ -84,6 +85,25 @@ namespace jalrero.PDDZhuliItem.View
             }
             OrderListPresenter.delItemListByIds(itemIds);
             btnSearch_Click(null, null);
+        }
+
+        /// <summary>
+        /// 编辑：打开商品的编辑窗体，保存后刷新该行
+        /// </summary>
+        private void dgvOrderList_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || dgvOrderList.Columns[e.ColumnIndex].Name != "colEdit")
+            {
+                return;
+            }
+            int itemId = DataConvert.ToInt(dgvOrderList.Rows[e.RowIndex].Cells["colProductId"].Value);
+            PDDItemView view = new PDDItemView(OrderListPresenter);
+            view.Presenter = ObjectGetter.GetPresenter<IPDDItemPresenter>();
+            view.EditItem(OrderListPresenter.GetSpItem(itemId), OrderListPresenter.getSkuByItemId(itemId), view.Presenter.getImgByItemId(itemId), view.Presenter.getPropertyByItemId(itemId));
+            if (view.ShowDialog() == DialogResult.OK)
+            {
+                LoadDgvView(itemId);
+            }
         }
     }
 }

@@ -12,12 +12,10 @@ using jalrero.PDDZhuliItem.DbEntity;
 using jalrero.PDDZhuliItem.IPresenter;
 using jalrero.PDDZhuliItem.View;
 using Renrafen.CommonUtil;
-using Renrafen.Core.Data;
 using Renrafen.ToolBox.Tool;
 using System.Data.OleDb;
 using TELBEVEL;
 using DevExpress.Utils.Controls;
-using Renrafen.Tool.UiComControl;
 namespace jalrero.PDDZhuliItem.View
 {
     public partial class PDDItemView : DevExpress.XtraEditors.XtraForm

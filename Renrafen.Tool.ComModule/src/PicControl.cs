@@ -35,6 +35,7 @@ namespace Renrafen.Tool.ComModule.Commom
             picBox.BorderStyle = BorderStyle.FixedSingle;
             picBox.SizeMode = PictureBoxSizeMode.Zoom;
             picBox.Cursor = Cursors.Hand;
+            picBox.WaitOnLoad = true;
             picBox.Location = new Point(0, 18);
             picBox.Click += (s, e) => { if (UserControlpicClicked != null) UserControlpicClicked(s, e); };
 
@@ -78,7 +79,7 @@ namespace Renrafen.Tool.ComModule.Commom
             lkbMain.Visible = lkbLeft.Visible = lkbRight.Visible = visible;
         }
 
-        /// <summary>图片的路径或网址</summary>
+        /// <summary>图片的路径或网址（打不开的图片显示为错误图）</summary>
         public string GetImg()
         {
             return picBox.ImageLocation;
@@ -86,7 +87,14 @@ namespace Renrafen.Tool.ComModule.Commom
 
         public void SetImg(string img)
         {
-            picBox.ImageLocation = img;
+            try
+            {
+                picBox.ImageLocation = img;
+            }
+            catch (Exception)
+            {
+                picBox.Image = picBox.ErrorImage;
+            }
         }
     }
 }

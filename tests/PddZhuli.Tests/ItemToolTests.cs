@@ -14,6 +14,7 @@ using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace PddZhuli.Tests
 {
@@ -186,6 +187,69 @@ namespace PddZhuli.Tests
                 Assert.False(Directory.Exists(picPath));
                 Assert.Empty(new OrderListService(new OrderListDao()).getSkuByItemId(gone.Id));
             }
+        }
+
+        // 编辑: a row's edit link opens the item in PDDItemView with the tool's PDDItemPresenter; the title, a SKU's price
+        // and the carousel's order changed there are saved into the item's tables and the row shows the new title and prices
+        [Fact]
+        public void TheEditLinkSavesTitleSkuPriceAndPictureOrder()
+        {
+            StartHost();
+            Sys_shop shop;
+            using (Session session = new Session())
+            {
+                shop = Shop(session, "商品编辑测试店");
+            }
+            Sp_pddItem item = Item(shop.Id, "T恤", 0);
+            PDDItemService edit = new PDDItemService(new PDDItemDao());
+            edit.SaveNew(item, new List<Sp_img> { new Sp_img { Url = "a.jpg", Type = "1", Priority = 1 }, new Sp_img { Url = "b.jpg", Type = "1", Priority = 2 }, new Sp_img { Url = "d.jpg", Type = "2", Priority = 3 } },
+                new List<Sp_sku> { new Sp_sku { Spec = "颜色:白色;尺码:L", Price = "39.9", Multi_price = "35" }, new Sp_sku { Spec = "颜色:黑色;尺码:L", Price = "41.9", Multi_price = "36" } },
+                new List<Sp_property>(), new List<Sp_Props> { new Sp_Props { PropName = "颜色", PropVaule = "白色", GroupId = "1", SpecId = "7001" } });
+            Exception error = null;
+            using (Form form = new Form { Width = 1200, Height = 700 })
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                OrderListView list = OpenTool(form);
+                DataGridView grid = Field<DataGridView>(list, "dgvOrderList");
+                timer.Tick += (s, e) =>
+                {
+                    PDDItemView view = Application.OpenForms.OfType<PDDItemView>().FirstOrDefault();
+                    if (view == null)
+                        return;
+                    timer.Stop();
+                    try
+                    {
+                        TabControl tabs = Field<TabControl>(view, "tabControl1");
+                        Field<TextBox>(view, "txbGoodName").Text = "纯棉T恤 新款";
+                        tabs.SelectedIndex = 1;
+                        DataGridView skus = Field<DataGridView>(view, "dgvSellPro");
+                        Assert.Equal(new[] { "白色", "黑色" }, skus.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["规格一"].Value));
+                        skus.Rows[1].Cells["单买价"].Value = "45.5";
+                        tabs.SelectedIndex = 2;
+                        LinkLabel right = Field<FlowLayoutPanel>(view, "flpLunbo").Controls[0].Controls.OfType<LinkLabel>().Single(l => l.Text == "→");
+                        typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(right, new object[] { new LinkLabelLinkClickedEventArgs(right.Links[0]) });
+                        Field<Button>(view, "btnOk").PerformClick();
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                        view.Close();
+                    }
+                };
+                timer.Start();
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["colProductId"].Value == item.Id);
+                list.GetType().GetMethod("dgvOrderList_CellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(list, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["colEdit"].Index, row.Index) });
+                if (error != null)
+                    throw error;
+                Assert.Equal("纯棉T恤 新款", row.Cells["colProductName"].Value);
+                Assert.Equal("39.9-45.5", row.Cells["colProductPrice"].Value);
+            }
+
+            Assert.Equal("纯棉T恤 新款", edit.GetSpItem(item.Id).Goods_name);
+            Assert.Equal(new[] { "颜色:白色;尺码:L 39.9", "颜色:黑色;尺码:L 45.5" }, edit.getSkuByItemId(item.Id).Select(s => s.Spec + " " + s.Price).OrderBy(s => s, StringComparer.Ordinal));
+            Assert.Equal(new[] { "b.jpg", "a.jpg", "d.jpg" }, edit.getImgByItemId(item.Id).Select(i => i.Url));
+            Assert.Equal("7001", edit.getSpecByItemId(item.Id).Single(p => p.PropVaule == "白色").SpecId);
         }
     }
 }
