@@ -9,6 +9,7 @@ namespace TELBEVEL
     public static class ApiConfig
     {
         private const string BackEndRoot = "https://mms.pinduoduo.com";
+        private const string MobileRoot = "https://mobile.yangkeduo.com";
 
         /// <summary>
         /// 开放平台网关
@@ -27,7 +28,15 @@ namespace TELBEVEL
         }
 
         /// <summary>
-        /// 接口地址：以“/”开头的路径和商家后台的地址指向配置的商家后台，其余原样返回
+        /// 手机站（类目发布限制等）
+        /// </summary>
+        public static string Mobile
+        {
+            get { return Setting("PddMobile", MobileRoot); }
+        }
+
+        /// <summary>
+        /// 接口地址：以“/”开头的路径和商家后台的地址指向配置的商家后台，手机站的地址指向配置的手机站，其余原样返回
         /// </summary>
         public static string interfaceUrl(string key)
         {
@@ -41,6 +50,10 @@ namespace TELBEVEL
                 {
                     return BackEnd + key.Substring(root.Length);
                 }
+            }
+            if (key.StartsWith(MobileRoot + "/", StringComparison.OrdinalIgnoreCase))
+            {
+                return Mobile + key.Substring(MobileRoot.Length);
             }
             return key;
         }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using jalrero.PDDZhuliItem.Common;
 using jalrero.PDDZhuliItem.Dao;
 using jalrero.PDDZhuliItem.DbEntity;
 using jalrero.PDDZhuliItem.IPresenter;
@@ -250,6 +251,49 @@ namespace PddZhuli.Tests
             Assert.Equal(new[] { "颜色:白色;尺码:L 39.9", "颜色:黑色;尺码:L 45.5" }, edit.getSkuByItemId(item.Id).Select(s => s.Spec + " " + s.Price).OrderBy(s => s, StringComparer.Ordinal));
             Assert.Equal(new[] { "b.jpg", "a.jpg", "d.jpg" }, edit.getImgByItemId(item.Id).Select(i => i.Url));
             Assert.Equal("7001", edit.getSpecByItemId(item.Id).Single(p => p.PropVaule == "白色").SpecId);
+        }
+
+        // the rule the edit screen checks (PDDZhuliUtil.RuleLimitGet: the mobile site with the shop's back-end cookie): a food
+        // category must have its shelf life and licence, so EditItem shows the food page; a clothing category has no limits
+        [Fact]
+        public void RuleLimitGetShowsTheFoodPageForAFoodCategory()
+        {
+            using (new PlatformServerTests())
+            {
+                StartHost();
+                Sys_shop shop;
+                using (Session session = new Session())
+                {
+                    session.ExecuteNonQuery("delete from sys_shop where name='规则测试店'");
+                    shop = session.Insert(new Sys_shop { Name = "规则测试店", Sysid = 26, Username = "demo_pdd", UserId = 700001,
+                        Remark = new TELBEVEL.LoginRequest { UserName = "demo_pdd", Password = "demo123" }.Login().cookie });
+                }
+                TELBEVEL.RuleLimit food = PDDZhuliUtil.RuleLimitGet(shop.Id, "211").ruleLimit;
+                Assert.Equal("true", food.shelf_life);
+                Assert.Equal("true", food.production_license);
+                Assert.Null(PDDZhuliUtil.RuleLimitGet(shop.Id, "111").ruleLimit.shelf_life);
+
+                OrderListService service = new OrderListService(new OrderListDao());
+                Sp_pddItem item = Item(shop.Id, "坚果", 0, "20");
+                ToolServer.ConfigData.SetUserConfig("PDDZHULI", "PDDZHULIVerNum", "IsWin10", "true");
+                try
+                {
+                    foreach (string catId in new[] { "211", "111" })
+                    {
+                        item.Cat_id = catId;
+                        service.SaveItem(item);
+                        using (PDDItemView view = new PDDItemView(null))
+                        {
+                            view.EditItem(service.GetSpItem(item.Id), service.getSkuByItemId(item.Id), service.getImgByItemId(item.Id));
+                            Assert.Equal(catId == "211", Field<TabControl>(view, "tabControl1").TabPages.Contains(Field<TabPage>(view, "tabPage4")));
+                        }
+                    }
+                }
+                finally
+                {
+                    ToolServer.ConfigData.SetUserConfig("PDDZHULI", "PDDZHULIVerNum", "IsWin10", "false");
+                }
+            }
         }
     }
 }

@@ -1,6 +1,6 @@
 // Pinduoduo merchant back end stand-in (mms.pinduoduo.com, re-rooted by 020's ApiConfig at PddBackEnd): the sign-in that
 // gives the cookie, and the cookie calls of 020 that the tools make (goods on/off sale, the delete check and the delete,
-// the cost templates).
+// the cost templates); under PddMobile, the category limits of the mobile site (mobile.yangkeduo.com).
 using System;
 using System.Collections.Specialized;
 using Newtonsoft.Json.Linq;
@@ -72,6 +72,12 @@ namespace PlatformServer
 				goods["is_onsale"] = url.Contains("DELISTING_GOODS") ? 0 : 1;
 				Save("goods.json", goodsList);
 				return BackEndOk(goodsId);
+			}
+			if (call.Path == "/proxy/api/api/alexa/mall/" + mallId + "/rule/getPromotionMallLimit")
+			{
+				// 类目的发布限制（食品类目要填保质期、生产许可证等）：rule_limits.json 里的类目，其余类目没有限制
+				JObject limit = Find(Load("rule_limits.json"), "cat_id", form["catId"]);
+				return new JObject { ["data"] = limit ?? new JObject() }.ToString();
 			}
 			switch (call.Path)
 			{
