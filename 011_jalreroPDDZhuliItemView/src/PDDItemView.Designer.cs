@@ -51,7 +51,10 @@ namespace jalrero.PDDZhuliItem.View
             cmbSortThird = Put(basePanel, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 385, 45, 140, "cmbSortThird");
             cmbSortFourth = Put(basePanel, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 530, 45, 140, "cmbSortFourth");
             btnRreshSort = Put(basePanel, new SimpleButton(), 680, 44, 80, "刷新类目");
-            btnRreshSort.Visible = false;
+            btnRreshSort.Click += (s, e) => cmbShop_SelectedIndexChanged(cmbShop, EventArgs.Empty);
+            cmbSortFirst.SelectedIndexChanged += (s, e) => BindSort(cmbSortSecond, cmbSortFirst);
+            cmbSortSecond.SelectedIndexChanged += (s, e) => BindSort(cmbSortThird, cmbSortSecond);
+            cmbSortThird.SelectedIndexChanged += (s, e) => BindSort(cmbSortFourth, cmbSortThird);
             label22 = Put(basePanel, new Label(), 10, 83, 80, "运费模板");
             cmbTemplate = Put(basePanel, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 95, 80, 200, "cmbTemplate");
             btnAddnewTemplate = Put(basePanel, new SimpleButton(), 305, 79, 80, "新增模板");
@@ -257,7 +260,31 @@ namespace jalrero.PDDZhuliItem.View
         }
 
         /// <summary>
-        /// 店铺改变：载入店铺的运费模板
+        /// 店铺可发布的类目
+        /// </summary>
+        private IList<TELBEVEL.Response.Sort> _sortList = new List<TELBEVEL.Response.Sort>();
+
+        /// <summary>
+        /// 类目下拉：上一级所选类目的子类目
+        /// </summary>
+        private void BindSort(ComboBox cmb, ComboBox parent)
+        {
+            string parentId = parent == null ? "0" : DataConvert.ToString(parent.SelectedValue);
+            cmb.DisplayMember = "Name";
+            cmb.ValueMember = "Value";
+            cmb.DataSource = _sortList.Where(s => s.parent_id == parentId).Select(s => new Bean(s.cat_name, s.id)).ToList();
+            if (cmb.Items.Count == 0)
+            {
+                ComboBox[] sorts = { cmbSortFirst, cmbSortSecond, cmbSortThird, cmbSortFourth };
+                for (int i = Array.IndexOf(sorts, cmb) + 1; i < sorts.Length; i++)
+                {
+                    sorts[i].DataSource = null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 店铺改变：载入店铺的运费模板和可发布的类目
         /// </summary>
         private void cmbShop_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -273,6 +300,10 @@ namespace jalrero.PDDZhuliItem.View
             cmbTemplate.DataSource = templateList;
             cmbTemplate.DisplayMember = "Name";
             cmbTemplate.ValueMember = "Value";
+
+            TELBEVEL.Response.pddGoodsAuthorizationCatsResponse cats = ToolServer.Pdd.Item.pddGoodsAuthorizationCats(new TELBEVEL.Request.pddGoodsAuthorizationCatsRequest(), DataConvert.ToInt(cmbShop.SelectedValue));
+            _sortList = cats != null && cats.Response != null && cats.Response.SortList != null ? cats.Response.SortList : new List<TELBEVEL.Response.Sort>();
+            BindSort(cmbSortFirst, null);
         }
 
         /// <summary>
@@ -538,6 +569,14 @@ namespace jalrero.PDDZhuliItem.View
             if (cmbTemplate.SelectedValue != null)
             {
                 _item.templateid = DataConvert.ToString(cmbTemplate.SelectedValue);
+            }
+            if (cmbSortFirst.SelectedValue != null)
+            {
+                ComboBox deepest = new[] { cmbSortFourth, cmbSortThird, cmbSortSecond, cmbSortFirst }.First(c => c.SelectedValue != null);
+                _item.Cat_id = DataConvert.ToString(deepest.SelectedValue);
+                _item.Category_name = cmbSortFirst.Text;
+                _item.Category_name2 = cmbSortSecond.Text;
+                _item.Category_name3 = cmbSortFourth.SelectedValue == null ? cmbSortThird.Text : cmbSortThird.Text + "|" + cmbSortFourth.Text;
             }
             if (cmbGoodsType.SelectedValue != null)
             {
