@@ -55,6 +55,7 @@ namespace jalrero.PDDZhuliItem.View
             cmbSortFirst.SelectedIndexChanged += (s, e) => BindSort(cmbSortSecond, cmbSortFirst);
             cmbSortSecond.SelectedIndexChanged += (s, e) => BindSort(cmbSortThird, cmbSortSecond);
             cmbSortThird.SelectedIndexChanged += (s, e) => BindSort(cmbSortFourth, cmbSortThird);
+            cmbSortFourth.SelectedIndexChanged += (s, e) => InitProperty(cmbSortFourth);
             label22 = Put(basePanel, new Label(), 10, 83, 80, "运费模板");
             cmbTemplate = Put(basePanel, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 95, 80, 200, "cmbTemplate");
             btnAddnewTemplate = Put(basePanel, new SimpleButton(), 305, 79, 80, "新增模板");
@@ -279,6 +280,40 @@ namespace jalrero.PDDZhuliItem.View
                 for (int i = Array.IndexOf(sorts, cmb) + 1; i < sorts.Length; i++)
                 {
                     sorts[i].DataSource = null;
+                }
+                InitProperty(parent);
+            }
+        }
+
+        /// <summary>
+        /// 商品属性：所选叶子类目的属性（类目发布规则），有可选值的下拉或多选，其余手写
+        /// </summary>
+        private void InitProperty(ComboBox leaf)
+        {
+            flpProperty.Controls.Clear();
+            string catId = leaf == null ? null : DataConvert.ToString(leaf.SelectedValue);
+            if (string.IsNullOrEmpty(catId))
+            {
+                return;
+            }
+            TELBEVEL.Response.GetGoodsCatRuleResponse rule = ToolServer.Pdd.Item.GetGoodsCatRule(new TELBEVEL.Request.GetGoodsCatRuleRequest { cat_id = catId }, DataConvert.ToInt(cmbShop.SelectedValue));
+            if (rule == null || rule.Response == null || rule.Response.goods_properties_rule == null || rule.Response.goods_properties_rule.properties == null)
+            {
+                return;
+            }
+            foreach (TELBEVEL.Response.goods_properties_rule_property property in rule.Response.goods_properties_rule.properties)
+            {
+                if (property.values == null || property.values.Count == 0)
+                {
+                    flpProperty.Controls.Add(new textPropertyControl(property));
+                }
+                else if (property.choose_max_num > 1)
+                {
+                    flpProperty.Controls.Add(new ckbPropertyControl(property));
+                }
+                else
+                {
+                    flpProperty.Controls.Add(new cmbPropertyControl(property));
                 }
             }
         }
@@ -693,7 +728,25 @@ namespace jalrero.PDDZhuliItem.View
             }
             #endregion
 
-            Presenter.SaveNew(_item, imgList, skuList, Presenter.getPropertyByItemId(_item.Id), props);
+            #region 商品属性
+            IList<Sp_property> propertyList = Presenter.getPropertyByItemId(_item.Id);
+            if (flpProperty.Controls.Count > 0)
+            {
+                propertyList = new List<Sp_property>();
+                foreach (Control conn in flpProperty.Controls)
+                {
+                    IEnumerable<Sp_property> values = conn is textPropertyControl ? ((textPropertyControl)conn).GetPropertyList()
+                        : conn is cmbPropertyControl ? ((cmbPropertyControl)conn).GetPropertyList()
+                        : conn is ckbPropertyControl ? ((ckbPropertyControl)conn).GetPropertyList() : new List<Sp_property>();
+                    foreach (Sp_property property in values)
+                    {
+                        propertyList.Add(property);
+                    }
+                }
+            }
+            #endregion
+
+            Presenter.SaveNew(_item, imgList, skuList, propertyList, props);
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using jalrero.PDDZhuliItem.DbEntity;
 using Renrafen.CommonUtil;
 using TELBEVEL.Response;
 
@@ -12,19 +14,24 @@ namespace jalrero.PDDZhuliItem.View
     {
         private TextBox txbValue = new TextBox { Width = 150 };
 
-        public textPropertyControl(mall_template_get_property property)
+        public textPropertyControl(goods_properties_rule_property property)
         {
             Property = property;
             AutoSize = true;
-            Controls.Add(new Label { Text = property.name_alias, AutoSize = true });
+            Controls.Add(new Label { Text = property.name, AutoSize = true });
             Controls.Add(txbValue);
         }
 
-        public mall_template_get_property Property { get; set; }
+        public goods_properties_rule_property Property { get; set; }
 
         public void SetPropertyValue(string value)
         {
             txbValue.Text = value;
+        }
+
+        public IList<Sp_property> GetPropertyList()
+        {
+            return PropertyValues.Of(Property, string.IsNullOrEmpty(txbValue.Text) ? new Bean[0] : new[] { new Bean(txbValue.Text, "") });
         }
     }
 
@@ -35,15 +42,15 @@ namespace jalrero.PDDZhuliItem.View
     {
         private DateTimePicker dtpValue = new DateTimePicker { Width = 150 };
 
-        public dateTimePropertyControl(mall_template_get_property property)
+        public dateTimePropertyControl(goods_properties_rule_property property)
         {
             Property = property;
             AutoSize = true;
-            Controls.Add(new Label { Text = property.name_alias, AutoSize = true });
+            Controls.Add(new Label { Text = property.name, AutoSize = true });
             Controls.Add(dtpValue);
         }
 
-        public mall_template_get_property Property { get; set; }
+        public goods_properties_rule_property Property { get; set; }
 
         public void SetPropertyValue(string value)
         {
@@ -59,17 +66,22 @@ namespace jalrero.PDDZhuliItem.View
     /// </summary>
     public class cmbPropertyControl : FlowLayoutPanel
     {
-        private ComboBox cmbValue = new ComboBox { Width = 150, DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Name", ValueMember = "Value" };
+        private ComboBox cmbValue = new ComboBox { Width = 150, DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Name" };
 
-        public cmbPropertyControl(mall_template_get_property property)
+        public cmbPropertyControl(goods_properties_rule_property property)
         {
             Property = property;
             AutoSize = true;
-            Controls.Add(new Label { Text = property.name_alias, AutoSize = true });
+            Controls.Add(new Label { Text = property.name, AutoSize = true });
             Controls.Add(cmbValue);
+            cmbValue.Items.Add(new Bean("", ""));
+            foreach (goods_properties_rule_value value in property.values)
+            {
+                cmbValue.Items.Add(new Bean(value.value, value.vid));
+            }
         }
 
-        public mall_template_get_property Property { get; set; }
+        public goods_properties_rule_property Property { get; set; }
 
         public void SetPropertyValue(string vid)
         {
@@ -87,6 +99,12 @@ namespace jalrero.PDDZhuliItem.View
             }
             SetPropertyValue(vid);
         }
+
+        public IList<Sp_property> GetPropertyList()
+        {
+            Bean selected = cmbValue.SelectedItem as Bean;
+            return PropertyValues.Of(Property, selected == null || selected.Value == "" ? new Bean[0] : new[] { selected });
+        }
     }
 
     /// <summary>
@@ -94,14 +112,18 @@ namespace jalrero.PDDZhuliItem.View
     /// </summary>
     public class ckbPropertyControl : FlowLayoutPanel
     {
-        public ckbPropertyControl(mall_template_get_property property)
+        public ckbPropertyControl(goods_properties_rule_property property)
         {
             Property = property;
             AutoSize = true;
-            Controls.Add(new Label { Text = property.name_alias, AutoSize = true });
+            Controls.Add(new Label { Text = property.name, AutoSize = true });
+            foreach (goods_properties_rule_value value in property.values)
+            {
+                Controls.Add(new CheckBox { Text = value.value, Tag = value.vid, AutoSize = true });
+            }
         }
 
-        public mall_template_get_property Property { get; set; }
+        public goods_properties_rule_property Property { get; set; }
 
         public void SetPropertyValue(string vid)
         {
@@ -109,6 +131,22 @@ namespace jalrero.PDDZhuliItem.View
             {
                 ckb.Checked = true;
             }
+        }
+
+        public IList<Sp_property> GetPropertyList()
+        {
+            return PropertyValues.Of(Property, Controls.OfType<CheckBox>().Where(c => c.Checked).Select(c => new Bean(c.Text, DataConvert.ToString(c.Tag))));
+        }
+    }
+
+    /// <summary>
+    /// 属性控件的值存为商品属性：每个值一行
+    /// </summary>
+    static class PropertyValues
+    {
+        public static IList<Sp_property> Of(goods_properties_rule_property property, IEnumerable<Bean> values)
+        {
+            return values.Select(v => new Sp_property { Template_pid = property.id, Name_alias = property.name, Value = v.Name, Vid = v.Value }).ToList();
         }
     }
 }

@@ -8,6 +8,7 @@ using jalrero.PDDZhuliItem.Common;
 using jalrero.PDDZhuliItem.Dao;
 using jalrero.PDDZhuliItem.DbEntity;
 using jalrero.PDDZhuliItem.IPresenter;
+using jalrero.PDDZhuliItem.Presenter;
 using jalrero.PDDZhuliItem.Service;
 using jalrero.PDDZhuliItem.View;
 using Renrafen.DataUtil;
@@ -293,6 +294,42 @@ namespace PddZhuli.Tests
                 {
                     ToolServer.ConfigData.SetUserConfig("PDDZHULI", "PDDZHULIVerNum", "IsWin10", "false");
                 }
+            }
+        }
+
+        // the edit screen's lists come from the shop's platform (ToolServer.Pdd with the shop's token): the shop's categories
+        // with the item's chosen, the category's properties with the item's values; a value chosen there is saved with the others
+        [Fact]
+        public void TheEditScreenShowsTheShopsCategoriesAndTheCategorysProperties()
+        {
+            using (PlatformServerTests platform = new PlatformServerTests())
+            {
+                StartHost();
+                Sys_shop shop;
+                using (Session session = new Session())
+                {
+                    session.ExecuteNonQuery("delete from sys_shop where name='类目测试店'");
+                    shop = session.Insert(new Sys_shop { Name = "类目测试店", Sysid = 26, Isdelete = 0, Username = "demo_pdd", Appkey = platform.Token(), R2_expires_in = DateTime.Now.AddDays(1) });
+                }
+                Sp_pddItem item = Item(shop.Id, "连衣裙", 0);
+                item.Cat_id = "111";
+                item.Category_name = "服饰箱包";
+                item.Category_name2 = "女装";
+                item.Category_name3 = "连衣裙";
+                PDDItemService edit = new PDDItemService(new PDDItemDao());
+                edit.SaveNew(item, new List<Sp_img>(), new List<Sp_sku>(), new List<Sp_property> { new Sp_property { Template_pid = "310", Vid = "3101", Value = "棉" } }, new List<Sp_Props>());
+
+                using (PDDItemView view = new PDDItemView(null) { Presenter = new PDDItemPresenter(edit, new OrderListService(new OrderListDao())) })
+                {
+                    view.Show();
+                    view.EditItem(edit.GetSpItem(item.Id), edit.getSkuByItemId(item.Id), edit.getImgByItemId(item.Id), edit.getPropertyByItemId(item.Id));
+                    Assert.Equal(new[] { "服饰箱包", "女装", "连衣裙" }, new[] { "cmbSortFirst", "cmbSortSecond", "cmbSortThird" }.Select(c => Field<ComboBox>(view, c).Text));
+                    ComboBox[] properties = Field<FlowLayoutPanel>(view, "flpProperty").Controls.Cast<Control>().Select(c => c.Controls.OfType<ComboBox>().Single()).ToArray();
+                    Assert.Equal(new[] { "棉", "" }, properties.Select(c => c.Text));
+                    properties[1].SelectedIndex = 2;
+                    Field<Button>(view, "btnOk").PerformClick();
+                }
+                Assert.Equal(new[] { "310 3101 棉", "311 3112 复古" }, edit.getPropertyByItemId(item.Id).Select(p => p.Template_pid + " " + p.Vid + " " + p.Value));
             }
         }
     }

@@ -77,7 +77,7 @@ namespace PddZhuli.Tests
             Assert.Equal("测试商品", list.Response.Goods[0].GoodsName);
         }
 
-        string Token()
+        internal string Token()
         {
             return Client("").Execute(new pddPopAuthTokenCreateRequest { code = AuthorizeCode("demo_pdd", "demo123") }).Response.access_token;
         }

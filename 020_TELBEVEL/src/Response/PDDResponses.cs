@@ -12,8 +12,6 @@ namespace TELBEVEL.Response
 
     public class pddGoodsCatTemplateGetResponse : PDDResponse { }
 
-    public class GetGoodsCatRuleResponse : PDDResponse { }
-
     public class pddGoodsMaterialDeleteResponse : PDDResponse { }
 
     public class pddGoodsMaterialQueryResponse : PDDResponse { }
