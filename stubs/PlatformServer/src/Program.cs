@@ -155,6 +155,14 @@ namespace PlatformServer
 				return PddGateway(call.Form);
 			if (call.Path == "/oauth/token")
 				return OAuthToken(call.Form);
+			if (call.Path == "/router/rest")
+				return Taobao(call.Form);
+			if (call.Path.StartsWith("/openapi"))
+				return Alibaba(call);
+			if (call.Path.StartsWith("/vdian"))
+				return Vdian(call);
+			if (call.Path == "/fx")
+				return Ssfx(call.Form);
 			return PddBackEnd(call);
 		}
 
