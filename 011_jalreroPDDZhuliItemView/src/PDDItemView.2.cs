@@ -472,10 +472,10 @@ namespace jalrero.PDDZhuliItem.View
                     }
                     if (changeFlag)
                     {
-                        string imgPath = AppConfig.CurrentDomainDirectory + "downloadPic\\";
+                        string imgPath = AppConfig.CurrentDomainDirectory + "downloadPic" + Path.DirectorySeparatorChar;
                         if (!string.IsNullOrEmpty(_item.picPath))
                         {
-                            imgPath = _item.picPath + "\\";
+                            imgPath = _item.picPath + Path.DirectorySeparatorChar;
                         }
                         int max = 0;
                         if (img.Height > img.Width)
@@ -496,16 +496,16 @@ namespace jalrero.PDDZhuliItem.View
                     }
                     else
                     {
-                        string imgPath = AppConfig.CurrentDomainDirectory + "downloadPic\\";
+                        string imgPath = AppConfig.CurrentDomainDirectory + "downloadPic" + Path.DirectorySeparatorChar;
                         if (!string.IsNullOrEmpty(_item.picPath))
                         {
-                            imgPath = _item.picPath + "\\";
+                            imgPath = _item.picPath + Path.DirectorySeparatorChar;
                         }
                         string copyPath = imgPath + DateTime.Now.ToString("yyyyMMddHHmmssFFF") + MakePassword(6) + "copyimg.jpg";
 
-                        if (!Directory.Exists(imgPath.Trim('\\')))
+                        if (!Directory.Exists(imgPath.TrimEnd(Path.DirectorySeparatorChar)))
                         {
-                            Directory.CreateDirectory(imgPath.Trim('\\'));
+                            Directory.CreateDirectory(imgPath.TrimEnd(Path.DirectorySeparatorChar));
                         }
                         File.Copy(ofdSelect.FileName, copyPath, true);
                         if (File.Exists(copyPath))
@@ -589,16 +589,16 @@ namespace jalrero.PDDZhuliItem.View
                     }
                     if (changeFlag)
                     {
-                        string imgPath = AppConfig.CurrentDomainDirectory + "downloadPic\\";
+                        string imgPath = AppConfig.CurrentDomainDirectory + "downloadPic" + Path.DirectorySeparatorChar;
                         if (!string.IsNullOrEmpty(_item.picPath))
                         {
-                            imgPath = _item.picPath + "\\";
+                            imgPath = _item.picPath + Path.DirectorySeparatorChar;
                         }
                         string copyPath = imgPath + DateTime.Now.ToString("yyyyMMddHHmmssFFF") + MakePassword(6) + "copyimg.jpg";
 
-                        if (!Directory.Exists(imgPath.Trim('\\')))
+                        if (!Directory.Exists(imgPath.TrimEnd(Path.DirectorySeparatorChar)))
                         {
-                            Directory.CreateDirectory(imgPath.Trim('\\'));
+                            Directory.CreateDirectory(imgPath.TrimEnd(Path.DirectorySeparatorChar));
                         }
                         File.Copy(ofdSelect.FileName, copyPath, true);
                         if (File.Exists(copyPath))
@@ -650,10 +650,10 @@ namespace jalrero.PDDZhuliItem.View
                     }
                     else if (!string.IsNullOrEmpty(lunboImg) && lunboImg.IndexOf("http") >= 0)
                     {
-                        string imgPath = AppConfig.CurrentDomainDirectory + "downloadPic\\";
+                        string imgPath = AppConfig.CurrentDomainDirectory + "downloadPic" + Path.DirectorySeparatorChar;
                         if (!string.IsNullOrEmpty(_item.picPath))
                         {
-                            imgPath = _item.picPath + "\\";
+                            imgPath = _item.picPath + Path.DirectorySeparatorChar;
                         }
                         string transDate = DateTime.Now.ToString("yyyyMMddHHmmssFFF") + MakePassword(6);
                         string fullPath = imgPath + transDate + "download.jpg";
