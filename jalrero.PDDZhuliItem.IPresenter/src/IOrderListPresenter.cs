@@ -35,6 +35,10 @@ namespace jalrero.PDDZhuliItem.IPresenter
         void BatchEditSendTime(List<int> itemIds, string seconds);
         void BatchEditProperty(Dictionary<int, BatchEditPropertyEntity> dicBatchEditPropertyEntity);
 
+        IList<Pdd_template> GetTemplateListByShopId(int shopId);
+        void reflushCastTemplate(int shopId);
+        void DeleteTemplateById(int id);
+
         int CatchPDDShopCopy(string fromShopId, PDDCommonProperty common);
         int CatchJDUrls(string catchUrls, PDDCommonProperty common);
         int CopyTBShop(Dictionary<string, PDDCommonProperty> dicItemKeyAndCommon);

@@ -11,7 +11,7 @@ using jalrero.PDDZhuliItem.View;
 
 namespace jalrero.PDDZhuliItem.Presenter
 {
-    public class OrderListPresenter : IOrderListPresenter, IPresenterBase
+    public partial class OrderListPresenter : IOrderListPresenter, IPresenterBase
     {
         private OrderListView _orderListView = null;
         private IOrderListService _orderListService;
@@ -96,23 +96,6 @@ namespace jalrero.PDDZhuliItem.Presenter
         {
             _orderListService.delItemListByIds(itemIdList);
         }
-
-        // 批量修改（issue 23）
-        public void BatchEditShopAndCat(List<int> itemIds) { }
-        public void BatchEditTemplate(List<int> itemIds) { }
-        public void BatchEditDesc(List<int> itemIds) { }
-        public void BatchEditFabric(List<int> itemIds) { }
-        public void BatchEditFoodInfo(List<int> itemIds) { }
-        public void BatchEditPreSaleInfo(List<int> itemIds) { }
-        public void BatchEditGoodsType(List<int> itemIds) { }
-        public void BatchEditSkuNums(List<int> itemIds) { }
-        public void BatchSetProperty(List<int> itemIds) { }
-        public void BatchEditIsFolt(List<int> itemIds, bool isFolt) { }
-        public void BatchEditIsRefundable(List<int> itemIds, bool isRefundable) { }
-        public void BatchEditPriceBySku(List<int> itemIds, bool high) { }
-        public void BatchEditIsQuanguolianbao(List<int> itemIds, bool isQuanguolianbao) { }
-        public void BatchEditSendTime(List<int> itemIds, string seconds) { }
-        public void BatchEditProperty(Dictionary<int, BatchEditPropertyEntity> dicBatchEditPropertyEntity) { }
 
         // 抓取、复制店铺（issue 24）
         public int CatchPDDShopCopy(string fromShopId, PDDCommonProperty common) { return 0; }

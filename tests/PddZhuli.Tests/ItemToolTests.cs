@@ -24,7 +24,7 @@ namespace PddZhuli.Tests
     // the PDDZhuliItem tool (商品管理) opened as ToolBoxPresenter.HomeViewPageLoad opens it once the purchase check has
     // passed: its assemblies in the folder the loader reads, ToolViewLocator finds the entry class, InitialTool, OpenTool
     [Collection("Database")]
-    public class ItemToolTests
+    public partial class ItemToolTests
     {
         static readonly Assembly Host = Assembly.Load("Renrafen");
         static Autofac.IContainer container;
