@@ -65,7 +65,17 @@ namespace jalrero.PDDZhuliItem.Presenter
 
         public Sp_pddItem GetSpItem(int itemId)
         {
-            return _orderListService.GetSpItem(itemId);
+            Sp_pddItem item = _orderListService.GetSpItem(itemId);
+            if (item != null)
+            {
+                //列表刷新一行（LoadDgvView）时，与查询时一样带上SKU的价格区间
+                IList<decimal> prices = View.GetMinAndMaxPriceDic(new List<Sp_pddItem> { item })[item.Id];
+                item.minSinglePrice = DataConvert.ToString(prices[0]);
+                item.maxSinglePrice = DataConvert.ToString(prices[1]);
+                item.minTeamPrice = DataConvert.ToString(prices[2]);
+                item.maxTeamPrice = DataConvert.ToString(prices[3]);
+            }
+            return item;
         }
 
         public IList<Sp_sku> getSkuByItemId(int itemId)

@@ -150,6 +150,7 @@ namespace PddZhuli.Tests
                 DataGridView grid = Field<DataGridView>(view, "dgvOrderList");
                 view.OrderListPresenter.BatchEditPriceBySku(Select(grid, "甲"), true);
                 view.OrderListPresenter.BatchEditPriceBySku(Select(grid, "乙"), false);
+                Assert.Equal("30", Refreshed(view, grid, a).Cells["colProductPrice"].Value);
             }
             Func<Sp_pddItem, decimal[]> prices = i => Service.getSkuByItemId(i.Id).SelectMany(s => new[] { decimal.Parse(s.Price), decimal.Parse(s.Multi_price) }).ToArray();
             Assert.Equal(new decimal[] { 30, 30, 30, 30, 30, 30 }, prices(a));
