@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Newtonsoft.Json.Linq;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Tool;
@@ -282,7 +283,12 @@ namespace jalrero.PDDZhuliItem.Presenter
                         string label = DataConvert.ToString(property["name"]) + (DataConvert.ToBoolean(property["required"]) ? "*" : "");
                         cmbDic[property] = view.AddCombo("cmbProperty" + property["ref_pid"], label, values, true);
                     }
-                    if (properties.Count == 0 || view.ShowEdit() != DialogResult.OK)
+                    if (properties.Count == 0)
+                    {
+                        XtraMessageBox.Show("未能取得类目" + entity.CatName + "的属性，请检查店铺的授权");
+                        continue;
+                    }
+                    if (view.ShowEdit() != DialogResult.OK)
                     {
                         continue;
                     }
