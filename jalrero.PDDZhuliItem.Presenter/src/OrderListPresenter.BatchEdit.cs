@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Newtonsoft.Json.Linq;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Tool;
 using TELBEVEL.Request;
@@ -234,32 +233,31 @@ namespace jalrero.PDDZhuliItem.Presenter
         }
 
         /// <summary>
-        /// 类目的属性规则（拼多多 pdd.goods.cat.rule.get）：ref_pid、name、required、values(vid, value)
+        /// 类目的商品属性（拼多多 pdd.goods.cat.rule.get）
         /// </summary>
-        private JArray GetCatProperties(int shopId, string catId)
+        private IList<goods_properties_rule_property> GetCatProperties(int shopId, string catId)
         {
             GetGoodsCatRuleResponse res = ToolServer.Pdd.Item.GetGoodsCatRule(new GetGoodsCatRuleRequest { cat_id = catId }, shopId);
-            if (res == null || res.errorResponse != null || string.IsNullOrEmpty(res.Body))
+            if (res == null || res.Response == null || res.Response.goods_properties_rule == null || res.Response.goods_properties_rule.properties == null)
             {
-                return new JArray();
+                return new List<goods_properties_rule_property>();
             }
-            return JObject.Parse(res.Body).SelectToken("cat_rule_get_response.goods_properties_rule.properties") as JArray ?? new JArray();
+            return res.Response.goods_properties_rule.properties;
         }
 
         /// <summary>
         /// 商品的一条类目属性：替换同一属性原有的值
         /// </summary>
-        private static void SetProperty(IList<Sp_property> propertyList, int itemId, JToken property, string vid, string value)
+        private static void SetProperty(IList<Sp_property> propertyList, int itemId, goods_properties_rule_property property, string vid, string value)
         {
-            string pid = DataConvert.ToString(property["ref_pid"]);
             for (int i = propertyList.Count - 1; i >= 0; i--)
             {
-                if (propertyList[i].Template_pid == pid)
+                if (propertyList[i].Template_pid == property.id)
                 {
                     propertyList.RemoveAt(i);
                 }
             }
-            propertyList.Add(new Sp_property { Itemid = itemId, Template_pid = pid, Pid = pid, Name_alias = DataConvert.ToString(property["name"]), Vid = vid, Value = value });
+            propertyList.Add(new Sp_property { Itemid = itemId, Template_pid = property.id, Name_alias = property.name, Vid = vid, Value = value });
         }
 
         /// <summary>
@@ -269,19 +267,18 @@ namespace jalrero.PDDZhuliItem.Presenter
         {
             foreach (BatchEditPropertyEntity entity in dicBatchEditPropertyEntity.Values)
             {
-                JArray properties = GetCatProperties(entity.shopIdList[0], DataConvert.ToString(entity.CatID));
+                IList<goods_properties_rule_property> properties = GetCatProperties(entity.shopIdList[0], DataConvert.ToString(entity.CatID));
                 using (BatchEditView view = new BatchEditView("批量修改属性：" + entity.CatName))
                 {
-                    Dictionary<JToken, ComboBox> cmbDic = new Dictionary<JToken, ComboBox>();
-                    foreach (JToken property in properties)
+                    Dictionary<goods_properties_rule_property, ComboBox> cmbDic = new Dictionary<goods_properties_rule_property, ComboBox>();
+                    foreach (goods_properties_rule_property property in properties)
                     {
                         IList<Bean> values = new List<Bean>();
-                        foreach (JToken value in property["values"] ?? new JArray())
+                        foreach (goods_properties_rule_value value in property.values ?? new List<goods_properties_rule_value>())
                         {
-                            values.Add(new Bean(DataConvert.ToString(value["value"]), DataConvert.ToString(value["vid"])));
+                            values.Add(new Bean(value.value, value.vid));
                         }
-                        string label = DataConvert.ToString(property["name"]) + (DataConvert.ToBoolean(property["required"]) ? "*" : "");
-                        cmbDic[property] = view.AddCombo("cmbProperty" + property["ref_pid"], label, values, true);
+                        cmbDic[property] = view.AddCombo("cmbProperty" + property.id, property.name + (property.required ? "*" : ""), values, true);
                     }
                     if (properties.Count == 0)
                     {
@@ -295,7 +292,7 @@ namespace jalrero.PDDZhuliItem.Presenter
                     foreach (int itemId in entity.itemIdList)
                     {
                         IList<Sp_property> propertyList = _orderListService.getPropertyByItemId(itemId);
-                        foreach (KeyValuePair<JToken, ComboBox> pair in cmbDic)
+                        foreach (KeyValuePair<goods_properties_rule_property, ComboBox> pair in cmbDic)
                         {
                             Bean bean = pair.Value.SelectedItem as Bean;
                             string value = pair.Value.Text.Trim();
@@ -315,7 +312,7 @@ namespace jalrero.PDDZhuliItem.Presenter
         /// </summary>
         public void BatchSetProperty(List<int> itemIds)
         {
-            Dictionary<string, JArray> ruleDic = new Dictionary<string, JArray>();
+            Dictionary<string, IList<goods_properties_rule_property>> ruleDic = new Dictionary<string, IList<goods_properties_rule_property>>();
             foreach (int itemId in itemIds)
             {
                 Sp_pddItem item = _orderListService.GetSpItem(itemId);
@@ -329,18 +326,16 @@ namespace jalrero.PDDZhuliItem.Presenter
                     ruleDic[key] = GetCatProperties(item.ShopId, item.Cat_id);
                 }
                 IList<Sp_property> propertyList = _orderListService.getPropertyByItemId(itemId);
-                foreach (JToken property in ruleDic[key])
+                foreach (goods_properties_rule_property property in ruleDic[key])
                 {
-                    string pid = DataConvert.ToString(property["ref_pid"]);
-                    string name = DataConvert.ToString(property["name"]);
                     Sp_property has = null, collected = null;
                     foreach (Sp_property temp in propertyList)
                     {
-                        if (temp.Template_pid == pid && !string.IsNullOrEmpty(temp.Value))
+                        if (temp.Template_pid == property.id && !string.IsNullOrEmpty(temp.Value))
                         {
                             has = temp;
                         }
-                        else if ((string.IsNullOrEmpty(temp.Template_pid) || temp.Template_pid == "0") && temp.Name_alias == name)
+                        else if ((string.IsNullOrEmpty(temp.Template_pid) || temp.Template_pid == "0") && temp.Name_alias == property.name)
                         {
                             collected = temp;
                         }
@@ -349,23 +344,23 @@ namespace jalrero.PDDZhuliItem.Presenter
                     {
                         continue;
                     }
-                    JArray values = property["values"] as JArray ?? new JArray();
+                    IList<goods_properties_rule_value> values = property.values ?? new List<goods_properties_rule_value>();
                     if (collected != null)
                     {
                         string vid = "";
-                        foreach (JToken value in values)
+                        foreach (goods_properties_rule_value value in values)
                         {
-                            if (DataConvert.ToString(value["value"]) == collected.Value)
+                            if (value.value == collected.Value)
                             {
-                                vid = DataConvert.ToString(value["vid"]);
+                                vid = value.vid;
                             }
                         }
                         propertyList.Remove(collected);
                         SetProperty(propertyList, itemId, property, vid, collected.Value);
                     }
-                    else if (DataConvert.ToBoolean(property["required"]) && values.Count > 0)
+                    else if (property.required && values.Count > 0)
                     {
-                        SetProperty(propertyList, itemId, property, DataConvert.ToString(values[0]["vid"]), DataConvert.ToString(values[0]["value"]));
+                        SetProperty(propertyList, itemId, property, values[0].vid, values[0].value);
                     }
                 }
                 _orderListService.SavePropertyList(propertyList, itemId);

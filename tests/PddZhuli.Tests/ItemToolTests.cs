@@ -4,9 +4,11 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using jalrero.PDDZhuliItem.Common;
 using jalrero.PDDZhuliItem.Dao;
 using jalrero.PDDZhuliItem.DbEntity;
 using jalrero.PDDZhuliItem.IPresenter;
+using jalrero.PDDZhuliItem.Presenter;
 using jalrero.PDDZhuliItem.Service;
 using jalrero.PDDZhuliItem.View;
 using NPOI.HSSF.UserModel;
@@ -16,6 +18,7 @@ using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace PddZhuli.Tests
 {
@@ -188,6 +191,148 @@ namespace PddZhuli.Tests
                 Assert.Equal(new[] { "留下的" }, Names(grid));
                 Assert.False(Directory.Exists(picPath));
                 Assert.Empty(new OrderListService(new OrderListDao()).getSkuByItemId(gone.Id));
+            }
+        }
+
+        // 编辑: a row's edit link opens the item in PDDItemView with the tool's PDDItemPresenter; the title, a SKU's price
+        // and the carousel's order changed there are saved into the item's tables and the row shows the new title and prices
+        [Fact]
+        public void TheEditLinkSavesTitleSkuPriceAndPictureOrder()
+        {
+            StartHost();
+            Sys_shop shop;
+            using (Session session = new Session())
+            {
+                shop = Shop(session, "商品编辑测试店");
+            }
+            Sp_pddItem item = Item(shop.Id, "T恤", 0);
+            PDDItemService edit = new PDDItemService(new PDDItemDao());
+            edit.SaveNew(item, new List<Sp_img> { new Sp_img { Url = "a.jpg", Type = "1", Priority = 1 }, new Sp_img { Url = "b.jpg", Type = "1", Priority = 2 }, new Sp_img { Url = "d.jpg", Type = "2", Priority = 3 } },
+                new List<Sp_sku> { new Sp_sku { Spec = "颜色:白色;尺码:L", Price = "39.9", Multi_price = "35" }, new Sp_sku { Spec = "颜色:黑色;尺码:L", Price = "41.9", Multi_price = "36" } },
+                new List<Sp_property>(), new List<Sp_Props> { new Sp_Props { PropName = "颜色", PropVaule = "白色", GroupId = "1", SpecId = "7001" } });
+            Exception error = null;
+            using (Form form = new Form { Width = 1200, Height = 700 })
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                OrderListView list = OpenTool(form);
+                DataGridView grid = Field<DataGridView>(list, "dgvOrderList");
+                timer.Tick += (s, e) =>
+                {
+                    PDDItemView view = Application.OpenForms.OfType<PDDItemView>().FirstOrDefault();
+                    if (view == null)
+                        return;
+                    timer.Stop();
+                    try
+                    {
+                        TabControl tabs = Field<TabControl>(view, "tabControl1");
+                        Field<TextBox>(view, "txbGoodName").Text = "纯棉T恤 新款";
+                        tabs.SelectedIndex = 1;
+                        DataGridView skus = Field<DataGridView>(view, "dgvSellPro");
+                        Assert.Equal(new[] { "白色", "黑色" }, skus.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["规格一"].Value));
+                        skus.Rows[1].Cells["单买价"].Value = "45.5";
+                        tabs.SelectedIndex = 2;
+                        LinkLabel right = Field<FlowLayoutPanel>(view, "flpLunbo").Controls[0].Controls.OfType<LinkLabel>().Single(l => l.Text == "→");
+                        typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(right, new object[] { new LinkLabelLinkClickedEventArgs(right.Links[0]) });
+                        Field<Button>(view, "btnOk").PerformClick();
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                        view.Close();
+                    }
+                };
+                timer.Start();
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["colProductId"].Value == item.Id);
+                list.GetType().GetMethod("dgvOrderList_CellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(list, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["colEdit"].Index, row.Index) });
+                if (error != null)
+                    throw error;
+                Assert.Equal("纯棉T恤 新款", row.Cells["colProductName"].Value);
+                Assert.Equal("39.9-45.5", row.Cells["colProductPrice"].Value);
+            }
+
+            Assert.Equal("纯棉T恤 新款", edit.GetSpItem(item.Id).Goods_name);
+            Assert.Equal(new[] { "颜色:白色;尺码:L 39.9", "颜色:黑色;尺码:L 45.5" }, edit.getSkuByItemId(item.Id).Select(s => s.Spec + " " + s.Price).OrderBy(s => s, StringComparer.Ordinal));
+            Assert.Equal(new[] { "b.jpg", "a.jpg", "d.jpg" }, edit.getImgByItemId(item.Id).Select(i => i.Url));
+            Assert.Equal("7001", edit.getSpecByItemId(item.Id).Single(p => p.PropVaule == "白色").SpecId);
+        }
+
+        // the rule the edit screen checks (PDDZhuliUtil.RuleLimitGet: the mobile site with the shop's back-end cookie): a food
+        // category must have its shelf life and licence, so EditItem shows the food page; a clothing category has no limits
+        [Fact]
+        public void RuleLimitGetShowsTheFoodPageForAFoodCategory()
+        {
+            using (new PlatformServerTests())
+            {
+                StartHost();
+                Sys_shop shop;
+                using (Session session = new Session())
+                {
+                    session.ExecuteNonQuery("delete from sys_shop where name='规则测试店'");
+                    shop = session.Insert(new Sys_shop { Name = "规则测试店", Sysid = 26, Username = "demo_pdd", UserId = 700001,
+                        Remark = new TELBEVEL.LoginRequest { UserName = "demo_pdd", Password = "demo123" }.Login().cookie });
+                }
+                TELBEVEL.RuleLimit food = PDDZhuliUtil.RuleLimitGet(shop.Id, "211").ruleLimit;
+                Assert.Equal("true", food.shelf_life);
+                Assert.Equal("true", food.production_license);
+                Assert.Null(PDDZhuliUtil.RuleLimitGet(shop.Id, "111").ruleLimit.shelf_life);
+
+                OrderListService service = new OrderListService(new OrderListDao());
+                Sp_pddItem item = Item(shop.Id, "坚果", 0, "20");
+                ToolServer.ConfigData.SetUserConfig("PDDZHULI", "PDDZHULIVerNum", "IsWin10", "true");
+                try
+                {
+                    foreach (string catId in new[] { "211", "111" })
+                    {
+                        item.Cat_id = catId;
+                        service.SaveItem(item);
+                        using (PDDItemView view = new PDDItemView(null))
+                        {
+                            view.EditItem(service.GetSpItem(item.Id), service.getSkuByItemId(item.Id), service.getImgByItemId(item.Id));
+                            Assert.Equal(catId == "211", Field<TabControl>(view, "tabControl1").TabPages.Contains(Field<TabPage>(view, "tabPage4")));
+                        }
+                    }
+                }
+                finally
+                {
+                    ToolServer.ConfigData.SetUserConfig("PDDZHULI", "PDDZHULIVerNum", "IsWin10", "false");
+                }
+            }
+        }
+
+        // the edit screen's lists come from the shop's platform (ToolServer.Pdd with the shop's token): the shop's categories
+        // with the item's chosen, the category's properties with the item's values; a value chosen there is saved with the others
+        [Fact]
+        public void TheEditScreenShowsTheShopsCategoriesAndTheCategorysProperties()
+        {
+            using (PlatformServerTests platform = new PlatformServerTests())
+            {
+                StartHost();
+                Sys_shop shop;
+                using (Session session = new Session())
+                {
+                    session.ExecuteNonQuery("delete from sys_shop where name='类目测试店'");
+                    shop = session.Insert(new Sys_shop { Name = "类目测试店", Sysid = 26, Isdelete = 0, Username = "demo_pdd", Appkey = platform.Token(), R2_expires_in = DateTime.Now.AddDays(1) });
+                }
+                Sp_pddItem item = Item(shop.Id, "连衣裙", 0);
+                item.Cat_id = "111";
+                item.Category_name = "服饰箱包";
+                item.Category_name2 = "女装";
+                item.Category_name3 = "连衣裙";
+                PDDItemService edit = new PDDItemService(new PDDItemDao());
+                edit.SaveNew(item, new List<Sp_img>(), new List<Sp_sku>(), new List<Sp_property> { new Sp_property { Template_pid = "310", Vid = "3101", Value = "棉" } }, new List<Sp_Props>());
+
+                using (PDDItemView view = new PDDItemView(null) { Presenter = new PDDItemPresenter(edit, new OrderListService(new OrderListDao())) })
+                {
+                    view.Show();
+                    view.EditItem(edit.GetSpItem(item.Id), edit.getSkuByItemId(item.Id), edit.getImgByItemId(item.Id), edit.getPropertyByItemId(item.Id));
+                    Assert.Equal(new[] { "服饰箱包", "女装", "连衣裙" }, new[] { "cmbSortFirst", "cmbSortSecond", "cmbSortThird" }.Select(c => Field<ComboBox>(view, c).Text));
+                    ComboBox[] properties = Field<FlowLayoutPanel>(view, "flpProperty").Controls.Cast<Control>().Select(c => c.Controls.OfType<ComboBox>().Single()).ToArray();
+                    Assert.Equal(new[] { "棉", "" }, properties.Select(c => c.Text));
+                    properties[1].SelectedIndex = 2;
+                    Field<Button>(view, "btnOk").PerformClick();
+                }
+                Assert.Equal(new[] { "310 3101 棉", "311 3112 复古" }, edit.getPropertyByItemId(item.Id).Select(p => p.Template_pid + " " + p.Vid + " " + p.Value));
             }
         }
 

@@ -7,6 +7,9 @@ namespace TELBEVEL.Request
     /// </summary>
     public class GetGoodsCatRuleRequest : PDDRequest<GetGoodsCatRuleResponse>
     {
+        /// <summary>
+        /// 叶子类目id
+        /// </summary>
         public string cat_id { get; set; }
 
         public override string GetApiName()
