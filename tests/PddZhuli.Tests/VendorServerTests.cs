@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Renrafen.ApiClient.Request.Login;
 using Renrafen.ApiClient.Response.Login;
 using Renrafen.ApiClient.Service;
@@ -58,6 +60,51 @@ namespace PddZhuli.Tests
             Assert.True(wrong.IsError);
             Assert.Contains("用户名或密码错误", wrong.ErrorMessage);
             Assert.Null(wrong.Sequence);
+        }
+
+        // the start's sign-in form (LoginPresenter.LoginUseForm, LoginForm2, LoginService2): an account typed and OK pressed,
+        // the stand-in's expired account is shown as the expiry message and nobody is signed in; closing the form ends it
+        [Fact]
+        public void SignInFormShowsTheExpiryAndSignsNobodyIn()
+        {
+            Assembly host = Assembly.Load("Renrafen");
+            object dbUpdater = Activator.CreateInstance(host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { Activator.CreateInstance(host.GetType("DbSchemaUpdater.DbUpdater"), true) }, null);
+            Assert.True((bool)dbUpdater.GetType().GetMethod("UpdateDb").Invoke(dbUpdater, new object[] { null, null }));
+            Renrafen.ToolBox.Common.ObjectGetter.Container = Renrafen.ToolBox.Common.ContainerBuilderFactory.GetContainerBuilderFromAssebly(host).Build();
+            Renrafen.ToolBox.Common.CurrentLoginUser.UserName = null;
+            object presenter = typeof(Renrafen.ToolBox.Common.ObjectGetter).GetMethod("GetPresenter").MakeGenericMethod(host.GetType("App.LoginForm.ILoginFormPresenter")).Invoke(null, null);
+
+            string shown = null;
+            bool typed = false;
+            int ticks = 0;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
+                Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                Form login = forms.FirstOrDefault(f => f.GetType().Name == "LoginForm2" && f.Visible);
+                if (box != null)
+                {
+                    shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                    box.Close();
+                }
+                else if (login != null && (shown != null || ++ticks > 150))
+                    login.Close();
+                else if (login != null && !typed)
+                {
+                    typed = true;
+                    login.Controls.Find("_txtAccount", true)[0].Text = "demo";
+                    login.Controls.Find("_txtPassWord", true)[0].Text = "demo123";
+                    login.BeginInvoke(new MethodInvoker(((Button)login.Controls.Find("_Login", true)[0]).PerformClick));
+                }
+            };
+            timer.Start();
+            bool signedIn = (bool)presenter.GetType().GetMethod("LoginUseForm").Invoke(presenter, null);
+            timer.Stop();
+
+            Assert.False(signedIn);
+            Assert.Equal("您的拼多多助理账号已于" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "到期，请续费后再登录！", shown);
+            Assert.True(string.IsNullOrEmpty(Renrafen.ToolBox.Common.CurrentLoginUser.UserName));
         }
 
         // a sign-in is not a licence: the service question is always answered "not ordered / expired"

@@ -130,6 +130,7 @@ namespace ProgramStartup
 
                 ToolServer.ConfigData.SetUserConfig("RenrafenLogin", "OnLineLoginError", "false", "在线登录错误");
                 v_userPresenter.OnLogin();
+                v_bFirstLogin = v_userPresenter.LoginUseForm();
 
                 if (v_bFirstLogin)
                 {
