@@ -72,7 +72,7 @@ namespace MessageInbox
             colSender = new DataGridViewTextBoxColumn();
             colSendTime = new DataGridViewTextBoxColumn();
             colDelete = new DataGridViewImageColumn();
-            webBrowser1 = new WebBrowser();
+            webBrowser1 = new InboxBrowser();
             dataGridViewTextBoxColumn1 = new DataGridViewTextBoxColumn();
             dataGridViewTextBoxColumn2 = new DataGridViewTextBoxColumn();
             dataGridViewTextBoxColumn3 = new DataGridViewTextBoxColumn();
