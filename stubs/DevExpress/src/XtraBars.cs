@@ -70,6 +70,8 @@ namespace DevExpress.XtraBars
 
 	public class BarLargeButtonItem : BarButtonItem
 	{
+		Size minSize;
+
 		public BarLargeButtonItem()
 		{
 			TextImageRelation = TextImageRelation.ImageAboveText;
@@ -79,7 +81,18 @@ namespace DevExpress.XtraBars
 		public bool ActAsDropDown { get; set; }
 		public BarButtonStyle ButtonStyle { get; set; }
 		public string Description { get; set; }
-		public Size MinSize { get; set; }
+		// the item is at least MinSize, as DevExpress lays it out (the bar is as tall as its large buttons)
+		public Size MinSize
+		{
+			get { return minSize; }
+			set
+			{
+				minSize = value;
+				Size size = GetPreferredSize(Size.Empty);
+				AutoSize = false;
+				Size = new Size(Math.Max(size.Width, value.Width), Math.Max(size.Height, value.Height));
+			}
+		}
 
 		public SuperToolTip SuperTip
 		{
@@ -197,6 +210,15 @@ namespace DevExpress.XtraBars
 		public LinksInfo LinksPersistInfo { get; }
 		public OptionsBar OptionsBar { get; } = new OptionsBar();
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+		// as tall as its tallest item (a large button's MinSize)
+		public override Size GetPreferredSize(Size proposedSize)
+		{
+			Size size = base.GetPreferredSize(proposedSize);
+			foreach (ToolStripItem item in Items)
+				size.Height = Math.Max(size.Height, item.Height + item.Margin.Vertical + Padding.Vertical);
+			return size;
+		}
 
 		public BarDockStyle DockStyle
 		{
