@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
 using System.Reflection;
+using System.Xml;
 
 namespace Renrafen.CommonUtil
 {
@@ -30,18 +31,27 @@ namespace Renrafen.CommonUtil
         public const string InstallProductPath = "InstallProductPath";
 
         /// <summary>
-        /// 获取配置信息
+        /// 获取配置信息：sectionGroup/section 节下的 key；没有该节时，按（section，key，默认值）读取：sectionGroup 节下名为 section 的项，没有则为默认值
         /// </summary>
-        /// <param name="sectionGroup">sectionGroup</param>
-        /// <param name="section">section</param>
-        /// <param name="configKey">key</param>
-        /// <returns>value 未找到时，返回 空字符串值 ""</returns>
+        /// <param name="sectionGroup">sectionGroup（或 section）</param>
+        /// <param name="section">section（或 key）</param>
+        /// <param name="configKey">key（或默认值）</param>
+        /// <returns>value 未找到时，返回 空字符串值 ""（或默认值）</returns>
         public static string GetConfig(string sectionGroup, string section, string configKey)
         {
+            if (sectionGroup.EndsWith(".config") || sectionGroup.EndsWith(".xml"))
+            {
+                return GetFileConfig(sectionGroup, section, configKey);
+            }
             NameValueCollection nav = null;
             try
             {
                 nav = ConfigurationManager.GetSection(sectionGroup + "/" + section) as NameValueCollection;
+                if (nav == null && sectionGroup != "" && section != "")
+                {
+                    nav = ConfigurationManager.GetSection(sectionGroup) as NameValueCollection;
+                    return nav == null || nav[section] == null ? configKey : nav[section];
+                }
             }
             catch (ConfigurationErrorsException)
             {
@@ -52,6 +62,23 @@ namespace Renrafen.CommonUtil
                 return "";
             }
             return nav[configKey];
+        }
+
+        /// <summary>
+        /// 程序旁名为 fileName 的配置文件中 section 节下的 key（&lt;configuration&gt;&lt;section&gt;&lt;add key value/&gt;）
+        /// </summary>
+        /// <returns>value 未找到时，返回 空字符串值 ""</returns>
+        private static string GetFileConfig(string fileName, string section, string configKey)
+        {
+            string path = CurrentDomainDirectory + fileName;
+            if (!File.Exists(path))
+            {
+                return "";
+            }
+            XmlDocument doc = new XmlDocument();
+            doc.Load(path);
+            XmlElement add = doc.SelectSingleNode("/configuration/" + section + "/add[@key='" + configKey + "']") as XmlElement;
+            return add == null ? "" : add.GetAttribute("value");
         }
 
         //取得当前执行程序路径

@@ -15,7 +15,11 @@ namespace PddZhuli.Tests
             Assert.Equal(DbTypeEnum.MySql, AppConfig.DbType);
             Assert.Equal("renrafen", AppConfig.GetConfig("AppConfig", "MySqlConn", "Database"));
             Assert.Contains("Server=127.0.0.1;Port=3306;Database=renrafen;", AppConfig.MySql_Conn);
-            Assert.Equal("", AppConfig.GetConfig("AppConfig", "NoSuchSection", "Database"));
+            // a (group, section, key) call without the key answers ""; a (section, key, default) call its setting or its default
+            Assert.Equal("", AppConfig.GetConfig("AppConfig", "MySqlConn", "NoSuchKey"));
+            Assert.Equal("", AppConfig.GetConfig("AppConfig", "Domain", "WebSite"));
+            Assert.Equal("http://127.0.0.1:8090/", AppConfig.GetConfig("UpdateHost", "DownloadUrl", "http://kucun.pdd321.com/"));
+            Assert.Equal("28", AppConfig.GetConfig("AlibabaSetting", "AlibabaPreSize", "28"));
         }
 
         // MySQL gets backtick quoting only if Mysql and MySql are one value
