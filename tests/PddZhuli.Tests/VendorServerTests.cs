@@ -22,10 +22,11 @@ namespace PddZhuli.Tests
     {
         readonly HttpListener _listener = new HttpListener();
         readonly string _url;
+        readonly string _dataDir;
 
         public VendorServerTests()
         {
-            string dataDir = Path.Combine(Path.GetTempPath(), "vendor-" + Guid.NewGuid().ToString("N"));
+            string dataDir = _dataDir = Path.Combine(Path.GetTempPath(), "vendor-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dataDir);
             foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data")))
                 File.Copy(file, Path.Combine(dataDir, Path.GetFileName(file)));
@@ -105,6 +106,22 @@ namespace PddZhuli.Tests
             Assert.False(signedIn);
             Assert.Equal("您的拼多多助理账号已于" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "到期，请续费后再登录！", shown);
             Assert.True(string.IsNullOrEmpty(Renrafen.ToolBox.Common.CurrentLoginUser.UserName));
+        }
+
+        // an error report sent from the error dialog (ExceptionPresenter.OnConfirm, ClientInfoProvider, ToolDao2.UploadErrInfo) goes to
+        // the centre service that 0xzgvip.com.config beside the program names, and the stand-in keeps it in its error log
+        [Fact]
+        public void ErrorReportFromTheErrorDialogLandsInTheStandInsErrorLog()
+        {
+            Assembly host = Assembly.Load("Renrafen");
+            Renrafen.ToolBox.Common.ObjectGetter.Container = Renrafen.ToolBox.Common.ContainerBuilderFactory.GetContainerBuilderFromAssebly(host).Build();
+            Renrafen.ToolBox.Tool.ToolServer.Initial(null, null, null, null, null, null, null, null, null);
+            object presenter = typeof(Renrafen.ToolBox.Common.ObjectGetter).GetMethod("GetPresenter").MakeGenericMethod(host.GetType("ConfirmPresenter.IConfirmPresenter")).Invoke(null, null);
+            presenter.GetType().GetMethod("OnConfirm").Invoke(presenter, new object[] { true, new InvalidOperationException("店铺列表读取失败"), "打开店铺时出错" });
+
+            string log = (string)Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(Path.Combine(_dataDir, "errorlogs.json")))[0]["errorInfo"];
+            Assert.Contains("店铺列表读取失败", log);
+            Assert.Contains("用户描述:" + Environment.NewLine + "打开店铺时出错", log);
         }
 
         // a sign-in is not a licence: the service question is always answered "not ordered / expired"
