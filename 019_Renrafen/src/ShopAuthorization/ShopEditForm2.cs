@@ -883,7 +883,7 @@ namespace ShopAuthorization
 					int num3 = text.IndexOf("code=", StringComparison.OrdinalIgnoreCase);
 					if (num3 >= 0)
 					{
-						authcode = text.Substring(num3 + 6);
+						authcode = text.Substring(num3 + 5);
 						num2 = authcode.IndexOf("&");
 						if (num2 > 0)
 						{
@@ -891,7 +891,7 @@ namespace ShopAuthorization
 						}
 					}
 					string ErrorMsg=string.Empty;
-					CreateToken(text2, out o, out e, out ae, out ErrorMsg, out af, out ag, out ah, out ai);
+					CreateToken(authcode, out o, out e, out ae, out ErrorMsg, out af, out ag, out ah, out ai);
 					if (string.IsNullOrEmpty(e))
 					{
 						if (ae)

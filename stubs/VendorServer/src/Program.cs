@@ -1,6 +1,6 @@
 // Stand-in for the vendor's servers (not to be had): sign-in, the tool catalogue and upgrade files, messages, error logs,
 // usage analytics and the relay to Taobao's open platform (server time only), answered from the JSON files of its data
-// folder and from what it is sent. It is a sign-in stand-in, not a licence server: every order, expiry or licence
+// folder and from what it is sent (and the PDD shops' token escrow). It is a sign-in stand-in, not a licence server: every order, expiry or licence
 // question is answered unpaid/expired.
 using System;
 using System.Collections.Generic;
@@ -70,6 +70,15 @@ namespace VendorServer
 		void Handle(HttpListenerContext context)
 		{
 			string path = context.Request.Url.AbsolutePath;
+			if (path == "/" && context.Request.Url.Query.Contains("appKey="))
+			{
+				string kept;
+				lock (_lock)
+					kept = KeepPddToken(context.Request.Url.Query);
+				byte[] answer = Encoding.UTF8.GetBytes(kept);
+				context.Response.OutputStream.Write(answer, 0, answer.Length);
+				return;
+			}
 			if (context.Request.HttpMethod == "GET")
 			{
 				SendFile(context, path);
@@ -255,6 +264,43 @@ namespace VendorServer
 				["Key"] = Guid.NewGuid().ToString("N"),
 				["IV"] = Guid.NewGuid().ToString("N").Substring(0, 16)
 			};
+		}
+
+		/// <summary>拼多多店铺令牌的代管（PddAppInfo.RuTEkqVuV5，站点根上的 ?appKey=校验码）：授权窗口按次序以 appSecret 传账号、
+		/// 到期时间、refresh_token 密文、access_token 密文和店铺编号，令牌刷新按名传 username、R2_expires_in、Appsecret、Appkey、userid；
+		/// 按账号存下，答 ok。base64 密文里的 + 原样保留</summary>
+		string KeepPddToken(string query)
+		{
+			List<string> values = new List<string>();
+			NameValueCollection named = new NameValueCollection();
+			foreach (string pair in query.TrimStart('?').Split('&'))
+			{
+				string[] kv = pair.Split(new[] { '=' }, 2);
+				string value = kv.Length > 1 ? Uri.UnescapeDataString(kv[1]) : "";
+				if (kv[0] == "appSecret")
+					values.Add(value);
+				else
+					named[kv[0]] = value;
+			}
+			if (string.IsNullOrEmpty(named["appKey"]))
+				return "";
+			string[] fields = { "username", "R2_expires_in", "Appsecret", "Appkey", "userid" };
+			JObject token = new JObject { ["Time"] = DateTime.Now.ToString(TimeFormat) };
+			for (int i = 0; i < fields.Length; i++)
+				token[fields[i]] = values.Count == fields.Length ? values[i] : named[fields[i]];
+			if (string.IsNullOrEmpty((string)token["username"]) || string.IsNullOrEmpty((string)token["Appkey"]))
+				return "";
+			JArray tokens = Load("pddtokens.json");
+			foreach (JObject old in tokens)
+				if ((string)old["username"] == (string)token["username"])
+				{
+					old.Replace(token);
+					Save("pddtokens.json", tokens);
+					return "ok";
+				}
+			tokens.Add(token);
+			Save("pddtokens.json", tokens);
+			return "ok";
 		}
 
 		/// <summary>工具目录中上次更新后变动的条目</summary>

@@ -54,6 +54,11 @@ namespace Renrafen.ToolBox.Register
                 .Named(global::Renrafen.ToolBox.IService.ShopPresenterTypeEnum.ShopPresenter_VDain.ToString());
             builder.Register<global::App.Shops.ShopPresenter2>().As<global::ShopPresenters.IShopPresenter>().As<global::ShopPresenter.IShopPresenter>()
                 .Named(global::Renrafen.ToolBox.IService.ShopPresenterTypeEnum.ShopPresenter_Taobao.ToString());
+            // the start page's platform 20 (the PDD dialog's "userentry:" shops) adds and opens its shops through the PDD presenter
+            builder.Register<global::App.Shops.ShopPresenter2>().As<global::ShopPresenters.IShopPresenter>()
+                .Named(global::Renrafen.ToolBox.IService.ShopPresenterTypeEnum.ShopPresenter_MGJ.ToString());
+            builder.Register<global::App.Sorting.SortPresenter>().As<global::App.SortSelect.ISortSelectPresenter>();
+            builder.Register<global::ShopSort.ShopSortPresenter>().As<global::App.ShopSorts.IShopSortPresenter>();
         }
     }
 }
