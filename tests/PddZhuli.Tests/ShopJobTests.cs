@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Renrafen.DataUtil;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.DbEntity;
+using Renrafen.ToolBox.IPresenter;
+using Xunit;
+
+namespace PddZhuli.Tests
+{
+    // the shop jobs as the program joins them: its container and ToolServer facades, its database, the vendor's and the
+    // platforms' stand-ins on the addresses the settings name; the merchant's answers to the dialogs come from a timer, as clicks
+    [Collection("ObjectGetter")]
+    public class ShopJobTests : IDisposable
+    {
+        static readonly Assembly Host = Assembly.Load("Renrafen");
+        readonly List<HttpListener> _listeners = new List<HttpListener>();
+        readonly string _vendorData;
+        readonly string _platformRoot;
+
+        public ShopJobTests()
+        {
+            _vendorData = Serve(Renrafen.CommonUtil.AppConfig.GetConfig("Url", "Host", "/Api"), "data", dir => new VendorServer.Program(dir).Serve(_listeners[0]));
+            _platformRoot = new Uri(TELBEVEL.ApiConfig.Gateway).GetLeftPart(UriPartial.Authority) + "/";
+            Serve(_platformRoot, "platform", dir => new PlatformServer.Program(dir).Serve(_listeners[1]));
+
+            ObjectGetter.Container = ContainerBuilderFactory.GetContainerBuilderFromAssebly(Host).Build();
+            IProgramPresenter program = ObjectGetter.GetPresenter<IProgramPresenter>();
+            program.GetType().GetMethod("InitBaseEngine", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(program, null);
+            object dbUpdater = Activator.CreateInstance(Host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                null, new[] { Activator.CreateInstance(Host.GetType("DbSchemaUpdater.DbUpdater"), true) }, null);
+            dbUpdater.GetType().GetMethod("UpdateDb").Invoke(dbUpdater, new object[] { null, null });
+            using (Session session = new Session())
+                session.ExecuteNonQuery("delete from sys_shop where username='demo_pdd'");
+
+            // the start's base-data update: the platforms come from the vendor's stand-in
+            object updater = Activator.CreateInstance(Host.GetType("SysBaseData.BaseDataUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                null, new[] { Activator.CreateInstance(Host.GetType("ToolBox.Data.ToolBoxDao"), true) }, null);
+            updater.GetType().GetMethod("updateEntity", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(updater, new[] { Enum.Parse(Host.GetType("Renrafen.ToolBox.IDao.SysBaseDataTypeEnum"), "Sys_sysInfo") });
+        }
+
+        public void Dispose()
+        {
+            foreach (HttpListener listener in _listeners)
+                listener.Close();
+        }
+
+        // a stand-in on its address, with a copy of its data folder
+        string Serve(string prefix, string data, Action<string> serve)
+        {
+            string dataDir = Path.Combine(Path.GetTempPath(), data + "-" + Guid.NewGuid().ToString("N"));
+            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, data);
+            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(dataDir, file.Substring(source.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add(prefix);
+            listener.Start();
+            _listeners.Add(listener);
+            new Thread(() => serve(dataDir)) { IsBackground = true }.Start();
+            return dataDir;
+        }
+
+        // the merchant signs in on the platform's authorize page and copies the link it comes back to
+        string AuthorizeLink()
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_platformRoot + "sppOpenApp/api/op/app_authorize?response_type=code&client_id=YOUR_CLIENT_ID&state=123");
+            request.Method = "POST";
+            request.AllowAutoRedirect = false;
+            request.ContentType = "application/x-www-form-urlencoded";
+            byte[] body = Encoding.UTF8.GetBytes("owner_name=demo_pdd&password=demo123");
+            request.GetRequestStream().Write(body, 0, body.Length);
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                return response.Headers["Location"];
+        }
+
+        static object Resolve(string type)
+        {
+            return typeof(Autofac.IContainer).GetMethod("Resolve", Type.EmptyTypes).MakeGenericMethod(Host.GetType(type, true)).Invoke(ObjectGetter.Container, null);
+        }
+
+        static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        // runs a step that opens the program's dialogs, answering each as the merchant would
+        static T WithAnswers<T>(Func<T> step, Action<Form> answer)
+        {
+            HashSet<Form> answered = new HashSet<Form>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        if (form.Modal && form.Visible && answered.Add(form))
+                            answer(form);
+                };
+                timer.Start();
+                return step();
+            }
+        }
+
+        // the PDD shop dialog: the account and the copied link, then 保存
+        void AnswerShopDialog(Form form, string account, string name, string link)
+        {
+            if (form.GetType().FullName == "ShopSelection.ShopSelectionForm")
+            {
+                form.Controls[0].Controls.Cast<Button>().First(b => b.Text == "拼多多").PerformClick();
+                return;
+            }
+            Assert.Equal("ShopAuthorization.ShopEditForm2", form.GetType().FullName);
+            ((Control)Field(form, "accountEdit")).Text = account;
+            ((Control)Field(form, "shopNameEdit")).Text = name;
+            ((Control)Field(form, "authLinkTextBox")).Text = link;
+            form.GetType().GetMethod("SaveButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        static Sys_shop StoredShop()
+        {
+            using (Session session = new Session())
+                return session.GetFristEntityByWhere<Sys_shop>("username={0}", "demo_pdd");
+        }
+
+        // 添加店铺 on the start page: the platform picker from the base data, the PDD dialog with a code from the platform, the
+        // token it is exchanged for, kept in sys_shop and in the vendor's escrow, and the shop in the start page's grid
+        [Fact]
+        public void APddShopIsAddedFromTheStartPageWithACodeFromThePlatform()
+        {
+            object startPage = Resolve("StartPagePresenters2.IStartPagePresenter");
+            string link = AuthorizeLink();
+            bool added = WithAnswers(() => (bool)startPage.GetType().GetMethod("AddNewShop", Type.EmptyTypes).Invoke(startPage, null),
+                form => AnswerShopDialog(form, "demo_pdd", "演示店", link));
+
+            Assert.True(added);
+            Sys_shop shop = StoredShop();
+            Assert.Equal(26, shop.Sysid);
+            Assert.Equal(700001L, shop.UserId);
+            Assert.False(string.IsNullOrEmpty(shop.Appkey));
+            Assert.Contains("\"demo_pdd\"", File.ReadAllText(Path.Combine(_vendorData, "pddtokens.json")));
+            DataGridView grid = (DataGridView)Field(Field(startPage, "m_ToolHomeView"), "shopGrid");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Tag == shop.Id);
+            Assert.Equal("拼多多", row.Cells["sysNameColumn"].Value);
+            Assert.Equal("未订购", row.Cells["OrderState"].Value);
+        }
+
+        // 配置网店: 添加新商铺 lists the shop with its platform and state; 查看流量 re-authorizes it with a new code and renames it;
+        // the delete link takes it off the list
+        [Fact]
+        public void TheShopListAddsEditsAndDeletesAPddShop()
+        {
+            object shopSet = Resolve("ShopSetPresenter.IShopSetPresenter");
+            MethodInfo addNewShop = shopSet.GetType().GetMethod("AddNewShop");
+            string link = AuthorizeLink();
+            Assert.True(WithAnswers(() => (bool)addNewShop.Invoke(shopSet, null), form => AnswerShopDialog(form, "demo_pdd", "演示店", link)));
+            Sys_shop shop = StoredShop();
+            DataGridView grid = (DataGridView)Field(Field(shopSet, "_view_shopset"), "shopGridView");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Tag == shop.Id);
+            Assert.Equal("拼多多", row.Cells["SysName"].Value);
+            Assert.Equal("正常", row.Cells["NewShopText"].Value);
+
+            link = AuthorizeLink();
+            WithAnswers(() => shopSet.GetType().GetMethod("OnViewShop").Invoke(shopSet, new object[] { shop.Id }), form => AnswerShopDialog(form, "demo_pdd", "改名店", link));
+            Sys_shop edited = StoredShop();
+            Assert.Equal(shop.Id, edited.Id);
+            Assert.Equal("改名店", edited.Name);
+            Assert.NotEqual(shop.Appkey, edited.Appkey);
+
+            shopSet.GetType().GetMethod("OnDelShop").Invoke(shopSet, new object[] { shop.Id });
+            Assert.Equal(1, StoredShop().Isdelete);
+            Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => (int)r.Tag == shop.Id);
+        }
+    }
+}
