@@ -156,7 +156,7 @@ namespace PddZhuli.Tests
         }
 
         // 配置网店: 添加新商铺 lists the shop with its platform and state; 查看流量 re-authorizes it with a new code and renames it;
-        // the delete link takes it off the list
+        // 抢单排序 fills its PDD categories; the delete link takes it and them off the list
         [Fact]
         public void TheShopListAddsEditsAndDeletesAPddShop()
         {
@@ -177,8 +177,13 @@ namespace PddZhuli.Tests
             Assert.Equal("改名店", edited.Name);
             Assert.NotEqual(shop.Appkey, edited.Appkey);
 
+            // 抢单排序: the shop's authorized PDD categories from the platform into pdd_sort; deleting the shop drops them
+            Assert.True(Renrafen.ToolBox.Tool.ToolServer.ShopData.RefreshPddSort(shop.Id));
+            Assert.NotEmpty(Renrafen.ToolBox.Tool.ToolServer.ShopData.GetPddSortsByShopId(shop.Id));
+
             shopSet.GetType().GetMethod("OnDelShop").Invoke(shopSet, new object[] { shop.Id });
             Assert.Equal(1, StoredShop().Isdelete);
+            Assert.Empty(Renrafen.ToolBox.Tool.ToolServer.ShopData.GetPddSortsByShopId(shop.Id));
             Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => (int)r.Tag == shop.Id);
         }
     }
