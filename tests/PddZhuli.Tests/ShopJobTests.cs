@@ -186,5 +186,33 @@ namespace PddZhuli.Tests
             Assert.Empty(Renrafen.ToolBox.Tool.ToolServer.ShopData.GetPddSortsByShopId(shop.Id));
             Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => (int)r.Tag == shop.Id);
         }
+            // the pickers that tools open (IProductData.SelectPrdSort, IShopData.SelectShopSorts): each shows the categories and
+        // returns what the merchant picks
+        [Fact]
+        public void ThePickersReturnTheCategoryThatIsPicked()
+        {
+            using (Session session = new Session())
+            {
+                session.ExecuteNonQuery("delete from sys_syssort where id=990001");
+                session.ExecuteNonQuery("delete from sys_shopsort where shopid=990001");
+                session.InsertOrUpdateByKey(new Sys_sysSort { Id = 990001, Sysid = 26, Name = "女装", Parentid = 0 });
+                session.Insert(new Sys_shopSort { Shopid = 990001, Sortname = "新品", Parentid = 0, Isdelete = 0 });
+            }
+            int picked = WithAnswers(() => Renrafen.ToolBox.Tool.ToolServer.ProductData.SelectPrdSort(26), form =>
+            {
+                TreeView tree = form.Controls.OfType<TreeView>().Single();
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "女装");
+                form.Controls.OfType<Button>().Single(b => b.Text == "确 定").PerformClick();
+            });
+            Assert.Equal(990001, picked);
+
+            IList<int> sorts = WithAnswers(() => Renrafen.ToolBox.Tool.ToolServer.ShopData.SelectShopSorts(990001, null), form =>
+            {
+                form.Controls.OfType<TreeView>().Single().Nodes[0].Checked = true;
+                form.Controls.OfType<Button>().Single(b => b.Text == "确 定").PerformClick();
+            });
+            using (Session session = new Session())
+                Assert.Equal(session.GetFristEntityByWhere<Sys_shopSort>("shopid={0}", 990001).Id, Assert.Single(sorts));
+        }
     }
 }

@@ -14,6 +14,7 @@ namespace SortPicker
         private TextBox _search;
         private int _sysId;
         private int _shopId;
+        private int _picked;
 
         public App.SortSelect.ISortSelectPresenter Presenter { get; set; }
 
@@ -57,11 +58,12 @@ namespace SortPicker
             _search.Text = string.Empty;
             _tree.Nodes.Clear();
             AddNodes(_tree.Nodes, GetSorts(0));
-            if (ShowDialog() != DialogResult.OK || _tree.SelectedNode == null)
+            _picked = 0;
+            if (ShowDialog() != DialogResult.OK)
             {
                 return 0;
             }
-            return ((Sys_sysSort)_tree.SelectedNode.Tag).Id;
+            return _picked;
         }
 
         private IList<Sys_sysSort> GetSorts(int parentId)
@@ -110,6 +112,8 @@ namespace SortPicker
                 XtraMessageBox.Show("请选择类目！");
                 return;
             }
+            // 窗口关闭后 Mono 的树不再有选中节点：确定时记下所选类目
+            _picked = ((Sys_sysSort)_tree.SelectedNode.Tag).Id;
             DialogResult = DialogResult.OK;
         }
     }
