@@ -1,6 +1,6 @@
 // Stand-in for the vendor's servers (not to be had): sign-in, the tool catalogue and upgrade files, messages, error logs,
 // usage analytics and the relay to Taobao's open platform (server time only), answered from the JSON files of its data
-// folder and from what it is sent. It is a sign-in stand-in, not a licence server: every order, expiry or licence
+// folder and from what it is sent (and the PDD shops' token escrow). It is a sign-in stand-in, not a licence server: every order, expiry or licence
 // question is answered unpaid/expired.
 using System;
 using System.Collections.Generic;
@@ -70,6 +70,15 @@ namespace VendorServer
 		void Handle(HttpListenerContext context)
 		{
 			string path = context.Request.Url.AbsolutePath;
+			if (path == "/" && context.Request.Url.Query.Contains("appKey="))
+			{
+				string kept;
+				lock (_lock)
+					kept = KeepPddToken(context.Request.Url.Query);
+				byte[] answer = Encoding.UTF8.GetBytes(kept);
+				context.Response.OutputStream.Write(answer, 0, answer.Length);
+				return;
+			}
 			if (context.Request.HttpMethod == "GET")
 			{
 				SendFile(context, path);
@@ -223,12 +232,43 @@ namespace VendorServer
 					string baseData = File.Exists(tableFile) ? Convert.ToBase64String(File.ReadAllBytes(tableFile)) : "";
 					return new JObject { ["LastUpdateTime"] = DateTime.Now.ToString(TimeFormat), ["LastUpdateId"] = 0, ["HasNextPage"] = false, ["BaseData"] = baseData }.ToString();
 				case "TopApiDefaultTopClientHandler.ashx":
-					// 淘宝开放平台（TOP）的转发：淘宝不可达，只答服务器时间，其余接口答错误
+					// 淘宝开放平台（TOP）的转发：服务器时间自答，其余接口以店铺的会话转给淘宝（此机上的平台替身）
 					if (form["method"] == "taobao.time.get")
 						return new JObject { ["time_get_response"] = new JObject { ["time"] = DateTime.Now.ToString(TimeFormat) } }.ToString();
-					return new JObject { ["error_response"] = new JObject { ["code"] = 22, ["msg"] = "Invalid method: " + form["method"] } }.ToString();
+					return RelayToTaobao(form);
 				default:
 					return Error("404", "没有该接口：" + method);
+			}
+		}
+
+		/// <summary>淘宝开放平台的地址（此机上的平台替身）</summary>
+		public static string TaobaoGateway = "http://127.0.0.1:8068/router/rest";
+
+		/// <summary>转给淘宝：客户端的会话是店铺令牌加签名（sign 和分钟数）的十六进制，还原出令牌</summary>
+		static string RelayToTaobao(NameValueCollection form)
+		{
+			string session = form["session"] ?? "";
+			if (session.Length % 2 == 0 && System.Text.RegularExpressions.Regex.IsMatch(session, "^[0-9A-Fa-f]+$"))
+			{
+				byte[] bytes = new byte[session.Length / 2];
+				for (int i = 0; i < bytes.Length; i++)
+					bytes[i] = Convert.ToByte(session.Substring(i * 2, 2), 16);
+				form["session"] = System.Text.RegularExpressions.Regex.Replace(Encoding.UTF8.GetString(bytes), "sign-?[0-9.]*$", "");
+			}
+			StringBuilder query = new StringBuilder();
+			foreach (string key in form.AllKeys)
+				query.Append(query.Length > 0 ? "&" : "").Append(Uri.EscapeDataString(key)).Append('=').Append(Uri.EscapeDataString(form[key] ?? ""));
+			try
+			{
+				using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
+				{
+					client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded; charset=utf-8";
+					return client.UploadString(TaobaoGateway, query.ToString());
+				}
+			}
+			catch (WebException ex)
+			{
+				return new JObject { ["error_response"] = new JObject { ["code"] = 15, ["msg"] = "Remote service error", ["sub_msg"] = ex.Message } }.ToString();
 			}
 		}
 
@@ -255,6 +295,43 @@ namespace VendorServer
 				["Key"] = Guid.NewGuid().ToString("N"),
 				["IV"] = Guid.NewGuid().ToString("N").Substring(0, 16)
 			};
+		}
+
+		/// <summary>拼多多店铺令牌的代管（PddAppInfo.RuTEkqVuV5，站点根上的 ?appKey=校验码）：授权窗口按次序以 appSecret 传账号、
+		/// 到期时间、refresh_token 密文、access_token 密文和店铺编号，令牌刷新按名传 username、R2_expires_in、Appsecret、Appkey、userid；
+		/// 按账号存下，答 ok。base64 密文里的 + 原样保留</summary>
+		string KeepPddToken(string query)
+		{
+			List<string> values = new List<string>();
+			NameValueCollection named = new NameValueCollection();
+			foreach (string pair in query.TrimStart('?').Split('&'))
+			{
+				string[] kv = pair.Split(new[] { '=' }, 2);
+				string value = kv.Length > 1 ? Uri.UnescapeDataString(kv[1]) : "";
+				if (kv[0] == "appSecret")
+					values.Add(value);
+				else
+					named[kv[0]] = value;
+			}
+			if (string.IsNullOrEmpty(named["appKey"]))
+				return "";
+			string[] fields = { "username", "R2_expires_in", "Appsecret", "Appkey", "userid" };
+			JObject token = new JObject { ["Time"] = DateTime.Now.ToString(TimeFormat) };
+			for (int i = 0; i < fields.Length; i++)
+				token[fields[i]] = values.Count == fields.Length ? values[i] : named[fields[i]];
+			if (string.IsNullOrEmpty((string)token["username"]) || string.IsNullOrEmpty((string)token["Appkey"]))
+				return "";
+			JArray tokens = Load("pddtokens.json");
+			foreach (JObject old in tokens)
+				if ((string)old["username"] == (string)token["username"])
+				{
+					old.Replace(token);
+					Save("pddtokens.json", tokens);
+					return "ok";
+				}
+			tokens.Add(token);
+			Save("pddtokens.json", tokens);
+			return "ok";
 		}
 
 		/// <summary>工具目录中上次更新后变动的条目</summary>
