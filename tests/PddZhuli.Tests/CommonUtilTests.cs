@@ -8,13 +8,13 @@ namespace PddZhuli.Tests
 
     public class CommonUtilTests
     {
-        // the data layer picks its database and connection from the config file shipped with the program
+        // the data layer picks its database and connection from the config file shipped with the program (the tests' copy names their own database)
         [Fact]
         public void AppConfigReadsTheShippedConfig()
         {
             Assert.Equal(DbTypeEnum.MySql, AppConfig.DbType);
-            Assert.Equal("renrafen", AppConfig.GetConfig("AppConfig", "MySqlConn", "Database"));
-            Assert.Contains("Server=127.0.0.1;Port=3306;Database=renrafen;", AppConfig.MySql_Conn);
+            Assert.Equal("renrafen_test", AppConfig.GetConfig("AppConfig", "MySqlConn", "Database"));
+            Assert.Contains("Server=127.0.0.1;Port=3306;Database=renrafen_test;", AppConfig.MySql_Conn);
             // a (group, section, key) call without the key answers ""; a (section, key, default) call its setting or its default
             Assert.Equal("", AppConfig.GetConfig("AppConfig", "MySqlConn", "NoSuchKey"));
             Assert.Equal("", AppConfig.GetConfig("AppConfig", "Domain", "WebSite"));
