@@ -11,6 +11,7 @@ using Renrafen.ApiClient.Response.Login;
 using Renrafen.ApiClient.Service;
 using Renrafen.ApiClient.Upgrade;
 using Renrafen.DataUtil;
+using Renrafen.ToolBox.DbEntity;
 using Xunit;
 
 namespace PddZhuli.Tests
@@ -122,6 +123,43 @@ namespace PddZhuli.Tests
             string log = (string)Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(Path.Combine(_dataDir, "errorlogs.json")))[0]["errorInfo"];
             Assert.Contains("店铺列表读取失败", log);
             Assert.Contains("用户描述:" + Environment.NewLine + "打开店铺时出错", log);
+        }
+
+        // messages, behind the sign-in where the main window starts the poller: MessagePoller signs in with the program's
+        // built-in account and fetches the stand-in's message (dated when first handed out), raising the reminder; the message
+        // centre (MessagePresenter) lists it with the last seven days' unread, reading moves it to the read ones, deleting drops it
+        [Fact]
+        public void PolledMessageIsListedReadAndDeletedInTheMessageCentre()
+        {
+            UserService.Domain = _url + "UserService";
+            Assembly host = Assembly.Load("Renrafen");
+            object dbUpdater = Activator.CreateInstance(host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { Activator.CreateInstance(host.GetType("DbSchemaUpdater.DbUpdater"), true) }, null);
+            Assert.True((bool)dbUpdater.GetType().GetMethod("UpdateDb").Invoke(dbUpdater, new object[] { null, null }));
+            Renrafen.ToolBox.Common.ObjectGetter.Container = Renrafen.ToolBox.Common.ContainerBuilderFactory.GetContainerBuilderFromAssebly(host).Build();
+            object program = Renrafen.ToolBox.Common.ObjectGetter.GetPresenter<Renrafen.ToolBox.IPresenter.IProgramPresenter>();
+            program.GetType().GetMethod("InitBaseEngine", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(program, null);
+            Renrafen.ToolBox.Common.CurrentLoginUser.UserName = "demo";
+            Renrafen.ToolBox.Common.CurrentLoginUser.Sequence = Login("demo123").Sequence;
+            Func<string, object> resolve = name => typeof(Autofac.IContainer).GetMethod("Resolve", Type.EmptyTypes).MakeGenericMethod(host.GetType(name)).Invoke(Renrafen.ToolBox.Common.ObjectGetter.Container, null);
+
+            object poller = resolve("MessageService.IMessageService");
+            IList<Sys_msg> reminded = null;
+            Action<IList<Sys_msg>> remind = msgs => reminded = msgs;
+            EventInfo haveGetMsg = poller.GetType().GetEvent("HaveGetMsg");
+            haveGetMsg.AddEventHandler(poller, Delegate.CreateDelegate(haveGetMsg.EventHandlerType, remind.Target, remind.Method));
+            poller.GetType().GetMethod("DoGetMsgTask", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(poller, null);
+            Sys_msg msg = Assert.Single(reminded);
+            Assert.Equal("欢迎使用拼多多助理", msg.Title);
+
+            object centre = resolve("App.MessageCenter.IMessagePresenter");
+            object service = resolve("MsgServices.IMsgService");
+            Func<string, IEnumerable<Sys_msg>> list = name => ((System.Collections.IEnumerable)service.GetType().GetMethod(name).Invoke(service, null)).Cast<object>().Select(v => (Sys_msg)v.GetType().GetProperty("Msg").GetValue(v));
+            Assert.Contains(list("GetLatestMsg"), m => m.Id == msg.Id);
+            centre.GetType().GetMethod("OnReadMsg").Invoke(centre, new object[] { msg });
+            Assert.DoesNotContain(list("GetLatestMsg"), m => m.Id == msg.Id);
+            Assert.Contains(list("GetHistotyMsg"), m => m.Id == msg.Id && m.Isread == 1);
+            centre.GetType().GetMethod("OnDelMsg").Invoke(centre, new object[] { new List<Sys_msg> { msg } });
+            Assert.DoesNotContain(list("GetHistotyMsg"), m => m.Id == msg.Id);
         }
 
         // a sign-in is not a licence: the service question is always answered "not ordered / expired"

@@ -162,7 +162,7 @@ namespace VendorServer
 						return Error("1", "登录已失效，请重新登录");
 					JArray msgs = new JArray();
 					DateTime lastTime = ParseTime(form["lastTime"]);
-					foreach (JObject msg in Load("messages.json"))
+					foreach (JObject msg in Messages())
 					{
 						string receiver = (string)msg["Receiver"] ?? "";
 						if (ParseTime((string)msg["CrtDate"]) > lastTime && (receiver == "" || receiver == user))
@@ -172,7 +172,7 @@ namespace VendorServer
 				case "GetMsgLogistics":
 					// 推送消息：发给所有人的消息
 					JArray pushed = new JArray();
-					foreach (JObject msg in Load("messages.json"))
+					foreach (JObject msg in Messages())
 						if (string.IsNullOrEmpty((string)msg["Receiver"]) && ParseTime((string)msg["CrtDate"]) > ParseTime(form["lastDate"]))
 							pushed.Add(msg);
 					return new JObject { ["MsgList"] = pushed, ["LastUpdateTime"] = DateTime.Now.ToString(TimeFormat) }.ToString();
@@ -270,6 +270,22 @@ namespace VendorServer
 			{
 				return new JObject { ["error_response"] = new JObject { ["code"] = 15, ["msg"] = "Remote service error", ["sub_msg"] = ex.Message } }.ToString();
 			}
+		}
+
+		/// <summary>消息：没有发出时间的消息以第一次发出的时间为准，记入数据</summary>
+		JArray Messages()
+		{
+			JArray msgs = Load("messages.json");
+			bool stamped = false;
+			foreach (JObject msg in msgs)
+				if (msg["CrtDate"] == null)
+				{
+					msg["CrtDate"] = DateTime.Now.ToString(TimeFormat);
+					stamped = true;
+				}
+			if (stamped)
+				Save("messages.json", msgs);
+			return msgs;
 		}
 
 		JObject FindAccount(string userName, string pwdMd5)
