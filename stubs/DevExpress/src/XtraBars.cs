@@ -201,6 +201,8 @@ namespace DevExpress.XtraBars
 		{
 			LinksPersistInfo = new LinksInfo(this);
 			GripStyle = ToolStripGripStyle.Hidden;
+			// a bar's items are drawn in the default appearance font, as the forms' controls, not in the toolstrips' menu font
+			Font = Control.DefaultFont;
 		}
 
 		public string BarName { get; set; }
