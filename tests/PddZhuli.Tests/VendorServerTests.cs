@@ -1,14 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Renrafen.ApiClient.Request.Login;
 using Renrafen.ApiClient.Response.Login;
 using Renrafen.ApiClient.Service;
 using Renrafen.ApiClient.Upgrade;
 using Renrafen.DataUtil;
+using Renrafen.ToolBox.DbEntity;
 using Xunit;
 
 namespace PddZhuli.Tests
@@ -20,10 +23,11 @@ namespace PddZhuli.Tests
     {
         readonly HttpListener _listener = new HttpListener();
         readonly string _url;
+        readonly string _dataDir;
 
         public VendorServerTests()
         {
-            string dataDir = Path.Combine(Path.GetTempPath(), "vendor-" + Guid.NewGuid().ToString("N"));
+            string dataDir = _dataDir = Path.Combine(Path.GetTempPath(), "vendor-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dataDir);
             foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data")))
                 File.Copy(file, Path.Combine(dataDir, Path.GetFileName(file)));
@@ -58,6 +62,104 @@ namespace PddZhuli.Tests
             Assert.True(wrong.IsError);
             Assert.Contains("用户名或密码错误", wrong.ErrorMessage);
             Assert.Null(wrong.Sequence);
+        }
+
+        // the start's sign-in form (LoginPresenter.LoginUseForm, LoginForm2, LoginService2): an account typed and OK pressed,
+        // the stand-in's expired account is shown as the expiry message and nobody is signed in; closing the form ends it
+        [Fact]
+        public void SignInFormShowsTheExpiryAndSignsNobodyIn()
+        {
+            Assembly host = Assembly.Load("Renrafen");
+            object dbUpdater = Activator.CreateInstance(host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { Activator.CreateInstance(host.GetType("DbSchemaUpdater.DbUpdater"), true) }, null);
+            Assert.True((bool)dbUpdater.GetType().GetMethod("UpdateDb").Invoke(dbUpdater, new object[] { null, null }));
+            Renrafen.ToolBox.Common.ObjectGetter.Container = Renrafen.ToolBox.Common.ContainerBuilderFactory.GetContainerBuilderFromAssebly(host).Build();
+            Renrafen.ToolBox.Common.CurrentLoginUser.UserName = null;
+            object presenter = typeof(Renrafen.ToolBox.Common.ObjectGetter).GetMethod("GetPresenter").MakeGenericMethod(host.GetType("App.LoginForm.ILoginFormPresenter")).Invoke(null, null);
+
+            string shown = null;
+            bool typed = false;
+            int ticks = 0;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
+                Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                Form login = forms.FirstOrDefault(f => f.GetType().Name == "LoginForm2" && f.Visible);
+                if (box != null)
+                {
+                    shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                    box.Close();
+                }
+                else if (login != null && (shown != null || ++ticks > 150))
+                    login.Close();
+                else if (login != null && !typed)
+                {
+                    typed = true;
+                    login.Controls.Find("_txtAccount", true)[0].Text = "demo";
+                    login.Controls.Find("_txtPassWord", true)[0].Text = "demo123";
+                    login.BeginInvoke(new MethodInvoker(((Button)login.Controls.Find("_Login", true)[0]).PerformClick));
+                }
+            };
+            timer.Start();
+            bool signedIn = (bool)presenter.GetType().GetMethod("LoginUseForm").Invoke(presenter, null);
+            timer.Stop();
+
+            Assert.False(signedIn);
+            Assert.Equal("您的拼多多助理账号已于" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "到期，请续费后再登录！", shown);
+            Assert.True(string.IsNullOrEmpty(Renrafen.ToolBox.Common.CurrentLoginUser.UserName));
+        }
+
+        // an error report sent from the error dialog (ExceptionPresenter.OnConfirm, ClientInfoProvider, ToolDao2.UploadErrInfo) goes to
+        // the centre service that 0xzgvip.com.config beside the program names, and the stand-in keeps it in its error log
+        [Fact]
+        public void ErrorReportFromTheErrorDialogLandsInTheStandInsErrorLog()
+        {
+            Assembly host = Assembly.Load("Renrafen");
+            Renrafen.ToolBox.Common.ObjectGetter.Container = Renrafen.ToolBox.Common.ContainerBuilderFactory.GetContainerBuilderFromAssebly(host).Build();
+            Renrafen.ToolBox.Tool.ToolServer.Initial(null, null, null, null, null, null, null, null, null);
+            object presenter = typeof(Renrafen.ToolBox.Common.ObjectGetter).GetMethod("GetPresenter").MakeGenericMethod(host.GetType("ConfirmPresenter.IConfirmPresenter")).Invoke(null, null);
+            presenter.GetType().GetMethod("OnConfirm").Invoke(presenter, new object[] { true, new InvalidOperationException("店铺列表读取失败"), "打开店铺时出错" });
+
+            string log = (string)Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(Path.Combine(_dataDir, "errorlogs.json")))[0]["errorInfo"];
+            Assert.Contains("店铺列表读取失败", log);
+            Assert.Contains("用户描述:" + Environment.NewLine + "打开店铺时出错", log);
+        }
+
+        // messages, behind the sign-in where the main window starts the poller: MessagePoller signs in with the program's
+        // built-in account and fetches the stand-in's message (dated when first handed out), raising the reminder; the message
+        // centre (MessagePresenter) lists it with the last seven days' unread, reading moves it to the read ones, deleting drops it
+        [Fact]
+        public void PolledMessageIsListedReadAndDeletedInTheMessageCentre()
+        {
+            UserService.Domain = _url + "UserService";
+            Assembly host = Assembly.Load("Renrafen");
+            object dbUpdater = Activator.CreateInstance(host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { Activator.CreateInstance(host.GetType("DbSchemaUpdater.DbUpdater"), true) }, null);
+            Assert.True((bool)dbUpdater.GetType().GetMethod("UpdateDb").Invoke(dbUpdater, new object[] { null, null }));
+            Renrafen.ToolBox.Common.ObjectGetter.Container = Renrafen.ToolBox.Common.ContainerBuilderFactory.GetContainerBuilderFromAssebly(host).Build();
+            object program = Renrafen.ToolBox.Common.ObjectGetter.GetPresenter<Renrafen.ToolBox.IPresenter.IProgramPresenter>();
+            program.GetType().GetMethod("InitBaseEngine", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(program, null);
+            Renrafen.ToolBox.Common.CurrentLoginUser.UserName = "demo";
+            Renrafen.ToolBox.Common.CurrentLoginUser.Sequence = Login("demo123").Sequence;
+            Func<string, object> resolve = name => typeof(Autofac.IContainer).GetMethod("Resolve", Type.EmptyTypes).MakeGenericMethod(host.GetType(name)).Invoke(Renrafen.ToolBox.Common.ObjectGetter.Container, null);
+
+            object poller = resolve("MessageService.IMessageService");
+            IList<Sys_msg> reminded = null;
+            Action<IList<Sys_msg>> remind = msgs => reminded = msgs;
+            EventInfo haveGetMsg = poller.GetType().GetEvent("HaveGetMsg");
+            haveGetMsg.AddEventHandler(poller, Delegate.CreateDelegate(haveGetMsg.EventHandlerType, remind.Target, remind.Method));
+            poller.GetType().GetMethod("DoGetMsgTask", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(poller, null);
+            Sys_msg msg = Assert.Single(reminded);
+            Assert.Equal("欢迎使用拼多多助理", msg.Title);
+
+            object centre = resolve("App.MessageCenter.IMessagePresenter");
+            object service = resolve("MsgServices.IMsgService");
+            Func<string, IEnumerable<Sys_msg>> list = name => ((System.Collections.IEnumerable)service.GetType().GetMethod(name).Invoke(service, null)).Cast<object>().Select(v => (Sys_msg)v.GetType().GetProperty("Msg").GetValue(v));
+            Assert.Contains(list("GetLatestMsg"), m => m.Id == msg.Id);
+            centre.GetType().GetMethod("OnReadMsg").Invoke(centre, new object[] { msg });
+            Assert.DoesNotContain(list("GetLatestMsg"), m => m.Id == msg.Id);
+            Assert.Contains(list("GetHistotyMsg"), m => m.Id == msg.Id && m.Isread == 1);
+            centre.GetType().GetMethod("OnDelMsg").Invoke(centre, new object[] { new List<Sys_msg> { msg } });
+            Assert.DoesNotContain(list("GetHistotyMsg"), m => m.Id == msg.Id);
         }
 
         // a sign-in is not a licence: the service question is always answered "not ordered / expired"
