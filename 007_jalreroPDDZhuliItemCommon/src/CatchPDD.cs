@@ -22,7 +22,7 @@ namespace jalrero.PDDZhuliItem.Common
             GetPddItemFromUrlResponse entity = new GetPddItemFromUrlResponse();
             string baseUrl = "http://mobile.yangkeduo.com/goods.html?goods_id=" + goodid;
 
-            string localCookie = AppConfig.CurrentDomainDirectory + @"TOOL\PDDZHULIITEM\pddCookies.txt";
+            string localCookie = Path.Combine(AppConfig.CurrentDomainDirectory, "WKTOOLS", CommonData.ToolCode, "pddCookies.txt");
             bool isWin10 = DataConvert.ToBoolean(ToolServer.ConfigData.GetUserConfig("PDDZHULI", "PDDZHULIVerNum", "IsWin10", ""));
             string cookie = "";
             if (isWin10)
@@ -135,7 +135,7 @@ namespace jalrero.PDDZhuliItem.Common
         /// </summary>
         private string getNewBuyerCookie()
         {
-            string localCookie = AppConfig.CurrentDomainDirectory + @"TOOL\PDDZHULIITEM\pddCookies.txt";
+            string localCookie = Path.Combine(AppConfig.CurrentDomainDirectory, "WKTOOLS", CommonData.ToolCode, "pddCookies.txt");
             string token = "";
             string cookie = ToolServer.Pdd.Item.ShowBuyerLoginWebView(out token);
             ToolServer.ConfigData.SetUserConfig("PDDBuyerLogin", "PDDBuyerLoginTime", "PDDBuyerLoginTime", DateTime.Now.ToShortDateString());

@@ -9,6 +9,9 @@ using Renrafen.ApiClient.Response.Login;
 using Renrafen.ApiClient.Service;
 using Renrafen.ApiClient.Upgrade;
 using Renrafen.DataUtil;
+using Renrafen.ToolBox.Common;
+using Renrafen.ToolBox.IPresenter;
+using Renrafen.ToolBox.Tool;
 using Xunit;
 
 namespace PddZhuli.Tests
@@ -20,18 +23,22 @@ namespace PddZhuli.Tests
     {
         readonly HttpListener _listener = new HttpListener();
         readonly string _url;
+        readonly string _dataDir;
 
         public VendorServerTests()
         {
-            string dataDir = Path.Combine(Path.GetTempPath(), "vendor-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dataDir);
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data")))
-                File.Copy(file, Path.Combine(dataDir, Path.GetFileName(file)));
+            _dataDir = Path.Combine(Path.GetTempPath(), "vendor-" + Guid.NewGuid().ToString("N"));
+            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(_dataDir + file.Substring(source.Length)));
+                File.Copy(file, _dataDir + file.Substring(source.Length));
+            }
             // the address the program signs in at (App.config Url/Host "/Api"), served by the stand-in
             _url = Renrafen.CommonUtil.AppConfig.GetConfig("Url", "Host", "/Api");
             _listener.Prefixes.Add(_url);
             _listener.Start();
-            new Thread(() => new VendorServer.Program(dataDir).Serve(_listener)) { IsBackground = true }.Start();
+            new Thread(() => new VendorServer.Program(_dataDir).Serve(_listener)) { IsBackground = true }.Start();
         }
 
         public void Dispose()
@@ -71,17 +78,71 @@ namespace PddZhuli.Tests
             Assert.True(DateTime.Parse(service.ExpiryDate) < DateTime.Now);
         }
 
+        // a plug-in tool reaches the program as ToolBoxPresenter.NeedUpOrDown takes it there: the download presenter asks the
+        // stand-in for the files newer than the tool's Tool_version, downloads and installs them into the loader's folder
+        // WKTOOLS/<code>; a raised catalogue version upgrades it; the tool's tables come through the host's IUpgradeToolDb
         [Fact]
-        public void NeedUpdateListsOnlyFilesNewerThanTheLocalVersion()
+        public void AToolIsDownloadedInstalledAndUpgradedFromTheStandIn()
         {
-            UpgradeService.Domain = _url + "UpgradeService";
-            bool hasNew;
-            string index;
-            IList<FileBean> files;
-            Assert.True(UpgradeService.NeedUpdate("PDDZHULIITEM", "1.0.0.0", string.Empty, out hasNew, out index, out files));
-            Assert.Equal("version.txt", Assert.Single(files).Name);
-            Assert.False(UpgradeService.NeedUpdate("PDDZHULIITEM", "1.0.0.1", string.Empty, out hasNew, out index, out files));
-            Assert.Empty(files);
+            const string code = "ProductManageForm";
+            Assembly host = Assembly.Load("Renrafen");
+            ObjectGetter.Container = ContainerBuilderFactory.GetContainerBuilderFromAssebly(host).Build();
+            IProgramPresenter program = ObjectGetter.GetPresenter<IProgramPresenter>();
+            program.GetType().GetMethod("InitBaseEngine", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(program, null);
+            object dbUpdater = Activator.CreateInstance(host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { Activator.CreateInstance(host.GetType("DbSchemaUpdater.DbUpdater"), true) }, null);
+            dbUpdater.GetType().GetMethod("UpdateDb").Invoke(dbUpdater, new object[] { null, null });
+            using (Session session = new Session())
+            {
+                session.ExecuteNonQuery("delete from tool_productsinfo");
+                session.ExecuteNonQuery("delete from tool_version");
+                session.Insert(new Renrafen.ToolBox.DbEntity.Tool_productsInfo { Id = 1, Code = code, Name = "商品管理", Types = 0 });
+                foreach (string table in new[] { "sp_pdditem", "sp_sku", "sp_img", "sp_property", "sp_props", "pdd_template", "pdd_uploadinfo" })
+                    session.ExecuteNonQuery("drop table if exists " + table);
+            }
+            string folder = Path.Combine(Renrafen.CommonUtil.AppConfig.CurrentDomainDirectory, "WKTOOLS", code);
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            object download = typeof(Autofac.IContainer).GetMethod("Resolve", Type.EmptyTypes).MakeGenericMethod(host.GetType("App.DownloadUpgrade.IDownloadUpgradePresenter")).Invoke(ObjectGetter.Container, null);
+            Func<bool> downloadOrUpgrade = () =>
+            {
+                object[] args = { code, null, null };
+                if (!(bool)download.GetType().GetMethod("NeedDownloadOrUpgrade").Invoke(download, args))
+                    return false;
+                download.GetType().GetMethod("DownloadOrUpgradeTool").Invoke(download, new[] { code, "商品管理", args[1] });
+                // the progress reaches the window's thread through ToolServer.InvokeLabel, as in the program's message loop
+                for (int i = 0; i < 600 && (bool)download.GetType().GetMethod("InDownloadOrUpgrade").Invoke(download, new object[] { code }); i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+                return true;
+            };
+            Func<Renrafen.ToolBox.DbEntity.Tool_version> version = () =>
+            {
+                using (Session session = new Session())
+                    return session.GetFristEntityByWhere<Renrafen.ToolBox.DbEntity.Tool_version>("toolcode={0}", code);
+            };
+
+            Assert.True(downloadOrUpgrade());
+            FileBean[] served = UpgradeService.GetUpradeFileList(code, "1.0.0.0").FileList;
+            Assert.Contains(served, f => f.Name == "jalrero.PDDZhuliItem.Register.dll");
+            foreach (FileBean file in served)
+                Assert.Equal(file.Md5, Renrafen.CommonUtil.MD5Crypt.Encrypt(File.ReadAllBytes(Path.Combine(folder, file.Name))));
+            Assert.Equal("1.0.0.1", version().Curver);
+            Assert.False(downloadOrUpgrade());
+
+            ToolServer.UpgradeToolDb.UpvelreVelolDb(code, Renrafen.CommonUtil.AppConfig.MySql_Conn, jalrero.PDDZhuliItem.Common.UpdateDbSql.GetUpdateSql());
+            using (Session session = new Session())
+                Assert.Equal(0, Convert.ToInt32(session.ExecuteScalar("select count(*) from sp_pdditem")));
+
+            string changed = Path.Combine(folder, "jalrero.PDDZhuliItem.Common.dll");
+            File.WriteAllText(changed, "");
+            string catalogue = Path.Combine(_dataDir, "tools.json");
+            File.WriteAllText(catalogue, File.ReadAllText(catalogue).Replace("\"Newver\": \"1.0.0.1\"", "\"Newver\": \"1.0.0.2\""));
+            Assert.True(downloadOrUpgrade());
+            Assert.Equal("1.0.0.2", version().Curver);
+            Assert.Equal("1.0.0.1", version().Lastver);
+            Assert.Equal(Array.Find(served, f => f.Name == "jalrero.PDDZhuliItem.Common.dll").Md5, Renrafen.CommonUtil.MD5Crypt.Encrypt(File.ReadAllBytes(changed)));
         }
 
         // the start's tool-catalogue update (BaseDataUpdater: UpgradeService.GetToolProduct from the server, ToolBoxDao) fills
@@ -108,8 +169,8 @@ namespace PddZhuli.Tests
             using (Session session = new Session())
             {
                 session.ReloadDbSchema();
-                Assert.Contains(session.GetEntityListByWhere<Renrafen.ToolBox.DbEntity.Tool_productsInfo>("del=0", new object[0]), t => t.Code == "PDDZHULIITEM");
-                Assert.NotEmpty(session.GetEntityListByWhere<Renrafen.ToolBox.DbEntity.Tool_productSort>("productcode={0}", "PDDZHULIITEM"));
+                Assert.Contains(session.GetEntityListByWhere<Renrafen.ToolBox.DbEntity.Tool_productsInfo>("del=0", new object[0]), t => t.Code == "ProductManageForm");
+                Assert.NotEmpty(session.GetEntityListByWhere<Renrafen.ToolBox.DbEntity.Tool_productSort>("productcode={0}", "ProductManageForm"));
             }
 
             // a tool without a picture gets the default one when the start page first lists it (ShopToolService), kept in its blob

@@ -9,6 +9,8 @@ using App.DbUpdate2;
 
 namespace DbSchemaUpdater
 {
+    using AppConfig = Renrafen.CommonUtil.AppConfig;
+
     /// <summary>
     /// 数据库操作类
     /// </summary>
@@ -21,7 +23,7 @@ namespace DbSchemaUpdater
 
         public void UpdateToolDb(string dbPath, IList<string> sqlList, Dictionary<string, bool> allowAllSqlFail)
         {
-            Session toolSession = new Session(DbTypeEnum.SqlLite, dbPath);
+            Session toolSession = new Session(AppConfig.DbType, dbPath);
 
             UpdateDb2(toolSession, sqlList, allowAllSqlFail);
         }
@@ -33,7 +35,7 @@ namespace DbSchemaUpdater
 
         public void UpdateToolDbAllowAllSqlFail(string dbPath, IList<string> sqlList)
         {
-            Session toolSession = new Session(DbTypeEnum.SqlLite, dbPath);
+            Session toolSession = new Session(AppConfig.DbType, dbPath);
 
             UpdateDbAllowAllSqlFail2(toolSession, sqlList);
         }

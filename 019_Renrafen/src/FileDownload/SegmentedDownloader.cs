@@ -357,7 +357,7 @@ namespace FileDownload
     [MethodImpl(MethodImplOptions.NoInlining)]
     private string CreateTempFile(string fileName)
     {
-      string path = Path.Combine(BuildAppPath(appFolder), "tempfile");
+      string path = Path.Combine(BuildAppPath(appFolder), "Temp");
       if (!Directory.Exists(path))
         Directory.CreateDirectory(path);
       string str = Path.Combine(path, fileName);

@@ -71,7 +71,7 @@ namespace ToolLoading {
         /// <param name="e"></param>
         /// <returns></returns>
         private string GetToolPath(string e) {
-            string mypath = Renrafen.CommonUtil.AppConfig.CurrentDomainDirectory + @"WKTOOLS\" + e;
+            string mypath = System.IO.Path.Combine(Renrafen.CommonUtil.AppConfig.CurrentDomainDirectory, "WKTOOLS", e);
             return mypath;
         }
 

@@ -47,9 +47,9 @@ namespace ToolUpgrade
         /// 升级工具数据库
         /// </summary>
         /// <param name="toolCode">工具编码</param>
-        /// <param name="toolCodeLabel">工具编码标签</param>
         /// <param name="tableNameLabel">表名</param>
-        public void UpvelreVelolDb(string toolCode, string toolCodeLabel, string tableNameLabel)
+        /// <param name="toolCodeLabel">工具编码标签</param>
+        public void UpvelreVelolDb(string toolCode, string tableNameLabel, string toolCodeLabel)
         {
             if (string.IsNullOrEmpty(toolCode) || string.IsNullOrEmpty(toolCodeLabel) || string.IsNullOrEmpty(tableNameLabel))
             {

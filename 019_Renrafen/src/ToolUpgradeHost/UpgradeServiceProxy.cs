@@ -311,7 +311,7 @@ namespace ToolUpgradeHost
         /// </summary>
         private string GetDomainPath(string toolCode)
         {
-            return Path.Combine(Renrafen.CommonUtil.AppConfig.CurrentDomainDirectory, "tools", toolCode) + Path.DirectorySeparatorChar;
+            return Path.Combine(Renrafen.CommonUtil.AppConfig.CurrentDomainDirectory, "WKTOOLS", toolCode) + Path.DirectorySeparatorChar;
         }
 
         #endregion

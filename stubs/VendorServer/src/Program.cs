@@ -274,20 +274,40 @@ namespace VendorServer
 			return reply;
 		}
 
-		/// <summary>比客户端版本新的升级文件</summary>
+		/// <summary>比客户端版本新的升级文件：目录中该工具的版本（Newver）比客户端新时，列出 data/files/工具代码 下的全部文件
+		/// （工具的构建输出，见 VendorServer.csproj），大小与 MD5 由文件算出</summary>
 		string UpgradeFiles(string productCode, string curVer)
 		{
-			JObject upgrades = JObject.Parse(File.ReadAllText(Path.Combine(_dataDir, "upgrades.json")));
-			JObject product = upgrades[productCode ?? ""] as JObject;
-			if (product == null)
+			JObject catalogue = JObject.Parse(File.ReadAllText(Path.Combine(_dataDir, "tools.json")));
+			JObject product = null;
+			foreach (JObject item in catalogue["Tool_productsInfoList"])
+				if ((string)item["Code"] == productCode)
+					product = item;
+			string folder = Path.Combine(_dataDir, "files", productCode ?? "");
+			if (product == null || !Directory.Exists(folder))
 				return Error("404", "没有该产品：" + productCode);
+			string latest = (string)product["Newver"];
 			Version current;
 			Version.TryParse(curVer, out current);
 			JArray files = new JArray();
-			foreach (JObject file in product["FileList"])
-				if (current == null || Version.Parse((string)file["Version"]) > current)
-					files.Add(file);
-			return new JObject { ["FileList"] = files, ["LatestVer"] = product["LatestVer"], ["IndexUrl"] = product["IndexUrl"] }.ToString();
+			if (current == null || Version.Parse(latest) > current)
+				foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+				{
+					string relative = file.Substring(folder.Length + 1).Replace(Path.DirectorySeparatorChar, '/');
+					byte[] data = File.ReadAllBytes(file);
+					string md5 = Md5(data);
+					files.Add(new JObject
+					{
+						["Name"] = Path.GetFileName(file),
+						["Path"] = relative.Contains("/") ? relative.Substring(0, relative.LastIndexOf('/')) : "",
+						["FilePath"] = productCode + "/" + relative,
+						["UuidName"] = md5 + "_" + Path.GetFileName(file),
+						["Md5"] = md5,
+						["Size"] = data.Length,
+						["Version"] = latest
+					});
+				}
+			return new JObject { ["FileList"] = files, ["LatestVer"] = latest, ["IndexUrl"] = product["Indexurl"] }.ToString();
 		}
 
 		/// <summary>下载升级文件（支持 Range 分段）</summary>
@@ -357,10 +377,15 @@ namespace VendorServer
 
 		static string Md5(string s)
 		{
+			return Md5(Encoding.UTF8.GetBytes(s));
+		}
+
+		static string Md5(byte[] bytes)
+		{
 			using (MD5 md5 = MD5.Create())
 			{
 				StringBuilder sb = new StringBuilder();
-				foreach (byte b in md5.ComputeHash(Encoding.UTF8.GetBytes(s)))
+				foreach (byte b in md5.ComputeHash(bytes))
 					sb.Append(b.ToString("x2"));
 				return sb.ToString();
 			}

@@ -19,7 +19,7 @@ namespace App.Upgrade.Files
         /// <returns></returns>
         protected string BuildAppPath(string version)
         {
-            return Path.Combine(AppConfig.CurrentDomainDirectory, "Upgrade", version) + Path.DirectorySeparatorChar;
+            return Path.Combine(AppConfig.CurrentDomainDirectory, "WKTOOLS", version) + Path.DirectorySeparatorChar;
         }
 
         /// <summary>
