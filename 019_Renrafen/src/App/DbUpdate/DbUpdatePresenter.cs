@@ -42,7 +42,8 @@ namespace App.DbUpdate
             string token = null;
             string customerCode = null;
             string result = View.GetToolBoxCode(out token, out customerCode);
-            Model.UpdateDb(token, customerCode);
+            //customerCode是当前版本，不是数据库的旧版本；旧版本没有记录，从最早的版本升级（建表语句都是IF NOT EXISTS）
+            Model.UpdateDb(token, null);
             Model.UpdateData(token, customerCode);
 
             return null;
