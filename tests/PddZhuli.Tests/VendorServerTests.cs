@@ -80,9 +80,9 @@ namespace PddZhuli.Tests
 
         // a plug-in tool reaches the program as ToolBoxPresenter.NeedUpOrDown takes it there: the download presenter asks the
         // stand-in for the files newer than the tool's Tool_version, downloads and installs them into the loader's folder
-        // WKTOOLS/<code>; a raised catalogue version upgrades it; the tool's tables come through the host's IUpgradeToolDb
+        // WKTOOLS/<code>, where the loader finds the tool; a raised catalogue version upgrades it
         [Fact]
-        public void AToolIsDownloadedInstalledAndUpgradedFromTheStandIn()
+        public void AToolIsDownloadedInstalledOpenedAndUpgradedFromTheStandIn()
         {
             const string code = "ProductManageForm";
             Assembly host = Assembly.Load("Renrafen");
@@ -131,9 +131,23 @@ namespace PddZhuli.Tests
             Assert.Equal("1.0.0.1", version().Curver);
             Assert.False(downloadOrUpgrade());
 
-            ToolServer.UpgradeToolDb.UpvelreVelolDb(code, Renrafen.CommonUtil.AppConfig.MySql_Conn, jalrero.PDDZhuliItem.Common.UpdateDbSql.GetUpdateSql());
+            // past the purchase check, as HomeViewPageLoad: ToolViewLocator creates the entry class from the installed folder,
+            // InitialTool makes the tool's tables through the host's IUpgradeToolDb, OpenTool shows its list
+            object locator = typeof(Autofac.IContainer).GetMethod("Resolve", Type.EmptyTypes).MakeGenericMethod(host.GetType("ToolViewPresenter.IToolViewPresenter")).Invoke(ObjectGetter.Container, null);
+            ToolViewBase tool = (ToolViewBase)locator.GetType().GetMethod("GetToolView").Invoke(locator, new object[] { code });
+            tool.Code = code;
+            tool.Caption = "商品管理";
+            IList<ToolBaseDataTypeEnum> dataTypes;
+            tool.InitialTool(out dataTypes);
             using (Session session = new Session())
                 Assert.Equal(0, Convert.ToInt32(session.ExecuteScalar("select count(*) from sp_pdditem")));
+            using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+            {
+                form.Controls.Add(tool);
+                form.Show();
+                tool.OpenTool();
+                Assert.IsType<jalrero.PDDZhuliItem.View.OrderListView>(tool.GetCurrentDisplayView());
+            }
 
             string changed = Path.Combine(folder, "jalrero.PDDZhuliItem.Common.dll");
             File.WriteAllText(changed, "");
