@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Renrafen.DataUtil;
+using Renrafen.CommonUtil;
 using System.Data;
 using Newtonsoft.Json;
 namespace CatchAliSDK

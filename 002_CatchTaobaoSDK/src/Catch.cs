@@ -637,7 +637,7 @@ namespace CatchTaobaoSDK
         {
             string url = "https://hws.m.taobao.com/cache/wdetail/5.0/?id=" + key;
             string result = string.Empty;
-            HttpWebRequest httpWebReq = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest httpWebReq = (HttpWebRequest)WebRequest.Create(UrlUtil.SiteUrl(url));
             httpWebReq.Timeout = 30000;
             httpWebReq.Method = "GET";
             httpWebReq.UserAgent = "Mozilla/5.0 (Windows NT 10.0; WOW64) AppleWebKit/538.1 (KHTML, like Gecko) Chrome/53.0.3289.2 Safari/538.1";

@@ -1,5 +1,4 @@
-using jalrero.PDDZhuliCreatVideo.DbEntity;
-using JdSdk2;
+using jalrero.PDDZhuliItem.DbEntity;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Renrafen.CommonUtil;
@@ -609,7 +608,7 @@ namespace jalrero.PDDZhuliCreatVideo.Common
         }
         private HttpWebRequest GetWebRequest(string url, string method)
         {
-            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(UrlUtil.SiteUrl(url));
             req.Method = method;
             req.KeepAlive = true;
             req.UserAgent = "Top4Net";

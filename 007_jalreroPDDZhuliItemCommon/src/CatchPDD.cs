@@ -295,7 +295,7 @@ namespace jalrero.PDDZhuliItem.Common
 
         private HttpWebRequest GetWebRequest(string url, string method)
         {
-            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(UrlUtil.SiteUrl(url));
             req.Method = method;
             req.KeepAlive = true;
             req.UserAgent = "Top4Net";

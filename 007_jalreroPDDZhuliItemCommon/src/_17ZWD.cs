@@ -103,7 +103,7 @@ namespace jalrero.PDDZhuliItem.Common
 
         private static HttpWebRequest GetWebRequest(string url, string method)
         {
-            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(UrlUtil.SiteUrl(url));
             req.Method = method;
             req.KeepAlive = true;
             req.UserAgent = "Top4Net";
@@ -324,7 +324,7 @@ namespace jalrero.PDDZhuliItem.Common
 
         private HttpWebRequest GetWebRequest(string url, string method)
         {
-            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(UrlUtil.SiteUrl(url));
             req.Method = method;
             req.KeepAlive = true;
             req.UserAgent = "Top4Net";

@@ -91,11 +91,11 @@ namespace ISSDK
                 if (httpMethod == HttpRquestMethodEnum.GET)
                 {
                     string postDataStr = string.Format("AppKey={0}&Time={1}&Data={2}&Sign={3}&Method={4}", _appKey, time, HttpUtility.UrlEncode(data), sign, method);
-                    wr = (HttpWebRequest)WebRequest.Create(apiUrl + "?" + postDataStr);
+                    wr = (HttpWebRequest)WebRequest.Create(Renrafen.CommonUtil.UrlUtil.SiteUrl(apiUrl + "?" + postDataStr));
                 }
                 else
                 {
-                    wr = (HttpWebRequest)WebRequest.Create(apiUrl);
+                    wr = (HttpWebRequest)WebRequest.Create(Renrafen.CommonUtil.UrlUtil.SiteUrl(apiUrl));
                 }
 
                 //Http方式

@@ -27,7 +27,7 @@ namespace Renrafen.CommonUtil
         /// <param name="cookies">随请求发送的 cookie</param>
         public string Invoke(string url, Encoding encoding, string method, bool isMobile, string referer, CookieCollection cookies)
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(UrlUtil.SiteUrl(url));
             request.Method = method.ToUpper();
             request.UserAgent = isMobile ? MobileAgent : PcAgent;
             request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;

@@ -5,6 +5,26 @@ namespace Renrafen.CommonUtil
 {
     public static class UrlUtil
     {
+        private static string _sitesRoot;
+
+        /// <summary>
+        /// 外站（采集的网站）的地址：配置（appSettings）CatchSites 设了时，http(s)://主机/路径 改到 CatchSites/主机/路径；
+        /// 未设时原样返回
+        /// </summary>
+        public static string SiteUrl(string url)
+        {
+            if (_sitesRoot == null)
+            {
+                _sitesRoot = (System.Configuration.ConfigurationManager.AppSettings["CatchSites"] ?? "").TrimEnd('/');
+            }
+            Match match = Regex.Match(url ?? "", "^(https?:)?//(?<rest>.+)$", RegexOptions.IgnoreCase);
+            if (_sitesRoot.Length == 0 || !match.Success || url.StartsWith(_sitesRoot + "/"))
+            {
+                return url;
+            }
+            return _sitesRoot + "/" + match.Groups["rest"].Value;
+        }
+
         /// <summary>
         /// 用默认浏览器打开网址
         /// </summary>
