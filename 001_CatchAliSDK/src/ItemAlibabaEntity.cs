@@ -25,6 +25,15 @@ namespace CatchAliSDK
         public string IsOfferSupportOnlineTrade { get; set; }
         public string IsProcessing { get; set; }
         public string RateAverageStarLevel { get; set; }
+        public List<FreightCost> freightCost { get; set; }
+    }
+
+    /// <summary>
+    /// 运费
+    /// </summary>
+    public class FreightCost
+    {
+        public string totalCost { get; set; }
     }
 
     /// <summary>

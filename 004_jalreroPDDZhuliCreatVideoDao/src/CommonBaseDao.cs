@@ -16,7 +16,7 @@ namespace jalrero.PDDZhuliCreatVideo.Dao
                     throw new Exception("ToolCode不可以为空");
                 }
 
-                return new Session(Renrafen.CommonUtil.DbTypeEnum.MsSql, Common.CommonData.ConnString);
+                return new Session(Renrafen.CommonUtil.AppConfig.DbType, Common.CommonData.ConnString);
             }
         }
     }

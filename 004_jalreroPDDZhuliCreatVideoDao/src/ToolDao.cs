@@ -40,7 +40,7 @@ namespace jalrero.PDDZhuliCreatVideo.Dao
         {
             try
             {
-                var sql = @"select count(*) from INFORMATION_SCHEMA.columns where table_name='sp_pddItem' and column_name='fileId'";
+                var sql = @"select count(*) from INFORMATION_SCHEMA.columns where table_schema=database() and table_name='sp_pddItem' and column_name='fileId'";
                 if (Session.ExecuteScalarToInt(sql) <= 0)
                 {
                     sql = @"alter table sp_pddItem add column fileId nvarchar(100) null";
@@ -51,7 +51,7 @@ namespace jalrero.PDDZhuliCreatVideo.Dao
 
             try
             {
-                var sql = @"select count(*) from INFORMATION_SCHEMA.columns where table_name='sp_pddItem' and column_name='videoStatus'";
+                var sql = @"select count(*) from INFORMATION_SCHEMA.columns where table_schema=database() and table_name='sp_pddItem' and column_name='videoStatus'";
                 if (Session.ExecuteScalarToInt(sql) <= 0)
                 {
                     sql = @"alter table sp_pddItem add column videoStatus nvarchar(100) null";

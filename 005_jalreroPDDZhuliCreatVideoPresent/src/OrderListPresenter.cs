@@ -16,6 +16,12 @@ using TELBEVEL;
 using TELBEVEL.Request;
 using TELBEVEL.Response;
 using jalrero.PDDZhuliCreatVideo.View;
+using CatchEntity = jalrero.PDDZhuliItem.DbEntity.CatchEntity;
+using CatchSku = jalrero.PDDZhuliItem.DbEntity.CatchSku;
+using CatchPDD = jalrero.PDDZhuliItem.Common.CatchPDD;
+using CatchJD = jalrero.PDDZhuliItem.Common.CatchJD;
+using GetPddItemFromUrlResponse = jalrero.PDDZhuliItem.DbEntity.GetPddItemFromUrlResponse;
+using pddSku = jalrero.PDDZhuliItem.DbEntity.pddSku;
 
 namespace jalrero.PDDZhuliCreatVideo.Presenter
 {

@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Text;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.Tool;
-using Renrafen.ToolBox.Tool.ToolServer;
+using static Renrafen.ToolBox.Tool.ToolServer;
 using jalrero.PDDZhuliCreatVideo.Common;
 using jalrero.PDDZhuliCreatVideo.IPresenter;
 using jalrero.PDDZhuliCreatVideo.View;
@@ -74,12 +74,8 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
         public void OnInitialTool(out IList<ToolBaseDataTypeEnum> needUpdateBaseDataTypeList, ToolViewBase toolView)
         {
 
-            //sdf文件数据库连接字符串
-            string para = "Temp File Max Size = 2048;"
-                          +"\r\n                                    Data source="
-                          + CurrentDomainDirectory + @"DB\nsdata.sdf;"
-                          + "Password = " + Encoding.UTF8.GetString(Convert.FromBase64String("MWCnbzPbEVVJUN54K5qzq1MKJo5BEx35"))
-                          + ";Max Database Size = 2048; Max Buffer Size = 2048";
+            //工具数据库连接字符串（MariaDB上工具自己的库，代替DB\nsdata.sdf）
+            string para = CommonData.GetToolConnString(toolView.Code);
             //本地数据库更新
             UpgradeToolDb.UpvelreVelolDb(toolView.Code, para, UpdateDbSql.GetUpdateSql());
             //指示基础数据更新一览

@@ -9,8 +9,9 @@ using Renrafen.CommonUtil;
 using jalrero.PDDZhuliCreatVideo.IPresenter;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.Tool;
-using Renrafen.ToolBox.Tool.ToolServer;
+using static Renrafen.ToolBox.Tool.ToolServer;
 using System.Text.RegularExpressions;
+using Spec = TELBEVEL.Spec;
 
 namespace jalrero.PDDZhuliCreatVideo.Presenter
 {

@@ -1,0 +1,96 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace CreateVideoUtil
+{
+    /// <summary>
+    /// 主图视频：取淘宝/天猫商品页的视频，或把主图做成带背景音乐的视频。编码交给ffmpeg（设置FfmpegPath，默认在PATH中找）
+    /// </summary>
+    public static class CreateVideoUtil
+    {
+        /// <summary>
+        /// 每张主图显示的秒数
+        /// </summary>
+        private const int SecondsPerPicture = 2;
+
+        /// <summary>
+        /// 把商品页上的视频保存到文件
+        /// </summary>
+        public static void GetTBVideo(string url, string file)
+        {
+            string html = Encoding.UTF8.GetString(Download(url));
+            Match match = Regex.Match(html.Replace("\\/", "/"), @"(https?:)?//[^""'\s<>]+?\.mp4[^""'\s<>]*");
+            if (!match.Success)
+            {
+                return;
+            }
+            string videoUrl = match.Value.StartsWith("//") ? "https:" + match.Value : match.Value;
+            File.WriteAllBytes(file, Download(videoUrl));
+        }
+
+        /// <summary>
+        /// 下载主图，生成size×size的视频（每张主图SecondsPerPicture秒，配背景音乐）
+        /// </summary>
+        public static void CreathVideo(CreateVideoEntity entity)
+        {
+            Directory.CreateDirectory(entity.newPicPath);
+            int count = 0;
+            foreach (string url in entity.imagePahtList)
+            {
+                count++;
+                File.WriteAllBytes(Path.Combine(entity.newPicPath, "pic" + count + ".jpg"), Download(url.StartsWith("//") ? "https:" + url : url));
+            }
+            if (count == 0)
+            {
+                return;
+            }
+            string scale = string.Format("scale={0}:{0}:force_original_aspect_ratio=decrease,pad={0}:{0}:(ow-iw)/2:(oh-ih)/2,format=yuv420p", entity.size);
+            string args = "-y -loglevel error -framerate 1/" + SecondsPerPicture + " -i \"" + Path.Combine(entity.newPicPath, "pic%d.jpg") + "\"";
+            if (!string.IsNullOrEmpty(entity.bgm) && File.Exists(entity.bgm))
+            {
+                args += " -stream_loop -1 -i \"" + entity.bgm + "\" -c:a aac -t " + count * SecondsPerPicture;
+            }
+            args += " -vf \"" + scale + "\" -r 25 -c:v libx264 \"" + entity.videoPath + "\"";
+            Ffmpeg(args);
+        }
+
+        private static void Ffmpeg(string args)
+        {
+            ProcessStartInfo info = new ProcessStartInfo(ConfigurationManager.AppSettings["FfmpegPath"] ?? "ffmpeg", args);
+            info.UseShellExecute = false;
+            info.RedirectStandardError = true;
+            info.CreateNoWindow = true;
+            using (Process process = Process.Start(info))
+            {
+                string error = process.StandardError.ReadToEnd();
+                process.WaitForExit();
+                if (process.ExitCode != 0)
+                {
+                    throw new Exception("ffmpeg: " + error);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 下载；淘宝、天猫的地址指向设置TaobaoPage（商品页和视频所在的站点）
+        /// </summary>
+        private static byte[] Download(string url)
+        {
+            string root = ConfigurationManager.AppSettings["TaobaoPage"];
+            Uri uri = new Uri(url);
+            if (!string.IsNullOrEmpty(root) && (uri.Host.EndsWith("taobao.com") || uri.Host.EndsWith("tmall.com")))
+            {
+                url = root.TrimEnd('/') + uri.PathAndQuery;
+            }
+            using (WebClient client = new WebClient())
+            {
+                return client.DownloadData(url);
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace jalrero.PDDZhuliCreatVideo.IDao
+{
+    public interface IToolDao
+    {
+        void AddvideoStatus();
+        void UpdateShipTemplateName();
+    }
+}

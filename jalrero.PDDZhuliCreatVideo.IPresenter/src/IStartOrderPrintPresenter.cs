@@ -1,0 +1,7 @@
+namespace jalrero.PDDZhuliCreatVideo.IPresenter
+{
+    public interface IStartOrderPrintPresenter
+    {
+        void Start();
+    }
+}

@@ -1,0 +1,8 @@
+namespace jalrero.PDDZhuliCreatVideo.IService
+{
+    public interface IToolService
+    {
+        void StartUpdateBaseData();
+        void AddvideoStatus();
+    }
+}
