@@ -1,15 +1,15 @@
 using System;
-using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
+using Renrafen.CommonUtil;
 
 namespace CreateVideoUtil
 {
     /// <summary>
-    /// 主图视频：取淘宝/天猫商品页的视频，或把主图做成带背景音乐的视频。编码交给ffmpeg（设置FfmpegPath，默认在PATH中找）
+    /// 主图视频：取淘宝/天猫商品页的视频，或把主图做成带背景音乐的视频。编码交给ffmpeg（Debian的ffmpeg包）；外站地址经UrlUtil.SiteUrl
     /// </summary>
     public static class CreateVideoUtil
     {
@@ -43,25 +43,26 @@ namespace CreateVideoUtil
             foreach (string url in entity.imagePahtList)
             {
                 count++;
-                File.WriteAllBytes(Path.Combine(entity.newPicPath, "pic" + count + ".jpg"), Download(url.StartsWith("//") ? "https:" + url : url));
+                File.WriteAllBytes(Path.Combine(entity.newPicPath, "pic" + count), Download(url.StartsWith("//") ? "https:" + url : url));
             }
             if (count == 0)
             {
                 return;
             }
-            string scale = string.Format("scale={0}:{0}:force_original_aspect_ratio=decrease,pad={0}:{0}:(ow-iw)/2:(oh-ih)/2,format=yuv420p", entity.size);
-            string args = "-y -loglevel error -framerate 1/" + SecondsPerPicture + " -i \"" + Path.Combine(entity.newPicPath, "pic%d.jpg") + "\"";
+            //图片按内容识别格式（文件名不带扩展名）
+            string scale = string.Format("scale={0}:{0}:force_original_aspect_ratio=decrease,pad={0}:{0}:(ow-iw)/2:(oh-ih)/2,fps=25,format=yuv420p", entity.size);
+            string args = "-y -loglevel error -f image2 -framerate 1/" + SecondsPerPicture + " -i \"" + Path.Combine(entity.newPicPath, "pic%d") + "\"";
             if (!string.IsNullOrEmpty(entity.bgm) && File.Exists(entity.bgm))
             {
                 args += " -stream_loop -1 -i \"" + entity.bgm + "\" -c:a aac -t " + count * SecondsPerPicture;
             }
-            args += " -vf \"" + scale + "\" -r 25 -c:v libx264 \"" + entity.videoPath + "\"";
+            args += " -vf \"" + scale + "\" -c:v libx264 \"" + entity.videoPath + "\"";
             Ffmpeg(args);
         }
 
         private static void Ffmpeg(string args)
         {
-            ProcessStartInfo info = new ProcessStartInfo(ConfigurationManager.AppSettings["FfmpegPath"] ?? "ffmpeg", args);
+            ProcessStartInfo info = new ProcessStartInfo("ffmpeg", args);
             info.UseShellExecute = false;
             info.RedirectStandardError = true;
             info.CreateNoWindow = true;
@@ -76,20 +77,11 @@ namespace CreateVideoUtil
             }
         }
 
-        /// <summary>
-        /// 下载；淘宝、天猫的地址指向设置TaobaoPage（商品页和视频所在的站点）
-        /// </summary>
         private static byte[] Download(string url)
         {
-            string root = ConfigurationManager.AppSettings["TaobaoPage"];
-            Uri uri = new Uri(url);
-            if (!string.IsNullOrEmpty(root) && (uri.Host.EndsWith("taobao.com") || uri.Host.EndsWith("tmall.com")))
-            {
-                url = root.TrimEnd('/') + uri.PathAndQuery;
-            }
             using (WebClient client = new WebClient())
             {
-                return client.DownloadData(url);
+                return client.DownloadData(UrlUtil.SiteUrl(url));
             }
         }
     }
