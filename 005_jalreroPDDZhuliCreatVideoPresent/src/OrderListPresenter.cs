@@ -1170,7 +1170,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
             {
                 System.IO.Directory.CreateDirectory(videoPath);
             }
-            videoPath = videoPath + "\\";
+            videoPath = videoPath + System.IO.Path.DirectorySeparatorChar;
             if (seleceGoodList != null)
             {
                 foreach (Sp_pddItem item in seleceGoodList)
@@ -1181,7 +1181,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
                         {
                             if (item.CatchUrl.ToLower().IndexOf("taobao") >= 0 || item.CatchUrl.ToLower().IndexOf("tmall") >= 0)
                             {
-                                string newFile = videoPath + item.Goods_name + item.commitId + "\\" + item.Goods_name + item.commitId + ".mp4";
+                                string newFile = videoPath + item.Goods_name + item.commitId + System.IO.Path.DirectorySeparatorChar + item.Goods_name + item.commitId + ".mp4";
                                 string newpicpath = videoPath + item.Goods_name + item.commitId;
                                 if (!System.IO.Directory.Exists(newpicpath))
                                 {
@@ -1384,7 +1384,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
             {
                 System.IO.Directory.CreateDirectory(videoPath);
             }
-            videoPath = videoPath + "\\";
+            videoPath = videoPath + System.IO.Path.DirectorySeparatorChar;
             if (seleceGoodList != null)
             {
                 foreach (Sp_pddItem item in seleceGoodList)
@@ -1394,7 +1394,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
                     {
                         System.IO.Directory.CreateDirectory(entity.newPicPath);
                     }
-                    string newFile = videoPath + item.commitId + "\\" + item.commitId + ".mp4";
+                    string newFile = videoPath + item.commitId + System.IO.Path.DirectorySeparatorChar + item.commitId + ".mp4";
                     if (System.IO.File.Exists(newFile))
                     {
                         try

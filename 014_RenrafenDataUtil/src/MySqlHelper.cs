@@ -253,7 +253,7 @@ namespace Renrafen.DataUtil
             string sql = this.GetColumnsSql();
 
             IList<DbParameter> schemaParams = new List<DbParameter>();
-            schemaParams.Add(new MySqlParameter("@tableSchema", AppConfig.GetConfig("AppConfig", "MySqlConn", "Database")));
+            schemaParams.Add(new MySqlParameter("@tableSchema", new MySqlConnectionStringBuilder(this._connString).Database));
             DataTable dt = GetDataTable(sql, schemaParams);
 
             if (null == dt || dt.Rows.Count <= 0)

@@ -23,14 +23,22 @@ namespace CreateVideoUtil
         /// </summary>
         public static void GetTBVideo(string url, string file)
         {
-            string html = Encoding.UTF8.GetString(Download(url));
-            Match match = Regex.Match(html.Replace("\\/", "/"), @"(https?:)?//[^""'\s<>]+?\.mp4[^""'\s<>]*");
-            if (!match.Success)
+            try
             {
-                return;
+                string html = Encoding.UTF8.GetString(Download(url));
+                Match match = Regex.Match(html.Replace("\\/", "/"), @"(https?:)?//[^""'\s<>]+?\.mp4[^""'\s<>]*");
+                if (!match.Success)
+                {
+                    return;
+                }
+                string videoUrl = match.Value.StartsWith("//") ? "https:" + match.Value : match.Value;
+                File.WriteAllBytes(file, Download(videoUrl));
             }
-            string videoUrl = match.Value.StartsWith("//") ? "https:" + match.Value : match.Value;
-            File.WriteAllBytes(file, Download(videoUrl));
+            catch (Exception ex)
+            {
+                //取不到视频时没有文件，由调用者提示
+                Log.WriteLog("获取商品视频失败：" + url, ex);
+            }
         }
 
         /// <summary>

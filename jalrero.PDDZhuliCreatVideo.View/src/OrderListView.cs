@@ -54,7 +54,6 @@ namespace jalrero.PDDZhuliCreatVideo.View
 
             dgvItems.Dock = DockStyle.Fill;
             dgvItems.AutoGenerateColumns = false;
-            dgvItems.ReadOnly = true;
             dgvItems.AllowUserToAddRows = false;
             dgvItems.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgvItems.RowHeadersVisible = false;
@@ -66,7 +65,8 @@ namespace jalrero.PDDZhuliCreatVideo.View
             AddColumn("VideoStatus", "视频状态", 70);
             AddColumn("Video", "视频", 160);
             AddColumn("Rate", "推广佣金", 70);
-            AddColumn("CatchUrl", "源商品链接", 180);
+            AddColumn("CatchUrl", "源商品链接", 180).ReadOnly = false;
+            dgvItems.CellEndEdit += dgvItems_CellEndEdit;
             AddColumn("UploadPrice", "预提交价格", 80);
             AddColumn("ErrorMsg", "处理结果", 200);
             Controls.Add(dgvItems);
@@ -81,9 +81,19 @@ namespace jalrero.PDDZhuliCreatVideo.View
             return button;
         }
 
-        private void AddColumn(string property, string header, int width)
+        private DataGridViewColumn AddColumn(string property, string header, int width)
         {
-            dgvItems.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = property, HeaderText = header, Width = width });
+            DataGridViewColumn column = new DataGridViewTextBoxColumn { DataPropertyName = property, HeaderText = header, Width = width, ReadOnly = true };
+            dgvItems.Columns.Add(column);
+            return column;
+        }
+
+        /// <summary>
+        /// 填入的源商品链接（价格合规按它取价格）
+        /// </summary>
+        private void dgvItems_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            OrderListPresenter.UpdateItem(dgvItems.Rows[e.RowIndex].DataBoundItem as Sp_pddItem);
         }
 
         /// <summary>

@@ -45,7 +45,7 @@ namespace TELBEVEL.Request
             str4 = appsecret + BuildSignString(registerParamList) + appsecret;
             string md5Str = GetMD5(str4);
             IDictionary<string, string> parameters = BuildRequestParameters(str5, token, appkey);
-            parameters.Add("is_open_sign_data", md5Str);
+            parameters.Add("sign", md5Str);
             return parameters;
         }
 

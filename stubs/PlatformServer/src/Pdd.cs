@@ -191,7 +191,7 @@ namespace PlatformServer
 		string PddGoods(string method, NameValueCollection form, string mallId)
 		{
 			JArray goodsList = Load("goods.json");
-			string goodsId = form["goods_id"] ?? form["pdd_goods_id"];
+			string goodsId = (form["goods_id"] ?? form["pdd_goods_id"] ?? "").Trim('[', ']');
 			JObject goods = Find(goodsList, "goods_id", goodsId);
 			if (goods != null && (string)goods["owner_id"] != mallId)
 				goods = null;
@@ -444,7 +444,15 @@ namespace PlatformServer
 		string CpsUnit(string method, NameValueCollection form, string mallId)
 		{
 			JArray units = Load("cps_units.json");
-			JObject mallUnit = Find(Select(units, "owner_id", mallId), "goods_id", "0");
+			// 店铺的推广单元（units 里的原对象：Select 的结果是副本，改了不会保存）
+			Func<string, JObject> ownUnit = goodsId =>
+			{
+				foreach (JObject u in units)
+					if ((string)u["owner_id"] == mallId && (string)u["goods_id"] == goodsId)
+						return u;
+				return null;
+			};
+			JObject mallUnit = ownUnit("0");
 			switch (method)
 			{
 				case "pdd.goods.cps.mall.unit.create":
@@ -462,7 +470,7 @@ namespace PlatformServer
 					{
 						string goodsId = (string)wanted["goods_id"];
 						JObject goods = Find(Load("goods.json"), "goods_id", goodsId);
-						string reason = mallUnit == null ? "未开通全店推广" : goods == null || (string)goods["owner_id"] != mallId ? "商品不存在" : Find(Select(units, "owner_id", mallId), "goods_id", goodsId) != null ? "推广单元已存在" : null;
+						string reason = mallUnit == null ? "未开通全店推广" : goods == null || (string)goods["owner_id"] != mallId ? "商品不存在" : ownUnit(goodsId) != null ? "推广单元已存在" : null;
 						if (reason != null)
 							failed.Add(new JObject { ["goods_id"] = goodsId, ["reason"] = reason });
 						else
@@ -471,7 +479,7 @@ namespace PlatformServer
 					Save("cps_units.json", units);
 					return new JObject { ["failed_vos"] = failed }.ToString();
 			}
-			JObject unit = string.IsNullOrEmpty(form["goods_id"]) || form["goods_id"] == "0" ? null : Find(Select(units, "owner_id", mallId), "goods_id", form["goods_id"]);
+			JObject unit = string.IsNullOrEmpty(form["goods_id"]) || form["goods_id"] == "0" ? null : ownUnit(form["goods_id"]);
 			if (unit == null)
 				return PddError(10000, "商品没有推广单元：" + form["goods_id"]);
 			switch (method)

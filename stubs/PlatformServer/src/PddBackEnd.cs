@@ -71,7 +71,8 @@ namespace PlatformServer
 					return BackEndError("2000", "商品不存在：" + goodsId);
 				goods["is_onsale"] = url.Contains("DELISTING_GOODS") ? 0 : 1;
 				Save("goods.json", goodsList);
-				return BackEndOk(goodsId);
+				// 上架的结果是对象（020 的 OnSaleResult），下架的是商品id
+				return BackEndOk(url.Contains("DELISTING_GOODS") ? (JToken)goodsId : new JObject { ["status"] = goods["is_onsale"] });
 			}
 			switch (call.Path)
 			{
