@@ -44,7 +44,7 @@ namespace jalrero.PDDZhuliItem.Common
                 if (ma.Success)
                 {
                     string str = ma.Value;
-                    str = HttpUtility.HtmlDecode(str);
+                    str = WebUtility.HtmlDecode(str);
                     var obj = JsonConvert.DeserializeObject<BaseContent>(str);
                     if (obj != null)
                     {
@@ -53,7 +53,7 @@ namespace jalrero.PDDZhuliItem.Common
                         entity.imgList = imglist;
                         IList<string> contentimgList = new List<string>();
 
-                        string tmphtml1 = Rand.SendRequest($"https://thor.weidian.com/detail/getDetailDesc/1.0?param={HttpUtility.HtmlDecode("{\"vItemId\":\"" + obj.result.default_model.item_info.item_id + "\"}")}");
+                        string tmphtml1 = Rand.SendRequest($"https://thor.weidian.com/detail/getDetailDesc/1.0?param={WebUtility.HtmlDecode("{\"vItemId\":\"" + obj.result.default_model.item_info.item_id + "\"}")}");
                         if (!string.IsNullOrEmpty(tmphtml1))
                         {
                             Regex re1 = new Regex("(?<=\"url\":\\s?\")[^\"]+");
@@ -176,7 +176,7 @@ namespace jalrero.PDDZhuliItem.Common
                 if (ma.Success)
                 {
                     string str = ma.Value;
-                    str = HttpUtility.HtmlDecode(str);
+                    str = WebUtility.HtmlDecode(str);
                     var obj = JsonConvert.DeserializeObject<BaseContent>(str);
                     if (obj != null)
                     {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Renrafen.CommonUtil;
@@ -116,7 +117,53 @@ namespace jalrero.PDDZhuliItem.Presenter
 
         // 抓取、复制店铺（issue 24）
         public int CatchPDDShopCopy(string fromShopId, PDDCommonProperty common) { return 0; }
-        public int CatchJDUrls(string catchUrls, PDDCommonProperty common) { return 0; }
+        /// <summary>
+        /// 抓取地址（每行一个）的商品，各按其网站抓取；返回不符合规范（不支持的网站）或抓取失败的条数
+        /// </summary>
+        public int CatchJDUrls(string catchUrls, PDDCommonProperty common)
+        {
+            int failNum = 0;
+            foreach (string line in catchUrls.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string url = line.Trim();
+                try
+                {
+                    if (url.Length > 0 && !CatchUrl(url, common))
+                    {
+                        failNum++;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Log.WriteLog("抓取" + url + "失败", ex);
+                    failNum++;
+                }
+            }
+            return failNum;
+        }
+
+        private bool CatchUrl(string url, PDDCommonProperty common)
+        {
+            if (url.IndexOf("taobao.com") >= 0 || url.IndexOf("tmall.com") >= 0)
+                return ObjectGetter.GetPresenter<ISaveTaobaoPresenter>().SaveItem(url, common);
+            if (url.IndexOf("yangkeduo.com") >= 0 || url.IndexOf("pinduoduo.com") >= 0)
+                return ObjectGetter.GetPresenter<ISavePDDPresenter>().SaveItem(url, common);
+            if (url.IndexOf("1688.com") >= 0)
+                return ObjectGetter.GetPresenter<ISaveAliPresenter>().SaveItem(url, common);
+            if (url.IndexOf("weidian.com") >= 0)
+                return ObjectGetter.GetPresenter<ISaveWDPresenter>().SaveItem(url, common);
+            if (url.IndexOf("17zwd.com") >= 0)
+                return ObjectGetter.GetPresenter<ISave17ZWDPresenter>().SaveItem(url, common);
+            if (url.IndexOf("vvic.com") >= 0)
+                return ObjectGetter.GetPresenter<ISaveVVICPresenter>().SaveItem(url, common);
+            if (url.IndexOf("wsy.com") >= 0)
+                return ObjectGetter.GetPresenter<ISaveWSYPresenter>().SaveItem(url, common);
+            if (url.IndexOf("jd.com") >= 0)
+                return ObjectGetter.GetPresenter<ISaveJDPresenter>().SaveItem(url, common);
+            if (url.IndexOf("kaola.com") >= 0)
+                return ObjectGetter.GetPresenter<ISaveKLPresenter>().SaveItem(url, common);
+            return false;
+        }
         public int CopyTBShop(Dictionary<string, PDDCommonProperty> dicItemKeyAndCommon) { return 0; }
         public int CopyVDianShop(Dictionary<string, PDDCommonProperty> dicItemKeyAndCommon) { return 0; }
     }

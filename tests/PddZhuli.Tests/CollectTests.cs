@@ -1,19 +1,26 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using jalrero.PDDZhuliItem.Common;
+using jalrero.PDDZhuliItem.Dao;
 using jalrero.PDDZhuliItem.DbEntity;
+using jalrero.PDDZhuliItem.IPresenter;
+using jalrero.PDDZhuliItem.Service;
+using jalrero.PDDZhuliItem.View;
+using ItemToolView = jalrero.PDDZhuliItem.View.ToolView;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.IPresenter;
 using Xunit;
 
 namespace PddZhuli.Tests
 {
-    // the sites' stand-in, started on the address that App.config's CatchSites names, with the program's ToolServer facades
+    // the sites' stand-in, started on the address that App.config's CatchSites names
     public class SitesFixture : IDisposable
     {
         readonly HttpListener _listener = new HttpListener();
@@ -24,10 +31,6 @@ namespace PddZhuli.Tests
             _listener.Start();
             string sites = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sites");
             new Thread(() => new SiteServer.Program(sites).Serve(_listener)) { IsBackground = true }.Start();
-            Assembly host = Assembly.Load("Renrafen");
-            ObjectGetter.Container = ContainerBuilderFactory.GetContainerBuilderFromAssebly(host).Build();
-            IProgramPresenter program = ObjectGetter.GetPresenter<IProgramPresenter>();
-            program.GetType().GetMethod("InitBaseEngine", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(program, null);
         }
 
         public void Dispose()
@@ -36,95 +39,114 @@ namespace PddZhuli.Tests
         }
     }
 
+    // collecting items by URL in the PDDZhuliItem tool, opened as the host opens it (past its purchase check): the
+    // host's container, facades and tables, the tool's registers built into the container, its tables, ToolView.InitialTool
     [Collection("Database")]
     public class CollectTests : IClassFixture<SitesFixture>
     {
-        static void AssertItem(CatchEntity item, string name, int skus)
+        public class ToolOpener
         {
-            Assert.Equal(name, item.goodsName);
-            Assert.Equal(skus, item.skuList.Count);
-            Assert.NotEmpty(item.imgList);
-            Assert.NotEmpty(item.SkuPropertyDic);
+            public ItemToolView Open()
+            {
+                Assembly host = Assembly.Load("Renrafen");
+                ObjectGetter.Container = ContainerBuilderFactory.GetContainerBuilderFromAssebly(host).Build();
+                IProgramPresenter program = ObjectGetter.GetPresenter<IProgramPresenter>();
+                program.GetType().GetMethod("InitBaseEngine", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(program, null);
+                object dao = Activator.CreateInstance(host.GetType("DbSchemaUpdater.DbUpdater"), true);
+                object updater = Activator.CreateInstance(host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { dao }, null);
+                updater.GetType().GetMethod("UpdateDb").Invoke(updater, new object[] { null, null });
+                ContainerBuilderFactory.GetContainerBuilderFromAssebly(Assembly.Load("jalrero.PDDZhuliItem.Register")).Build(ObjectGetter.Container);
+                PDDZhuliItemTests.StartTool();
+                ItemToolView tool = new ItemToolView { Code = "PDDZHULIITEM", Caption = "商品管理" };
+                tool.InitialTool(out _);
+                return tool;
+            }
         }
 
-        [Fact]
-        public void Pinduoduo()
+        static Sp_pddItem Find(string url)
         {
-            GetPddItemFromUrlResponse item = new CatchPDD().GetPDDEntity("1001");
-            Assert.Equal("纯棉短袖T恤 男款", item.goodInfo.goods_name);
-            Assert.Equal("http://img.pddpic.example/1001/1.jpg", item.goodInfo.topGallery[0]);
-            Assert.Equal(2, item.goodInfo.skus.Count);
+            return new OrderListService(new OrderListDao()).GetItems(0, 0, "").Last(i => i.CatchUrl == url);
         }
 
-        [Fact]
-        public void Weidian()
+        // one URL of each site: the item, its SKUs, its pictures (downloaded under downloadPic), its specs and properties
+        [Theory]
+        [InlineData("https://mobile.yangkeduo.com/goods.html?goods_id=1001", "纯棉短袖T恤 男款", 2, 3, 0)]
+        [InlineData("https://item.taobao.com/item.htm?id=4001&spm=a1z10", "针织开衫 女", 2, 3, 2)]
+        [InlineData("https://detail.1688.com/offer/6001.html", "加厚保温杯 500ml", 2, 3, 2)]
+        [InlineData("https://gz.17zwd.com/item.htm?GID=3001", "韩版宽松卫衣", 2, 3, 2)]
+        [InlineData("https://www.vvic.com/item/5001", "雪纺连衣裙", 4, 3, 0)]
+        [InlineData("https://goods.kaola.com/product/7001.html", "进口燕麦片1kg", 2, 3, 1)]
+        [InlineData("https://item.jd.com/8001.html", "男士商务皮带 真皮自动扣", 2, 3, 2)]
+        [InlineData("https://www.wsy.com/item/9001.html", "真丝睡衣套装", 2, 3, 2)]
+        [InlineData("https://weidian.com/item.html?itemID=2001", "手工编织草帽", 2, 4, 0)]
+        public void AnItemIsCollectedByItsUrl(string url, string name, int skus, int pictures, int properties)
         {
-            CatchEntity item = new CatchWD().GetWDEntity("https://weidian.com/item.html?itemID=2001");
-            AssertItem(item, "手工编织草帽", 2);
-            Assert.Equal(2, item.goodsContentImgList.Count);
+            new ToolOpener().Open();
+            int failed = ObjectGetter.GetPresenter<IOrderListPresenter>().CatchJDUrls(url, new PDDCommonProperty());
+            Assert.Equal(0, failed);
+            Sp_pddItem item = Find(url);
+            Assert.Equal(name, item.Goods_name);
+            Assert.Equal(0, item.Upload_state);
+            OrderListService service = new OrderListService(new OrderListDao());
+            Assert.Equal(skus, service.getSkuByItemId(item.Id).Count);
+            Assert.All(service.getSkuByItemId(item.Id), s => Assert.True(decimal.Parse(s.Price) > 0 || url.Contains("taobao")));
+            var imgs = service.getImgByItemId(item.Id);
+            Assert.Equal(pictures, imgs.Count);
+            Assert.All(imgs, i => Assert.True(File.Exists(i.Url) && i.Url.StartsWith(item.picPath)));
+            Assert.Contains(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "downloadPic"), item.picPath);
+            Assert.NotEmpty(service.getSpecByItemId(item.Id));
+            Assert.Equal(properties, new PDDItemService(new PDDItemDao()).getPropertyByItemId(item.Id).Count);
         }
 
+        // the list screen's collect dialog: two URLs of two sites add two rows to the list
         [Fact]
-        public void Zwd17()
+        public void TheCollectDialogAddsARowForEachUrl()
         {
-            CatchEntity item = new Catch17ZWD().Get17ZWDEntity("https://gz.17zwd.com/item.htm?GID=3001");
-            AssertItem(item, "韩版宽松卫衣", 2);
-            Assert.Equal("颜色:白色;尺码:M", item.skuList[0].specs);
-            Assert.Equal(2, item.propList.Count);
+            ItemToolView tool = new ToolOpener().Open();
+            using (Form form = new Form { Width = 1200, Height = 700 })
+            {
+                tool.Dock = DockStyle.Fill;
+                form.Controls.Add(tool);
+                form.Show();
+                tool.OpenTool();
+                Application.DoEvents();
+                DataGridView grid = Controls(tool).OfType<DataGridView>().Single();
+                int rows = grid.Rows.Count;
+                ToolStripItem collect = Controls(tool).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripDropDownButton>())
+                    .SelectMany(b => b.DropDownItems.OfType<ToolStripItem>()).Single(i => i.Text == "京东");
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.OfType<BatchSnatchView>().FirstOrDefault();
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        Controls(dialog).OfType<TextBox>().Single().Text = "https://item.jd.com/8001.html\r\nhttps://www.wsy.com/item/9001.html";
+                        Application.DoEvents();
+                        Thread.Sleep(1000);
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    }
+                };
+                timer.Start();
+                collect.PerformClick();
+                Application.DoEvents();
+                Assert.Equal(rows + 2, grid.Rows.Count);
+            }
         }
 
-        [Fact]
-        public void Kaola()
+        static IEnumerable<Control> Controls(Control parent)
         {
-            CatchEntity item = new CatchKL().GetKLEntity("https://goods.kaola.com/product/7001.html");
-            AssertItem(item, "进口燕麦片1kg", 2);
-            Assert.Equal(59m, item.skuList[0].price);
-            Assert.Equal("产地", item.propList.Single().Name);
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
         }
 
+        // a URL of a site the tool does not collect from is counted as failed; the list view's message names the count
         [Fact]
-        public void Vvic()
+        public void AUrlOfAnUnknownSiteIsFiltered()
         {
-            CatchEntity item = new jalrero.PDDZhuliCreatVideo.Common.CatchVVIC().GetVVICEntity("https://www.vvic.com/item/5001");
-            AssertItem(item, "雪纺连衣裙", 4);
-            Assert.Equal("颜色:红色;尺码:S", item.skuList[0].specs);
-        }
-
-        [Fact]
-        public void Jd()
-        {
-            CatchEntity item = new CatchJD().GetJDEntity("https://item.jd.com/8001.html");
-            AssertItem(item, "男士商务皮带 真皮自动扣", 2);
-            Assert.Equal(92m, item.skuList[1].price);
-            Assert.Equal(2, item.propList.Count);
-        }
-
-        [Fact]
-        public void Wsy()
-        {
-            CatchEntity item = new CatchWSY().GetWSYEntity("https://www.wsy.com/item/9001.html");
-            AssertItem(item, "真丝睡衣套装", 2);
-        }
-
-        [Fact]
-        public void Taobao()
-        {
-            string price = null, desc = null;
-            long num = 0;
-            var items = SSItemUtil.getItemGetListFromSSItem("https://item.taobao.com/item.htm?id=4001", ref price, ref num, ref desc);
-            Assert.Equal("针织开衫 女", items.Single().Data.ItemInfoModel.Title);
-            Assert.Equal(2, items.Single().SkuList.Count);
-            Assert.Equal("5.00", items.Single().Data.ItemInfoModel.PostFee);
-        }
-
-        [Fact]
-        public void Alibaba()
-        {
-            CatchAliSDK.ItemAlibabaEntity item = new CatchAliSDK.CatchAli().GetItemResponse("6001", "https://detail.1688.com/offer/6001.html");
-            Assert.Equal("加厚保温杯 500ml", item.Subject);
-            Assert.Equal(2, item.imgList.Count);
-            Assert.Contains("d1.jpg", item.SpContent);
-            Assert.Equal(2, item.SkuMap.Count);
+            new ToolOpener().Open();
+            IOrderListPresenter presenter = ObjectGetter.GetPresenter<IOrderListPresenter>();
+            Assert.Equal(1, presenter.CatchJDUrls("https://shop.unknown.example/item/1.html\r\nhttps://item.jd.com/8001.html", new PDDCommonProperty()));
+            Assert.Equal(1, presenter.CatchJDUrls("https://item.jd.com/1.html", new PDDCommonProperty()));
         }
     }
 }

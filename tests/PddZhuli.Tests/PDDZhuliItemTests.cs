@@ -29,7 +29,7 @@ namespace PddZhuli.Tests
 
         // the tool's start: its connection kept by ToolServer, UpdateDbSql's tables run as the host's upgrader runs
         // them, then ToolService adds the later columns
-        static void StartTool()
+        internal static void StartTool()
         {
             CommonData.Initial(new ItemToolView { Code = "PDDZHULIITEM" }, AppConfig.MySql_Conn);
             using (Session session = new Session(AppConfig.DbType, CommonData.ConnString))
