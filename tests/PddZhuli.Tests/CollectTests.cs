@@ -4,7 +4,6 @@ using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using jalrero.PDDZhuliItem.Common;
@@ -13,9 +12,6 @@ using jalrero.PDDZhuliItem.DbEntity;
 using jalrero.PDDZhuliItem.IPresenter;
 using jalrero.PDDZhuliItem.Service;
 using jalrero.PDDZhuliItem.View;
-using ItemToolView = jalrero.PDDZhuliItem.View.ToolView;
-using Renrafen.ToolBox.Common;
-using Renrafen.ToolBox.IPresenter;
 using Xunit;
 
 namespace PddZhuli.Tests
@@ -39,28 +35,23 @@ namespace PddZhuli.Tests
         }
     }
 
-    // collecting items by URL in the PDDZhuliItem tool, opened as the host opens it (past its purchase check): the
-    // host's container, facades and tables, the tool's registers built into the container, its tables, ToolView.InitialTool
+    // collecting items by URL in the PDDZhuliItem tool, opened as the host opens it past its purchase check
     [Collection("Database")]
-    public class CollectTests : IClassFixture<SitesFixture>
+    public class CollectTests : IClassFixture<SitesFixture>, IDisposable
     {
-        public class ToolOpener
+        // the pictures collected go with the test
+        public void Dispose()
         {
-            public ItemToolView Open()
-            {
-                Assembly host = Assembly.Load("Renrafen");
-                ObjectGetter.Container = ContainerBuilderFactory.GetContainerBuilderFromAssebly(host).Build();
-                IProgramPresenter program = ObjectGetter.GetPresenter<IProgramPresenter>();
-                program.GetType().GetMethod("InitBaseEngine", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(program, null);
-                object dao = Activator.CreateInstance(host.GetType("DbSchemaUpdater.DbUpdater"), true);
-                object updater = Activator.CreateInstance(host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { dao }, null);
-                updater.GetType().GetMethod("UpdateDb").Invoke(updater, new object[] { null, null });
-                ContainerBuilderFactory.GetContainerBuilderFromAssebly(Assembly.Load("jalrero.PDDZhuliItem.Register")).Build(ObjectGetter.Container);
-                PDDZhuliItemTests.StartTool();
-                ItemToolView tool = new ItemToolView { Code = "PDDZHULIITEM", Caption = "商品管理" };
-                tool.InitialTool(out _);
-                return tool;
-            }
+            string pictures = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "downloadPic");
+            if (Directory.Exists(pictures))
+                Directory.Delete(pictures, true);
+        }
+
+        // the tool opened as ItemToolTests opens it, on its list
+        static IOrderListPresenter OpenTool(Form form)
+        {
+            ItemToolTests.StartHost();
+            return ItemToolTests.OpenTool(form).OrderListPresenter;
         }
 
         static Sp_pddItem Find(string url)
@@ -81,8 +72,9 @@ namespace PddZhuli.Tests
         [InlineData("https://weidian.com/item.html?itemID=2001", "手工编织草帽", 2, 4, 0)]
         public void AnItemIsCollectedByItsUrl(string url, string name, int skus, int pictures, int properties)
         {
-            new ToolOpener().Open();
-            int failed = ObjectGetter.GetPresenter<IOrderListPresenter>().CatchJDUrls(url, new PDDCommonProperty());
+            int failed;
+            using (Form form = new Form())
+                failed = OpenTool(form).CatchJDUrls(url, new PDDCommonProperty());
             Assert.Equal(0, failed);
             Sp_pddItem item = Find(url);
             Assert.Equal(name, item.Goods_name);
@@ -102,14 +94,10 @@ namespace PddZhuli.Tests
         [Fact]
         public void TheCollectDialogAddsARowForEachUrl()
         {
-            ItemToolView tool = new ToolOpener().Open();
             using (Form form = new Form { Width = 1200, Height = 700 })
             {
-                tool.Dock = DockStyle.Fill;
-                form.Controls.Add(tool);
-                form.Show();
-                tool.OpenTool();
-                Application.DoEvents();
+                OpenTool(form);
+                Control tool = form.Controls[0];
                 DataGridView grid = Controls(tool).OfType<DataGridView>().Single();
                 int rows = grid.Rows.Count;
                 ToolStripItem collect = Controls(tool).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripDropDownButton>())
@@ -143,10 +131,12 @@ namespace PddZhuli.Tests
         [Fact]
         public void AUrlOfAnUnknownSiteIsFiltered()
         {
-            new ToolOpener().Open();
-            IOrderListPresenter presenter = ObjectGetter.GetPresenter<IOrderListPresenter>();
-            Assert.Equal(1, presenter.CatchJDUrls("https://shop.unknown.example/item/1.html\r\nhttps://item.jd.com/8001.html", new PDDCommonProperty()));
-            Assert.Equal(1, presenter.CatchJDUrls("https://item.jd.com/1.html", new PDDCommonProperty()));
+            using (Form form = new Form())
+            {
+                IOrderListPresenter presenter = OpenTool(form);
+                Assert.Equal(1, presenter.CatchJDUrls("https://shop.unknown.example/item/1.html\r\nhttps://item.jd.com/8001.html", new PDDCommonProperty()));
+                Assert.Equal(1, presenter.CatchJDUrls("https://item.jd.com/1.html", new PDDCommonProperty()));
+            }
         }
     }
 }
