@@ -110,8 +110,6 @@ namespace PddZhuli.Tests
                     {
                         timer.Stop();
                         Controls(dialog).OfType<TextBox>().Single().Text = "https://item.jd.com/8001.html\r\nhttps://www.wsy.com/item/9001.html";
-                        Application.DoEvents();
-                        Thread.Sleep(1000);
                         ((Button)dialog.AcceptButton).PerformClick();
                     }
                 };
