@@ -160,7 +160,11 @@ namespace PlatformServer
 			location = null;
 			NameValueCollection form = call.Form;
 			if (call.Path == "/callback")
-				return "<html><body><p>授权成功，请复制以下授权链接：</p><textarea cols=\"100\" rows=\"4\">" + Html(call.Url.ToString()) + "</textarea></body></html>";
+			{
+				// 淘宝店铺的授权码即会话（taobao:top_session=…），拼多多的是整个链接（带 code 和 owner_name）
+				string paste = form["top_session"] != null ? "taobao:top_session=" + form["top_session"] : call.Url.ToString();
+				return "<html><body><p>授权成功，请复制以下授权码：</p><textarea cols=\"100\" rows=\"4\">" + Html(paste) + "</textarea></body></html>";
+			}
 			JObject app = Find(Load("apps.json"), "client_id", form["client_id"]);
 			if (app == null)
 				return "<html><body><p>client_id不存在：" + Html(form["client_id"]) + "</p></body></html>";
@@ -171,14 +175,22 @@ namespace PlatformServer
 				foreach (JObject a in Load("accounts.json"))
 					if ((string)a["platform"] == (string)app["platform"] && (string)a["owner_name"] == form["owner_name"] && (string)a["password"] == form["password"])
 						account = a;
+				string redirect = string.IsNullOrEmpty(form["redirect_uri"]) ? call.Url.GetLeftPart(UriPartial.Authority) + "/callback" : form["redirect_uri"];
+				redirect += (redirect.Contains("?") ? "&" : "?") + "state=" + Uri.EscapeDataString(form["state"] ?? "");
+				if (account != null && (string)app["platform"] == "taobao")
+				{
+					JObject session = TaobaoSession(account, (string)app["client_id"]);
+					location = redirect + "&top_session=" + session["access_token"] + "&taobao_user_nick=" + Uri.EscapeDataString((string)account["owner_name"]) + "&taobao_user_id=" + account["owner_id"]
+						+ "&expires_in=" + AccessTokenSeconds + "&refresh_token_valid_period=" + RefreshTokenSeconds;
+					return "";
+				}
 				if (account != null)
 				{
 					JArray codes = Load("codes.json");
 					string code = NewKey();
 					codes.Add(new JObject { ["code"] = code, ["owner_id"] = account["owner_id"], ["owner_name"] = account["owner_name"], ["client_id"] = app["client_id"], ["expires_at"] = UnixNow() + CodeSeconds, ["used"] = false });
 					Save("codes.json", codes);
-					string redirect = string.IsNullOrEmpty(form["redirect_uri"]) ? call.Url.GetLeftPart(UriPartial.Authority) + "/callback" : form["redirect_uri"];
-					location = redirect + (redirect.Contains("?") ? "&" : "?") + "code=" + code + "&state=" + Uri.EscapeDataString(form["state"] ?? "") + "&owner_name=" + Uri.EscapeDataString((string)account["owner_name"]);
+					location = redirect + "&code=" + code + "&owner_name=" + Uri.EscapeDataString((string)account["owner_name"]);
 					return "";
 				}
 				message = "<p>账号或密码错误</p>";
@@ -191,7 +203,7 @@ namespace PlatformServer
 		string PddGoods(string method, NameValueCollection form, string mallId)
 		{
 			JArray goodsList = Load("goods.json");
-			string goodsId = form["goods_id"] ?? form["pdd_goods_id"];
+			string goodsId = (form["goods_id"] ?? form["pdd_goods_id"] ?? "").Trim('[', ']');
 			JObject goods = Find(goodsList, "goods_id", goodsId);
 			if (goods != null && (string)goods["owner_id"] != mallId)
 				goods = null;
@@ -291,14 +303,15 @@ namespace PlatformServer
 			return false;
 		}
 
-		/// <summary>存下业务字段；图集、SKU 等 JSON 字段存为 JSON；每次提交有新的提交号</summary>
+		/// <summary>存下业务字段（非空的）；图集、SKU 等 JSON 字段存为 JSON；每次提交有新的提交号</summary>
 		void SetGoodsFields(JObject goods, NameValueCollection form)
 		{
 			foreach (string key in form.AllKeys)
 			{
-				if (CommonParameters.Contains(key) || key == "goods_id")
-					continue;
 				string value = form[key];
+				// 020 的有些请求把空字段也发来：空值不覆盖
+				if (CommonParameters.Contains(key) || key == "goods_id" || string.IsNullOrEmpty(value))
+					continue;
 				string field = key == "skus_list" ? "sku_list" : key;
 				goods[field] = value.StartsWith("[") || value.StartsWith("{") ? JToken.Parse(value) : value;
 			}
@@ -444,7 +457,15 @@ namespace PlatformServer
 		string CpsUnit(string method, NameValueCollection form, string mallId)
 		{
 			JArray units = Load("cps_units.json");
-			JObject mallUnit = Find(Select(units, "owner_id", mallId), "goods_id", "0");
+			// 店铺的推广单元（units 里的原对象：Select 的结果是副本，改了不会保存）
+			Func<string, JObject> ownUnit = goodsId =>
+			{
+				foreach (JObject u in units)
+					if ((string)u["owner_id"] == mallId && (string)u["goods_id"] == goodsId)
+						return u;
+				return null;
+			};
+			JObject mallUnit = ownUnit("0");
 			switch (method)
 			{
 				case "pdd.goods.cps.mall.unit.create":
@@ -462,7 +483,7 @@ namespace PlatformServer
 					{
 						string goodsId = (string)wanted["goods_id"];
 						JObject goods = Find(Load("goods.json"), "goods_id", goodsId);
-						string reason = mallUnit == null ? "未开通全店推广" : goods == null || (string)goods["owner_id"] != mallId ? "商品不存在" : Find(Select(units, "owner_id", mallId), "goods_id", goodsId) != null ? "推广单元已存在" : null;
+						string reason = mallUnit == null ? "未开通全店推广" : goods == null || (string)goods["owner_id"] != mallId ? "商品不存在" : ownUnit(goodsId) != null ? "推广单元已存在" : null;
 						if (reason != null)
 							failed.Add(new JObject { ["goods_id"] = goodsId, ["reason"] = reason });
 						else
@@ -471,7 +492,7 @@ namespace PlatformServer
 					Save("cps_units.json", units);
 					return new JObject { ["failed_vos"] = failed }.ToString();
 			}
-			JObject unit = string.IsNullOrEmpty(form["goods_id"]) || form["goods_id"] == "0" ? null : Find(Select(units, "owner_id", mallId), "goods_id", form["goods_id"]);
+			JObject unit = string.IsNullOrEmpty(form["goods_id"]) || form["goods_id"] == "0" ? null : ownUnit(form["goods_id"]);
 			if (unit == null)
 				return PddError(10000, "商品没有推广单元：" + form["goods_id"]);
 			switch (method)
