@@ -164,7 +164,10 @@ namespace jalrero.PDDZhuliItem.Presenter
                 return ObjectGetter.GetPresenter<ISaveKLPresenter>().SaveItem(url, common);
             return false;
         }
-        public int CopyTBShop(Dictionary<string, PDDCommonProperty> dicItemKeyAndCommon) { return 0; }
+        public int CopyTBShop(Dictionary<string, PDDCommonProperty> dicItemKeyAndCommon)
+        {
+            return ObjectGetter.GetPresenter<ICopyTBShopPresenter>().CopyTBShop(dicItemKeyAndCommon);
+        }
         public int CopyVDianShop(Dictionary<string, PDDCommonProperty> dicItemKeyAndCommon) { return 0; }
     }
 }

@@ -32,6 +32,7 @@ namespace Top.Api.Domain
 
 	public class Item
 	{
+		public long NumIid { get; set; }
 		public string OuterId { get; set; }
 		public string Title { get; set; }
 	}
