@@ -168,6 +168,9 @@ namespace jalrero.PDDZhuliItem.Presenter
         {
             return ObjectGetter.GetPresenter<ICopyTBShopPresenter>().CopyTBShop(dicItemKeyAndCommon);
         }
-        public int CopyVDianShop(Dictionary<string, PDDCommonProperty> dicItemKeyAndCommon) { return 0; }
+        public int CopyVDianShop(Dictionary<string, PDDCommonProperty> dicItemKeyAndCommon)
+        {
+            return ObjectGetter.GetPresenter<ICopyVDianShopPresenter>().CopyVDianShop(dicItemKeyAndCommon);
+        }
     }
 }

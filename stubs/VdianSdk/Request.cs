@@ -77,6 +77,9 @@ namespace VdianSdk.Request.Product
 
 	public class VGetProductItemListRequest : BaseRequest<VGetProductItemListResponse>
 	{
+		public int PageNum { get; set; }
+		public int PageSize { get; set; }
+
 		public override string GetApiName()
 		{
 			return "vdian.get.product.item.list";

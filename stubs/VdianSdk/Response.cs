@@ -54,6 +54,17 @@ namespace VdianSdk.Response.Product
 
 	public class VGetProductItemListResponse : VResponse
 	{
+		public ItemList Result { get; set; }
+		public class ItemList
+		{
+			public List<ListItem> Items { get; set; }
+			public int TotalNum { get; set; }
+		}
+		public class ListItem
+		{
+			public string ItemId { get; set; }
+			public string ItemName { get; set; }
+		}
 	}
 
 	public class VGetProductItemResponse : VResponse

@@ -125,74 +125,104 @@ namespace PddZhuli.Tests
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
         }
 
-        // 复制淘宝店铺: the dialog lists the Taobao shop's items on sale (TOP through the vendor's relay, the platforms'
-        // stand-in), and the items chosen are collected into the list
-        [Fact]
-        public void CopyingATaobaoShopListsItsItemsAndCollectsThem()
+        // the platforms' stand-in with a copy of its data, the vendor's TOP relay, and a shop of the platform's sample
+        // account signed in on the authorize page, kept as the shop dialog keeps it
+        static HttpListener[] StartPlatform(string account, string appKey, string codeName, int sysId, string shopName)
         {
-            ItemToolTests.StartHost();
             string platformData = Path.Combine(Path.GetTempPath(), "platform-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(platformData);
             foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform")))
                 File.Copy(file, Path.Combine(platformData, Path.GetFileName(file)));
             string gateway = ConfigurationManager.AppSettings["TopGateway"];
-            using (HttpListener platform = new HttpListener())
-            using (HttpListener relay = new HttpListener())
+            HttpListener platform = new HttpListener(), relay = new HttpListener();
+            platform.Prefixes.Add(new Uri(TELBEVEL.ApiConfig.Gateway).GetLeftPart(UriPartial.Authority) + "/");
+            platform.Start();
+            new Thread(() => new PlatformServer.Program(platformData).Serve(platform)) { IsBackground = true }.Start();
+            relay.Prefixes.Add(gateway.Substring(0, gateway.LastIndexOf('/') + 1));
+            relay.Start();
+            new Thread(() => new VendorServer.Program(Path.GetTempPath()).Serve(relay)) { IsBackground = true }.Start();
+
+            HttpWebRequest authorize = (HttpWebRequest)WebRequest.Create(platform.Prefixes.First() + "open.html?response_type=code&client_id=" + appKey + "&state=1");
+            authorize.Method = "POST";
+            authorize.AllowAutoRedirect = false;
+            authorize.ContentType = "application/x-www-form-urlencoded";
+            byte[] body = System.Text.Encoding.UTF8.GetBytes("owner_name=" + account + "&password=demo123");
+            authorize.GetRequestStream().Write(body, 0, body.Length);
+            string token;
+            using (WebResponse response = authorize.GetResponse())
+                token = System.Text.RegularExpressions.Regex.Match(response.Headers["Location"], codeName + "=([^&]*)").Groups[1].Value;
+            if (codeName == "code")
+                using (WebClient web = new WebClient())
+                    token = (string)Newtonsoft.Json.Linq.JObject.Parse(web.DownloadString(ConfigurationManager.AppSettings["VdianGateway"]
+                        + "/oauth2/access_token?grant_type=authorization_code&appkey=" + appKey + "&code=" + token))["result"]["access_token"];
+            using (Renrafen.DataUtil.Session db = new Renrafen.DataUtil.Session())
             {
-                platform.Prefixes.Add(new Uri(TELBEVEL.ApiConfig.Gateway).GetLeftPart(UriPartial.Authority) + "/");
-                platform.Start();
-                new Thread(() => new PlatformServer.Program(platformData).Serve(platform)) { IsBackground = true }.Start();
-                relay.Prefixes.Add(gateway.Substring(0, gateway.LastIndexOf('/') + 1));
-                relay.Start();
-                new Thread(() => new VendorServer.Program(Path.GetTempPath()).Serve(relay)) { IsBackground = true }.Start();
-
-                // the shop's session from the authorize page, kept as the shop dialog keeps it
-                HttpWebRequest authorize = (HttpWebRequest)WebRequest.Create(platform.Prefixes.First() + "open.html?response_type=code&client_id=YOUR_KEY&state=1");
-                authorize.Method = "POST";
-                authorize.AllowAutoRedirect = false;
-                authorize.ContentType = "application/x-www-form-urlencoded";
-                byte[] body = System.Text.Encoding.UTF8.GetBytes("owner_name=demo_tb&password=demo123");
-                authorize.GetRequestStream().Write(body, 0, body.Length);
-                string session;
-                using (WebResponse response = authorize.GetResponse())
-                    session = System.Text.RegularExpressions.Regex.Match(response.Headers["Location"], "top_session=([^&]*)").Groups[1].Value;
-                using (Renrafen.DataUtil.Session db = new Renrafen.DataUtil.Session())
-                {
-                    db.ExecuteNonQuery("delete from sys_shop where name='复制测试淘宝店'");
-                    db.Insert(new Renrafen.ToolBox.DbEntity.Sys_shop { Name = "复制测试淘宝店", Sysid = 1, Isdelete = 0, Username = "demo_tb", Authcode = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(session) });
-                }
-
-                using (Form form = new Form { Width = 1200, Height = 700 })
-                {
-                    OpenTool(form);
-                    Control tool = form.Controls[0];
-                    DataGridView grid = Controls(tool).OfType<DataGridView>().Single();
-                    int rows = grid.Rows.Count;
-                    List<string> listed = null;
-                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-                    timer.Tick += (sender, e) =>
-                    {
-                        Form dialog = Application.OpenForms.OfType<CopyTBShopView>().FirstOrDefault();
-                        if (dialog != null)
-                        {
-                            timer.Stop();
-                            ComboBox fromShop = Controls(dialog).OfType<ComboBox>().First();
-                            fromShop.SelectedIndex = fromShop.Items.Cast<Renrafen.CommonUtil.Bean>().ToList().FindIndex(b => b.Name == "复制测试淘宝店");
-                            Controls(dialog).OfType<Button>().Single(b => b.Text == "读取商品").PerformClick();
-                            listed = Controls(dialog).OfType<CheckedListBox>().Single().Items.Cast<Renrafen.CommonUtil.Bean>().Select(b => b.Name).ToList();
-                            ((Button)dialog.AcceptButton).PerformClick();
-                        }
-                    };
-                    timer.Start();
-                    Controls(tool).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripDropDownButton>())
-                        .SelectMany(b => b.DropDownItems.OfType<ToolStripItem>()).Single(i => i.Text == "复制淘宝店铺").PerformClick();
-                    Application.DoEvents();
-
-                    Assert.Equal(new[] { "针织开衫 女" }, listed);
-                    Assert.Equal(rows + 1, grid.Rows.Count);
-                    Assert.Equal("https://item.taobao.com/item.htm?id=4001", Find("https://item.taobao.com/item.htm?id=4001").CatchUrl);
-                }
+                db.ExecuteNonQuery("delete from sys_shop where name='" + shopName + "'");
+                db.Insert(new Renrafen.ToolBox.DbEntity.Sys_shop { Name = shopName, Sysid = sysId, Isdelete = 0, Username = account,
+                    Authcode = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(token), R2_expires_in = DateTime.Now.AddDays(2) });
             }
+            return new[] { platform, relay };
+        }
+
+        // 复制店铺 → the dialog: choose the shop, 读取商品 lists its items, OK collects those ticked; the items listed and the rows added
+        static List<string> CopyShop(string menu, string shopName, out int rowsAdded)
+        {
+            using (Form form = new Form { Width = 1200, Height = 700 })
+            {
+                OpenTool(form);
+                Control tool = form.Controls[0];
+                DataGridView grid = Controls(tool).OfType<DataGridView>().Single();
+                int rows = grid.Rows.Count;
+                List<string> listed = null;
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.OfType<CopyShopItemsView>().FirstOrDefault();
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        ComboBox fromShop = Controls(dialog).OfType<ComboBox>().First();
+                        fromShop.SelectedIndex = fromShop.Items.Cast<Renrafen.CommonUtil.Bean>().ToList().FindIndex(b => b.Name == shopName);
+                        Controls(dialog).OfType<Button>().Single(b => b.Text == "读取商品").PerformClick();
+                        listed = Controls(dialog).OfType<CheckedListBox>().Single().Items.Cast<Renrafen.CommonUtil.Bean>().Select(b => b.Name).ToList();
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    }
+                };
+                timer.Start();
+                Controls(tool).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripDropDownButton>())
+                    .SelectMany(b => b.DropDownItems.OfType<ToolStripItem>()).Single(i => i.Text == menu).PerformClick();
+                Application.DoEvents();
+                rowsAdded = grid.Rows.Count - rows;
+                return listed;
+            }
+        }
+
+        // 复制淘宝店铺: the Taobao shop's items on sale (TOP through the vendor's relay), the one chosen collected into the list
+        [Fact]
+        public void CopyingATaobaoShopListsItsItemsAndCollectsThem()
+        {
+            ItemToolTests.StartHost();
+            HttpListener[] servers = StartPlatform("demo_tb", "YOUR_KEY", "top_session", 1, "复制测试淘宝店");
+            int added;
+            Assert.Equal(new[] { "针织开衫 女" }, CopyShop("复制淘宝店铺", "复制测试淘宝店", out added));
+            Assert.Equal(1, added);
+            Assert.Equal("针织开衫 女", Find("https://item.taobao.com/item.htm?id=4001").Goods_name);
+            foreach (HttpListener server in servers)
+                server.Close();
+        }
+
+        // 复制微店店铺: the Weidian shop's items (the Weidian API with the shop's token), the one chosen collected into the list
+        [Fact]
+        public void CopyingAWeidianShopListsItsItemsAndCollectsThem()
+        {
+            ItemToolTests.StartHost();
+            HttpListener[] servers = StartPlatform("demo_vd", "YOUR_VD_APP_KEY", "code", 18, "复制测试微店");
+            int added;
+            Assert.Equal(new[] { "手工编织草帽" }, CopyShop("复制微店店铺", "复制测试微店", out added));
+            Assert.Equal(1, added);
+            Assert.Equal("手工编织草帽", Find("https://weidian.com/item.html?itemID=2001").Goods_name);
+            foreach (HttpListener server in servers)
+                server.Close();
         }
 
         // a URL of a site the tool does not collect from is counted as failed; the list view's message names the count

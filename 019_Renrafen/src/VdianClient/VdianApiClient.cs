@@ -51,7 +51,7 @@ namespace VdianClient
 
 		public TResponse ExecuteRequest<TResponse>(IRequest<TResponse> request) where TResponse : VResponse
 		{
-			return xWxkJcuYHQ(request, null, 0);
+			return xWxkJcuYHQ(request, GetAccessToken(), 0);
 		}
 
 		public TResponse ExecuteRequestWithKey<TResponse>(IRequest<TResponse> request, string key) where TResponse : VResponse
