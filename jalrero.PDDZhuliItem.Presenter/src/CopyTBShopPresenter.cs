@@ -45,23 +45,7 @@ namespace jalrero.PDDZhuliItem.Presenter
         /// </summary>
         public int CopyTBShop(Dictionary<string, PDDCommonProperty> dicItemKeyAndCommon)
         {
-            int failNum = 0;
-            foreach (KeyValuePair<string, PDDCommonProperty> item in dicItemKeyAndCommon)
-            {
-                try
-                {
-                    if (!_saveTaobaoPresenter.SaveItem("https://item.taobao.com/item.htm?id=" + item.Key, item.Value))
-                    {
-                        failNum++;
-                    }
-                }
-                catch (System.Exception ex)
-                {
-                    Log.WriteLog("复制淘宝商品" + item.Key + "失败", ex);
-                    failNum++;
-                }
-            }
-            return failNum;
+            return SaveCatchPresenter.SaveAll(dicItemKeyAndCommon, (key, common) => _saveTaobaoPresenter.SaveItem("https://item.taobao.com/item.htm?id=" + key, common));
         }
     }
 }

@@ -47,23 +47,7 @@ namespace jalrero.PDDZhuliItem.Presenter
         /// </summary>
         public int CopyVDianShop(Dictionary<string, PDDCommonProperty> dicItemKeyAndCommon)
         {
-            int failNum = 0;
-            foreach (KeyValuePair<string, PDDCommonProperty> item in dicItemKeyAndCommon)
-            {
-                try
-                {
-                    if (!_saveWDPresenter.SaveItem("https://weidian.com/item.html?itemID=" + item.Key, item.Value))
-                    {
-                        failNum++;
-                    }
-                }
-                catch (System.Exception ex)
-                {
-                    Log.WriteLog("复制微店商品" + item.Key + "失败", ex);
-                    failNum++;
-                }
-            }
-            return failNum;
+            return SaveCatchPresenter.SaveAll(dicItemKeyAndCommon, (key, common) => _saveWDPresenter.SaveItem("https://weidian.com/item.html?itemID=" + key, common));
         }
     }
 }

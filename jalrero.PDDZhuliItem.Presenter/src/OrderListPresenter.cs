@@ -122,24 +122,15 @@ namespace jalrero.PDDZhuliItem.Presenter
         /// </summary>
         public int CatchJDUrls(string catchUrls, PDDCommonProperty common)
         {
-            int failNum = 0;
+            List<KeyValuePair<string, PDDCommonProperty>> urls = new List<KeyValuePair<string, PDDCommonProperty>>();
             foreach (string line in catchUrls.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                string url = line.Trim();
-                try
+                if (line.Trim().Length > 0)
                 {
-                    if (url.Length > 0 && !CatchUrl(url, common))
-                    {
-                        failNum++;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    Log.WriteLog("抓取" + url + "失败", ex);
-                    failNum++;
+                    urls.Add(new KeyValuePair<string, PDDCommonProperty>(line.Trim(), common));
                 }
             }
-            return failNum;
+            return SaveCatchPresenter.SaveAll(urls, CatchUrl);
         }
 
         private bool CatchUrl(string url, PDDCommonProperty common)

@@ -1,4 +1,3 @@
-using jalrero.PDDZhuliItem.Common;
 using jalrero.PDDZhuliItem.DbEntity;
 using jalrero.PDDZhuliItem.IPresenter;
 
@@ -7,24 +6,16 @@ namespace jalrero.PDDZhuliItem.Presenter
     /// <summary>
     /// 抓取17网商品
     /// </summary>
-    public class Save17ZWDPresenter : ISave17ZWDPresenter
+    public class Save17ZWDPresenter : SaveCatchPresenter, ISave17ZWDPresenter
     {
-        private ISaveEntityPresenter _saveEntityPresenter;
-
         public Save17ZWDPresenter(ISaveEntityPresenter saveEntityPresenter)
+            : base(saveEntityPresenter)
         {
-            this._saveEntityPresenter = saveEntityPresenter;
         }
 
-        public bool SaveItem(string url, PDDCommonProperty common)
+        protected override CatchEntity Catch(string url)
         {
-            CatchEntity entity = new Catch17ZWD().Get17ZWDEntity(url);
-            if (entity == null || string.IsNullOrEmpty(entity.goodsName))
-            {
-                return false;
-            }
-            _saveEntityPresenter.SaveEntity(entity, url, common);
-            return true;
+            return new Common.Catch17ZWD().Get17ZWDEntity(url);
         }
     }
 }

@@ -11,22 +11,20 @@ namespace jalrero.PDDZhuliItem.Presenter
     /// <summary>
     /// 抓取1688商品：地址里 offer/ 后的编号，CatchAli 的数据转成通用模型
     /// </summary>
-    public class SaveAliPresenter : ISaveAliPresenter
+    public class SaveAliPresenter : SaveCatchPresenter, ISaveAliPresenter
     {
-        private ISaveEntityPresenter _saveEntityPresenter;
-
         public SaveAliPresenter(ISaveEntityPresenter saveEntityPresenter)
+            : base(saveEntityPresenter)
         {
-            this._saveEntityPresenter = saveEntityPresenter;
         }
 
-        public bool SaveItem(string url, PDDCommonProperty common)
+        protected override CatchEntity Catch(string url)
         {
             string onlineKey = Regex.Match(url, @"offer/(?<id>\d+)").Groups["id"].Value;
             ItemAlibabaEntity item = string.IsNullOrEmpty(onlineKey) ? null : new CatchAli().GetItemResponse(onlineKey, url);
             if (item == null || string.IsNullOrEmpty(item.Subject))
             {
-                return false;
+                return null;
             }
             CatchEntity entity = new CatchEntity();
             entity.onlinekey = onlineKey;
@@ -74,8 +72,7 @@ namespace jalrero.PDDZhuliItem.Presenter
                 entity.skuList.Add(new CatchSku { specs = string.Join(";", specs), price = price > 0 ? price : DataConvert.ToDecimal(sku.Value.Price),
                     num = DataConvert.ToInt(sku.Value.CanBookCount) });
             }
-            _saveEntityPresenter.SaveEntity(entity, url, common);
-            return true;
+            return entity;
         }
     }
 }

@@ -1,4 +1,3 @@
-using jalrero.PDDZhuliItem.Common;
 using jalrero.PDDZhuliItem.DbEntity;
 using jalrero.PDDZhuliItem.IPresenter;
 
@@ -7,24 +6,16 @@ namespace jalrero.PDDZhuliItem.Presenter
     /// <summary>
     /// 抓取考拉商品
     /// </summary>
-    public class SaveKLPresenter : ISaveKLPresenter
+    public class SaveKLPresenter : SaveCatchPresenter, ISaveKLPresenter
     {
-        private ISaveEntityPresenter _saveEntityPresenter;
-
         public SaveKLPresenter(ISaveEntityPresenter saveEntityPresenter)
+            : base(saveEntityPresenter)
         {
-            this._saveEntityPresenter = saveEntityPresenter;
         }
 
-        public bool SaveItem(string url, PDDCommonProperty common)
+        protected override CatchEntity Catch(string url)
         {
-            CatchEntity entity = new CatchKL().GetKLEntity(url);
-            if (entity == null || string.IsNullOrEmpty(entity.goodsName))
-            {
-                return false;
-            }
-            _saveEntityPresenter.SaveEntity(entity, url, common);
-            return true;
+            return new Common.CatchKL().GetKLEntity(url);
         }
     }
 }

@@ -9,16 +9,14 @@ namespace jalrero.PDDZhuliItem.Presenter
     /// <summary>
     /// 抓取拼多多商品：地址里的 goods_id（或 goods/后的编号），商品页的数据转成通用模型
     /// </summary>
-    public class SavePDDPresenter : ISavePDDPresenter
+    public class SavePDDPresenter : SaveCatchPresenter, ISavePDDPresenter
     {
-        private ISaveEntityPresenter _saveEntityPresenter;
-
         public SavePDDPresenter(ISaveEntityPresenter saveEntityPresenter)
+            : base(saveEntityPresenter)
         {
-            this._saveEntityPresenter = saveEntityPresenter;
         }
 
-        public bool SaveItem(string url, PDDCommonProperty common)
+        protected override CatchEntity Catch(string url)
         {
             string goodid = "";
             if (url.IndexOf("goods_id=") >= 0)
@@ -40,12 +38,12 @@ namespace jalrero.PDDZhuliItem.Presenter
             goodid = goodid.Replace("%20", "").Trim();
             if (DataConvert.ToLong(goodid) <= 0)
             {
-                return false;
+                return null;
             }
             GetPddItemFromUrlResponse response = new CatchPDD().GetPDDEntity(goodid);
             if (response == null || response.goodInfo == null)
             {
-                return false;
+                return null;
             }
             PDDGood good = response.goodInfo;
             CatchEntity entity = new CatchEntity();
@@ -80,8 +78,7 @@ namespace jalrero.PDDZhuliItem.Presenter
                 entity.skuList.Add(new CatchSku { specs = string.Join(";", specs), price = DataConvert.ToDecimal(sku.normal_price),
                     num = DataConvert.ToInt(sku.quantity), skuOuterId = sku.skuID, Img = sku.thumb_url });
             }
-            _saveEntityPresenter.SaveEntity(entity, url, common);
-            return true;
+            return entity;
         }
     }
 }

@@ -12,16 +12,14 @@ namespace jalrero.PDDZhuliItem.Presenter
     /// <summary>
     /// 抓取淘宝、天猫商品：商品库（SSItemUtil）的详情数据转成通用模型
     /// </summary>
-    public class SaveTaobaoPresenter : ISaveTaobaoPresenter
+    public class SaveTaobaoPresenter : SaveCatchPresenter, ISaveTaobaoPresenter
     {
-        private ISaveEntityPresenter _saveEntityPresenter;
-
         public SaveTaobaoPresenter(ISaveEntityPresenter saveEntityPresenter)
+            : base(saveEntityPresenter)
         {
-            this._saveEntityPresenter = saveEntityPresenter;
         }
 
-        public bool SaveItem(string url, PDDCommonProperty common)
+        protected override CatchEntity Catch(string url)
         {
             string price = "";
             long num = 0;
@@ -29,7 +27,7 @@ namespace jalrero.PDDZhuliItem.Presenter
             IList<ItemTaobaoEntity> items = SSItemUtil.getItemGetListFromSSItem(url, ref price, ref num, ref desc);
             if (items == null || items.Count == 0)
             {
-                return false;
+                return null;
             }
             ItemTaobaoEntity item = items[0];
             CatchEntity entity = new CatchEntity();
@@ -80,8 +78,7 @@ namespace jalrero.PDDZhuliItem.Presenter
                 entity.skuList.Add(new CatchSku { specs = string.Join(";", specs), price = skuPrice > 0 ? skuPrice : entity.price,
                     num = (int)sku.Quantity, skuOuterId = DataConvert.ToString(sku.SkuId) });
             }
-            _saveEntityPresenter.SaveEntity(entity, url, common);
-            return true;
+            return entity;
         }
     }
 }

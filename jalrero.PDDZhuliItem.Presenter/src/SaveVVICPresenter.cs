@@ -1,4 +1,3 @@
-using jalrero.PDDZhuliItem.Common;
 using jalrero.PDDZhuliItem.DbEntity;
 using jalrero.PDDZhuliItem.IPresenter;
 
@@ -7,24 +6,16 @@ namespace jalrero.PDDZhuliItem.Presenter
     /// <summary>
     /// 抓取搜款网（VVIC）商品
     /// </summary>
-    public class SaveVVICPresenter : ISaveVVICPresenter
+    public class SaveVVICPresenter : SaveCatchPresenter, ISaveVVICPresenter
     {
-        private ISaveEntityPresenter _saveEntityPresenter;
-
         public SaveVVICPresenter(ISaveEntityPresenter saveEntityPresenter)
+            : base(saveEntityPresenter)
         {
-            this._saveEntityPresenter = saveEntityPresenter;
         }
 
-        public bool SaveItem(string url, PDDCommonProperty common)
+        protected override CatchEntity Catch(string url)
         {
-            CatchEntity entity = new jalrero.PDDZhuliCreatVideo.Common.CatchVVIC().GetVVICEntity(url);
-            if (entity == null || string.IsNullOrEmpty(entity.goodsName))
-            {
-                return false;
-            }
-            _saveEntityPresenter.SaveEntity(entity, url, common);
-            return true;
+            return new jalrero.PDDZhuliCreatVideo.Common.CatchVVIC().GetVVICEntity(url);
         }
     }
 }

@@ -1,4 +1,3 @@
-using jalrero.PDDZhuliItem.Common;
 using jalrero.PDDZhuliItem.DbEntity;
 using jalrero.PDDZhuliItem.IPresenter;
 
@@ -7,24 +6,16 @@ namespace jalrero.PDDZhuliItem.Presenter
     /// <summary>
     /// 抓取微店商品
     /// </summary>
-    public class SaveWDPresenter : ISaveWDPresenter
+    public class SaveWDPresenter : SaveCatchPresenter, ISaveWDPresenter
     {
-        private ISaveEntityPresenter _saveEntityPresenter;
-
         public SaveWDPresenter(ISaveEntityPresenter saveEntityPresenter)
+            : base(saveEntityPresenter)
         {
-            this._saveEntityPresenter = saveEntityPresenter;
         }
 
-        public bool SaveItem(string url, PDDCommonProperty common)
+        protected override CatchEntity Catch(string url)
         {
-            CatchEntity entity = new CatchWD().GetWDEntity(url);
-            if (entity == null || string.IsNullOrEmpty(entity.goodsName))
-            {
-                return false;
-            }
-            _saveEntityPresenter.SaveEntity(entity, url, common);
-            return true;
+            return new Common.CatchWD().GetWDEntity(url);
         }
     }
 }

@@ -1,4 +1,3 @@
-using jalrero.PDDZhuliItem.Common;
 using jalrero.PDDZhuliItem.DbEntity;
 using jalrero.PDDZhuliItem.IPresenter;
 
@@ -7,24 +6,16 @@ namespace jalrero.PDDZhuliItem.Presenter
     /// <summary>
     /// 抓取网商园商品
     /// </summary>
-    public class SaveWSYPresenter : ISaveWSYPresenter
+    public class SaveWSYPresenter : SaveCatchPresenter, ISaveWSYPresenter
     {
-        private ISaveEntityPresenter _saveEntityPresenter;
-
         public SaveWSYPresenter(ISaveEntityPresenter saveEntityPresenter)
+            : base(saveEntityPresenter)
         {
-            this._saveEntityPresenter = saveEntityPresenter;
         }
 
-        public bool SaveItem(string url, PDDCommonProperty common)
+        protected override CatchEntity Catch(string url)
         {
-            CatchEntity entity = new CatchWSY().GetWSYEntity(url);
-            if (entity == null || string.IsNullOrEmpty(entity.goodsName))
-            {
-                return false;
-            }
-            _saveEntityPresenter.SaveEntity(entity, url, common);
-            return true;
+            return new Common.CatchWSY().GetWSYEntity(url);
         }
     }
 }

@@ -197,30 +197,19 @@ namespace PddZhuli.Tests
             }
         }
 
-        // 复制淘宝店铺: the Taobao shop's items on sale (TOP through the vendor's relay), the one chosen collected into the list
-        [Fact]
-        public void CopyingATaobaoShopListsItsItemsAndCollectsThem()
+        // 复制淘宝店铺: the Taobao shop's items on sale (TOP through the vendor's relay); 复制微店店铺: the Weidian shop's items
+        // (the Weidian API with the shop's token); the item chosen is collected into the list
+        [Theory]
+        [InlineData("复制淘宝店铺", "demo_tb", "YOUR_KEY", "top_session", 1, "针织开衫 女", "https://item.taobao.com/item.htm?id=4001")]
+        [InlineData("复制微店店铺", "demo_vd", "YOUR_VD_APP_KEY", "code", 18, "手工编织草帽", "https://weidian.com/item.html?itemID=2001")]
+        public void CopyingAShopListsItsItemsAndCollectsThem(string menu, string account, string appKey, string codeName, int sysId, string item, string url)
         {
             ItemToolTests.StartHost();
-            HttpListener[] servers = StartPlatform("demo_tb", "YOUR_KEY", "top_session", 1, "复制测试淘宝店");
+            HttpListener[] servers = StartPlatform(account, appKey, codeName, sysId, "复制测试店" + sysId);
             int added;
-            Assert.Equal(new[] { "针织开衫 女" }, CopyShop("复制淘宝店铺", "复制测试淘宝店", out added));
+            Assert.Equal(new[] { item }, CopyShop(menu, "复制测试店" + sysId, out added));
             Assert.Equal(1, added);
-            Assert.Equal("针织开衫 女", Find("https://item.taobao.com/item.htm?id=4001").Goods_name);
-            foreach (HttpListener server in servers)
-                server.Close();
-        }
-
-        // 复制微店店铺: the Weidian shop's items (the Weidian API with the shop's token), the one chosen collected into the list
-        [Fact]
-        public void CopyingAWeidianShopListsItsItemsAndCollectsThem()
-        {
-            ItemToolTests.StartHost();
-            HttpListener[] servers = StartPlatform("demo_vd", "YOUR_VD_APP_KEY", "code", 18, "复制测试微店");
-            int added;
-            Assert.Equal(new[] { "手工编织草帽" }, CopyShop("复制微店店铺", "复制测试微店", out added));
-            Assert.Equal(1, added);
-            Assert.Equal("手工编织草帽", Find("https://weidian.com/item.html?itemID=2001").Goods_name);
+            Assert.Equal(item, Find(url).Goods_name);
             foreach (HttpListener server in servers)
                 server.Close();
         }
