@@ -38,7 +38,7 @@ namespace PddZhuli.Tests
                 null, new[] { Activator.CreateInstance(Host.GetType("DbSchemaUpdater.DbUpdater"), true) }, null);
             dbUpdater.GetType().GetMethod("UpdateDb").Invoke(dbUpdater, new object[] { null, null });
             using (Session session = new Session())
-                session.ExecuteNonQuery("delete from sys_shop where username='demo_pdd'");
+                session.ExecuteNonQuery("delete from sys_shop where username in ('demo_pdd', 'demo_tb')");
 
             // the start's base-data update: the platforms come from the vendor's stand-in
             object updater = Activator.CreateInstance(Host.GetType("SysBaseData.BaseDataUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
@@ -73,13 +73,13 @@ namespace PddZhuli.Tests
         }
 
         // the merchant signs in on the platform's authorize page and copies the link it comes back to
-        string AuthorizeLink()
+        string AuthorizeLink(string clientId = "YOUR_CLIENT_ID", string account = "demo_pdd")
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_platformRoot + "sppOpenApp/api/op/app_authorize?response_type=code&client_id=YOUR_CLIENT_ID&state=123");
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_platformRoot + "sppOpenApp/api/op/app_authorize?response_type=code&client_id=" + clientId + "&state=123");
             request.Method = "POST";
             request.AllowAutoRedirect = false;
             request.ContentType = "application/x-www-form-urlencoded";
-            byte[] body = Encoding.UTF8.GetBytes("owner_name=demo_pdd&password=demo123");
+            byte[] body = Encoding.UTF8.GetBytes("owner_name=" + account + "&password=demo123");
             request.GetRequestStream().Write(body, 0, body.Length);
             using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 return response.Headers["Location"];
@@ -105,14 +105,14 @@ namespace PddZhuli.Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                         if (form.Modal && form.Visible && answered.Add(form))
-                            answer(form);
+                            form.BeginInvoke(new MethodInvoker(() => answer(form)));
                 };
                 timer.Start();
                 return step();
             }
         }
 
-        // the PDD shop dialog: the account and the copied link, then 保存
+        // the PDD shop dialog: the account and the copied link, then 保存 (the progress window of the save closes itself)
         void AnswerShopDialog(Form form, string account, string name, string link)
         {
             if (form.GetType().FullName == "ShopSelection.ShopSelectionForm")
@@ -120,7 +120,8 @@ namespace PddZhuli.Tests
                 form.Controls[0].Controls.Cast<Button>().First(b => b.Text == "拼多多").PerformClick();
                 return;
             }
-            Assert.Equal("ShopAuthorization.ShopEditForm2", form.GetType().FullName);
+            if (form.GetType().FullName != "ShopAuthorization.ShopEditForm2")
+                return;
             ((Control)Field(form, "accountEdit")).Text = account;
             ((Control)Field(form, "shopNameEdit")).Text = name;
             ((Control)Field(form, "authLinkTextBox")).Text = link;
@@ -213,6 +214,28 @@ namespace PddZhuli.Tests
             });
             using (Session session = new Session())
                 Assert.Equal(session.GetFristEntityByWhere<Sys_shopSort>("shopid={0}", 990001).Id, Assert.Single(sorts));
+        }
+            // a Taobao shop, added as a tool asks for it (IShopData.AddNewTBShop): the session from the Taobao authorize page, the
+        // seller checked through the vendor's TOP relay, and the new shop's base data (its seller categories) downloaded
+        [Fact]
+        public void ATaobaoShopIsCheckedSavedAndGetsItsSellerCategories()
+        {
+            string link = AuthorizeLink("YOUR_KEY", "demo_tb");
+            string session = link.Substring(link.IndexOf("top_session=") + 12).Split('&')[0];
+            Assert.True(WithAnswers(() => Renrafen.ToolBox.Tool.ToolServer.ShopData.AddNewTBShop(), form =>
+            {
+                if (form.GetType().FullName != "ShopAuthorization3.ShopEditForm2")
+                    return;
+                ((Control)Field(form, "txtAcount")).Text = "demo_tb";
+                ((Control)Field(form, "txtShopName")).Text = "淘宝演示店";
+                ((Control)Field(form, "txtAuthCode")).Text = "taobao:top_session=" + session;
+                ((Button)Field(form, "btnSave")).PerformClick();
+            }));
+            Sys_shop shop;
+            using (Session db = new Session())
+                shop = db.GetFristEntityByWhere<Sys_shop>("username={0}", "demo_tb");
+            Assert.Equal(1, shop.Sysid);
+            Assert.Equal(new[] { "新品上架", "热销推荐" }, Renrafen.ToolBox.Tool.ToolServer.ShopData.GetShopSortsByShopId(shop.Id).Select(t => t.Sortname));
         }
     }
 }

@@ -244,7 +244,7 @@ namespace VendorServer
 		/// <summary>淘宝开放平台的地址（此机上的平台替身）</summary>
 		public static string TaobaoGateway = "http://127.0.0.1:8068/router/rest";
 
-		/// <summary>转给淘宝：客户端的会话是店铺令牌加签名（sign 和分钟数）的十六进制，还原出令牌</summary>
+		/// <summary>转给淘宝：客户端的会话是店铺令牌加签名（sign 或 ShopLookup2、ShopCheckService 的前缀，和分钟数）的十六进制，还原出令牌</summary>
 		static string RelayToTaobao(NameValueCollection form)
 		{
 			string session = form["session"] ?? "";
@@ -253,7 +253,7 @@ namespace VendorServer
 				byte[] bytes = new byte[session.Length / 2];
 				for (int i = 0; i < bytes.Length; i++)
 					bytes[i] = Convert.ToByte(session.Substring(i * 2, 2), 16);
-				form["session"] = System.Text.RegularExpressions.Regex.Replace(Encoding.UTF8.GetString(bytes), "sign-?[0-9.]*$", "");
+				form["session"] = System.Text.RegularExpressions.Regex.Replace(Encoding.UTF8.GetString(bytes), "(sign|YOUR_TIME_PREFIX)-?[0-9.]*$", "");
 			}
 			StringBuilder query = new StringBuilder();
 			foreach (string key in form.AllKeys)
