@@ -237,5 +237,23 @@ namespace PddZhuli.Tests
             Assert.Equal(1, shop.Sysid);
             Assert.Equal(new[] { "新品上架", "热销推荐" }, Renrafen.ToolBox.Tool.ToolServer.ShopData.GetShopSortsByShopId(shop.Id).Select(t => t.Sortname));
         }
+            // the token upkeep (ShopTokenManager): a PDD shop whose token runs out within the hour gets a new one from its refresh
+        // token when a tool asks for its client, kept in sys_shop and in the vendor's escrow
+        [Fact]
+        public void APddShopsTokenIsRefreshedWhenItRunsOut()
+        {
+            object shopSet = Resolve("ShopSetPresenter.IShopSetPresenter");
+            string link = AuthorizeLink();
+            Assert.True(WithAnswers(() => (bool)shopSet.GetType().GetMethod("AddNewShop").Invoke(shopSet, null), form => AnswerShopDialog(form, "demo_pdd", "演示店", link)));
+            Sys_shop shop = StoredShop();
+            using (Session session = new Session())
+                session.ExecuteNonQuery("update sys_shop set r2_expires_in={0} where id={1}", DateTime.Now.AddMinutes(10), shop.Id);
+
+            Host.GetType("ShopTokenManager").GetMethod("GetPddAppInfo").Invoke(null, new object[] { shop.Id });
+            Sys_shop refreshed = StoredShop();
+            Assert.NotEqual(shop.Appkey, refreshed.Appkey);
+            Assert.True(refreshed.R2_expires_in > DateTime.Now.AddDays(1));
+            Assert.Contains(Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(refreshed.Appkey), File.ReadAllText(Path.Combine(_vendorData, "pddtokens.json")));
+        }
     }
 }
