@@ -95,6 +95,19 @@ namespace PddZhuli.Tests
             Assert.Empty(orders.Response.Orders);
         }
 
+        // CPS units (CreatVideo's SetGoodsCpsUnit): a goods unit needs the shop's unit first, then the query reads its rate
+        [Fact]
+        public void PddCpsUnitNeedsTheMallUnitThenIsQueried()
+        {
+            string token = Token();
+            string goodsId = Client(token).Execute(new GoodsEditGoodsCommitRequest { goods_name = "推广商品" }).goods_update_response.goods_id;
+            var create = new pddGoodsCpsUnitCreateRequest { unitsEntityList = new System.Collections.Generic.List<TELBEVEL.Common.unitsEntity> { new TELBEVEL.Common.unitsEntity { goods_id = goodsId, rate = "30" } } };
+            Assert.Equal("未开通全店推广", Client(token).Execute(create).failed_vos[0].reason);
+            Assert.Equal("True", Client(token).Execute(new pddGoodsCpsMallUnitCreateRequest { rate = "20" }).is_create_success, true);
+            Assert.Empty(Client(token).Execute(create).failed_vos);
+            Assert.Equal("30", Client(token).Execute(new pddGoodsCpsUnitQueryRequest { goods_id = goodsId }).rate);
+        }
+
         // the merchant back end: the sign-in's cookie deletes the shop's goods (CreatVideo's DelGoods: the check, then the delete)
         [Fact]
         public void PddBackEndCookieDeletesGoods()
@@ -134,6 +147,38 @@ namespace PddZhuli.Tests
                 args[1] = "tbwrong";
                 Assert.False((bool)validate.Invoke(null, args));
             }
+        }
+
+        // 1688: the shop's token from a code (getToken, as ShopAuthCache posts it), then the shop check's subscription question
+        // (ShopChecker: app.expire.get), which finds no order
+        [Fact]
+        public void AlibabaTokenFromCodeThenTheAppSubscriptionHasNoOrder()
+        {
+            string gateway = System.Configuration.ConfigurationManager.AppSettings["AliGateway"];
+            var grant = new System.Collections.Generic.Dictionary<string, string> { ["grant_type"] = "authorization_code", ["code"] = AuthorizeCode("demo_1688", "demo123", "YOUR_ALI_APP_KEY") };
+            string token = (string)Newtonsoft.Json.Linq.JObject.Parse(new Alibaba.Api.Util.WebUtils().DoPost(gateway + "/param2/1/system.oauth2/getToken/YOUR_ALI_APP_KEY", grant))["access_token"];
+            Alibaba.Api.Response.AppExpireGetResponse rsp = new Alibaba.Api.DefaultAlibabaClient(gateway, "", "", "json").Execute(new Alibaba.Api.Request.AppExpireGetRequest { MemberId = "b2b-900001" }, token);
+            Assert.Equal("0", rsp.Status.Code);
+            Assert.Empty(rsp.Responses[0].Result.ISVOrderItemDtos);
+            Assert.Equal("401", new Alibaba.Api.DefaultAlibabaClient(gateway, "", "", "json").Execute(new Alibaba.Api.Request.AppExpireGetRequest(), "wrong").Status.Code);
+        }
+
+        // Weidian: the shop check's order list (OrderSyncService.VerifyPFWShop's request, sent by the client VdianApiClient
+        // derives from) with a shop's token, and the expired-token text that the check looks for
+        [Fact]
+        public void VdianOrderListAnswersTheShopAndRefusesAWrongToken()
+        {
+            string root = System.Configuration.ConfigurationManager.AppSettings["VdianGateway"];
+            string body;
+            using (WebClient web = new WebClient())
+                body = web.DownloadString(root + "/oauth2/access_token?grant_type=authorization_code&appkey=YOUR_VD_APP_KEY&code=" + AuthorizeCode("demo_vd", "demo123", "YOUR_VD_APP_KEY"));
+            Type client = Assembly.Load("Renrafen").GetType("VdianClient.VdianApiClient");
+            object vdk = Activator.CreateInstance(client, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { "OT100002", "", "", "V0", "" }, null);
+            MethodInfo execute = typeof(VdianSdk.DefaultClient).GetMethod("xWxkJcuYHQ", BindingFlags.Instance | BindingFlags.NonPublic).MakeGenericMethod(typeof(VdianSdk.Response.Order.VorderList1Response));
+            var request = new VdianSdk.Request.Order.VOrderList1Request { PageNum = 1, PageSize = 100, AddStart = DateTime.Now.AddDays(-1), AddEnd = DateTime.Now };
+            var orders = (VdianSdk.Response.Order.VorderList1Response)execute.Invoke(vdk, new object[] { request, (string)Newtonsoft.Json.Linq.JObject.Parse(body)["result"]["access_token"], 0 });
+            Assert.False(orders.IsError);
+            Assert.Contains("用户登陆凭证(token)已失效", ((VdianSdk.Response.Order.VorderList1Response)execute.Invoke(vdk, new object[] { request, "wrong", 0 })).Body);
         }
 
         // a code serves once; a token that is unknown gets the platform's token error

@@ -81,10 +81,11 @@ namespace PlatformServer
 				JObject refreshed = RefreshToken(form["refresh_token"]);
 				return refreshed == null ? PddError(10000, "refresh_token不存在或已过期") : PddReply("pop_auth_token_refresh_response", TokenReply(refreshed));
 			}
-			if (token == null)
-				return PddError(10019, "access_token不存在");
-			if ((long)token["expires_at"] < UnixNow())
+			if (token != null && (long)token["expires_at"] < UnixNow())
 				return PddError(10019, "access_token已过期");
+			// 令牌须是拼多多店铺的
+			if (TokenAccount(form["access_token"], "pdd") == null)
+				return PddError(10019, "access_token不存在");
 			string mallId = (string)token["owner_id"];
 			string reply = PddGoods(method, form, mallId) ?? PddMall(method, form, mallId);
 			return reply ?? PddError(10001, "type不存在：" + method);
@@ -303,14 +304,15 @@ namespace PlatformServer
 			return false;
 		}
 
-		/// <summary>存下业务字段；图集、SKU 等 JSON 字段存为 JSON；每次提交有新的提交号</summary>
+		/// <summary>存下业务字段（非空的）；图集、SKU 等 JSON 字段存为 JSON；每次提交有新的提交号</summary>
 		void SetGoodsFields(JObject goods, NameValueCollection form)
 		{
 			foreach (string key in form.AllKeys)
 			{
-				if (CommonParameters.Contains(key) || key == "goods_id")
-					continue;
 				string value = form[key];
+				// 020 的有些请求把空字段也发来：空值不覆盖
+				if (CommonParameters.Contains(key) || key == "goods_id" || string.IsNullOrEmpty(value))
+					continue;
 				string field = key == "skus_list" ? "sku_list" : key;
 				goods[field] = value.StartsWith("[") || value.StartsWith("{") ? JToken.Parse(value) : value;
 			}
