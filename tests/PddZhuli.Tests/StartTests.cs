@@ -16,6 +16,10 @@ namespace PddZhuli.Tests
         public void TheHostContainerResolvesEveryPresenterAndServiceOfTheStart()
         {
             Assembly host = Assembly.Load("Renrafen");
+            // as ProgramPresenter.Start, the database is created or upgraded (DbUpdatePresenter) before the main window reads it
+            object dbUpdater = Activator.CreateInstance(host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                null, new[] { Activator.CreateInstance(host.GetType("DbSchemaUpdater.DbUpdater"), true) }, null);
+            dbUpdater.GetType().GetMethod("UpdateDb").Invoke(dbUpdater, new object[] { null, null });
             ObjectGetter.Container = ContainerBuilderFactory.GetContainerBuilderFromAssebly(host).Build();
             IProgramPresenter program = ObjectGetter.GetPresenter<IProgramPresenter>();
             program.GetType().GetMethod("InitBaseEngine", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(program, null);
