@@ -24,17 +24,18 @@ namespace PddZhuli.Tests
 {
     using AppConfig = Renrafen.CommonUtil.AppConfig;
 
-    // the CreatVideo tool (主图视频) as the host opens it once its purchase check has passed (ToolBoxPresenter.HomeViewPageLoad):
-    // its registers built into the host's container as the loader does, the entry ToolView created, InitialTool, the
-    // tables, OpenTool; a Pinduoduo shop authorized on the platforms' stand-in; the sites' stand-in for source pages
+    // the CreatVideo tool (主图视频) as the host opens it: downloaded from the vendor's stand-in and installed, then, past the purchase check (ToolBoxPresenter.HomeViewPageLoad), created by ToolViewLocator,
+    // InitialTool (its tables through the host's IUpgradeToolDb), OpenTool; a Pinduoduo shop authorized on the platforms'
+    // stand-in; the sites' stand-in for source pages
     public class CreatVideoFixture : IDisposable
     {
         readonly HttpListener _platform = new HttpListener();
         readonly HttpListener _sites = new HttpListener();
+        readonly HttpListener _vendor = new HttpListener();
         public readonly string Root;
         public readonly string Token;
         public readonly int ShopId;
-        public readonly jalrero.PDDZhuliCreatVideo.View.ToolView Tool = new jalrero.PDDZhuliCreatVideo.View.ToolView { Code = "ImgDealer", Caption = "主图视频处理" };
+        public readonly ToolViewBase Tool;
 
         public CreatVideoFixture()
         {
@@ -49,12 +50,21 @@ namespace PddZhuli.Tests
             _sites.Prefixes.Add(ConfigurationManager.AppSettings["CatchSites"] + "/");
             _sites.Start();
             new Thread(() => new SiteServer.Program(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sites")).Serve(_sites)) { IsBackground = true }.Start();
+            string vendorData = Path.Combine(Path.GetTempPath(), "vendor-" + Guid.NewGuid().ToString("N"));
+            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(vendorData + file.Substring(source.Length)));
+                File.Copy(file, vendorData + file.Substring(source.Length));
+            }
+            _vendor.Prefixes.Add(AppConfig.GetConfig("Url", "Host", "/Api"));
+            _vendor.Start();
+            new Thread(() => new VendorServer.Program(vendorData).Serve(_vendor)) { IsBackground = true }.Start();
 
             Assembly host = Assembly.Load("Renrafen");
             ObjectGetter.Container = ContainerBuilderFactory.GetContainerBuilderFromAssebly(host).Build();
             IProgramPresenter program = ObjectGetter.GetPresenter<IProgramPresenter>();
             program.GetType().GetMethod("InitBaseEngine", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(program, null);
-            ContainerBuilderFactory.GetContainerBuilderFromAssebly(typeof(jalrero.PDDZhuliCreatVideo.Register.PresenterRegister).Assembly).Build(ObjectGetter.Container);
             object updater = Activator.CreateInstance(host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
                 new[] { Activator.CreateInstance(host.GetType("DbSchemaUpdater.DbUpdater"), true) }, null);
             updater.GetType().GetMethod("UpdateDb").Invoke(updater, new object[] { null, null });
@@ -66,22 +76,48 @@ namespace PddZhuli.Tests
             {
                 session.ReloadDbSchema();
                 session.ExecuteNonQuery("delete from sys_shop where sysid=26");
-                ShopId = session.Insert(new Sys_shop { Name = "演示拼多多店", Sysid = 26, Username = "demo_pdd", UserId = 700001, Appkey = Token, R2_expires_in = DateTime.Now.AddDays(1), Remark = cookie }).Id;
+                ShopId = session.Insert(new Sys_shop { Name = "演示拼多多店", Sysid = 26, Username = "demo_pdd", UserId = 700001, Appkey = Token, R2_expires_in = DateTime.Now.AddDays(1), Remark = cookie, Isdelete = 0 }).Id;
             }
 
+            // the catalogue's tool, installed as NeedUpOrDown installs it (its related tool's folder is not loaded here: the
+            // loader keeps what it has loaded for the process, and another test installs that tool afresh)
+            using (Session session = new Session())
+            {
+                session.ExecuteNonQuery("delete from tool_productsinfo");
+                session.ExecuteNonQuery("delete from tool_version");
+                session.ExecuteNonQuery("delete from tool_rel");
+                session.Insert(new Tool_productsInfo { Id = 2, Code = "ImgDealer", Name = "主图视频", Types = 0 });
+            }
+            object download = Resolve(host, "App.DownloadUpgrade.IDownloadUpgradePresenter");
+            foreach (string code in new[] { "ImgDealer" })
+            {
+                string folder = Path.Combine(AppConfig.CurrentDomainDirectory, "WKTOOLS", code);
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+                object[] args = { code, null, null };
+                Assert.True((bool)download.GetType().GetMethod("NeedDownloadOrUpgrade").Invoke(download, args));
+                download.GetType().GetMethod("DownloadOrUpgradeTool").Invoke(download, new[] { code, code, args[1] });
+                for (int i = 0; i < 600 && (bool)download.GetType().GetMethod("InDownloadOrUpgrade").Invoke(download, new object[] { code }); i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+            }
+            using (Session session = new Session(AppConfig.DbType, CommonData.GetToolConnString("ImgDealer")))
+                session.ExecuteNonQuery("drop table if exists sp_pdditem");
+
+            object locator = Resolve(host, "ToolViewPresenter.IToolViewPresenter");
+            Tool = (ToolViewBase)locator.GetType().GetMethod("GetToolView").Invoke(locator, new object[] { "ImgDealer" });
+            Tool.Code = "ImgDealer";
+            Tool.Caption = "主图视频处理";
             IList<ToolBaseDataTypeEnum> dataTypes;
             Tool.InitialTool(out dataTypes);
-            // the tables of UpdateDbSql, run as the host's IUpgradeToolDb runs them
-            using (Session session = new Session(AppConfig.DbType, CommonData.ConnString))
-            {
-                session.ExecuteNonQuery("drop table if exists sp_pdditem");
-                System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
-                xml.LoadXml(UpdateDbSql.GetUpdateSql());
-                foreach (System.Xml.XmlNode sql in xml.SelectNodes("//Table/mycreatesql"))
-                    session.ExecuteNonQuery(sql.InnerText.Trim());
-                session.ReloadDbSchema();
-            }
             Tool.OpenTool();
+        }
+
+        static object Resolve(Assembly host, string type)
+        {
+            return typeof(Autofac.IContainer).GetMethod("Resolve", Type.EmptyTypes).MakeGenericMethod(host.GetType(type)).Invoke(ObjectGetter.Container, null);
         }
 
         string AuthorizeCode()
@@ -108,6 +144,7 @@ namespace PddZhuli.Tests
         {
             _platform.Close();
             _sites.Close();
+            _vendor.Close();
         }
     }
 
