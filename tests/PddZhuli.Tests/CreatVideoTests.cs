@@ -354,5 +354,27 @@ namespace PddZhuli.Tests
             TELBEVEL.Response.goods_relation relation = client.Execute(new pddGoodsGetRelationRequest { pdd_goods_id = "[" + goodsId + "]" }).Response.Single();
             Assert.Equal("5001", relation.out_goods_id);
         }
+
+        // a goods already not dearer than its source is only related to it (GoodsRelationAdd), then needs no more submitting
+        [Fact]
+        public void PriceBelowTheSourceIsOnlyRelatedOnce()
+        {
+            string goodsId = AddGoods("已合规T恤");
+            Sp_pddItem item = Download(goodsId);
+            item.CatchUrl = "https://www.vvic.com/item/5001";
+            item.CatchPrice = 35m;
+            item.UploadPrice = "价格合格";
+            _presenter.UpdateItem(item);
+            _presenter.UploadItem(new List<string> { goodsId });
+            item = _presenter.GetItemById(goodsId);
+            Assert.Equal("修改成功", item.ErrorMsg);
+            Assert.Equal("5001", item.RelationStatus);
+            PDDClient client = CreatVideoFixture.Client(_tool.Token);
+            Assert.Equal("2990", client.Execute(new pddGoodsDetailGetRequest { GoodsId = goodsId }).Response.sku_list[0].multi_price);
+            Assert.Equal("5001", client.Execute(new pddGoodsGetRelationRequest { pdd_goods_id = "[" + goodsId + "]" }).Response.Single().out_goods_id);
+
+            _presenter.UploadItem(new List<string> { goodsId });
+            Assert.Equal("当前商品已合规，无需再提交修改", _presenter.GetItemById(goodsId).ErrorMsg);
+        }
     }
 }
