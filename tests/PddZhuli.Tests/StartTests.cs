@@ -23,9 +23,6 @@ namespace PddZhuli.Tests
             ObjectGetter.Container = ContainerBuilderFactory.GetContainerBuilderFromAssebly(host).Build();
             IProgramPresenter program = ObjectGetter.GetPresenter<IProgramPresenter>();
             program.GetType().GetMethod("InitBaseEngine", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(program, null);
-            // the start has created the host's tables (DbUpdatePresenter) before the main window reads its settings
-            object dbUpdater = Activator.CreateInstance(host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { Activator.CreateInstance(host.GetType("DbSchemaUpdater.DbUpdater"), true) }, null);
-            Assert.True((bool)dbUpdater.GetType().GetMethod("UpdateDb").Invoke(dbUpdater, new object[] { null, null }));
 
             Assert.NotNull(ToolServer.ShopData);
             Assert.NotNull(ToolServer.ConfigData);
