@@ -279,7 +279,7 @@ namespace jalrero.PDDZhuliItem.View
             foreach (int shopId in shopIdAndCountDic.Keys)
             {
                 Sys_shop pddShopEntity = ToolServer.ShopData.GetShopById(shopId);
-                string url = "http://blacklist.tools.example/BlackList/CheckBlack?pddAccount=" + pddShopEntity.Username + "&sszgpassword=" + PDDZhuliUtil.GetSszgpassword();
+                string url = AppConfig.GetConfig("AppSetting", "Url", "BlackList") + "BlackList/CheckBlack?pddAccount=" + pddShopEntity.Username + "&sszgpassword=" + PDDZhuliUtil.GetSszgpassword();
                 string result = PostDataFunc.doGet(url);
                 if (DataConvert.ToBoolean(result))
                 {

@@ -73,10 +73,10 @@ namespace jalrero.PDDZhuliItem.View
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.tsUpload = new ToolStripMenuItem("上传商品");
-            this.tsCommit = new ToolStripMenuItem("提交商品");
-            this.TsRenewUpload = new ToolStripMenuItem("重新上传");
-            this.tsAddEmptyItem = new ToolStripMenuItem("添加空商品");
+            this.tsUpload = MenuItem("上传商品", this.tsUpload_Click);
+            this.tsCommit = MenuItem("提交商品", this.tsCommit_Click);
+            this.TsRenewUpload = MenuItem("重新上传", this.TsRenewUpload_Click);
+            this.tsAddEmptyItem = MenuItem("添加空商品", this.tsAddEmptyItem_Click);
             this.tsdUploadBtn = new ToolStripDropDownButton("上传");
             this.tsdUploadBtn.DropDownItems.AddRange(new ToolStripItem[] { tsUpload, tsCommit, TsRenewUpload, tsAddEmptyItem });
             this.tsdUploadBtn.Click += new EventHandler(this.tsdUploadBtn_Click);

@@ -65,7 +65,7 @@ namespace PddZhuli.Tests
         }
 
         // the host's tables and container with its ToolServer facades (ProgramPresenter.InitBaseEngine), once; the tool's tables empty
-        static void StartHost()
+        internal static void StartHost()
         {
             object updater = Activator.CreateInstance(Host.GetType("ShopDbRepair.ToolDbUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
                 null, new[] { Activator.CreateInstance(Host.GetType("DbSchemaUpdater.DbUpdater"), true) }, null);
@@ -82,7 +82,7 @@ namespace PddZhuli.Tests
             ToolServer.ConfigData.SetUserConfig("AppConfig", "PDDZhuliItemPage", "PDDZhuliItemPageCount", "100");
         }
 
-        static OrderListView OpenTool(Form form)
+        internal static OrderListView OpenTool(Form form)
         {
             object loader = Resolve("ToolAssemblyServices.IToolAssemblyService");
             string toolPath = (string)loader.GetType().GetMethod("GetToolPath", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loader, new object[] { "PDDZHULIITEM" });

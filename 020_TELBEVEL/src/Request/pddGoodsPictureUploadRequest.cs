@@ -7,6 +7,8 @@ namespace TELBEVEL.Request
     /// </summary>
     public class pddGoodsPictureUploadRequest : PDDRequest<pddGoodsPictureUploadResponse>
     {
+        public string image { get; set; }
+
         public override string GetApiName()
         {
             return "pdd.goods.image.upload";
@@ -14,6 +16,7 @@ namespace TELBEVEL.Request
 
         protected override void AddParameters(PDDDictionary parameters)
         {
+            parameters.Add("image", image);
         }
     }
 }

@@ -7,6 +7,8 @@ namespace TELBEVEL.Request
     /// </summary>
     public class pddGoodsSpecGetRequest : PDDRequest<pddGoodsSpecGetResponse>
     {
+        public string cat_id { get; set; }
+
         public override string GetApiName()
         {
             return "pdd.goods.spec.get";
@@ -14,6 +16,7 @@ namespace TELBEVEL.Request
 
         protected override void AddParameters(PDDDictionary parameters)
         {
+            parameters.Add("cat_id", cat_id);
         }
     }
 }

@@ -7,6 +7,10 @@ namespace TELBEVEL.Request
     /// </summary>
     public class pddGoodsSpecIdGetRequest : PDDRequest<pddGoodsSpecIdGetResponse>
     {
+        public string parent_spec_id { get; set; }
+
+        public string spec_name { get; set; }
+
         public override string GetApiName()
         {
             return "pdd.goods.spec.id.get";
@@ -14,6 +18,8 @@ namespace TELBEVEL.Request
 
         protected override void AddParameters(PDDDictionary parameters)
         {
+            parameters.Add("parent_spec_id", parent_spec_id);
+            parameters.Add("spec_name", spec_name);
         }
     }
 }

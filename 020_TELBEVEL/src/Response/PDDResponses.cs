@@ -2,8 +2,6 @@ namespace TELBEVEL.Response
 {
     // 调用方只读取原始返回（Body）和错误信息（errorResponse）的接口
 
-    public class pddGoodsSpecGetResponse : PDDResponse { }
-
     public class pddGoodsTemplatePropertyValueSearchResponse : PDDResponse { }
 
     public class pddMallInfoBondedWarehouseGetResponse : PDDResponse { }

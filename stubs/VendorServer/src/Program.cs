@@ -324,6 +324,16 @@ namespace VendorServer
 		/// <summary>下载升级文件（支持 Range 分段）</summary>
 		void SendFile(HttpListenerContext context, string path)
 		{
+			if (path == "/BlackList/CheckBlack")
+			{
+				// 拼多多助理的黑名单：数据目录 blacklist.json 里的拼多多账号
+				bool black = false;
+				foreach (JToken account in Load("blacklist.json"))
+					black |= (string)account == context.Request.QueryString["pddAccount"];
+				byte[] answer = Encoding.UTF8.GetBytes(black ? "true" : "false");
+				context.Response.OutputStream.Write(answer, 0, answer.Length);
+				return;
+			}
 			string root = Path.GetFullPath(Path.Combine(_dataDir, "files")) + Path.DirectorySeparatorChar;
 			string file = Path.GetFullPath(Path.Combine(root, Uri.UnescapeDataString(path).TrimStart('/')));
 			if (!file.StartsWith(root) || !File.Exists(file))
