@@ -121,6 +121,7 @@ namespace jalrero.PDDZhuliItem.Presenter
             req.order_limit = item.Order_limit;
             req.market_price = Fen(item.Market_price);
             req.outer_goods_id = item.out_goods_sn;
+            req.goods_properties = GetGoodsProperties(item);
             string[] pics = UploadPictures(item);
             req.carousel_gallery = pics[0];
             req.detail_gallery = pics[1];
@@ -161,6 +162,7 @@ namespace jalrero.PDDZhuliItem.Presenter
             req.fabric_content = item.fabric_content;
             req.quanguolianbao = item.quan_guo_lian_bao;
             req.zhihuanbuxiu = item.zhi_huan_bu_xiu;
+            req.goods_properties = GetGoodsProperties(item);
             string[] pics = UploadPictures(item);
             req.carousel_gallery = pics[0];
             req.detail_gallery = pics[1];
@@ -172,6 +174,44 @@ namespace jalrero.PDDZhuliItem.Presenter
                 throw new ApplicationException(ErrorMsg(resp));
             }
             return resp.goods_update_response.goods_id;
+        }
+
+        /// <summary>
+        /// 类目规则：必填的商品属性要有值；返回商品属性（JSON数组）
+        /// </summary>
+        private string GetGoodsProperties(Sp_pddItem item)
+        {
+            GetGoodsCatRuleRequest ruleReq = new GetGoodsCatRuleRequest();
+            ruleReq.cat_id = item.Cat_id;
+            GetGoodsCatRuleResponse rule = ToolServer.Pdd.Item.GetGoodsCatRule(ruleReq, item.ShopId);
+            if (rule == null || rule.Response == null)
+            {
+                throw new ApplicationException(ErrorMsg(rule));
+            }
+            IList<Sp_property> properties = _orderListService.getPropertyByItemId(item.Id);
+            JArray goodsProperties = new JArray();
+            IList<goods_properties_rule_property> ruleProperties = rule.Response.goods_properties_rule == null ? null : rule.Response.goods_properties_rule.properties;
+            foreach (goods_properties_rule_property ruleProperty in ruleProperties ?? new List<goods_properties_rule_property>())
+            {
+                bool hasValue = false;
+                foreach (Sp_property property in properties)
+                {
+                    if (property.Template_pid == ruleProperty.id && !string.IsNullOrEmpty(property.Value))
+                    {
+                        JObject goodsProperty = new JObject();
+                        goodsProperty["template_pid"] = DataConvert.ToLong(property.Template_pid);
+                        goodsProperty["vid"] = DataConvert.ToLong(property.Vid);
+                        goodsProperty["value"] = property.Value;
+                        goodsProperties.Add(goodsProperty);
+                        hasValue = true;
+                    }
+                }
+                if (ruleProperty.required && !hasValue)
+                {
+                    throw new ApplicationException("类目属性" + ruleProperty.name + "未填写");
+                }
+            }
+            return goodsProperties.ToString(Newtonsoft.Json.Formatting.None);
         }
 
         private static string ErrorMsg(PDDResponse resp)

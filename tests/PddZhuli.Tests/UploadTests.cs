@@ -81,12 +81,18 @@ namespace PddZhuli.Tests
             return _shop;
         }
 
-        // an item collected into the shop: its pictures in its folder, a SKU per colour, the colours as its specs
+        // an item collected into the shop, in the category 连衣裙 with its required 材质: its pictures in its folder,
+        // a SKU per colour, the colours as its specs
         Sp_pddItem Collect(string name, params string[] colours)
+        {
+            return CollectIn("111", name, colours);
+        }
+
+        Sp_pddItem CollectIn(string catId, string name, params string[] colours)
         {
             string picPath = Path.Combine(_dataDir, "pic-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(picPath);
-            Sp_pddItem item = _service.InsertOrUpdateSpItem(new Sp_pddItem { Goods_name = name, Goods_desc = name, ShopId = _shop.Id, Cat_id = "111", Goods_type = "1",
+            Sp_pddItem item = _service.InsertOrUpdateSpItem(new Sp_pddItem { Goods_name = name, Goods_desc = name, ShopId = _shop.Id, Cat_id = catId, Goods_type = "1",
                 Market_price = "99", Upload_state = 0, picPath = picPath, CatchUrl = "https://item.taobao.com/item.htm?id=4001", SysId = 1, fromItemKey = name });
             List<Sp_img> imgs = new List<Sp_img>();
             foreach (string type in new[] { "1", "1", "2" })
@@ -96,6 +102,7 @@ namespace PddZhuli.Tests
                 imgs.Add(new Sp_img { Itemid = item.Id, Url = file, Type = type, Priority = imgs.Count + 1 });
             }
             _service.InsertImgList(imgs);
+            _service.InsertPropertyList(new List<Sp_property> { new Sp_property { Itemid = item.Id, Template_pid = "310", Name_alias = "材质", Vid = "3101", Value = "棉" } });
             _service.InsertSkuList(colours.Select(c => new Sp_sku { Itemid = item.Id, Spec = "颜色:" + c, Price = "49", Multi_price = "39", Quantity_delta = "10" }).ToList());
             foreach (string colour in colours)
                 _service.InsertOrUpdateSpSpec(new Sp_Props { ItemId = item.Id, GroupId = "1", GroupName = "颜色", PropName = "颜色", PropVaule = colour });
@@ -173,32 +180,37 @@ namespace PddZhuli.Tests
             Assert.All(items.Skip(2), item => Assert.Equal(0, _service.GetSpItem(item.Id).Upload_state));
         }
 
-        // 添加空商品 adds an item without a name: the platform refuses it and its error shows, as the check refuses a title with
-        // a banned word; named, 重新上传 uploads the failed item
+        // 添加空商品 adds an item without a name or category: the platform refuses it and its error shows, as the check refuses
+        // a title with a banned word and the category's rule an item without a required property; given its name and
+        // category, 重新上传 uploads the failed item
         [Fact]
         public void ARefusedItemKeepsItsErrorAndIsUploadedAgain()
         {
             Shop();
             ToolServer.ConfigData.SetUserConfig("PddCheck", "ContrabandWords", "ContrabandWords", "最好,第一");
             Sp_pddItem banned = Collect("全网最好的连衣裙", "红色");
+            Sp_pddItem nuts = CollectIn("211", "原味夏威夷果");
             using (Form form = new Form { Width = 1200, Height = 700 })
             {
                 OrderListView view = ItemToolTests.OpenTool(form);
                 ((ComboBox)typeof(OrderListView).GetField("cmbshop", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view)).SelectedValue = _shop.Id.ToString();
                 Click(view, "tsAddEmptyItem_Click");
                 Assert.Empty(_messages);
-                Sp_pddItem empty = _service.GetItems(_shop.Id, 0, "").Single(i => i.Id != banned.Id);
-                Click(view, "tsUpload_Click", empty, banned);
+                Sp_pddItem empty = _service.GetItems(_shop.Id, 0, "").Single(i => i.Id != banned.Id && i.Id != nuts.Id);
+                Click(view, "tsUpload_Click", empty, banned, nuts);
                 empty = _service.GetSpItem(empty.Id);
                 Assert.Equal(0, empty.Upload_state);
-                Assert.Equal("goods_name不能为空", empty.ErrorMsg);
+                Assert.Equal("类目不存在：", empty.ErrorMsg);
                 Assert.Equal("标题含有违禁词：最好", _service.GetSpItem(banned.Id).ErrorMsg);
+                Assert.Equal("类目属性保质期未填写", _service.GetSpItem(nuts.Id).ErrorMsg);
 
                 empty.Goods_name = "补上名称的商品";
+                empty.Cat_id = "111";
                 _service.SaveItem(empty);
-                Click(view, "TsRenewUpload_Click", empty, banned);
+                _service.InsertPropertyList(new List<Sp_property> { new Sp_property { Itemid = empty.Id, Template_pid = "310", Vid = "3102", Value = "涤纶" } });
+                Click(view, "TsRenewUpload_Click", empty, banned, nuts);
             }
-            Assert.Equal(new[] { "上传完成：成功0条，失败2条。", "上传完成：成功1条，失败1条。" }, _messages);
+            Assert.Equal(new[] { "上传完成：成功0条，失败3条。", "上传完成：成功1条，失败2条。" }, _messages);
             Assert.Equal("补上名称的商品", Assert.Single(ShopGoods()).GoodsName);
             Assert.Equal("", _service.GetSpItem(_service.GetItems(_shop.Id, 1, "").Single().Id).ErrorMsg);
         }

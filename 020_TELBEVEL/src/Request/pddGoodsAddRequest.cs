@@ -65,6 +65,8 @@ namespace TELBEVEL.Request
 
         public string skus_list { get; set; }
 
+        public string goods_properties { get; set; }
+
         public override string GetApiName()
         {
             return "pdd.goods.add";
@@ -101,6 +103,7 @@ namespace TELBEVEL.Request
             parameters.Add("detail_gallery", detail_gallery);
             parameters.Add("carousel_video", carousel_video);
             parameters.Add("sku_list", skus_list);
+            parameters.Add("goods_properties", goods_properties);
         }
     }
 }
