@@ -180,6 +180,20 @@ namespace PddZhuli.Tests
             Assert.All(items.Skip(2), item => Assert.Equal(0, _service.GetSpItem(item.Id).Upload_state));
         }
 
+        // a shop on the blacklist (the service's answer from its data) uploads nothing
+        [Fact]
+        public void ABlacklistedShopUploadsNothing()
+        {
+            File.WriteAllText(Path.Combine(_dataDir, "blacklist.json"), "[\"demo_pdd\"]");
+            Shop();
+            Sp_pddItem item = Collect("纯棉连衣裙", "红色");
+            using (Form form = new Form { Width = 1200, Height = 700 })
+                Click(ItemToolTests.OpenTool(form), "tsUpload_Click", item);
+            Assert.Equal(new[] { "店铺上传测试店已被列入黑名单，不能上传商品" }, _messages);
+            Assert.Empty(ShopGoods());
+            Assert.Equal(0, _service.GetSpItem(item.Id).Upload_state);
+        }
+
         // 添加空商品 adds an item without a name or category: the platform refuses it and its error shows, as the check refuses
         // a title with a banned word and the category's rule an item without a required property; given its name and
         // category, 重新上传 uploads the failed item
