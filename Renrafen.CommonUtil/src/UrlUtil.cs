@@ -9,7 +9,7 @@ namespace Renrafen.CommonUtil
 
         /// <summary>
         /// 外站（采集的网站）的地址：配置（appSettings）CatchSites 设了时，http(s)://主机/路径 改到 CatchSites/主机/路径；
-        /// 未设时原样返回
+        /// 未设时、或已是本机的地址（如配置指向本机的黑名单服务），原样返回
         /// </summary>
         public static string SiteUrl(string url)
         {
@@ -18,7 +18,7 @@ namespace Renrafen.CommonUtil
                 _sitesRoot = (System.Configuration.ConfigurationManager.AppSettings["CatchSites"] ?? "").TrimEnd('/');
             }
             Match match = Regex.Match(url ?? "", "^(https?:)?//(?<rest>.+)$", RegexOptions.IgnoreCase);
-            if (_sitesRoot.Length == 0 || !match.Success || url.StartsWith(_sitesRoot + "/"))
+            if (_sitesRoot.Length == 0 || !match.Success || Regex.IsMatch(match.Groups["rest"].Value, "^(127\\.|localhost[:/])"))
             {
                 return url;
             }
