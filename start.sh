@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Start 拼多多助理 on this machine: build it, start MariaDB, the vendor's and the platforms' stand-in servers if they are not running,
+# Start 拼多多助理 on this machine: build it, start MariaDB, the vendor's, the platforms' and the sites' stand-in servers if they are not running,
 # then the program under Xvfb (arguments are handed to the program).
 cd "$(dirname "$0")"
 dotnet build PddZhuli.slnx -nologo -v:q || exit 1

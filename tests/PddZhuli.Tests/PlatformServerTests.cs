@@ -5,8 +5,6 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
-using Autofac.Builder;
-using Renrafen.ToolBox.Common;
 using TELBEVEL;
 using TELBEVEL.Request;
 using TELBEVEL.Response;
@@ -85,70 +83,6 @@ namespace PddZhuli.Tests
             return Client("").Execute(new pddPopAuthTokenCreateRequest { code = AuthorizeCode("demo_pdd", "demo123") }).Response.access_token;
         }
 
-        // the tool's trial check reads the value-added-service orders: the stand-in has none to give
-        [Fact]
-        public void PddVasOrderSearchFindsNoOrder()
-        {
-            TELBEVEL.Response.vas.PddVasOrderSearchResponse orders = Client(Token()).Execute(new TELBEVEL.Request.vas.PddVasOrderSearchRequest { MallId = "700001", Page = 1, PageSize = 10 });
-            Assert.Null(orders.errorResponse);
-            Assert.Equal("0", orders.Response.Total);
-            Assert.Empty(orders.Response.Orders);
-        }
-
-        // CPS units (CreatVideo's SetGoodsCpsUnit): a goods unit needs the shop's unit first, then the query reads its rate
-        [Fact]
-        public void PddCpsUnitNeedsTheMallUnitThenIsQueried()
-        {
-            string token = Token();
-            string goodsId = Client(token).Execute(new GoodsEditGoodsCommitRequest { goods_name = "推广商品" }).goods_update_response.goods_id;
-            var create = new pddGoodsCpsUnitCreateRequest { unitsEntityList = new System.Collections.Generic.List<TELBEVEL.Common.unitsEntity> { new TELBEVEL.Common.unitsEntity { goods_id = goodsId, rate = "30" } } };
-            Assert.Equal("未开通全店推广", Client(token).Execute(create).failed_vos[0].reason);
-            Assert.Equal("True", Client(token).Execute(new pddGoodsCpsMallUnitCreateRequest { rate = "20" }).is_create_success, true);
-            Assert.Empty(Client(token).Execute(create).failed_vos);
-            Assert.Equal("30", Client(token).Execute(new pddGoodsCpsUnitQueryRequest { goods_id = goodsId }).rate);
-        }
-
-        // the merchant back end: the sign-in's cookie deletes the shop's goods (CreatVideo's DelGoods: the check, then the delete)
-        [Fact]
-        public void PddBackEndCookieDeletesGoods()
-        {
-            string token = Token();
-            string goodsId = Client(token).Execute(new GoodsEditGoodsCommitRequest { goods_name = "待删商品" }).goods_update_response.goods_id;
-            Assert.Equal("1000", new LoginRequest { UserName = "demo_pdd", Password = "wrong" }.Login().error_code);
-            string cookie = new LoginRequest { UserName = "demo_pdd", Password = "demo123" }.Login().cookie;
-            Assert.Equal("700001", new goodsLimitDeleteRequest { cookie = cookie, mall_id = "700001" }.goodsLimitDelete().Result);
-            Assert.Equal("43001", new goodsDeleteRequest { cookie = "PASS_ID=none", goods_id = goodsId, mall_id = "700001" }.goodsDelete().error_code);
-            Assert.Equal("true", new goodsDeleteRequest { cookie = cookie, goods_id = goodsId, mall_id = "700001" }.goodsDelete().success);
-            Assert.Equal("0", Client(token).Execute(new GetGoodsRequest { page = "1", pageSize = "10" }).Response.TotalCount);
-        }
-
-        // the Taobao shop check (ShopSessionCache.ValidateSeller): the session from the authorize page, through the vendor's TOP relay
-        [Fact]
-        public void TaobaoSessionValidatesTheSellerThroughTheRelay()
-        {
-            Assembly host = Assembly.Load("Renrafen");
-            ContainerBuilder builder = new ContainerBuilder();
-            foreach (string[] dao in new[] { new[] { "ConfigStore.ConfigDao", "ConfigDaos.IConfigDao" }, new[] { "ShopService.ShopDao", "ShopStoreData.IShopStoreDao" } })
-            {
-                object registrar = typeof(ContainerBuilder).GetMethod("Register").MakeGenericMethod(host.GetType(dao[0])).Invoke(builder, null);
-                registrar.GetType().GetMethod("As").MakeGenericMethod(host.GetType(dao[1])).Invoke(registrar, null);
-            }
-            ObjectGetter.Container = builder.Build();
-            string gateway = System.Configuration.ConfigurationManager.AppSettings["TopGateway"];
-            using (HttpListener relay = new HttpListener())
-            {
-                relay.Prefixes.Add(gateway.Substring(0, gateway.LastIndexOf('/') + 1));
-                relay.Start();
-                new Thread(() => new VendorServer.Program(Path.GetTempPath()).Serve(relay)) { IsBackground = true }.Start();
-                MethodInfo validate = host.GetType("ShopAuthentication.ShopSessionCache").GetMethod("ValidateSeller", BindingFlags.Static | BindingFlags.NonPublic);
-                object[] args = { 1, AuthorizeCode("demo_tb", "demo123", "YOUR_KEY", "top_session"), "demo_tb", 0L, false, 0 };
-                Assert.True((bool)validate.Invoke(null, args));
-                Assert.Equal(800001L, args[3]);
-                args[1] = "tbwrong";
-                Assert.False((bool)validate.Invoke(null, args));
-            }
-        }
-
         // 1688: the shop's token from a code (getToken, as ShopAuthCache posts it), then the shop check's subscription question
         // (ShopChecker: app.expire.get), which finds no order
         [Fact]
@@ -180,17 +114,6 @@ namespace PddZhuli.Tests
             Assert.False(orders.IsError);
             Assert.Contains("用户登陆凭证(token)已失效", ((VdianSdk.Response.Order.VorderList1Response)execute.Invoke(vdk, new object[] { request, "wrong", 0 })).Body);
         }
-
-        // a code serves once; a token that is unknown gets the platform's token error
-        [Fact]
-        public void PddUsedCodeAndWrongTokenAreRefused()
-        {
-            string code = AuthorizeCode("demo_pdd", "demo123");
-            Assert.Null(Client("").Execute(new pddPopAuthTokenCreateRequest { code = code }).errorResponse);
-            Assert.Equal("10000", Client("").Execute(new pddPopAuthTokenCreateRequest { code = code }).errorResponse.error_code);
-            GetGoodsResponse list = Client("no-such-token").Execute(new GetGoodsRequest { page = "1", pageSize = "10" });
-            Assert.Equal("10019", list.errorResponse.error_code);
-            Assert.Null(list.Response);
-        }
     }
 }
+

@@ -1,6 +1,7 @@
 // Stand-in for the vendor's servers (not to be had): sign-in, the tool catalogue and upgrade files, messages, error logs,
-// usage analytics and the relay to Taobao's open platform (server time only), answered from the JSON files of its data
-// folder and from what it is sent (and the PDD shops' token escrow). It is a sign-in stand-in, not a licence server: every order, expiry or licence
+// usage analytics, the base data, the PDD shops' token escrow, the tool's blacklist check (blacklist.json) and the relay to
+// Taobao's open platform (the server time itself, every other method handed on to the platforms' stand-in), answered from
+// the JSON files of its data folder and from what it is sent. It is a sign-in stand-in, not a licence server: every order, expiry or licence
 // question is answered unpaid/expired.
 using System;
 using System.Collections.Generic;
