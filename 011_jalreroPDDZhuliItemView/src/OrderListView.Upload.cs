@@ -28,7 +28,7 @@ namespace jalrero.PDDZhuliItem.View
 
         private void TsRenewUpload_Click(object sender, EventArgs e)
         {
-            Upload(ids => ObjectGetter.GetPresenter<IRenewUploadPresenter>().RenewUpload(ids));
+            Upload(ids => ObjectGetter.GetPresenter<IRenewUploadPresenter>().RenewUpload(ids), true);
         }
 
         private void tsAddEmptyItem_Click(object sender, EventArgs e)
@@ -45,16 +45,16 @@ namespace jalrero.PDDZhuliItem.View
         }
 
         /// <summary>
-        /// 选中的未上传商品，检查通过后上传，计入各店铺的试用上传数量，显示结果
+        /// 选中的未上传商品（重新上传：其中上传失败的），检查通过后上传，计入各店铺的试用上传数量，显示结果
         /// </summary>
-        private void Upload(Func<List<int>, Dictionary<int, int>> upload)
+        private void Upload(Func<List<int>, Dictionary<int, int>> upload, bool failedOnly = false)
         {
             List<int> itemIds = new List<int>();
             Dictionary<int, int> shopIdAndCountDic = new Dictionary<int, int>();
             foreach (DataGridViewRow row in dgvOrderList.SelectedRows)
             {
                 Sp_pddItem item = row.Tag as Sp_pddItem;
-                if (item != null && item.Upload_state == 0)
+                if (item != null && item.Upload_state == 0 && (!failedOnly || !string.IsNullOrEmpty(item.ErrorMsg)))
                 {
                     itemIds.Add(item.Id);
                     shopIdAndCountDic[item.ShopId] = (shopIdAndCountDic.ContainsKey(item.ShopId) ? shopIdAndCountDic[item.ShopId] : 0) + 1;

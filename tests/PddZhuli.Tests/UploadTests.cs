@@ -163,6 +163,7 @@ namespace PddZhuli.Tests
         }
 
         // a shop whose only order of the tool has run out is on trial: five uploads, counted; past them the upload stops
+        // (a shop with no order at all passes CheckBuy unlimited, as its empty-list branch is written: the expired order is the test's own)
         [Fact]
         public void TheTrialLimitStopsTheUploadPastItsCount()
         {
@@ -196,7 +197,7 @@ namespace PddZhuli.Tests
 
         // 添加空商品 adds an item without a name or category: the platform refuses it and its error shows, as the check refuses
         // a title with a banned word and the category's rule an item without a required property; given its name and
-        // category, 重新上传 uploads the failed item
+        // category, 重新上传 uploads the failed item; a selected item that never failed is not re-uploaded nor counted
         [Fact]
         public void ARefusedItemKeepsItsErrorAndIsUploadedAgain()
         {
@@ -204,13 +205,14 @@ namespace PddZhuli.Tests
             ToolServer.ConfigData.SetUserConfig("PddCheck", "ContrabandWords", "ContrabandWords", "最好,第一");
             Sp_pddItem banned = Collect("全网最好的连衣裙", "红色");
             Sp_pddItem nuts = CollectIn("211", "原味夏威夷果");
+            Sp_pddItem waiting = Collect("雪纺连衣裙", "白色");
             using (Form form = new Form { Width = 1200, Height = 700 })
             {
                 OrderListView view = ItemToolTests.OpenTool(form);
                 ((ComboBox)typeof(OrderListView).GetField("cmbshop", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view)).SelectedValue = _shop.Id.ToString();
                 Click(view, "tsAddEmptyItem_Click");
                 Assert.Empty(_messages);
-                Sp_pddItem empty = _service.GetItems(_shop.Id, 0, "").Single(i => i.Id != banned.Id && i.Id != nuts.Id);
+                Sp_pddItem empty = _service.GetItems(_shop.Id, 0, "").Single(i => i.Id != banned.Id && i.Id != nuts.Id && i.Id != waiting.Id);
                 Click(view, "tsUpload_Click", empty, banned, nuts);
                 empty = _service.GetSpItem(empty.Id);
                 Assert.Equal(0, empty.Upload_state);
@@ -222,11 +224,12 @@ namespace PddZhuli.Tests
                 empty.Cat_id = "111";
                 _service.SaveItem(empty);
                 _service.InsertPropertyList(new List<Sp_property> { new Sp_property { Itemid = empty.Id, Template_pid = "310", Vid = "3102", Value = "涤纶" } });
-                Click(view, "TsRenewUpload_Click", empty, banned, nuts);
+                Click(view, "TsRenewUpload_Click", empty, banned, nuts, waiting);
             }
             Assert.Equal(new[] { "上传完成：成功0条，失败3条。", "上传完成：成功1条，失败2条。" }, _messages);
             Assert.Equal("补上名称的商品", Assert.Single(ShopGoods()).GoodsName);
             Assert.Equal("", _service.GetSpItem(_service.GetItems(_shop.Id, 1, "").Single().Id).ErrorMsg);
+            Assert.Equal(0, _service.GetSpItem(waiting.Id).Upload_state);
         }
     }
 }
