@@ -53,9 +53,8 @@ namespace PlatformServer
 			switch (form["method"])
 			{
 				case "app.expire.get":
-					// 应用订购：只有数据目录 ali_app_orders.json 里的订单，没有一个随程序带来（ShopChecker 以 code 0 为答复成功）
-					JArray orders = Select(Load("ali_app_orders.json"), "member_id", memberId);
-					return new JObject { ["status"] = AliStatus("0", ""), ["responses"] = new JArray(new JObject { ["result"] = new JObject { ["isv_order_item_dtos"] = orders } }) }.ToString();
+					// 应用订购（计费）：一律没有订单（ShopChecker 以 code 0 为答复成功）
+					return new JObject { ["status"] = AliStatus("0", ""), ["responses"] = new JArray(new JObject { ["result"] = new JObject { ["isv_order_item_dtos"] = new JArray() } }) }.ToString();
 				case "company.get":
 					result = new JObject { ["member_id"] = memberId, ["company_name"] = account["mall_name"] };
 					break;

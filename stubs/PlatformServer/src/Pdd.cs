@@ -398,8 +398,11 @@ namespace PlatformServer
 							infos.Add(new JObject { ["file_id"] = file["file_id"], ["url"] = file["url"], ["status"] = 2 });
 					return PddReply("goods_file_info_get_response", new JObject { ["list"] = infos });
 				case "pdd.vas.order.search":
-					// 服务市场订单：只有数据目录的 vas_orders.json 里有的才有，不带任何订单
-					JArray orders = Select(Load("vas_orders.json"), "mall_id", mallId);
+					// 服务市场订单（计费）：不带任何订单；测试自己写进数据目录 vas_orders.json 的订单，只答已到期的（付款时间+时长已过）
+					JArray orders = new JArray();
+					foreach (JObject order in Select(Load("vas_orders.json"), "mall_id", mallId))
+						if ((long)order["pay_time"] + (long)order["time_length"] * 1000 < DateTimeOffset.UtcNow.ToUnixTimeMilliseconds())
+							orders.Add(order);
 					return PddReply("vas_order_search_response", new JObject { ["total"] = orders.Count, ["result"] = Page(orders, form["page"], form["page_size"]) });
 			}
 			return method.StartsWith("pdd.goods.cps.") ? CpsUnit(method, form, mallId) : null;

@@ -70,12 +70,8 @@ namespace PlatformServer
 				case "taobao.sellercats.list.get":
 					return PddReply(root, new JObject { ["seller_cats"] = Select(Load("tb_sellercats.json"), "nick", form["nick"] ?? (string)account["owner_name"]) });
 				case "taobao.vas.subscribe.get":
-					// 服务订购：数据目录里没有订购记录，一律未订购
-					JArray subscribes = new JArray();
-					foreach (JObject s in Select(Load("vas_subscribes.json"), "nick", form["nick"]))
-						if ((string)s["article_code"] == form["article_code"])
-							subscribes.Add(s);
-					return PddReply(root, new JObject { ["article_user_subscribes"] = subscribes });
+					// 服务订购（计费）：一律未订购
+					return PddReply(root, new JObject { ["article_user_subscribes"] = new JArray() });
 			}
 			if (!method.StartsWith("taobao.item."))
 				return TopError(22, "Invalid method", "isv.invalid-method:" + method);
