@@ -81,7 +81,7 @@ namespace PddZhuli.Tests
             Assert.Equal(0, item.Upload_state);
             OrderListService service = new OrderListService(new OrderListDao());
             Assert.Equal(skus, service.getSkuByItemId(item.Id).Count);
-            Assert.All(service.getSkuByItemId(item.Id), s => Assert.True(decimal.Parse(s.Price) > 0 || url.Contains("taobao")));
+            Assert.All(service.getSkuByItemId(item.Id), s => Assert.True(decimal.Parse(s.Price) > 0));
             var imgs = service.getImgByItemId(item.Id);
             Assert.Equal(pictures, imgs.Count);
             Assert.All(imgs, i => Assert.True(File.Exists(i.Url) && i.Url.StartsWith(item.picPath)));
