@@ -24,12 +24,13 @@ namespace PddZhuli.Tests
         readonly List<HttpListener> _listeners = new List<HttpListener>();
         readonly string _vendorData;
         readonly string _platformRoot;
+        readonly string _platformData;
 
         public ShopJobTests()
         {
             _vendorData = Serve(Renrafen.CommonUtil.AppConfig.GetConfig("Url", "Host", "/Api"), "data", dir => new VendorServer.Program(dir).Serve(_listeners[0]));
             _platformRoot = new Uri(TELBEVEL.ApiConfig.Gateway).GetLeftPart(UriPartial.Authority) + "/";
-            Serve(_platformRoot, "platform", dir => new PlatformServer.Program(dir).Serve(_listeners[1]));
+            _platformData = Serve(_platformRoot, "platform", dir => new PlatformServer.Program(dir).Serve(_listeners[1]));
 
             ObjectGetter.Container = ContainerBuilderFactory.GetContainerBuilderFromAssebly(Host).Build();
             IProgramPresenter program = ObjectGetter.GetPresenter<IProgramPresenter>();
@@ -38,7 +39,7 @@ namespace PddZhuli.Tests
                 null, new[] { Activator.CreateInstance(Host.GetType("DbSchemaUpdater.DbUpdater"), true) }, null);
             dbUpdater.GetType().GetMethod("UpdateDb").Invoke(dbUpdater, new object[] { null, null });
             using (Session session = new Session())
-                session.ExecuteNonQuery("delete from sys_shop where username in ('demo_pdd', 'demo_tb')");
+                session.ExecuteNonQuery("delete from sys_shop where username in ('demo_pdd', 'demo_tb', 'demo_vd')");
 
             // the start's base-data update: the platforms come from the vendor's stand-in
             object updater = Activator.CreateInstance(Host.GetType("SysBaseData.BaseDataUpdater"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
@@ -236,6 +237,25 @@ namespace PddZhuli.Tests
                 shop = db.GetFristEntityByWhere<Sys_shop>("username={0}", "demo_tb");
             Assert.Equal(1, shop.Sysid);
             Assert.Equal(new[] { "新品上架", "热销推荐" }, Renrafen.ToolBox.Tool.ToolServer.ShopData.GetShopSortsByShopId(shop.Id).Select(t => t.Sortname));
+        }
+            // a Weidian shop, added as a tool asks for it (IShopData.AddNewVDianShop): the 阅读宝 code pasted carries the code of
+        // Weidian's authorize page, which the vendor's verify handler exchanges for the shop's token; the token checked on its orders
+        [Fact]
+        public void AWeidianShopIsAddedWithTheTokenTheVendorGetsForItsCode()
+        {
+            string link = AuthorizeLink("YOUR_VD_APP_KEY", "demo_vd");
+            string code = link.Substring(link.IndexOf("code=") + 5).Split('&')[0];
+            Assert.True(WithAnswers(() => Renrafen.ToolBox.Tool.ToolServer.ShopData.AddNewVDianShop(), form =>
+            {
+                ((Control)Field(form, "txtAccount")).Text = "demo_vd";
+                ((Control)Field(form, "txtAuthCode")).Text = "http://127.0.0.1:8090/AdShop.aspx?mode=codevalue&code=PddMallDM" + code;
+                form.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            }));
+            Sys_shop shop;
+            using (Session db = new Session())
+                shop = db.GetFristEntityByWhere<Sys_shop>("username={0}", "demo_vd");
+            Assert.Equal(18, shop.Sysid);
+            Assert.Contains(Renrafen.CommonUtil.RijndaelCrypt.DecryptTo(shop.Authcode), File.ReadAllText(Path.Combine(_platformData, "tokens.json")));
         }
             // the token upkeep (ShopTokenManager): a PDD shop whose token runs out within the hour gets a new one from its refresh
         // token when a tool asks for its client, kept in sys_shop and in the vendor's escrow

@@ -581,10 +581,10 @@ namespace ShopAuthorization
 		{
 			string ae = "";
 			
-			string af = "https://msopapi-im.pinduoduo.com/sppOpenApp" + ae + "/api/op/app_authorize?response_type=code&client_id=YOUR_CLIENT_ID&state=123";
+			string af = PddAppInfo.AuthorizeHost + "/sppOpenApp" + ae + "/api/op/app_authorize?response_type=code&client_id=YOUR_CLIENT_ID&state=123";
 			if (noExclusiveLinkCheckBox.Checked)
 			{
-				af = "https://msopapi-im.pinduoduo.com/sppOpenApp" + "/api/op/app_authorize?response_type=code&client_id=YOUR_CLIENT_ID&theme=boost_up&state=123";
+				af = PddAppInfo.AuthorizeHost + "/sppOpenApp" + "/api/op/app_authorize?response_type=code&client_id=YOUR_CLIENT_ID&theme=boost_up&state=123";
 			}
 			
 			return af;
@@ -1136,7 +1136,7 @@ namespace ShopAuthorization
 			{
 				ae = "https://mms.pinduoduo.com/open.html?response_type=code&client_id=YOUR_COUPON_CLIENT_ID&redirect_uri=http://auth-callback.example&state=12345";
 			}
-			UrlUtil.OpenUrlUseDefaultBrowser(ae);
+			UrlUtil.OpenUrlUseDefaultBrowser(TELBEVEL.ApiConfig.interfaceUrl(ae));
 		}
 	}
 }

@@ -319,7 +319,7 @@ namespace ShopAuthorization3
 
         private void llblApplyAuth_Click(object sender, EventArgs e)
         {
-            var url = "https://oauth.taobao.com/authorize?response_type=code&redirect_uri=" + _shopurl;
+            var url = Settings2.TaobaoSetting.PreInstallAuthUrl + Settings2.RuntimeSettings.PrimaryValue() + "&redirect_uri=" + _shopurl;
             UrlUtil.OpenUrlUseDefaultBrowser(url);
         }
 

@@ -1,6 +1,6 @@
 // Stand-in for the vendor's servers (not to be had): sign-in, the tool catalogue and upgrade files, messages, error logs,
 // usage analytics and the relay to Taobao's open platform (server time only), answered from the JSON files of its data
-// folder and from what it is sent (and the PDD shops' token escrow). It is a sign-in stand-in, not a licence server: every order, expiry or licence
+// folder and from what it is sent (and the PDD shops' token escrow, the Weidian shops' codes exchanged for their tokens). It is a sign-in stand-in, not a licence server: every order, expiry or licence
 // question is answered unpaid/expired.
 using System;
 using System.Collections.Generic;
@@ -79,7 +79,7 @@ namespace VendorServer
 				context.Response.OutputStream.Write(answer, 0, answer.Length);
 				return;
 			}
-			if (context.Request.HttpMethod == "GET")
+			if (context.Request.HttpMethod == "GET" && !path.EndsWith(".ashx"))
 			{
 				SendFile(context, path);
 				return;
@@ -236,6 +236,8 @@ namespace VendorServer
 					if (form["method"] == "taobao.time.get")
 						return new JObject { ["time_get_response"] = new JObject { ["time"] = DateTime.Now.ToString(TimeFormat) } }.ToString();
 					return RelayToTaobao(form);
+				case "PDDPlatAccountVerifyHandlerV2.ashx":
+					return VdianLoginInfo(form["authCode"] ?? "", form["AppKey"]);
 				default:
 					return Error("404", "没有该接口：" + method);
 			}
@@ -243,6 +245,25 @@ namespace VendorServer
 
 		/// <summary>淘宝开放平台的地址（此机上的平台替身）</summary>
 		public static string TaobaoGateway = "http://127.0.0.1:8068/router/rest";
+
+		/// <summary>微店开放平台的地址（此机上的平台替身）</summary>
+		public static string VdianGateway = "http://127.0.0.1:8068/vdian";
+
+		/// <summary>微店店铺的阅读宝授权码（客户端送来 PddMallDM 里 PddMa 之后的部分，DM 之后是微店授权页发的码）：换成微店的令牌，
+		/// 令牌在 ERR.errorMsg，有效期在 expires_in 和 expiresInReadable；码无效时答“授权码为空”</summary>
+		static string VdianLoginInfo(string authCode, string appKey)
+		{
+			string code = authCode.Substring(authCode.IndexOf("DM") + 2);
+			JObject token;
+			using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
+				token = JObject.Parse(client.DownloadString(VdianGateway + "/oauth2/access_token?grant_type=authorization_code&appkey=" + Uri.EscapeDataString(appKey ?? "")
+					+ "&code=" + Uri.EscapeDataString(code)))["result"] as JObject;
+			if (token == null)
+				return new JObject { ["root"] = new JObject { ["isSucess"] = 1, ["result"] = "授权码为空或已失效" } }.ToString();
+			int expiresIn = (int)token["expire_in"];
+			return new JObject { ["root"] = new JObject { ["isSucess"] = 0 }, ["ERR"] = new JObject { ["errorMsg"] = token["access_token"], ["expires_in"] = expiresIn,
+				["expiresInReadable"] = DateTime.Now.AddSeconds(expiresIn).ToString(TimeFormat) } }.ToString();
+		}
 
 		/// <summary>转给淘宝：客户端的会话是店铺令牌加签名（sign 或 ShopLookup2、ShopCheckService 的前缀，和分钟数）的十六进制，还原出令牌</summary>
 		static string RelayToTaobao(NameValueCollection form)

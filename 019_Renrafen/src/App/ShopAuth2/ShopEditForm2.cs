@@ -237,7 +237,7 @@ namespace App.ShopAuth2
 
             string moduleName = AppConfig.GlobalSettings.GetProductName();
             string pwd = AppConfig.GlobalSettings.GetAppSecret();
-            string verifesUrl = "http://api.shopassist.example/PDDPlatAccountVerifyHandlerV2.ashx?";
+            string verifesUrl = Renrafen.CommonUtil.AppConfig.GetConfig("Url", "Host", "/Api") + "PDDPlatAccountVerifyHandlerV2.ashx?";
             verifesUrl = UrlUtil.AddParmToUrl(verifesUrl, "AppKey", moduleName);
             verifesUrl = UrlUtil.AddParmToUrl(verifesUrl, "AppSecret", pwd);
             verifesUrl = UrlUtil.AddParmToUrl(verifesUrl, "authCode", authCode);
