@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.DbEntity;
@@ -16,7 +17,12 @@ namespace jalrero.PDDZhuliItem.View
         private ComboBox[] cmbSorts = new ComboBox[4];
 
         public BatchEditShopAndCatView()
-            : base("批量修改商品类目与上传店铺")
+            : this("批量修改商品类目与上传店铺")
+        {
+        }
+
+        protected BatchEditShopAndCatView(string title)
+            : base(title)
         {
             IList<Bean> shopList = new List<Bean>();
             foreach (Sys_shop shop in ToolServer.ShopData.GetShopsBySys(new int[] { 26 }))
@@ -46,6 +52,7 @@ namespace jalrero.PDDZhuliItem.View
         public int ShopId
         {
             get { return DataConvert.ToInt(ComboValue(cmbShop)); }
+            set { cmbShop.SelectedItem = cmbShop.Items.Cast<Bean>().FirstOrDefault(bean => bean.Value == DataConvert.ToString(value)); }
         }
 
         /// <summary>

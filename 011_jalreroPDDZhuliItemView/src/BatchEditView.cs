@@ -81,9 +81,17 @@ namespace jalrero.PDDZhuliItem.View
 
         public DialogResult ShowEdit()
         {
-            ClientSize = new Size(440, _top + 50);
-            DialogButtons.Add(this, _top + 10);
+            AddButtons();
             return ShowDialog();
+        }
+
+        /// <summary>
+        /// 对话框随所加的行定高，末尾加上确定、取消按钮
+        /// </summary>
+        protected Button AddButtons()
+        {
+            ClientSize = new Size(440, _top + 50);
+            return DialogButtons.Add(this, _top + 10);
         }
     }
 }

@@ -90,13 +90,16 @@ namespace PddZhuli.Tests
             Assert.Equal(properties, new PDDItemService(new PDDItemDao()).getPropertyByItemId(item.Id).Count);
         }
 
-        // the list screen's collect dialog: two URLs of two sites add two rows to the list
+        // the list screen's collect dialog: two URLs of two sites, with the shop and category chosen, add two rows to the
+        // list, both in that shop and category
         [Fact]
         public void TheCollectDialogAddsARowForEachUrl()
         {
+            string[] urls = { "https://item.jd.com/8001.html", "https://www.wsy.com/item/9001.html" };
             using (Form form = new Form { Width = 1200, Height = 700 })
             {
                 OpenTool(form);
+                ItemToolTests.ShopWithSorts("抓取测试店");
                 Control tool = form.Controls[0];
                 DataGridView grid = Controls(tool).OfType<DataGridView>().Single();
                 int rows = grid.Rows.Count;
@@ -109,7 +112,10 @@ namespace PddZhuli.Tests
                     if (dialog != null)
                     {
                         timer.Stop();
-                        Controls(dialog).OfType<TextBox>().Single().Text = "https://item.jd.com/8001.html\r\nhttps://www.wsy.com/item/9001.html";
+                        ItemToolTests.Choose((ComboBox)dialog.Controls["cmbShop"], "抓取测试店");
+                        ItemToolTests.Choose((ComboBox)dialog.Controls["cmbSort1"], "服饰箱包");
+                        ItemToolTests.Choose((ComboBox)dialog.Controls["cmbSort3"], "T恤");
+                        dialog.Controls["txtUrls"].Text = string.Join("\r\n", urls);
                         ((Button)dialog.AcceptButton).PerformClick();
                     }
                 };
@@ -117,6 +123,11 @@ namespace PddZhuli.Tests
                 collect.PerformClick();
                 Application.DoEvents();
                 Assert.Equal(rows + 2, grid.Rows.Count);
+                foreach (string url in urls)
+                {
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["colProductId"].Value == Find(url).Id);
+                    Assert.Equal(new object[] { "抓取测试店", "服饰箱包>>女装>>T恤" }, new[] { row.Cells["colShop"].Value, row.Cells["colProductCategory"].Value });
+                }
             }
         }
 
@@ -181,7 +192,7 @@ namespace PddZhuli.Tests
                     if (dialog != null)
                     {
                         timer.Stop();
-                        ComboBox fromShop = Controls(dialog).OfType<ComboBox>().First();
+                        ComboBox fromShop = (ComboBox)dialog.Controls["cmbFromShop"];
                         fromShop.SelectedIndex = fromShop.Items.Cast<Renrafen.CommonUtil.Bean>().ToList().FindIndex(b => b.Name == shopName);
                         Controls(dialog).OfType<Button>().Single(b => b.Text == "读取商品").PerformClick();
                         listed = Controls(dialog).OfType<CheckedListBox>().Single().Items.Cast<Renrafen.CommonUtil.Bean>().Select(b => b.Name).ToList();

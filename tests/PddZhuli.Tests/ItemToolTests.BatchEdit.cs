@@ -45,9 +45,23 @@ namespace PddZhuli.Tests
             return (T)dialog.Controls[name];
         }
 
-        static void Choose(ComboBox combo, string text)
+        internal static void Choose(ComboBox combo, string text)
         {
             combo.SelectedItem = combo.Items.Cast<object>().First(i => i.ToString() == text);
+        }
+
+        // a PDD shop with its categories: 服饰箱包 > 女装 > 连衣裙, T恤; 食品保健
+        internal static Sys_shop ShopWithSorts(string name)
+        {
+            using (Session session = new Session())
+            {
+                Sys_shop shop = Shop(session, name);
+                session.ExecuteNonQuery("update sys_shop set isdelete=0 where id=" + shop.Id);
+                session.ExecuteNonQuery("delete from pdd_sort where shopid=" + shop.Id);
+                foreach (object[] sort in new[] { new object[] { 1, "服饰箱包", 0, 1 }, new object[] { 11, "女装", 1, 2 }, new object[] { 111, "连衣裙", 11, 3 }, new object[] { 112, "T恤", 11, 3 }, new object[] { 2, "食品保健", 0, 1 } })
+                    session.Insert(new Pdd_sort { Shopid = shop.Id, Cat_id = (int)sort[0], Cat_name = (string)sort[1], Parent_cat_id = (int)sort[2], Level = (int)sort[3] });
+                return shop;
+            }
         }
 
         static List<int> Select(DataGridView grid, params string[] names)
@@ -180,15 +194,7 @@ namespace PddZhuli.Tests
         public void ShopAndCategoryGoToTheSelectedItems()
         {
             StartHost();
-            Sys_shop shop;
-            using (Session session = new Session())
-            {
-                shop = Shop(session, "类目测试店");
-                session.ExecuteNonQuery("update sys_shop set isdelete=0 where id=" + shop.Id);
-                session.ExecuteNonQuery("delete from pdd_sort where shopid=" + shop.Id);
-                foreach (object[] sort in new[] { new object[] { 1, "服饰箱包", 0, 1 }, new object[] { 11, "女装", 1, 2 }, new object[] { 111, "连衣裙", 11, 3 }, new object[] { 112, "T恤", 11, 3 }, new object[] { 2, "食品保健", 0, 1 } })
-                    session.Insert(new Pdd_sort { Shopid = shop.Id, Cat_id = (int)sort[0], Cat_name = (string)sort[1], Parent_cat_id = (int)sort[2], Level = (int)sort[3] });
-            }
+            Sys_shop shop = ShopWithSorts("类目测试店");
             Sp_pddItem a = Item(3, "甲", 0, "10"), b = Item(3, "乙", 0, "10"), c = Item(3, "丙", 0, "10");
             using (Form form = new Form { Width = 1200, Height = 700 })
             {
