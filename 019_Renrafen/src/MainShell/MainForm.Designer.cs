@@ -323,7 +323,7 @@ namespace MainShell
             }
             else
             {
-                this.panelControl2.Width = this.Width - this.panelControl2.Left;
+                this.panelControl2.Width = this.Width - 560;
             }
         }
         /// <summary>

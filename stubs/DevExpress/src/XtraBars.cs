@@ -70,8 +70,6 @@ namespace DevExpress.XtraBars
 
 	public class BarLargeButtonItem : BarButtonItem
 	{
-		Size minSize;
-
 		public BarLargeButtonItem()
 		{
 			TextImageRelation = TextImageRelation.ImageAboveText;
@@ -81,17 +79,13 @@ namespace DevExpress.XtraBars
 		public bool ActAsDropDown { get; set; }
 		public BarButtonStyle ButtonStyle { get; set; }
 		public string Description { get; set; }
+		public Size MinSize { get; set; }
+
 		// the item is at least MinSize, as DevExpress lays it out (the bar is as tall as its large buttons)
-		public Size MinSize
+		public override Size GetPreferredSize(Size constrainingSize)
 		{
-			get { return minSize; }
-			set
-			{
-				minSize = value;
-				Size size = GetPreferredSize(Size.Empty);
-				AutoSize = false;
-				Size = new Size(Math.Max(size.Width, value.Width), Math.Max(size.Height, value.Height));
-			}
+			Size size = base.GetPreferredSize(constrainingSize);
+			return new Size(Math.Max(size.Width, MinSize.Width), Math.Max(size.Height, MinSize.Height));
 		}
 
 		public SuperToolTip SuperTip
@@ -218,7 +212,7 @@ namespace DevExpress.XtraBars
 		{
 			Size size = base.GetPreferredSize(proposedSize);
 			foreach (ToolStripItem item in Items)
-				size.Height = Math.Max(size.Height, item.Height + item.Margin.Vertical + Padding.Vertical);
+				size.Height = Math.Max(size.Height, item.GetPreferredSize(Size.Empty).Height + item.Margin.Vertical + Padding.Vertical);
 			return size;
 		}
 

@@ -26,6 +26,11 @@ namespace DevExpress.XtraEditors
 
 	public class XtraForm : Form
 	{
+		// DevExpress's forms are drawn in its default font, Tahoma 8.25pt (Debian's fonts-wine serves Tahoma): autoscaling starts from it
+		public XtraForm()
+		{
+			Font = new Font("Tahoma", 8.25f);
+		}
 	}
 
 	public class XtraUserControl : UserControl
