@@ -55,6 +55,10 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
         private int _threadCount;
         private long _itemRate;
         /// <summary>
+        /// 正在运行的批量处理线程
+        /// </summary>
+        private Thread oThread;
+        /// <summary>
         /// 全部商品列表
         /// </summary>
         private IList<Sp_pddItem> ItemList = new List<Sp_pddItem>();
@@ -109,6 +113,17 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
             if (_timer != null)
             {
                 _timer.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 关闭工具时停止正在运行的批量处理
+        /// </summary>
+        public void Stop()
+        {
+            if (oThread != null && oThread.IsAlive)
+            {
+                oThread.Abort();
             }
         }
 
@@ -485,7 +500,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
             //保存
             goodIdAndInfoDic = new Dictionary<string, string>();
             //创建线程下载
-            Thread oThread = new Thread(new ParameterizedThreadStart(OnSaleThread));
+            oThread = new Thread(new ParameterizedThreadStart(OnSaleThread));
             oThread.IsBackground = true;
             oThread.Start(selectGoodList);
             Application.DoEvents();
@@ -869,7 +884,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
             //保存
             goodIdAndInfoDic = new Dictionary<string, string>();
             //创建线程下载
-            Thread oThread = new Thread(new ParameterizedThreadStart(SetGoodsCpsUnitThread));
+            oThread = new Thread(new ParameterizedThreadStart(SetGoodsCpsUnitThread));
             oThread.IsBackground = true;
             oThread.Start(selectGoodList);
             Application.DoEvents();
@@ -1094,7 +1109,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
             //保存
             goodIdAndInfoDic = new Dictionary<string, string>();
             //创建线程下载
-            Thread oThread = new Thread(new ParameterizedThreadStart(OffSaleThread));
+            oThread = new Thread(new ParameterizedThreadStart(OffSaleThread));
             oThread.IsBackground = true;
             oThread.Start(selectGoodList);
             Application.DoEvents();
@@ -1702,7 +1717,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
             object[] parms = { selectGoodList, mall_id, creator, creator_id };
             goodIdAndInfoDic = new Dictionary<string, string>();
             //创建线程下载
-            Thread oThread = new Thread(new ParameterizedThreadStart(DelGoodsThread));
+            oThread = new Thread(new ParameterizedThreadStart(DelGoodsThread));
             oThread.IsBackground = true;
             oThread.Start(parms);
             Application.DoEvents();

@@ -3,6 +3,5 @@ namespace jalrero.PDDZhuliCreatVideo.IDao
     public interface IToolDao
     {
         void AddvideoStatus();
-        void UpdateShipTemplateName();
     }
 }

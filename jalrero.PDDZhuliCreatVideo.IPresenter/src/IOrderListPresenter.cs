@@ -6,6 +6,7 @@ namespace jalrero.PDDZhuliCreatVideo.IPresenter
     public interface IOrderListPresenter
     {
         void Start();
+        void Stop();
         Sp_pddItem GetItemById(string goodid);
         Sp_pddItem UpdateItem(Sp_pddItem item);
         IList<Sp_pddItem> GetItemsByInfo(int shopid, int status, string goodsName, string videoStatus);

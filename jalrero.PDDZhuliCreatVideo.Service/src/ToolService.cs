@@ -1,5 +1,3 @@
-using System;
-using System.Threading;
 using jalrero.PDDZhuliCreatVideo.IDao;
 using jalrero.PDDZhuliCreatVideo.IService;
 using Renrafen.ToolBox.Common;
@@ -11,23 +9,11 @@ namespace jalrero.PDDZhuliCreatVideo.Service
         private IToolDao _dao;
         public ToolService(IToolDao dao) { _dao = dao; }
 
+        /// <summary>
+        /// 工具的基础数据：本工具没有要更新的
+        /// </summary>
         public void StartUpdateBaseData()
         {
-            Thread thread = new Thread(new ThreadStart(UpdateBaseData));
-            thread.IsBackground = true;
-            thread.Start();
-        }
-
-        private void UpdateBaseData()
-        {
-            try
-            {
-                _dao.UpdateShipTemplateName();
-            }
-            catch (Exception exception)
-            {
-                Renrafen.CommonUtil.Log.WriteLog("更新快递单模版信息时出现异常", exception);
-            }
         }
 
         public void AddvideoStatus()
