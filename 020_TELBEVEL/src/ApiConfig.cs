@@ -36,7 +36,8 @@ namespace TELBEVEL
         }
 
         /// <summary>
-        /// 接口地址：以“/”开头的路径和商家后台的地址指向配置的商家后台，手机站的地址指向配置的手机站，其余原样返回
+        /// 接口地址：以“/”开头的路径和商家后台的地址指向配置的商家后台，手机站的地址指向配置的手机站，拼多多的其他网站
+        /// （*.pinduoduo.com、*.yangkeduo.com）经 UrlUtil.SiteUrl 指向配置的外站，其余原样返回
         /// </summary>
         public static string interfaceUrl(string key)
         {
@@ -54,6 +55,10 @@ namespace TELBEVEL
             if (key.StartsWith(MobileRoot + "/", StringComparison.OrdinalIgnoreCase))
             {
                 return Mobile + key.Substring(MobileRoot.Length);
+            }
+            if (System.Text.RegularExpressions.Regex.IsMatch(key, @"^https?://[^/]*\.(pinduoduo|yangkeduo)\.com/", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+            {
+                return Renrafen.CommonUtil.UrlUtil.SiteUrl(key);
             }
             return key;
         }

@@ -189,7 +189,7 @@ namespace TELBEVEL
             HttpWebRequest webRequest;
             do
             {
-                webRequest = (HttpWebRequest)WebRequest.Create(url);
+                webRequest = (HttpWebRequest)WebRequest.Create(ApiConfig.interfaceUrl(url));
                 webRequest.Timeout = 15000;
                 webRequest.Method = "GET";
                 if (!string.IsNullOrEmpty(cookie))

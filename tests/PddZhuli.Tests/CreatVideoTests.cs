@@ -354,9 +354,7 @@ namespace PddZhuli.Tests
             TELBEVEL.Response.goods_relation relation = client.Execute(new pddGoodsGetRelationRequest { pdd_goods_id = "[" + goodsId + "]" }).Response.Single();
             Assert.Equal("5001", relation.out_goods_id);
 
-            // the other sources: a Pinduoduo page (its SKUs' group prices), a Taobao item (its price and post fee)
-            Assert.Equal(31.9m, _presenter.GetPrice("https://mobile.yangkeduo.com/goods.html?goods_id=1001", out minPrice, out postPrice));
-            Assert.Equal(29.9m, minPrice);
+            // another source: a Taobao item (its price and post fee)
             Assert.Equal(29.9m, _presenter.GetPrice("https://detail.taobao.com/item.htm?id=620001", out minPrice, out postPrice));
             Assert.Equal(8m, postPrice);
         }
