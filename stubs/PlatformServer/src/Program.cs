@@ -33,41 +33,12 @@ namespace PlatformServer
 		{
 			string host = args.Length > 0 ? args[0] : "127.0.0.1:8068";
 			string dataDir = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform");
-			HttpListener listener = new HttpListener();
-			listener.Prefixes.Add("http://" + host + "/");
-			listener.Start();
-			Console.WriteLine("PlatformServer on http://" + host + "/, data in " + dataDir);
-			new Program(dataDir).Serve(listener);
+			new Program(dataDir).Serve(StubSupport.HttpServe.Start("PlatformServer", host, dataDir));
 		}
 
 		public void Serve(HttpListener listener)
 		{
-			while (listener.IsListening)
-			{
-				HttpListenerContext context;
-				try
-				{
-					context = listener.GetContext();
-				}
-				catch (HttpListenerException)
-				{
-					return;
-				}
-				catch (ObjectDisposedException)
-				{
-					return;
-				}
-				try
-				{
-					Handle(context);
-				}
-				catch (Exception ex)
-				{
-					Console.WriteLine(ex);
-					context.Response.StatusCode = 500;
-				}
-				context.Response.Close();
-			}
+			StubSupport.HttpServe.Serve(listener, Handle);
 		}
 
 		/// <summary>一次请求：路径、查询串、表单（urlencoded、JSON 或分段）、上传的文件和 cookie</summary>

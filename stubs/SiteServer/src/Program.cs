@@ -28,37 +28,12 @@ namespace SiteServer
 		{
 			string host = args.Length > 0 ? args[0] : "127.0.0.1:8095";
 			string dataDir = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sites");
-			HttpListener listener = new HttpListener();
-			listener.Prefixes.Add("http://" + host + "/");
-			listener.Start();
-			Console.WriteLine("SiteServer on http://" + host + "/, data in " + dataDir);
-			new Program(dataDir).Serve(listener);
+			new Program(dataDir).Serve(StubSupport.HttpServe.Start("SiteServer", host, dataDir));
 		}
 
 		public void Serve(HttpListener listener)
 		{
-			while (listener.IsListening)
-			{
-				HttpListenerContext context;
-				try
-				{
-					context = listener.GetContext();
-				}
-				catch (HttpListenerException)
-				{
-					return;
-				}
-				try
-				{
-					Handle(context);
-				}
-				catch (Exception ex)
-				{
-					Console.WriteLine(ex);
-					context.Response.StatusCode = 500;
-				}
-				context.Response.Close();
-			}
+			StubSupport.HttpServe.Serve(listener, Handle);
 		}
 
 		void Handle(HttpListenerContext context)

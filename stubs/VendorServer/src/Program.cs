@@ -35,37 +35,12 @@ namespace VendorServer
 		{
 			string host = args.Length > 0 ? args[0] : "127.0.0.1:8090";
 			string dataDir = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-			HttpListener listener = new HttpListener();
-			listener.Prefixes.Add("http://" + host + "/");
-			listener.Start();
-			Console.WriteLine("VendorServer on http://" + host + "/, data in " + dataDir);
-			new Program(dataDir).Serve(listener);
+			new Program(dataDir).Serve(StubSupport.HttpServe.Start("VendorServer", host, dataDir));
 		}
 
 		public void Serve(HttpListener listener)
 		{
-			while (listener.IsListening)
-			{
-				HttpListenerContext context;
-				try
-				{
-					context = listener.GetContext();
-				}
-				catch (HttpListenerException)
-				{
-					return;
-				}
-				try
-				{
-					Handle(context);
-				}
-				catch (Exception ex)
-				{
-					Console.WriteLine(ex);
-					context.Response.StatusCode = 500;
-				}
-				context.Response.Close();
-			}
+			StubSupport.HttpServe.Serve(listener, Handle);
 		}
 
 		void Handle(HttpListenerContext context)
