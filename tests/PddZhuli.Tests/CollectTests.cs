@@ -4,7 +4,6 @@ using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Threading;
 using System.Windows.Forms;
 using jalrero.PDDZhuliItem.Common;
 using jalrero.PDDZhuliItem.Dao;
@@ -19,15 +18,7 @@ namespace PddZhuli.Tests
     // the sites' stand-in, started on the address that App.config's CatchSites names
     public class SitesFixture : IDisposable
     {
-        readonly HttpListener _listener = new HttpListener();
-
-        public SitesFixture()
-        {
-            _listener.Prefixes.Add(ConfigurationManager.AppSettings["CatchSites"] + "/");
-            _listener.Start();
-            string sites = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sites");
-            new Thread(() => new SiteServer.Program(sites).Serve(_listener)) { IsBackground = true }.Start();
-        }
+        readonly HttpListener _listener = StandIn.Start(ConfigurationManager.AppSettings["CatchSites"] + "/", new SiteServer.Program(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sites")).Serve);
 
         public void Dispose()
         {
@@ -140,18 +131,9 @@ namespace PddZhuli.Tests
         // account signed in on the authorize page, kept as the shop dialog keeps it
         static HttpListener[] StartPlatform(string account, string appKey, string codeName, int sysId, string shopName)
         {
-            string platformData = Path.Combine(Path.GetTempPath(), "platform-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(platformData);
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform")))
-                File.Copy(file, Path.Combine(platformData, Path.GetFileName(file)));
             string gateway = ConfigurationManager.AppSettings["TopGateway"];
-            HttpListener platform = new HttpListener(), relay = new HttpListener();
-            platform.Prefixes.Add(new Uri(TELBEVEL.ApiConfig.Gateway).GetLeftPart(UriPartial.Authority) + "/");
-            platform.Start();
-            new Thread(() => new PlatformServer.Program(platformData).Serve(platform)) { IsBackground = true }.Start();
-            relay.Prefixes.Add(gateway.Substring(0, gateway.LastIndexOf('/') + 1));
-            relay.Start();
-            new Thread(() => new VendorServer.Program(Path.GetTempPath()).Serve(relay)) { IsBackground = true }.Start();
+            HttpListener platform = StandIn.Start(new Uri(TELBEVEL.ApiConfig.Gateway).GetLeftPart(UriPartial.Authority) + "/", new PlatformServer.Program(StandIn.CopyData("platform")).Serve);
+            HttpListener relay = StandIn.Start(gateway.Substring(0, gateway.LastIndexOf('/') + 1), new VendorServer.Program(Path.GetTempPath()).Serve);
 
             HttpWebRequest authorize = (HttpWebRequest)WebRequest.Create(platform.Prefixes.First() + "open.html?response_type=code&client_id=" + appKey + "&state=1");
             authorize.Method = "POST";

@@ -29,9 +29,9 @@ namespace PddZhuli.Tests
     // stand-in; the sites' stand-in for source pages
     public class CreatVideoFixture : IDisposable
     {
-        readonly HttpListener _platform = new HttpListener();
-        readonly HttpListener _sites = new HttpListener();
-        readonly HttpListener _vendor = new HttpListener();
+        readonly HttpListener _platform;
+        readonly HttpListener _sites;
+        readonly HttpListener _vendor;
         public readonly string Root;
         public readonly string Token;
         public readonly int ShopId;
@@ -39,27 +39,10 @@ namespace PddZhuli.Tests
 
         public CreatVideoFixture()
         {
-            string dataDir = Path.Combine(Path.GetTempPath(), "platform-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dataDir);
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform")))
-                File.Copy(file, Path.Combine(dataDir, Path.GetFileName(file)));
             Root = new Uri(ApiConfig.Gateway).GetLeftPart(UriPartial.Authority) + "/";
-            _platform.Prefixes.Add(Root);
-            _platform.Start();
-            new Thread(() => new PlatformServer.Program(dataDir).Serve(_platform)) { IsBackground = true }.Start();
-            _sites.Prefixes.Add(ConfigurationManager.AppSettings["CatchSites"] + "/");
-            _sites.Start();
-            new Thread(() => new SiteServer.Program(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sites")).Serve(_sites)) { IsBackground = true }.Start();
-            string vendorData = Path.Combine(Path.GetTempPath(), "vendor-" + Guid.NewGuid().ToString("N"));
-            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(vendorData + file.Substring(source.Length)));
-                File.Copy(file, vendorData + file.Substring(source.Length));
-            }
-            _vendor.Prefixes.Add(AppConfig.GetConfig("Url", "Host", "/Api"));
-            _vendor.Start();
-            new Thread(() => new VendorServer.Program(vendorData).Serve(_vendor)) { IsBackground = true }.Start();
+            _platform = StandIn.Start(Root, new PlatformServer.Program(StandIn.CopyData("platform")).Serve);
+            _sites = StandIn.Start(ConfigurationManager.AppSettings["CatchSites"] + "/", new SiteServer.Program(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sites")).Serve);
+            _vendor = StandIn.Start(AppConfig.GetConfig("Url", "Host", "/Api"), new VendorServer.Program(StandIn.CopyData("data")).Serve);
 
             Assembly host = Assembly.Load("Renrafen");
             ObjectGetter.Container = ContainerBuilderFactory.GetContainerBuilderFromAssebly(host).Build();

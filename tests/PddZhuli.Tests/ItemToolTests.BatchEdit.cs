@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using jalrero.PDDZhuliItem.Dao;
 using jalrero.PDDZhuliItem.DbEntity;
@@ -83,17 +82,11 @@ namespace PddZhuli.Tests
         // logistics templates given; a PDD shop of that token
         static HttpListener StartPlatform(Session session, string shopName, string templates, out Sys_shop shop)
         {
-            string dataDir = Path.Combine(Path.GetTempPath(), "platform-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dataDir);
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform")))
-                File.Copy(file, Path.Combine(dataDir, Path.GetFileName(file)));
+            string dataDir = StandIn.CopyData("platform");
             File.WriteAllText(Path.Combine(dataDir, "tokens.json"), "[{\"owner_id\":\"700001\",\"access_token\":\"batch-token\",\"expires_at\":4102444800}]");
             if (templates != null)
                 File.WriteAllText(Path.Combine(dataDir, "logistics_templates.json"), templates);
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add(new Uri(TELBEVEL.ApiConfig.Gateway).GetLeftPart(UriPartial.Authority) + "/");
-            listener.Start();
-            new Thread(() => new PlatformServer.Program(dataDir).Serve(listener)) { IsBackground = true }.Start();
+            HttpListener listener = StandIn.Start(new Uri(TELBEVEL.ApiConfig.Gateway).GetLeftPart(UriPartial.Authority) + "/", new PlatformServer.Program(dataDir).Serve);
             session.ExecuteNonQuery("delete from sys_shop where name='" + shopName + "'");
             shop = session.Insert(new Sys_shop { Name = shopName, Sysid = 26, Username = shopName, Isdelete = 0, Istmall = 1, UserId = 700001, Appkey = "batch-token", R2_expires_in = DateTime.Now.AddDays(1) });
             return listener;

@@ -4,7 +4,6 @@ using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading;
 using TELBEVEL;
 using TELBEVEL.Request;
 using TELBEVEL.Response;
@@ -17,19 +16,13 @@ namespace PddZhuli.Tests
     [Collection("ObjectGetter")]
     public class PlatformServerTests : IDisposable
     {
-        readonly HttpListener _listener = new HttpListener();
+        readonly HttpListener _listener;
         readonly string _root;
 
         public PlatformServerTests()
         {
-            string dataDir = Path.Combine(Path.GetTempPath(), "platform-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dataDir);
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform")))
-                File.Copy(file, Path.Combine(dataDir, Path.GetFileName(file)));
             _root = new Uri(ApiConfig.Gateway).GetLeftPart(UriPartial.Authority) + "/";
-            _listener.Prefixes.Add(_root);
-            _listener.Start();
-            new Thread(() => new PlatformServer.Program(dataDir).Serve(_listener)) { IsBackground = true }.Start();
+            _listener = StandIn.Start(_root, new PlatformServer.Program(StandIn.CopyData("platform")).Serve);
         }
 
         public void Dispose()

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Renrafen.DataUtil;
 using Renrafen.ToolBox.Common;
@@ -28,9 +27,11 @@ namespace PddZhuli.Tests
 
         public ShopJobTests()
         {
-            _vendorData = Serve(Renrafen.CommonUtil.AppConfig.GetConfig("Url", "Host", "/Api"), "data", dir => new VendorServer.Program(dir).Serve(_listeners[0]));
+            _vendorData = StandIn.CopyData("data");
+            _listeners.Add(StandIn.Start(Renrafen.CommonUtil.AppConfig.GetConfig("Url", "Host", "/Api"), new VendorServer.Program(_vendorData).Serve));
             _platformRoot = new Uri(TELBEVEL.ApiConfig.Gateway).GetLeftPart(UriPartial.Authority) + "/";
-            _platformData = Serve(_platformRoot, "platform", dir => new PlatformServer.Program(dir).Serve(_listeners[1]));
+            _platformData = StandIn.CopyData("platform");
+            _listeners.Add(StandIn.Start(_platformRoot, new PlatformServer.Program(_platformData).Serve));
 
             ObjectGetter.Container = ContainerBuilderFactory.GetContainerBuilderFromAssebly(Host).Build();
             IProgramPresenter program = ObjectGetter.GetPresenter<IProgramPresenter>();
@@ -52,25 +53,6 @@ namespace PddZhuli.Tests
         {
             foreach (HttpListener listener in _listeners)
                 listener.Close();
-        }
-
-        // a stand-in on its address, with a copy of its data folder
-        string Serve(string prefix, string data, Action<string> serve)
-        {
-            string dataDir = Path.Combine(Path.GetTempPath(), data + "-" + Guid.NewGuid().ToString("N"));
-            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, data);
-            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-            {
-                string copy = Path.Combine(dataDir, file.Substring(source.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                File.Copy(file, copy);
-            }
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add(prefix);
-            listener.Start();
-            _listeners.Add(listener);
-            new Thread(() => serve(dataDir)) { IsBackground = true }.Start();
-            return dataDir;
         }
 
         // the merchant signs in on the platform's authorize page and copies the link it comes back to

@@ -6,7 +6,6 @@ using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using jalrero.PDDZhuliItem.Dao;
 using jalrero.PDDZhuliItem.DbEntity;
@@ -28,9 +27,9 @@ namespace PddZhuli.Tests
     [Collection("ObjectGetter")]
     public class UploadTests : IDisposable
     {
-        readonly HttpListener _listener = new HttpListener();
-        readonly HttpListener _vendor = new HttpListener();
-        readonly string _dataDir = Path.Combine(Path.GetTempPath(), "platform-" + Guid.NewGuid().ToString("N"));
+        readonly HttpListener _listener;
+        readonly HttpListener _vendor;
+        readonly string _dataDir = StandIn.CopyData("platform");
         readonly string _root = new Uri(ApiConfig.Gateway).GetLeftPart(UriPartial.Authority) + "/";
         readonly OrderListService _service = new OrderListService(new OrderListDao());
         readonly List<string> _messages = new List<string>();
@@ -38,16 +37,9 @@ namespace PddZhuli.Tests
 
         public UploadTests()
         {
-            Directory.CreateDirectory(_dataDir);
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform")))
-                File.Copy(file, Path.Combine(_dataDir, Path.GetFileName(file)));
-            _listener.Prefixes.Add(_root);
-            _listener.Start();
-            new Thread(() => new PlatformServer.Program(_dataDir).Serve(_listener)) { IsBackground = true }.Start();
+            _listener = StandIn.Start(_root, new PlatformServer.Program(_dataDir).Serve);
             // the vendor's stand-in answers the blacklist from its data
-            _vendor.Prefixes.Add(Renrafen.CommonUtil.AppConfig.GetConfig("AppSetting", "Url", "BlackList"));
-            _vendor.Start();
-            new Thread(() => new VendorServer.Program(_dataDir).Serve(_vendor)) { IsBackground = true }.Start();
+            _vendor = StandIn.Start(Renrafen.CommonUtil.AppConfig.GetConfig("AppSetting", "Url", "BlackList"), new VendorServer.Program(_dataDir).Serve);
             ItemToolTests.StartHost();
         }
 

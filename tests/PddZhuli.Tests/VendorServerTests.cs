@@ -24,24 +24,16 @@ namespace PddZhuli.Tests
     // the vendor server's stand-in, started on this machine with a copy of its data, reached through Renrafen.ApiClient
     public class VendorServerTests : IDisposable
     {
-        readonly HttpListener _listener = new HttpListener();
+        readonly HttpListener _listener;
         readonly string _url;
         readonly string _dataDir;
 
         public VendorServerTests()
         {
-            _dataDir = Path.Combine(Path.GetTempPath(), "vendor-" + Guid.NewGuid().ToString("N"));
-            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(_dataDir + file.Substring(source.Length)));
-                File.Copy(file, _dataDir + file.Substring(source.Length));
-            }
+            _dataDir = StandIn.CopyData("data");
             // the address the program signs in at (App.config Url/Host "/Api"), served by the stand-in
             _url = Renrafen.CommonUtil.AppConfig.GetConfig("Url", "Host", "/Api");
-            _listener.Prefixes.Add(_url);
-            _listener.Start();
-            new Thread(() => new VendorServer.Program(_dataDir).Serve(_listener)) { IsBackground = true }.Start();
+            _listener = StandIn.Start(_url, new VendorServer.Program(_dataDir).Serve);
         }
 
         public void Dispose()
