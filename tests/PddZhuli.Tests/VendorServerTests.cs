@@ -221,7 +221,11 @@ namespace PddZhuli.Tests
             Assert.Contains(served, f => f.Name == "jalrero.PDDZhuliItem.Register.dll");
             // a failed download says why only in the program's log (UpgradeTask.Run): shown with the failure
             string log = Path.Combine(Renrafen.CommonUtil.AppConfig.CurrentDomainDirectory, "Log", DateTime.Now.ToString("yyyy-MM-dd") + ".log");
-            Assert.True(File.Exists(Path.Combine(folder, served[0].Name)), File.Exists(log) ? File.ReadAllText(log).Substring(Math.Max(0, File.ReadAllText(log).Length - 4000)) : "no log");
+            if (!File.Exists(Path.Combine(folder, served[0].Name)))
+            {
+                string text = File.Exists(log) ? File.ReadAllText(log) : "no log";
+                Assert.Fail(text.Substring(Math.Max(0, text.Length - 4000)));
+            }
             foreach (FileBean file in served)
                 Assert.Equal(file.Md5, Renrafen.CommonUtil.MD5Crypt.Encrypt(File.ReadAllBytes(Path.Combine(folder, file.Name))));
             Assert.Equal("1.0.0.1", version().Curver);
