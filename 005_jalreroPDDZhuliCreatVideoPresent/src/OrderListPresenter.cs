@@ -268,6 +268,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
 
                         Thread os = new Thread(new ParameterizedThreadStart(DownIoadItem));
                         os.IsBackground = true;
+                        AddThread();
                         os.Start(item);
                     }
                     System.Threading.Thread.Sleep(500);
@@ -287,7 +288,6 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
         /// <param name="obj"></param>
         private void DownIoadItem(object obj)
         {
-            AddThread();
             try
             {
                 GoodItem item = obj as GoodItem;

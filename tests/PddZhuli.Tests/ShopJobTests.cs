@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -199,7 +199,8 @@ namespace PddZhuli.Tests
                 Assert.Equal(session.GetFristEntityByWhere<Sys_shopSort>("shopid={0}", 990001).Id, Assert.Single(sorts));
         }
             // a Taobao shop, added as a tool asks for it (IShopData.AddNewTBShop): the session from the Taobao authorize page, the
-        // seller checked through the vendor's TOP relay, and the new shop's base data (its seller categories) downloaded
+        // seller checked through the vendor's TOP relay, and the new shop's base data (seller and picture categories, delivery
+        // templates, after-sale services) downloaded
         [Fact]
         public void ATaobaoShopIsCheckedSavedAndGetsItsSellerCategories()
         {
@@ -219,6 +220,12 @@ namespace PddZhuli.Tests
                 shop = db.GetFristEntityByWhere<Sys_shop>("username={0}", "demo_tb");
             Assert.Equal(1, shop.Sysid);
             Assert.Equal(new[] { "新品上架", "热销推荐" }, Renrafen.ToolBox.Tool.ToolServer.ShopData.GetShopSortsByShopId(shop.Id).Select(t => t.Sortname));
+            using (Session db = new Session())
+            {
+                Assert.Equal(new[] { "宝贝图片", "主图" }, db.GetEntityListByWhere<Sys_pictureCategory>("shopid={0}", shop.Id).Select(c => c.Categoryname));
+                Assert.Equal("全国包邮", Assert.Single(db.GetEntityListByWhere<Sys_shopShip>("shopid={0}", shop.Id)).Name);
+                Assert.Equal("七天无理由退换货", Assert.Single(db.GetEntityListByWhere<Sys_ShopAfterSaleShip>("shopid={0}", shop.Id)).Name);
+            }
         }
             // a Weidian shop, added as a tool asks for it (IShopData.AddNewVDianShop): the 阅读宝 code pasted carries the code of
         // Weidian's authorize page, which the vendor's verify handler exchanges for the shop's token; the token checked on its orders

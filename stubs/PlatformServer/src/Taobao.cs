@@ -1,7 +1,7 @@
 // Taobao open platform (TOP) stand-in, reached through the vendor's TOP relay (VendorServer hands on every method but
 // the time to /router/rest here, the shop's session decoded): the seller of a session, the seller's items (on sale, in
-// stock, one item, added, updated, listed, delisted, deleted), the seller's shop categories, and the service
-// subscriptions (none: nothing is bought). Answers are in the shape the Top.Api client reads ({"x_response": {...}},
+// stock, one item, added, updated, listed, delisted, deleted), the seller's shop categories, picture-space categories,
+// delivery templates and after-sale services, and the service subscriptions (none: nothing is bought). Answers are in the shape the Top.Api client reads ({"x_response": {...}},
 // lists flat).
 using System;
 using System.Collections.Specialized;
@@ -69,6 +69,13 @@ namespace PlatformServer
 					return PddReply(root, new JObject { ["item"] = new JObject { ["num_iid"] = item["num_iid"], ["created"] = item["created"] } });
 				case "taobao.sellercats.list.get":
 					return PddReply(root, new JObject { ["seller_cats"] = Select(Load("tb_sellercats.json"), "nick", form["nick"] ?? (string)account["owner_name"]) });
+				// 店铺基础资料：卖家的图片空间分类、运费模板、售后服务，各在自己的数据文件里
+				case "taobao.picture.category.get":
+					return PddReply(root, new JObject { ["picture_categories"] = Select(Load("tb_picture_categories.json"), "nick", (string)account["owner_name"]) });
+				case "taobao.delivery.templates.get":
+					return PddReply(root, new JObject { ["delivery_templates"] = Select(Load("tb_delivery_templates.json"), "nick", (string)account["owner_name"]) });
+				case "taobao.aftersale.get":
+					return PddReply(root, new JObject { ["after_sales"] = Select(Load("tb_aftersales.json"), "nick", (string)account["owner_name"]) });
 				case "taobao.vas.subscribe.get":
 					// 服务订购（计费）：一律未订购
 					return PddReply(root, new JObject { ["article_user_subscribes"] = new JArray() });
