@@ -278,6 +278,7 @@ internal static class ShopTokenManager
         {
             var request = GetWebRequest(url, "POST");
             request.ContentType = "application/x-www-form-urlencoded";
+            request.ContentLength = 0;
             request.Timeout = 15 * 1000;
             var response = (System.Net.HttpWebResponse)request.GetResponse();
 
