@@ -1,8 +1,8 @@
 // Taobao open platform (TOP) stand-in, reached through the vendor's TOP relay (VendorServer hands on every method but
 // the time to /router/rest here, the shop's session decoded): the seller of a session, the seller's items (on sale, in
 // stock, one item, added, updated, listed, delisted, deleted), the seller's shop categories, picture-space categories,
-// delivery templates and after-sale services, and the service subscriptions (none: nothing is bought). Answers are in the shape the Top.Api client reads ({"x_response": {...}},
-// lists flat).
+// delivery templates and after-sale services, and the service subscriptions (none: nothing is bought). Answers are in
+// the shape the Top.Api client reads ({"x_response": {...}}, lists flat).
 using System;
 using System.Collections.Specialized;
 using Newtonsoft.Json.Linq;
