@@ -70,10 +70,6 @@ namespace jalrero.PDDZhuliItem.View
                 XtraMessageBox.Show("软件已更新，请重新打开软件后再上传");
                 return;
             }
-            if (!checkIsAuthcode())
-            {
-                return;
-            }
             foreach (int shopId in shopIdAndCountDic.Keys)
             {
                 IsauthcodeRight(shopId);

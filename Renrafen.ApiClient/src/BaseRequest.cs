@@ -95,7 +95,7 @@ namespace Renrafen.ApiClient
 				{
 					if (sb.Length > 0)
 						sb.Append('&');
-					sb.Append(Uri.EscapeDataString(item.Key)).Append('=').Append(Uri.EscapeDataString(item.Value));
+					sb.Append(Uri.EscapeDataString(item.Key)).Append('=').Append(Renrafen.CommonUtil.UrlUtil.EscapeDataString(item.Value));
 				}
 				byte[] btBodys = Encoding.UTF8.GetBytes(sb.ToString());
 				httpWebRequest.ContentLength = btBodys.Length;

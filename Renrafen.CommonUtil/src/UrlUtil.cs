@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Text;
 using System.Text.RegularExpressions;
 
 namespace Renrafen.CommonUtil
@@ -51,6 +52,24 @@ namespace Renrafen.CommonUtil
         {
             url = RemoveParmFromUrl(url, parmName);
             return url + (url.IndexOf('?') >= 0 ? "&" : "?") + parmName + "=" + parmValue;
+        }
+
+        /// <summary>
+        /// 同 Uri.EscapeDataString，值多长都可以：Mono 的 Uri.EscapeDataString 不接受 65520 个字符以上的串（如 base64 的视频），分段转义
+        /// </summary>
+        public static string EscapeDataString(string value)
+        {
+            StringBuilder escaped = new StringBuilder();
+            for (int start = 0, length; start < value.Length; start += length)
+            {
+                length = System.Math.Min(32000, value.Length - start);
+                if (char.IsHighSurrogate(value[start + length - 1]) && start + length < value.Length)
+                {
+                    length++;
+                }
+                escaped.Append(System.Uri.EscapeDataString(value.Substring(start, length)));
+            }
+            return escaped.ToString();
         }
 
         public static string RemoveParmFromUrl(string url, string parmName)

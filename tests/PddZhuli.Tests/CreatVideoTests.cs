@@ -254,19 +254,23 @@ namespace PddZhuli.Tests
             return stream.ToArray();
         }
 
-        // 上传本地视频: the chosen file is uploaded and set as the goods' carousel video; the local file is removed
+        // 上传本地视频: the chosen file, of a few hundred KB, reaches the platform whole and is set as the goods' carousel video;
+        // the local file is removed
         [Fact]
         public void LocalVideoIsUploadedAndSetOnTheGoods()
         {
             string goodsId = AddGoods("本地视频T恤");
             Sp_pddItem item = Download(goodsId);
             item.Video = Path.Combine(Path.GetTempPath(), "local-" + Guid.NewGuid().ToString("N") + ".mp4");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sites", "cloud.video.taobao.com", "play", "620001", "video.mp4"), item.Video);
+            byte[] video = new byte[300 * 1024];
+            new Random().NextBytes(video);
+            File.WriteAllBytes(item.Video, video);
             string local = item.Video;
             _presenter.UploadVideo(new List<Sp_pddItem> { item });
             item = _presenter.GetItemById(goodsId);
             Assert.Equal("上传成功", item.ErrorMsg);
             Assert.False(File.Exists(local));
+            Assert.Equal(video, new WebClient().DownloadData(item.Video));
             Sp_pddItem again = Download(goodsId);
             Assert.Equal("101", again.VideoStatus);
             Assert.Equal(item.Video, again.Video);

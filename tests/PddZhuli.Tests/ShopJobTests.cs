@@ -135,7 +135,9 @@ namespace PddZhuli.Tests
             Assert.Contains("\"demo_pdd\"", File.ReadAllText(Path.Combine(_vendorData, "pddtokens.json")));
             DataGridView grid = (DataGridView)Field(Field(startPage, "m_ToolHomeView"), "shopGrid");
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Tag == shop.Id);
-            Assert.Equal("拼多多", row.Cells["sysNameColumn"].Value);
+            // platform, account and name, each under its header
+            Assert.Equal(new[] { "平台 拼多多", "店铺账号 demo_pdd", "店铺名称 演示店" },
+                new[] { "sysNameColumn", "SysName", "ShopName" }.Select(c => grid.Columns[c].HeaderText + " " + row.Cells[c].Value));
             Assert.Equal("未订购", row.Cells["OrderState"].Value);
         }
 

@@ -49,7 +49,8 @@ namespace PddZhuli.Tests
             _vendor.Close();
         }
 
-        // the PDD shop saved as the shop dialog saves it: the token from the merchant's authorization, the refresh token encrypted
+        // the PDD shop saved as the shop dialog saves it: the token from the merchant's authorization, the refresh token encrypted,
+        // the mall flag set (ShopEditForm2)
         Sys_shop Shop()
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_root + "open.html?response_type=code&client_id=YOUR_CLIENT_ID&state=1");
@@ -66,7 +67,7 @@ namespace PddZhuli.Tests
             using (Session session = new Session())
             {
                 session.ExecuteNonQuery("delete from sys_shop where username='demo_pdd'");
-                _shop = session.Insert(new Sys_shop { Name = "上传测试店", Sysid = 26, Username = "demo_pdd", UserId = 700001, Isdelete = 0, Appkey = token.Response.access_token,
+                _shop = session.Insert(new Sys_shop { Name = "上传测试店", Sysid = 26, Username = "demo_pdd", UserId = 700001, Isdelete = 0, Istmall = 1, Appkey = token.Response.access_token,
                     Appsecret = RijndaelCrypt.EncryptTo(token.Response.refresh_token), R2_expires_in = DateTime.Now.AddDays(30) });
             }
             ToolServer.ConfigData.SetUserConfig("700001", "isProbation", "uploadCount", "0");
@@ -127,14 +128,14 @@ namespace PddZhuli.Tests
             return ToolServer.Pdd.Item.GetGoods(new GetGoodsRequest { page = "1", pageSize = "20" }, _shop.Id).Response.Goods;
         }
 
-        // 上传商品: the two items go to the shop with their pictures and spec ids, the shop then lists them,
+        // 上传商品: the two items (a dress, a T-shirt) go to the shop with their pictures and spec ids, the shop then lists them,
         // and the items are uploaded with the goods ids the platform gave them
         [Fact]
         public void CollectedItemsAreUploadedToTheShop()
         {
             Shop();
             Sp_pddItem shirt = Collect("纯棉连衣裙 夏", "红色", "蓝色");
-            Sp_pddItem skirt = Collect("雪纺连衣裙", "白色");
+            Sp_pddItem skirt = CollectIn("112", "纯棉T恤", "白色");
             using (Form form = new Form { Width = 1200, Height = 700 })
             {
                 OrderListView view = ItemToolTests.OpenTool(form);
@@ -142,7 +143,7 @@ namespace PddZhuli.Tests
             }
             Assert.Equal(new[] { "上传完成：成功2条，失败0条。" }, _messages);
             IList<GoodItem> goods = ShopGoods();
-            Assert.Equal(new[] { "纯棉连衣裙 夏", "雪纺连衣裙" }, goods.Select(g => g.GoodsName).OrderBy(n => n).ToArray());
+            Assert.Equal(new[] { "纯棉T恤", "纯棉连衣裙 夏" }, goods.Select(g => g.GoodsName).OrderBy(n => n).ToArray());
             foreach (Sp_pddItem item in new[] { shirt, skirt })
             {
                 Sp_pddItem uploaded = _service.GetSpItem(item.Id);

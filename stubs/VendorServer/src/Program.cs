@@ -254,7 +254,7 @@ namespace VendorServer
 			}
 			StringBuilder query = new StringBuilder();
 			foreach (string key in form.AllKeys)
-				query.Append(query.Length > 0 ? "&" : "").Append(Uri.EscapeDataString(key)).Append('=').Append(Uri.EscapeDataString(form[key] ?? ""));
+				query.Append(query.Length > 0 ? "&" : "").Append(WebUtility.UrlEncode(key)).Append('=').Append(WebUtility.UrlEncode(form[key] ?? ""));
 			try
 			{
 				using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
