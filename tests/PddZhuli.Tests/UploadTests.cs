@@ -134,24 +134,24 @@ namespace PddZhuli.Tests
         public void CollectedItemsAreUploadedToTheShop()
         {
             Shop();
-            Sp_pddItem shirt = Collect("纯棉连衣裙 夏", "红色", "蓝色");
-            Sp_pddItem skirt = CollectIn("112", "纯棉T恤", "白色");
+            Sp_pddItem dress = Collect("纯棉连衣裙 夏", "红色", "蓝色");
+            Sp_pddItem tShirt = CollectIn("112", "纯棉T恤", "白色");
             using (Form form = new Form { Width = 1200, Height = 700 })
             {
                 OrderListView view = ItemToolTests.OpenTool(form);
-                Click(view, "tsUpload_Click", shirt, skirt);
+                Click(view, "tsUpload_Click", dress, tShirt);
             }
             Assert.Equal(new[] { "上传完成：成功2条，失败0条。" }, _messages);
             IList<GoodItem> goods = ShopGoods();
             Assert.Equal(new[] { "纯棉T恤", "纯棉连衣裙 夏" }, goods.Select(g => g.GoodsName).OrderBy(n => n).ToArray());
-            foreach (Sp_pddItem item in new[] { shirt, skirt })
+            foreach (Sp_pddItem item in new[] { dress, tShirt })
             {
                 Sp_pddItem uploaded = _service.GetSpItem(item.Id);
                 Assert.Equal(1, uploaded.Upload_state);
                 Assert.Equal(goods.Single(g => g.GoodsName == item.Goods_name).GoodsId, uploaded.commitId);
                 Assert.Single(_service.GetUploadInfoList(_shop.Id, "1", item.Goods_name));
             }
-            Assert.All(_service.getSpecByItemId(shirt.Id), spec => Assert.False(string.IsNullOrEmpty(spec.SpecId)));
+            Assert.All(_service.getSpecByItemId(dress.Id), spec => Assert.False(string.IsNullOrEmpty(spec.SpecId)));
             Assert.Equal("2", ToolServer.ConfigData.GetUserConfig("700001", "isProbation", "uploadCount", ""));
         }
 
