@@ -32,8 +32,8 @@ namespace Renrafen.DataUtil
             if (parms == null || sql == null)
                 return;
 
-            //"?"参数按出现的次序即{0}、{1}……
-            if (optResSql.IndexOf("{0}") < 0)
+            //"?"参数按出现的次序即{0}、{1}……；不带参数的语句照原样使用
+            if (parms.Length > 0 && optResSql.IndexOf("{0}") < 0)
             {
                 string[] pieces = optResSql.Split('?');
                 for (int i = 1; i < pieces.Length; i++)

@@ -60,7 +60,7 @@ namespace PddZhuli.Tests
             return item;
         }
 
-        // a collected item is stored, found by the list screen's search and read back by the edit screen
+        // a collected item is stored, found by the list screen's search (a keyword may hold "?") and read back by the edit screen
         [Fact]
         public void CollectedItemIsListedAndReadBackForEditing()
         {
@@ -71,6 +71,8 @@ namespace PddZhuli.Tests
             Assert.Equal(item.Id, orderList.GetItems(3, 0, "T恤 纯棉").Single().Id);
             Assert.Empty(orderList.GetItems(3, 1, ""));
             Assert.Empty(orderList.GetItems(3, 0, "衬衫"));
+            Sp_pddItem oats = Collect(orderList, "Oats? 燕麦片", 0);
+            Assert.Equal(oats.Id, orderList.GetItems(3, 0, "Oats?").Single().Id);
 
             PDDItemService edit = new PDDItemService(new PDDItemDao());
             Assert.Equal("纯棉T恤 男款", edit.GetSpItem(item.Id).Goods_name);
