@@ -77,7 +77,7 @@ namespace FileDownload
         for (; runningParts > 3 && finishedParts.Count != partCount && isDownloading; Thread.Sleep(1000))
         {
         }
-        ++runningParts;
+        Interlocked.Increment(ref runningParts);
         SegmentedDownloader.PartDownloadHandler handler = new PartDownloadHandler(DownloadPart);
         handler.BeginInvoke(file, url, from, to, index + 1, true, new AsyncCallback(OnPartDownloaded), handler);
       }
@@ -176,7 +176,8 @@ namespace FileDownload
         }
         else
         {
-          finishedParts[segment.PartIndex()] = segment;
+          lock (finishedParts)
+            finishedParts[segment.PartIndex()] = segment;
           if (finishedParts.Count == partCount)
             isDownloading = false;
         }
@@ -191,7 +192,7 @@ namespace FileDownload
         {
         }
       }
-      --runningParts;
+      Interlocked.Decrement(ref runningParts);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
