@@ -165,7 +165,7 @@ namespace CatchTaobaoSDK
                             {
                                 TBLog.WriteLog("宝贝" + onlineKey + "第" + (replayNum + 1) + "次请求失败正在请求！");
                                 replayNum = replayNum + 1;
-                                GetItemResponsePella(onlineKey, tryNum, isSnatchPromoPrice, out price, out num, replayNum);
+                                return GetItemResponsePella(onlineKey, tryNum, isSnatchPromoPrice, out price, out num, replayNum);
                             }
                         }
                         if (itemJsonEntity != null)
@@ -242,7 +242,7 @@ namespace CatchTaobaoSDK
                                 long newnum = NumSum(body.SkuList, resContent);
                                 if (newnum != 0)
                                 {
-                                    num = 0;
+                                    num = newnum;
                                 }
                             }
                             if (itemJsonEntity.data != null && itemJsonEntity.data.apiStack != null && itemJsonEntity.data.apiStack.Count >= 1)
@@ -273,7 +273,7 @@ namespace CatchTaobaoSDK
                                 TBLog.WriteLog("宝贝" + onlineKey + "第" + (replayNum + 1) + "次请求失败正在请求！");
                                 System.Threading.Thread.Sleep(30000);
                                 replayNum = replayNum + 1;
-                                GetItemResponsePella(onlineKey, tryNum, isSnatchPromoPrice, out price, out num, replayNum);
+                                return GetItemResponsePella(onlineKey, tryNum, isSnatchPromoPrice, out price, out num, replayNum);
                             }
                         }
                     }
