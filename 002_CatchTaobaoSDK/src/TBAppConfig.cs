@@ -147,7 +147,7 @@ namespace CatchTaobaoSDK
             xDoc.Load(filename);
             bool sectionFind = false;
             //查找，是否存在sectionGroup
-            XmlNodeList sectionGroupList = SelectNodes(xDoc, "/configuration/*");
+            XmlNodeList sectionGroupList = SelectNodes(xDoc, "/configuration/configSections/sectionGroup");
             XmlNode sectionGroupNode = null;
             foreach (XmlNode node in sectionGroupList)
             {
@@ -159,7 +159,12 @@ namespace CatchTaobaoSDK
             }
             if (!sectionFind)
             {
-                XmlNode xNodeRoot = SelectSingleNode(xDoc, "/configuration");
+                XmlNode xNodeRoot = SelectSingleNode(xDoc, "/configuration/configSections");
+                if (xNodeRoot == null)
+                {
+                    xNodeRoot = xDoc.CreateNode(XmlNodeType.Element, "configSections", "");
+                    xDoc.DocumentElement.PrependChild(xNodeRoot);
+                }
                 sectionGroupNode = xDoc.CreateNode(XmlNodeType.Element, "sectionGroup", "");
 
                 XmlAttribute xa = xDoc.CreateAttribute("name");
@@ -357,7 +362,7 @@ namespace CatchTaobaoSDK
             xDoc.Load(filename);
             bool sectionFind = false;
             //查找，是否存在sectionGroup
-            XmlNodeList sectionGroupList = SelectNodes(xDoc, "/configuration/*");
+            XmlNodeList sectionGroupList = SelectNodes(xDoc, "/configuration/configSections/sectionGroup");
             XmlNode sectionGroupNode = null;
             foreach (XmlNode node in sectionGroupList)
             {
