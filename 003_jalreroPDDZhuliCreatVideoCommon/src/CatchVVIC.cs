@@ -127,7 +127,7 @@ namespace jalrero.PDDZhuliCreatVideo.Common
                     }
                 }
                 entity.goodsContentImgList = imgList;
-                foreach (String img in imgList)
+                foreach (String img in imgList.Distinct())
                 {
                     if (img.IndexOf("http") < 0 && entity.goodsContent.IndexOf(img) >= 0)
                     {

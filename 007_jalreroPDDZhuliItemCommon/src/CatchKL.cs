@@ -191,7 +191,7 @@ namespace jalrero.PDDZhuliItem.Common
                 }
                 entity.goodsContentImgList = picList;
 
-                foreach (string temp in picList)
+                foreach (string temp in System.Linq.Enumerable.Distinct(picList))
                 {
                     if (temp.IndexOf("http") < 0)
                     {
