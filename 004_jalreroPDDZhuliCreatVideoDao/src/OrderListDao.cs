@@ -40,7 +40,7 @@ namespace jalrero.PDDZhuliCreatVideo.Dao
 
             if (!string.IsNullOrEmpty(goodsName))
             {//模糊查询
-                var safeName = goodsName.Replace("'", "''");
+                var safeName = goodsName.Replace("\\", "\\\\").Replace("'", "''");
                 where = where + " and (Goods_name like '%" + safeName + "%' or Category_name3 like '%" + safeName + "%' or commitId like '%" + safeName + "%')";
             }
             if (checkSameName)
@@ -57,7 +57,7 @@ namespace jalrero.PDDZhuliCreatVideo.Dao
 
         public IList<Sp_pddItem> GetItemsByGoodsName(string goodsName)
         {
-            var sql = "Goods_name = '" + (goodsName ?? string.Empty).Replace("'", "''") + "'";
+            var sql = "Goods_name = '" + (goodsName ?? string.Empty).Replace("\\", "\\\\").Replace("'", "''") + "'";
             return Session.GetEntityListByWhere<Sp_pddItem>(sql);
         }
 

@@ -27,7 +27,7 @@ namespace jalrero.PDDZhuliItem.Dao
     {
         private static string EscapeSql(string value)
         {
-            return value == null ? null : value.Replace("'", "''");
+            return value == null ? null : value.Replace("\\", "\\\\").Replace("'", "''");
         }
 
         public Sp_pddItem GetSpItem(int id)
