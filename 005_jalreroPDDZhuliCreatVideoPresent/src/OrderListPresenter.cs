@@ -347,10 +347,13 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
                             itemEntity.CatchUrl = "https://detail.taobao.com/item.htm?id=" + goodsRes.Response[0].out_goods_id;
                         }
 
-                        if (!ItemCommitidList.Contains(itemEntity.commitId))
+                        lock (_lockObj)
                         {
-                            ItemCommitidList.Add(itemEntity.commitId);
-                            ItemList.Add(itemEntity);
+                            if (!ItemCommitidList.Contains(itemEntity.commitId))
+                            {
+                                ItemCommitidList.Add(itemEntity.commitId);
+                                ItemList.Add(itemEntity);
+                            }
                         }
                     }
                 }
@@ -1196,8 +1199,9 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
                         {
                             if (item.CatchUrl.ToLower().IndexOf("taobao") >= 0 || item.CatchUrl.ToLower().IndexOf("tmall") >= 0)
                             {
-                                string newFile = videoPath + item.Goods_name + item.commitId + System.IO.Path.DirectorySeparatorChar + item.Goods_name + item.commitId + ".mp4";
-                                string newpicpath = videoPath + item.Goods_name + item.commitId;
+                                string safeName = SafeFileName(item.Goods_name);
+                                string newFile = videoPath + safeName + item.commitId + System.IO.Path.DirectorySeparatorChar + safeName + item.commitId + ".mp4";
+                                string newpicpath = videoPath + safeName + item.commitId;
                                 if (!System.IO.Directory.Exists(newpicpath))
                                 {
                                     System.IO.Directory.CreateDirectory(newpicpath);
@@ -1283,6 +1287,19 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
         }
 
 
+        private static string SafeFileName(string name)
+        {
+            if (name == null)
+            {
+                return string.Empty;
+            }
+            foreach (char c in System.IO.Path.GetInvalidFileNameChars())
+            {
+                name = name.Replace(c, '_');
+            }
+            return name;
+        }
+
         /// <summary>
         /// 上传产商品视频
         /// </summary>
@@ -1316,6 +1333,12 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
                             TELBEVEL.Request.pddGoodsDetailGetRequest detailReq = new TELBEVEL.Request.pddGoodsDetailGetRequest();
                             detailReq.GoodsId = item.commitId;
                             TELBEVEL.Response.pddGoodsDetailGetResponse detailRep = ToolServer.Pdd.Item.pddGoodsDetailGet(detailReq, item.ShopId);
+                            if (detailRep == null || detailRep.Response == null)
+                            {
+                                item.ErrorMsg = "获取商品详情失败";
+                                UpdateItem(item);
+                                continue;
+                            }
                             string carousel_gallery = "";
                             carousel_gallery += "[";
                             string detail_gallery = "";
@@ -1528,6 +1551,12 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
                             TELBEVEL.Request.pddGoodsDetailGetRequest detailReq = new TELBEVEL.Request.pddGoodsDetailGetRequest();
                             detailReq.GoodsId = item.commitId;
                             TELBEVEL.Response.pddGoodsDetailGetResponse detailRep = ToolServer.Pdd.Item.pddGoodsDetailGet(detailReq, item.ShopId);
+                            if (detailRep == null || detailRep.Response == null)
+                            {
+                                item.ErrorMsg = "获取商品详情失败";
+                                UpdateItem(item);
+                                continue;
+                            }
                             string carousel_gallery = "";
                             carousel_gallery += "[";
                             string detail_gallery = "";
