@@ -43,7 +43,7 @@ namespace jalrero.PDDZhuliDDJBItem.Dao
         /// <returns>宝贝列表</returns>
         public IList<Sp_pddItem> GetItemsByInfo(int shopid, int status, string goodsName, bool checkSameName, bool hasCatchurl)
         {
-            return GetItemsByInfo(shopid, status, goodsName, false, true, -1);
+            return GetItemsByInfo(shopid, status, goodsName, checkSameName, hasCatchurl, -1);
         }
 
         public IList<Sp_pddItem> GetItemsByInfo(int shopid, int status, string goodsName, bool checkSameName, bool hasCatchurl, int cpsStatus)
