@@ -48,7 +48,8 @@ namespace jalrero.PDDZhuliItem.Common
                 sellList.Add(new JdSellInfo { SkuId = DataConvert.ToLong(skuId), Num = jdNum });
             }
             List<string> ids = sellList.ConvertAll(s => "J_" + s.SkuId);
-            JArray prices = JsonConvert.DeserializeObject<JArray>(Rand.SendRequest("https://p.3.cn/prices/mgets?skuIds=" + string.Join(",", ids)));
+            string priceJson = Rand.SendRequest("https://p.3.cn/prices/mgets?skuIds=" + string.Join(",", ids));
+            JArray prices = (string.IsNullOrEmpty(priceJson) ? null : JsonConvert.DeserializeObject<JArray>(priceJson)) ?? new JArray();
             entity.SkuPropertyDic = new Dictionary<string, List<string>>();
             entity.PropertyPicDic = new Dictionary<string, string>();
             entity.skuList = new List<CatchSku>();
