@@ -150,14 +150,6 @@ namespace jalrero.PDDZhuliCreatVideo.Common
                 stream = rsp.GetResponseStream();
                 reader = new System.IO.StreamReader(stream, encoding);
                 string str=reader.ReadToEnd();
-                if (str.IndexOf("DOCTYPE") < 0 || String.IsNullOrEmpty(str))
-                {
-                    System.Threading.Thread.Sleep(3000);
-                    // 以字符流的方式读取HTTP响应
-                    stream = rsp.GetResponseStream();
-                    reader = new System.IO.StreamReader(stream, encoding);
-                    str = reader.ReadToEnd();
-                }
                 return str;
             }
             finally
@@ -223,6 +215,10 @@ namespace jalrero.PDDZhuliCreatVideo.Common
                         j = k; break;
                     }
 
+                }
+                if (j == 0)
+                {
+                    return "";
                 }
                 string jsonStr= value.Substring(value.IndexOf(beginStr), j - value.IndexOf(beginStr) + 1).Replace(beginStr, "");
 

@@ -562,13 +562,6 @@ namespace jalrero.PDDZhuliCreatVideo.Common
                 stream = rsp.GetResponseStream();
                 reader = new StreamReader(stream, encoding);
                 string str = reader.ReadToEnd();
-                if (str.IndexOf("DOCTYPE") < 0 || string.IsNullOrEmpty(str))
-                {
-                    Thread.Sleep(3000);
-                    stream = rsp.GetResponseStream();
-                    reader = new StreamReader(stream, encoding);
-                    str = reader.ReadToEnd();
-                }
                 return str;
             }
             finally

@@ -41,7 +41,7 @@ namespace jalrero.PDDZhuliItem.Common
                 string goodsDetailContent = getJsonStr(result, "goodsDetailContent:");
                 string skuPropertyList = getJsonArrayStr(result, "skuPropertyList:");
 
-                if (goodsInfoBase != null)
+                if (!string.IsNullOrEmpty(goodsInfoBase))
                 {
                     try
                     {
@@ -376,6 +376,10 @@ namespace jalrero.PDDZhuliItem.Common
                         break;
                     }
                 }
+                if (index == 0)
+                {
+                    return "";
+                }
                 return value.Substring(value.IndexOf(beginStr), index - value.IndexOf(beginStr) + 1).Replace(beginStr, "");
             }
             return "";
@@ -402,6 +406,10 @@ namespace jalrero.PDDZhuliItem.Common
                         index = i;
                         break;
                     }
+                }
+                if (index == 0)
+                {
+                    return "";
                 }
                 return value.Substring(value.IndexOf(beginStr), index - value.IndexOf(beginStr) + 1).Replace(beginStr, "");
             }
@@ -441,13 +449,6 @@ namespace jalrero.PDDZhuliItem.Common
                 stream = rsp.GetResponseStream();
                 reader = new StreamReader(stream, encoding);
                 string str = reader.ReadToEnd();
-                if (str.IndexOf("DOCTYPE") < 0 || string.IsNullOrEmpty(str))
-                {
-                    Thread.Sleep(3000);
-                    stream = rsp.GetResponseStream();
-                    reader = new StreamReader(stream, encoding);
-                    str = reader.ReadToEnd();
-                }
                 return str;
             }
             finally

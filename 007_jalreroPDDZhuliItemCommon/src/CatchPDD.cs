@@ -213,13 +213,6 @@ namespace jalrero.PDDZhuliItem.Common
                 stream = rsp.GetResponseStream();
                 reader = new StreamReader(stream, encoding);
                 string str = reader.ReadToEnd();
-                if (str.IndexOf("DOCTYPE") < 0 || string.IsNullOrEmpty(str))
-                {
-                    Thread.Sleep(3000);
-                    stream = rsp.GetResponseStream();
-                    reader = new StreamReader(stream, encoding);
-                    str = reader.ReadToEnd();
-                }
                 return str;
             }
             finally
@@ -287,6 +280,10 @@ namespace jalrero.PDDZhuliItem.Common
                         index = i;
                         break;
                     }
+                }
+                if (index == 0)
+                {
+                    return "";
                 }
                 return value.Substring(value.IndexOf(beginStr), index - value.IndexOf(beginStr) + 1).Replace(beginStr, "");
             }

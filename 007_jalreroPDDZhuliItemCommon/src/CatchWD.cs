@@ -319,14 +319,6 @@ namespace jalrero.PDDZhuliItem.Common
                 stream = rsp.GetResponseStream();
                 reader = new StreamReader(stream, encoding);
                 string tstr = reader.ReadToEnd();
-                if (tstr.IndexOf("DOCTYPE") < 0 || string.IsNullOrEmpty(tstr))
-                {
-                    Thread.Sleep(3000);
-                    stream = rsp.GetResponseStream();
-                    reader = new StreamReader(stream, encoding);
-                    tstr = reader.ReadToEnd();
-
-                }
                 return tstr;
             }
             finally

@@ -81,13 +81,6 @@ namespace jalrero.PDDZhuliItem.Common
                 reader = new StreamReader(stream, encoding);
 
                 string txt = reader.ReadToEnd();
-                if(txt.IndexOf("DOCTYPE")<0||string.IsNullOrEmpty(txt))
-                {
-                    Thread.Sleep(3000);
-                    stream = rsp.GetResponseStream();
-                    reader = new StreamReader(stream, encoding);
-                    txt = reader.ReadToEnd();
-                }
 
                 return txt;
 
@@ -302,13 +295,6 @@ namespace jalrero.PDDZhuliItem.Common
                 reader = new StreamReader(stream, encoding);
 
                 string txt = reader.ReadToEnd();
-                if (txt.IndexOf("DOCTYPE") < 0 || string.IsNullOrEmpty(txt))
-                {
-                    Thread.Sleep(3000);
-                    stream = rsp.GetResponseStream();
-                    reader = new StreamReader(stream, encoding);
-                    txt = reader.ReadToEnd();
-                }
 
                 return txt;
 
