@@ -93,7 +93,7 @@ namespace jalrero.PDDZhuliItem.Common
                         entity.SkuPropertyDic = dic;
                         entity.propList = null;
                         IList<CatchSku> catchSkus = new List<CatchSku>();
-                        if (obj.result.default_model.sku_properties.sku != null)
+                        if (obj.result.default_model.sku_properties != null && obj.result.default_model.sku_properties.sku != null)
                         {
                             var skuDic = JsonConvert.DeserializeObject<Dictionary<string, SkuArrt>>(obj.result.default_model.sku_properties.sku.ToString());
                             if (obj.result.default_model.sku_properties.attr_list == null)
@@ -225,7 +225,7 @@ namespace jalrero.PDDZhuliItem.Common
                         entity.SkuPropertyDic = dic;
                         entity.propList = null;
                         IList<CatchSku> catchSkus = new List<CatchSku>();
-                        if (obj.result.default_model.sku_properties.sku != null)
+                        if (obj.result.default_model.sku_properties != null && obj.result.default_model.sku_properties.sku != null)
                         {
                             var skuDic = JsonConvert.DeserializeObject<Dictionary<string, SkuArrt>>(obj.result.default_model.sku_properties.sku.ToString());
                             if (obj.result.default_model.sku_properties.attr_list == null)
