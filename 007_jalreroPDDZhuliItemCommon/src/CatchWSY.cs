@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Text.RegularExpressions;
 using jalrero.PDDZhuliItem.DbEntity;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Renrafen.CommonUtil;
 
@@ -14,12 +16,12 @@ namespace jalrero.PDDZhuliItem.Common
         public CatchEntity GetWSYEntity(string url)
         {
             string html = Rand.SendRequest(url);
-            Match data = Regex.Match(html, @"goodsData\s*=\s*(?<json>\{.*\})\s*;", RegexOptions.Singleline);
+            Match data = Regex.Match(html, @"goodsData\s*=\s*(?<json>\{)", RegexOptions.Singleline);
             if (!data.Success)
             {
                 return null;
             }
-            JObject goods = JObject.Parse(data.Groups["json"].Value);
+            JObject goods = JObject.Load(new JsonTextReader(new StringReader(html.Substring(data.Groups["json"].Index))));
             CatchEntity entity = new CatchEntity();
             entity.onlinekey = (string)goods["goods_id"];
             entity.goodsName = (string)goods["goods_name"];
