@@ -98,7 +98,7 @@ namespace jalrero.PDDZhuliItem.Common
                                                 .ToString("yyyy-MM-dd HH:mm:ss");
                                         }
                                         dataRow.CreateCell(j)
-                                            .SetCellValue(name.ToString());
+                                            .SetCellValue(Convert.ToString(name));
                                     }
                                 }
                             }
@@ -165,6 +165,7 @@ namespace jalrero.PDDZhuliItem.Common
                 {
                     IRow firstRow = sheet.GetRow(0);
                     int cellCount = firstRow.LastCellNum; //一行最后一个cell的编号 即总的列数
+                    var columnMap = new Dictionary<int, DataColumn>();
 
                     if (isFirstRowColumn)
                     {
@@ -178,6 +179,7 @@ namespace jalrero.PDDZhuliItem.Common
                                 {
                                     DataColumn column = new DataColumn(cellValue);
                                     data.Columns.Add(column);
+                                    columnMap[i] = column;
                                 }
                             }
                         }
@@ -195,6 +197,7 @@ namespace jalrero.PDDZhuliItem.Common
                                 {
                                     DataColumn column = new DataColumn(name);
                                     data.Columns.Add(column);
+                                    columnMap[i] = column;
                                 }
                             }
                         }
@@ -212,9 +215,9 @@ namespace jalrero.PDDZhuliItem.Common
                             for (var j = row.FirstCellNum; j < cellCount; ++j)
                             {
                                 ICell cell = row.GetCell(j);
-                                if (cell != null)
+                                if (cell != null && columnMap.ContainsKey(j))
                                 {
-                                    dataRow[j] = cell.ToString();
+                                    dataRow[columnMap[j]] = cell.ToString();
                                 }
                             }
                             data.Rows.Add(dataRow);
