@@ -64,6 +64,7 @@ namespace jalrero.PDDZhuliItem.DbEntity.Enum
                     return 1;
                 case "ALIPAY":
                     return 2;
+                case "BANKCARDPAY":
                 case "PBANKCARDPAY":
                     return 3;
                 case "PEERPAY":
