@@ -36,7 +36,7 @@ namespace jalrero.PDDZhuliItem.DbEntity
                 case 2:
                     return "已收货";
                 case 3:
-                    return "配货中";
+                    return "交易成功";
                 case 4:
                     return "交易关闭";
                 case 5:
