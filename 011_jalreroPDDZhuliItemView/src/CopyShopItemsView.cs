@@ -17,6 +17,7 @@ namespace jalrero.PDDZhuliItem.View
         private Func<int, IList<Bean>> _getShopItems;
         private ComboBox cmbFromShop;
         private CheckedListBox lstItems;
+        private int _loadedShopId;
 
         public CopyShopItemsView(string title, int[] sysIds, Func<int, IList<Bean>> getShopItems)
             : base(title)
@@ -45,7 +46,8 @@ namespace jalrero.PDDZhuliItem.View
         private void btnLoad_Click(object sender, EventArgs e)
         {
             lstItems.Items.Clear();
-            foreach (Bean item in _getShopItems(DataConvert.ToInt(ComboValue(cmbFromShop))))
+            _loadedShopId = DataConvert.ToInt(ComboValue(cmbFromShop));
+            foreach (Bean item in _getShopItems(_loadedShopId))
             {
                 lstItems.Items.Add(item, true);
             }
@@ -56,7 +58,7 @@ namespace jalrero.PDDZhuliItem.View
             foreach (Bean item in lstItems.CheckedItems)
             {
                 PDDCommonProperty common = NewCommonProperty();
-                common.fromshopId = DataConvert.ToInt(ComboValue(cmbFromShop));
+                common.fromshopId = _loadedShopId;
                 DicItemonlinekeyAndCommon[item.Value] = common;
             }
         }
