@@ -279,6 +279,10 @@ namespace jalrero.PDDZhuliItem.View
             foreach (int shopId in shopIdAndCountDic.Keys)
             {
                 Sys_shop pddShopEntity = ToolServer.ShopData.GetShopById(shopId);
+                if (pddShopEntity == null)
+                {
+                    continue;
+                }
                 string url = AppConfig.GetConfig("AppSetting", "Url", "BlackList") + "BlackList/CheckBlack?pddAccount=" + pddShopEntity.Username + "&sszgpassword=" + PDDZhuliUtil.GetSszgpassword();
                 string result = PostDataFunc.doGet(url);
                 if (DataConvert.ToBoolean(result))
