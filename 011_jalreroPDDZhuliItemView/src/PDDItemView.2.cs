@@ -850,6 +850,7 @@ namespace jalrero.PDDZhuliItem.View
                                         item.Cells["规格二"].Value = txb.Text;
                                     }
                                 }
+                                txbDic[DataConvert.ToString(txb.Tag)] = txb.Text;
                             }
                             else
                             {
