@@ -84,10 +84,6 @@ namespace UpdateUtil
 				Util.SetFileAttribute(installFullName);  //设置可写
 				BackUpFile(installFullName);
 				string storedFileFullName=GetStoredFileFullName(updateFile);
-				if(installFullName!="" && updateFile.Path=="@System")
-				{
-					installFullName=installFullName+"\\"+updateFile.Name;
-				}
 				CopyFile(storedFileFullName, installFullName);
 				if(updateFile.NeedReg==1)
 				{
@@ -116,7 +112,7 @@ namespace UpdateUtil
 			{
 				if(updateFile.Path.ToLower()=="@system")
 				{
-					installFullName=System.Environment.SystemDirectory;
+					installFullName=System.Environment.SystemDirectory+"\\"+updateFile.Name;
 				}
 				else if (updateFile.Path!= "")
 				{
