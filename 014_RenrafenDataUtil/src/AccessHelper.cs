@@ -243,7 +243,7 @@ namespace Renrafen.DataUtil
                 {
 
                     flag = sql.Substring(index + param.ParameterName.Length, 1);
-                    if (flag == " " || flag == "," || flag == ")")
+                    if (flag == " " || flag == "," || flag == ")" || flag == "\r" || flag == "\n" || flag == "\t" || flag == ";")
                     {
                         if (index > 0)
                         {
@@ -714,6 +714,7 @@ namespace Renrafen.DataUtil
                         isBusying = false;
                         if (oleTrans != null)
                         {
+                            oleTransList.Remove(oleTrans);
                             oleTrans.Dispose();
                         }
                         oleTrans = null;
@@ -754,6 +755,7 @@ namespace Renrafen.DataUtil
                         isBusying = false;
                         if (oleTrans != null)
                         {
+                            oleTransList.Remove(oleTrans);
                             oleTrans.Dispose();
                         }
                         oleTrans = null;
@@ -789,6 +791,10 @@ namespace Renrafen.DataUtil
                     {
                         oleConn.Dispose();
                         oleConn = null;
+                    }
+                    if (oleTrans != null)
+                    {
+                        oleTransList.Remove(oleTrans);
                     }
                     oleTrans = null;
 
@@ -1134,6 +1140,7 @@ namespace Renrafen.DataUtil
         public IList<ForeignKey> GetForeignKeys(string tableName)
         {
             GetForeignKeys();
+            tableName = tableName.Trim().ToLower();
             IList<ForeignKey> keys = null;
             if (tableForeign_Keys.ContainsKey(tableName))
             {
@@ -1193,7 +1200,7 @@ namespace Renrafen.DataUtil
                 }
                 cmd.Connection = oleConn;
 
-                cmd.CommandText = "SELECT * FROM " + tableName;
+                cmd.CommandText = "SELECT * FROM [" + tableName + "]";
                 reader = cmd.ExecuteReader(CommandBehavior.KeyInfo);
 
                 table = reader.GetSchemaTable();
@@ -1372,7 +1379,7 @@ namespace Renrafen.DataUtil
             sql = sql.Trim();
             if (sql.IndexOf("select", StringComparison.CurrentCultureIgnoreCase) == 0)
             {
-                sql = "select 1 from " + tableList[0] + " where exists(" + sql + ")";
+                sql = "select top 1 1 from (" + sql + ") T";
                 int returnValue = DataConvert.ToInt(ExecuteScalar(sql, listParameter));
                 if (returnValue == 1)
                 {
