@@ -1673,6 +1673,7 @@ namespace Renrafen.DataUtil
                         dbHelper.Rollback();
                     }
                     Log.WriteLog(ex);
+                    throw ex;
                 }
             }
             else
