@@ -84,6 +84,8 @@ namespace Renrafen.DataUtil
                         }
 
                     }
+                    optResSql = r.Replace(optResSql, " $1 is null ");
+                    optResSql = optResSql.Replace(preLikStr, "null ");
                 }
             }
         }
@@ -120,7 +122,7 @@ namespace Renrafen.DataUtil
             if (myParm.DbType == System.Data.DbType.DateTime && parmValue != null)
             {
                 DateTime parmDT = DataConvert.ToDateTime(parmValue);
-                if (parmDT < SqlDateTime.MinValue)
+                if (parmDT < SqlDateTime.MinValue.Value)
                 {
                     parmDT = SqlDateTime.MinValue.Value;
                 }

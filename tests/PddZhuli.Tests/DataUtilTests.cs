@@ -53,6 +53,8 @@ namespace PddZhuli.Tests
             {
                 session.Insert(new Pdd_template { Templateid = "t1", Shopid = 7 });
                 Assert.Equal(1, session.GetCount<Pdd_template>(" templatename = {0}", new object[] { null }));
+                Assert.Equal(1, session.GetCount<Pdd_template>(" templatename = {0} or templateid = {0}", new object[] { null }));
+                Assert.Equal(1, session.GetCount<Pdd_template>("shopid={0} and {1} < now()", 7, System.DateTime.MinValue));
                 Assert.ThrowsAny<System.Exception>(() => session.GetCount<Pdd_template>("shopid={0} and type={1}", 7));
             }
         }
