@@ -184,10 +184,12 @@ namespace Renrafen.DataUtil
                 {
                     sql = @"select table_name,column_name,referenced_table_name,referenced_column_name from information_schema.key_column_usage 
                                     where table_name=@tableName
+                                    and table_schema=@tableSchema
                                     and position_in_unique_constraint=1";
 
                     IList<DbParameter> fkParams = new List<DbParameter>();
                     fkParams.Add(new MySqlParameter("@tableName", tabName));
+                    fkParams.Add(new MySqlParameter("@tableSchema", new MySqlConnectionStringBuilder(this._connString).Database));
                     dt = GetDataTable(sql, fkParams);
                     if (null != dt && dt.Rows.Count > 0)
                     {
