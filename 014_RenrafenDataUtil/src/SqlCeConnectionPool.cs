@@ -36,6 +36,7 @@ namespace Renrafen.DataUtil
             {
                 try
                 {
+                    lock (_dicConnectionPool)
                     if (_dicConnectionPool.Count > 0)
                     {
                         //收集需要关闭的连接
@@ -167,6 +168,7 @@ namespace Renrafen.DataUtil
         {
             SqlCeConnectionDecorate conn = null;
             int threadID = Thread.CurrentThread.ManagedThreadId;
+            lock (_dicConnectionPool)
             foreach (KeyValuePair<Thread, IList<SqlCeConnectionDecorate>> item in _dicConnectionPool)
             {
                 if (item.Key.ManagedThreadId == threadID)
@@ -215,6 +217,7 @@ namespace Renrafen.DataUtil
             conn.ClearAllCmd();
 
             int threadID = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            lock (_dicConnectionPool)
             foreach (KeyValuePair<Thread, IList<SqlCeConnectionDecorate>> item in _dicConnectionPool)
             {
                 if (item.Key.ManagedThreadId == threadID)
@@ -252,6 +255,7 @@ namespace Renrafen.DataUtil
             }
 
 
+            lock (_dicConnectionPool)
             {
                 IList<SqlCeConnectionDecorate> lsConn = new List<SqlCeConnectionDecorate>();
                 lsConn.Add(conn);
