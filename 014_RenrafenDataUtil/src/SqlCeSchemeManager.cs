@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Collections;
 
 namespace Renrafen.DataUtil
@@ -28,6 +29,7 @@ namespace Renrafen.DataUtil
         /// 清除数据库结构
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void ClearDbSchema(string connString)
         {
             if (string.IsNullOrEmpty(connString)) { return; }
@@ -63,6 +65,7 @@ namespace Renrafen.DataUtil
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <param name="tables">所有表名</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void AddTables(string connString, IList<string> tables)
         {
             if (string.IsNullOrEmpty(connString)) { return; }
@@ -74,6 +77,7 @@ namespace Renrafen.DataUtil
         /// 是否已收集表
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static bool ContainsTables(string connString)
         {
             if (string.IsNullOrEmpty(connString)) { return false; }
@@ -85,6 +89,7 @@ namespace Renrafen.DataUtil
         /// 获取表
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static IList<string> GetTables(string connString)
         {
             if (string.IsNullOrEmpty(connString)) { return new List<string>(); }
@@ -101,6 +106,7 @@ namespace Renrafen.DataUtil
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <param name="views">所有视图名</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void AddViews(string connString, IList<string> views)
         {
             if (string.IsNullOrEmpty(connString)) { return; }
@@ -112,6 +118,7 @@ namespace Renrafen.DataUtil
         /// 是否已收集视图
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static bool ContainsViews(string connString)
         {
             if (string.IsNullOrEmpty(connString)) { return false; }
@@ -123,6 +130,7 @@ namespace Renrafen.DataUtil
         /// 获取视图
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static IList<string> GetViews(string connString)
         {
             if (string.IsNullOrEmpty(connString)) { return new List<string>(); }
@@ -139,6 +147,7 @@ namespace Renrafen.DataUtil
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <param name="tablePrimaryKeys">表的主键信息</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void AddTablePrimaryKeys(string connString, Hashtable tablePrimaryKeys)
         {
             if (string.IsNullOrEmpty(connString)) { return; }
@@ -150,6 +159,7 @@ namespace Renrafen.DataUtil
         /// 是否已收集表的主键信息
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static bool ContainsTablePrimaryKeys(string connString)
         {
             if (string.IsNullOrEmpty(connString)) { return false; }
@@ -161,6 +171,7 @@ namespace Renrafen.DataUtil
         /// 获取表的主键信息
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static Hashtable GetTablePrimaryKeys(string connString)
         {
             if (string.IsNullOrEmpty(connString)) { return new Hashtable(); }
@@ -177,6 +188,7 @@ namespace Renrafen.DataUtil
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <param name="tableIndexs">表的索引信息</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void AddTableIndexs(string connString, Hashtable tableIndexs)
         {
             if (string.IsNullOrEmpty(connString)) { return; }
@@ -188,6 +200,7 @@ namespace Renrafen.DataUtil
         /// 是否已收集表的索引信息
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static bool ContainsTableIndexs(string connString)
         {
             if (string.IsNullOrEmpty(connString)) { return false; }
@@ -199,6 +212,7 @@ namespace Renrafen.DataUtil
         /// 获取表的索引信息
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static Hashtable GetTableIndexs(string connString)
         {
             if (string.IsNullOrEmpty(connString)) { return new Hashtable(); }
@@ -215,6 +229,7 @@ namespace Renrafen.DataUtil
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <param name="tableColumns">所有表的字段</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void AddTableColumns(string connString, Hashtable tableColumns)
         {
             if (string.IsNullOrEmpty(connString)) { return; }
@@ -226,6 +241,7 @@ namespace Renrafen.DataUtil
         /// 是否已收集表的字段
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static bool ContainsTableColumns(string connString)
         {
             if (string.IsNullOrEmpty(connString)) { return false; }
@@ -237,6 +253,7 @@ namespace Renrafen.DataUtil
         /// 获取表的字段
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static Hashtable GetTableColumns(string connString)
         {
             if (string.IsNullOrEmpty(connString)) { return new Hashtable(); }
@@ -253,6 +270,7 @@ namespace Renrafen.DataUtil
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <param name="tableForeign_Keys">所有表的外键</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void AddTableForeign_Keys(string connString, Hashtable tableForeign_Keys)
         {
             if (string.IsNullOrEmpty(connString)) { return; }
@@ -264,6 +282,7 @@ namespace Renrafen.DataUtil
         /// 是否已收集表的外键
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static bool ContainsTableForeign_Keys(string connString)
         {
             if (string.IsNullOrEmpty(connString)) { return false; }
@@ -275,6 +294,7 @@ namespace Renrafen.DataUtil
         /// 获取表的外键
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static Hashtable GetTableForeign_Keys(string connString)
         {
             if (string.IsNullOrEmpty(connString)) { return new Hashtable(); }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Data.Common;
 
 using MySql.Data.MySqlClient;
@@ -16,6 +17,7 @@ namespace Renrafen.DataUtil.MySql
         /// 清除 数据库对象
         /// </summary>
         /// <param name="connString"></param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void ClearDbSchema(string connString)
         {
             if (String.IsNullOrEmpty(connString))
@@ -41,6 +43,7 @@ namespace Renrafen.DataUtil.MySql
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <param name="tables">表集合</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void AddTables(string connString, IList<string> tables)
         {
             if (String.IsNullOrEmpty(connString))
@@ -54,6 +57,7 @@ namespace Renrafen.DataUtil.MySql
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <returns></returns>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static bool ContainsTables(string connString)
         {
             if (String.IsNullOrEmpty(connString))
@@ -66,6 +70,7 @@ namespace Renrafen.DataUtil.MySql
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <returns></returns>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static IList<string> GetTables(string connString)
         {
             if (String.IsNullOrEmpty(connString))
@@ -85,6 +90,7 @@ namespace Renrafen.DataUtil.MySql
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <param name="views">视图集合</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void AddViews(string connString, IList<string> views)
         {
             if (String.IsNullOrEmpty(connString))
@@ -99,6 +105,7 @@ namespace Renrafen.DataUtil.MySql
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <returns></returns>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static bool ContainsViews(string connString)
         {
             if (String.IsNullOrEmpty(connString))
@@ -113,6 +120,7 @@ namespace Renrafen.DataUtil.MySql
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <returns></returns>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static IList<string> GetViews(string connString)
         {
             if (String.IsNullOrEmpty(connString))
@@ -130,6 +138,7 @@ namespace Renrafen.DataUtil.MySql
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <param name="tablePrimaryKeys">表主键集合</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void AddTablePrimaryKeys(string connString, Hashtable tablePrimaryKeys)
         {
             if (String.IsNullOrEmpty(connString))
@@ -144,6 +153,7 @@ namespace Renrafen.DataUtil.MySql
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <returns></returns>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static bool ContainsTablePrimaryKeys(string connString)
         {
             if (String.IsNullOrEmpty(connString))
@@ -157,6 +167,7 @@ namespace Renrafen.DataUtil.MySql
         /// 获取  指定连接的 表主键集合
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static Hashtable GetTablePrimaryKeys(string connString)
         {
             if (String.IsNullOrEmpty(connString))
@@ -176,6 +187,7 @@ namespace Renrafen.DataUtil.MySql
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <param name="tableIndexs">表索引集合</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void AddTableIndexs(string connString, Hashtable tableIndexs)
         {
             if (String.IsNullOrEmpty(connString))
@@ -190,6 +202,7 @@ namespace Renrafen.DataUtil.MySql
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <returns></returns>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static bool ContainsTableIndexs(string connString)
         {
             if (String.IsNullOrEmpty(connString))
@@ -203,6 +216,7 @@ namespace Renrafen.DataUtil.MySql
         /// 获取  指定连接的 表索引集合
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static Hashtable GetTableIndexs(string connString)
         {
             if (String.IsNullOrEmpty(connString))
@@ -223,6 +237,7 @@ namespace Renrafen.DataUtil.MySql
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <param name="tableColumns">表列集合</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void AddTableColumns(string connString, Hashtable tableColumns)
         {
             if (String.IsNullOrEmpty(connString))
@@ -238,6 +253,7 @@ namespace Renrafen.DataUtil.MySql
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <returns></returns>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static bool ContainsTableColumns(string connString)
         {
             if (String.IsNullOrEmpty(connString))
@@ -251,6 +267,7 @@ namespace Renrafen.DataUtil.MySql
         /// 获取  指定连接的 表列集合
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static Hashtable GetTableColumns(string connString)
         {
             if (String.IsNullOrEmpty(connString))
@@ -270,6 +287,7 @@ namespace Renrafen.DataUtil.MySql
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <param name="tableForeign_Keys">表外键集合</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void AddTableForeign_Keys(string connString, Hashtable tableForeign_Keys)
         {
             if (String.IsNullOrEmpty(connString))
@@ -285,6 +303,7 @@ namespace Renrafen.DataUtil.MySql
         /// </summary>
         /// <param name="connString">连接字符串</param>
         /// <returns></returns>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static bool ContainsTableForeign_Keys(string connString)
         {
             if (String.IsNullOrEmpty(connString))
@@ -298,6 +317,7 @@ namespace Renrafen.DataUtil.MySql
         /// 获取  指定连接的 表外键集合
         /// </summary>
         /// <param name="connString">连接字符串</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static Hashtable GetTableForeign_Keys(string connString)
         {
             if (String.IsNullOrEmpty(connString))
