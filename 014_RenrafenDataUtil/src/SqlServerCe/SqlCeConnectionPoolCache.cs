@@ -21,6 +21,7 @@ namespace Renrafen.DataUtil.SqlServerCe
         /// <returns></returns>
         public static SqlCeConnectionPool GetConnectionPool(string connString)
         {
+            lock (lockObj)
             if (_dicConnectionPool.ContainsKey(connString))
             {
                 return _dicConnectionPool[connString];
