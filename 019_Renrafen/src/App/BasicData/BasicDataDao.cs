@@ -44,7 +44,7 @@ namespace App.BasicData
                     {
                         sql += " WHERE Sys_id IN (" + Sys_IdSection + ") ";
                     }
-                    _sysAddress = this.CreateSession().GetDataTable<Sys_sysAddress>(sql, null);
+                    _sysAddress = this.CreateSession().GetDataTable(sql, null);
                 }
                 return _sysAddress;
             }
@@ -65,7 +65,7 @@ namespace App.BasicData
                     {
                         sql += " WHERE Sys_id IN (" + Sys_IdSection + ") ";
                     }
-                    _sysEnumItem = this.CreateSession().GetDataTable<Sys_sysEnumItem>(sql, null);
+                    _sysEnumItem = this.CreateSession().GetDataTable(sql, null);
                 }
                 return _sysEnumItem;
             }
@@ -118,7 +118,7 @@ namespace App.BasicData
             string sql = string.Empty;
             object[] parameter = null;
             sql = "District_code=? AND Sys_id = ?";
-            object[] objs = { sys_id, code };
+            object[] objs = { code, sys_id };
             parameter = objs;
             return this.CreateSession().GetFristEntityByWhere<Sys_sysDistrict>(sql, parameter);
         }
@@ -253,7 +253,7 @@ namespace App.BasicData
         /// <returns></returns>
         public IList<Sys_sysDistrict> ConvertDistrictToSysId(string code, int sys_id)
         {
-            string sql = "SELECT * FROM Sys_sysDistrict WHERE Sys_id=? AND Level = 1";
+            string sql = "SELECT * FROM Sys_sysDistrict WHERE District_code=? AND Sys_id=? AND Level = 1";
             object[] parameter = { code, sys_id };
             DataTable dt = this.CreateSession().GetDataTable(sql, parameter);
             return Sys_sysDistrict.TransDataTableToEntityList(dt);
@@ -405,7 +405,7 @@ namespace App.BasicData
         public IList<Sys_shipCompany> GetShipCompanyList()
         {
             string sql = "SELECT * FROM Sys_shipCompany";
-            return this.CreateSession().GetEntityListByWhere<Sys_shipCompany>(sql, null);
+            return Sys_shipCompany.TransDataTableToEntityList(this.CreateSession().GetDataTable(sql, null));
         }
 
         /// <summary>
@@ -431,7 +431,7 @@ namespace App.BasicData
             
             if (list.Count <= 0)
             {
-                sql = "SELECT * FROM Sys_shipCompany WHERE (VBaseSys_id = IN (SELECT sys_id FROM Sys_sysShipCompany WHERE State = 1)) AND  name like '%" + DbUtil.OerateSpecialChar(name) + "%'";
+                sql = "SELECT * FROM Sys_shipCompany WHERE (VBaseSys_id = 1 or VBaseSys_id IN (SELECT sys_id FROM Sys_sysShipCompany WHERE State = 1)) AND  name like '%" + DbUtil.OerateSpecialChar(name) + "%'";
                 dt = this.CreateSession().GetDataTable(sql, null);
                 list = Sys_shipCompany.TransDataTableToEntityList(dt);
 
@@ -533,7 +533,7 @@ namespace App.BasicData
         /// <returns></returns>
         public Sys_shipCompany ConvertShipCompanyBySysIdAndValue(int sys_id, string value)
         {
-            string sql = "SELECT * FROM Sys_shipCompany WHERE  (VBaseSys_id = 1 or VBaseSys_syssys_id in (select vbase_sys_id from v_sys_shipcompany where sys_id = 1 and state = 1)) AND  code like '" + DbUtil.OerateSpecialChar(value) + "' LIMIT 1 ";
+            string sql = "SELECT * FROM Sys_shipCompany WHERE  (VBaseSys_id = 1 or VBaseSys_syssys_id in (select vbase_sys_id from v_sys_shipcompany where sys_id = ? and state = 1)) AND  code like '" + DbUtil.OerateSpecialChar(value) + "' LIMIT 1 ";
             object[] parameter = { sys_id };
             DataTable dt = this.CreateSession().GetDataTable(sql, parameter);
 
