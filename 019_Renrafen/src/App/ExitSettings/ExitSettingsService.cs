@@ -72,6 +72,13 @@ namespace App.ExitSettings
                 AlertBackWhenExit = basa.IsActive;
                 AlertBackWhenExitInterval = basa.Priority;
             }
+            DownloadOptions sds = e.GetOwner();
+            if (sds != null)
+            {
+                DownloadSeepUp = sds.DownloadSeepUp;
+                KeepHighQuality = sds.KeepHighQuality;
+                SaveInOneDirectory = sds.SaveInOneDirectory;
+            }
 
             SetAutoLogin(e.GetIsLoaded());
 
