@@ -43,6 +43,10 @@ namespace App.ShopAuth
             }
             else
             {
+                if (rs == null)
+                {
+                    return " 请检查账号密码是否正确";
+                }
                 if (!string.IsNullOrEmpty(rs.mobile))
                 {
                     item.Mobile = rs.mobile;

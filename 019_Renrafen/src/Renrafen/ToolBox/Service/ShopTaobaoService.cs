@@ -73,6 +73,10 @@ namespace Renrafen.ToolBox.Service
                 shop.Remark = response.cookie;
                 return "";
             }
+            if (response == null)
+            {
+                return "账号或密码错误，请核实后重新配置";
+            }
 
             if (!string.IsNullOrEmpty(response.mobile))
             {
