@@ -37,8 +37,8 @@ namespace Core2.ToolBox.Business
                     Font font = new Font(_fontName, _fontSize, style, GraphicsUnit.Pixel);
                     Brush brush = new SolidBrush(Color.FromArgb(alpha, _color));
                     SizeF textSize = g.MeasureString(_text, font);
-                    if (textSize.Width + _x > srcImg.Width) { _x = srcImg.Width - textSize.Width; }
-                    if (textSize.Height + _y > srcImg.Height) { _y = srcImg.Height - textSize.Height; }
+                    if (textSize.Width + width * _x > srcImg.Width) { _x = (srcImg.Width - textSize.Width) / width; }
+                    if (textSize.Height + height * _y > srcImg.Height) { _y = (srcImg.Height - textSize.Height) / height; }
                     PointF point = new PointF(width * _x, height * _y);
 
                     double radian = _angle / 180d * Math.PI;
