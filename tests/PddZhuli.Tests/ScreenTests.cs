@@ -29,6 +29,21 @@ namespace PddZhuli.Tests
 			return target.GetType().GetMethod(method).Invoke(target, args);
 		}
 
+		// the message centre and the message reminder hide when the merchant closes them, and let the program's exit close them
+		[Fact]
+		public void MessageWindowsLetTheProgramExit()
+		{
+			foreach (var handler in new[] { new[] { "MessageForms.MessageForm", "View_FormClosing" }, new[] { "Renrafen.ToolBox.View.MsgRemindView", "MsgRemindView_FormClosing" } })
+			{
+				using (var form = (Form)Activator.CreateInstance(Host.GetType(handler[0]), true))
+				{
+					var exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+					form.GetType().GetMethod(handler[1], BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, exit });
+					Assert.False(exit.Cancel);
+				}
+			}
+		}
+
 		// the strip of small pictures beside a tool's link (InfoLinkPanel, ToolDetailView, FindToolPanel):
 		// one 16x16 picture a image, left to right 2 px apart, the strip as wide as its pictures; no list adds nothing
 		[Fact]

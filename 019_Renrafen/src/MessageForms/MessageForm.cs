@@ -216,6 +216,10 @@ namespace MessageForms
         /// <param name="e"></param>
         private void View_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+            {
+                return;
+            }
             e.Cancel = true;//禁止关闭
             this.Hide();//隐藏
             this.Presenter.OnViewHide();
