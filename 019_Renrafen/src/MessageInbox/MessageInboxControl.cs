@@ -287,6 +287,10 @@ namespace MessageInbox
                 }
             }
             dgvMsgs.Columns["标题"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            if (dgvMsgs.Rows.Count <= 0)
+            {
+                return;
+            }
             if (dataGridViewRow == null)
             {
                 dgvMsgs.Rows[0].Selected = false;
