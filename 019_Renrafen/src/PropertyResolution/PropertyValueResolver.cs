@@ -754,7 +754,7 @@ namespace PropertyResolution
                 for (int i = 0; i < synonymRows.Length; ++i)
                 {
                     rows = productCatTable.Select("Id=" + DataConvert.ToInt(synonymRows[i]["Valueid"]));
-                    if (rows.Length > 0 && DataConvert.ToString(rows[0]["Value"]) == name)
+                    if (rows.Length > 0 && DataConvert.ToString(rows[0]["Name"]) == name)
                     {
                         valueId = DataConvert.ToInt(rows[0]["Id"]);
                         valueName = DataConvert.ToString(rows[0]["Valuename"]).Trim();
