@@ -110,6 +110,7 @@ namespace PropertySync
                 try
                 {
 
+                    downloadedPropertySortIds.Remove(sortId);
                     if (ToolServer.InvokeLabel.InvokeRequired)
                     {
 
@@ -120,7 +121,7 @@ namespace PropertySync
 
                         ExcuteUseProgessBar.Excute(StringResources.StringTable.GetString(18036), new ExcuteDelegate(DownloadPropertyCallback), new object[] { sortId, true });
                     }
-                    return true;
+                    return downloadedPropertySortIds.Contains(sortId);
                 }
                 catch (Exception ex)
                 {
