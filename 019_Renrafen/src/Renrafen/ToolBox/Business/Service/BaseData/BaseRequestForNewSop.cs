@@ -111,7 +111,7 @@ namespace Renrafen.ToolBox.Business.Service.BaseData
                 AddParmByUrl(strUrl);//url后面参数添加
                 btBodys = BuildBytes(_dictParm, "UTF-8");
 
-                httpWebRequest.ContentType = "application/x-www-form-urlencoded";
+                httpWebRequest.ContentType = "multipart/form-data; boundary=UTF-8";
                 httpWebRequest.ContentLength = btBodys.Length;
                 stream = httpWebRequest.GetRequestStream();
                 stream.Write(btBodys, 0, btBodys.Length);
