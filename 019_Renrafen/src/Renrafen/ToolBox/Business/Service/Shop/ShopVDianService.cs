@@ -199,7 +199,7 @@ namespace Renrafen.ToolBox.Business.Service.Shop
                 rsp = vclient.ExecuteWithRetryTime(request);
             }
 
-            if (rsp == null)
+            if (rsp == null || (!string.IsNullOrEmpty(rsp.Body) && rsp.Body.IndexOf("access_token无效") >= 0))
             {
                return "授权码无效，请重新获取！";
             }
