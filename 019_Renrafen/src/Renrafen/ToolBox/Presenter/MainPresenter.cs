@@ -802,7 +802,7 @@ namespace Renrafen.ToolBox.Presenter
 			{
 				if (tool.Code == DEFAULTTOOL)
 				{
-					OpenTool(DEFAULTTOOL, "商品管理", null);
+					OnOpenShopSet();
 				}
 				else if (tool.Code == DEFAULTTOOL)
 				{
