@@ -96,7 +96,9 @@ namespace ShopSaving {
             o.Username = e.Acount;
             o.Istmall = e.IsMall ? 1 : 0;
 
-            o.Awssecret = e.AwsSecret;
+            if (e.SysId != 5) {
+                o.Awssecret = e.AwsSecret;
+            }
 
             if (!string.IsNullOrEmpty(e.AuthCode)) {
                 o.Authcode = Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(e.AuthCode);

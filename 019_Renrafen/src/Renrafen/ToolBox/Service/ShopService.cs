@@ -137,7 +137,8 @@ namespace Renrafen.ToolBox.Service
 
             shopEntity.Istmall = (shop.IsMall ? 1 : 0);
 
-            shopEntity.Awssecret = shop.AwsSecret;
+            if (shop.SysId != 5)
+                shopEntity.Awssecret = shop.AwsSecret;
 
             if (!String.IsNullOrEmpty(shop.AuthCode))
                 shopEntity.Authcode = RijndaelCrypt.EncryptTo(shop.AuthCode);
