@@ -185,6 +185,10 @@ namespace Renrafen.ToolBox.Service
                                     return "授权码错误或已过期，请重新获取新的授权码！(" + response.errorResponse.error_msg + ")";
                                 }
                             }
+                            else
+                            {
+                                return "";
+                            }
                         }
                         else
                         {
