@@ -99,6 +99,7 @@ namespace Renrafen.ToolBox.Service.ToolServer
             {
                 try
                 {
+                    sortListWhichUpdateProperty.Remove(sortId);
                     if (InvokeLabel.InvokeRequired)
                     {
                         DownloadOrUpdateSysPropertyInternal(sortId, true);
@@ -107,7 +108,7 @@ namespace Renrafen.ToolBox.Service.ToolServer
                     {
                         ExcuteUseProgessBar.Excute("重新下载类目的属性", new ExcuteDelegate(DownloadOrUpdateSysPropertyInternal), sortId, true);
                     }
-                    return true;
+                    return sortListWhichUpdateProperty.Contains(sortId);
                 }
                 catch (Exception err)
                 {
