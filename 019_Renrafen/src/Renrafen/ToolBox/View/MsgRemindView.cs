@@ -85,7 +85,7 @@ namespace Renrafen.ToolBox.View
                     title = title.Substring(0, 19) + "...";
                 }
 
-                bodyContent += "<div class=\"msg-title\"><p><a onclick=\"showFrom('" + EncodeScriptArgument(msgList[index].Id) + "');\">&nbsp;" + WebUtility.HtmlEncode(title) +
+                bodyContent += "<div class=\"msg-title\"><p><a onclick=\"window.external.ViewDetail('" + EncodeScriptArgument(msgList[index].Id) + "');\">&nbsp;" + WebUtility.HtmlEncode(title) +
                     "&nbsp;</a> </p></div>";
             }
 
@@ -127,6 +127,8 @@ namespace Renrafen.ToolBox.View
         /// <param name="e"></param>
         private void MsgRemindView_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             this.Hide();
         }
