@@ -145,6 +145,7 @@ namespace ShopAccount
         public bool ShowViewForAddShop()
         {
             this.UserCheckBox.Visible = true;
+            m_former_account = string.Empty;
             
             this.userNameEdit.Enabled = true;
             this.userNameEdit.Text = "";
