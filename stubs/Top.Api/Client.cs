@@ -2,7 +2,6 @@
 // signed as TOP does, to the server URL it is given and reads the JSON answer into the response type.
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Web;
 using Newtonsoft.Json;
 using StubSupport;
@@ -81,10 +80,11 @@ namespace Top.Api.Util
 		public static IDictionary<string, string> DecodeTopParams(string topParams)
 		{
 			Dictionary<string, string> dict = new Dictionary<string, string>();
-			NameValueCollection query = HttpUtility.ParseQueryString(HttpUtility.UrlDecode(topParams ?? ""));
-			foreach (string key in query.AllKeys)
+			// split by hand: under Mono, HttpUtility.ParseQueryString leaves the process's ConfigurationManager reading no section
+			foreach (string pair in HttpUtility.UrlDecode(topParams ?? "").Split('&'))
 			{
-				if (key != null) dict[key] = query[key];
+				string[] kv = pair.Split(new[] { '=' }, 2);
+				if (kv.Length == 2) dict[HttpUtility.UrlDecode(kv[0])] = HttpUtility.UrlDecode(kv[1]);
 			}
 			return dict;
 		}

@@ -55,6 +55,18 @@ namespace PddZhuli.Tests
                 listener.Close();
         }
 
+        // the Taobao authorize page's answer (CheckTaobaoAuthCodeForm): the session it hands back and the seller it names
+        [Fact]
+        public void TaobaoAuthorizeAnswerGivesTheSessionAndTheSeller()
+        {
+            string result = Uri.EscapeDataString("state=1&taobao_user_nick=demo_tb&expires_in=60&refresh_token_valid_period=120&taobao_user_id=9");
+            object[] args = { "http://127.0.0.1:8068/callback?redirect_url=S1&code=c&authorize_result=" + result + "&code=c", null, null, null, null, null, null };
+            Host.GetType("ShopAuthentication.ShopSessionCache").GetMethod("ParseAuthCallback", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
+            Assert.Equal("S1", args[1]);
+            Assert.Equal("demo_tb", args[3]);
+            Assert.Equal(9L, args[6]);
+        }
+
         // the merchant signs in on the platform's authorize page and copies the link it comes back to
         string AuthorizeLink(string clientId = "YOUR_CLIENT_ID", string account = "demo_pdd")
         {

@@ -630,7 +630,7 @@ namespace ShopAuthentication
             if (url.IndexOf("redirect_url=") >= 0)
             {
                 int pos = url.IndexOf("redirect_url=");
-                authCode = url.Substring(pos + 12);
+                authCode = url.Substring(pos + 13);
                 lastIndex = authCode.IndexOf("&code=");
                 authCode = authCode.Substring(0, lastIndex);
             }
@@ -639,7 +639,7 @@ namespace ShopAuthentication
             {
                 string result = string.Empty;
                 int pos = url.IndexOf("authorize_result=");
-                result = url.Substring(pos + 15);
+                result = url.Substring(pos + 17);
                 lastIndex = result.IndexOf("&code=");
                 result = result.Substring(0, lastIndex);
                 //进行URL解码
