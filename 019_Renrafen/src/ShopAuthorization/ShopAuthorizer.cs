@@ -301,7 +301,7 @@ namespace ShopAuthorization
         {
             bool af = true;
             Newtonsoft.Json.Linq.JObject ag = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.JsonConvert.DeserializeObject(e);
-            Newtonsoft.Json.Linq.JValue ah = (Newtonsoft.Json.Linq.JValue)ag[TextDecoder.StringResolver.Resolve(5894)];
+            Newtonsoft.Json.Linq.JToken ah = ag[TextDecoder.StringResolver.Resolve(5894)];
             if ((object)ah != null)
             {
                 Newtonsoft.Json.Linq.JValue ai = (Newtonsoft.Json.Linq.JValue)ag[TextDecoder.StringResolver.Resolve(5894)][TextDecoder.StringResolver.Resolve(5926)];
