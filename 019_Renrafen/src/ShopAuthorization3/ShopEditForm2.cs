@@ -116,7 +116,7 @@ namespace ShopAuthorization3
                 {
                     var itemArr = item.Split(':');
                     var key = itemArr[0].Trim();
-                    var value = itemArr[1].Trim();
+                    var value = itemArr.Length > 1 ? itemArr[1].Trim() : "";
 
                     if (key.Equals("(tbopen"))//用户授权码
                     {
@@ -154,7 +154,7 @@ namespace ShopAuthorization3
                 {
                     var itemArr = item.Split(':');
                     var key = itemArr[0].Trim();
-                    var value = itemArr[1].Trim();
+                    var value = itemArr.Length > 1 ? itemArr[1].Trim() : "";
 
                     if (key.Equals("(tbopen_refresh_token"))//用户刷新码
                     {
