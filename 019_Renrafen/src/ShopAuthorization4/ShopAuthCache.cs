@@ -76,6 +76,7 @@ internal static class ShopAuthCache
     private static RefreshTask currentTask;
     private static IShopDao shopDao;
     private static object syncRoot;
+    private static bool refreshRequestFailed;
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     static ShopAuthCache()
@@ -180,6 +181,11 @@ internal static class ShopAuthCache
             DateTime dt = DateTime.Now;
             authcode = RefreshSessionKey(refreshToken, shop, out dt, out username, out sszgusername);
 
+            if (string.IsNullOrEmpty(authcode) && refreshRequestFailed)
+            {
+                return true;
+            }
+
             if (string.IsNullOrEmpty(authcode))
             {
                 shop.Authcode = string.Empty;
@@ -196,6 +202,7 @@ internal static class ShopAuthCache
                 shop.Username = username;
                 shop.Sszgusername = sszgusername;
                 shopDao.InsertOrUpdateShop(shop);
+                authCodes[shop.Id] = authcode;
                 return false;
             }
         }
@@ -220,6 +227,7 @@ internal static class ShopAuthCache
             expiresAt = DateTime.Now;
             userName = string.Empty;
             localUserName = string.Empty;
+            refreshRequestFailed = false;
             SecurityProtocolType securityProtocol = ServicePointManager.SecurityProtocol;
             try
             {
@@ -256,6 +264,7 @@ internal static class ShopAuthCache
             {
                 Log.WriteLog(StringTable.GetString(64678), exc);
                 authCode = string.Empty;
+                refreshRequestFailed = true;
             }
             finally
             {
