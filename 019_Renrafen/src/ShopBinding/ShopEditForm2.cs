@@ -875,7 +875,11 @@ namespace ShopBinding
             {
                 byte[] imageBytes = Convert.FromBase64String(base64String);
                 System.IO.MemoryStream ms = new System.IO.MemoryStream(imageBytes);
-                System.Drawing.Bitmap bitmap1 = new System.Drawing.Bitmap(ms);
+                System.Drawing.Bitmap bitmap1;
+                using (System.Drawing.Bitmap source = new System.Drawing.Bitmap(ms))
+                {
+                    bitmap1 = new System.Drawing.Bitmap(source);
+                }
                 ms.Close();
                 return bitmap1;
             }

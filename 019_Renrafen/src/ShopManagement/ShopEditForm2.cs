@@ -399,7 +399,11 @@ namespace ShopManagement
                 //将Base64串转换为字节数组
                 byte[] imageBytes = Convert.FromBase64String(base64Image);
                 MemoryStream stream = new MemoryStream(imageBytes);
-                Bitmap image = new Bitmap(stream);
+                Bitmap image;
+                using (Bitmap source = new Bitmap(stream))
+                {
+                    image = new Bitmap(source);
+                }
                 stream.Close();
                 return image;
             }
