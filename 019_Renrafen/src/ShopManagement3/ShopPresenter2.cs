@@ -78,7 +78,7 @@ namespace ShopManagement3
 					}
 				}
 			}
-		    for (int i = shops.Count - 1; i > -1; i--)
+		    for (int i = (shops == null ? 0 : shops.Count) - 1; i > -1; i--)
 		    {
 		        if (shops[i].AuthCode == StringTable.s3p17td4mM(5682) || shops[i].SysId == 100)
 		        {
