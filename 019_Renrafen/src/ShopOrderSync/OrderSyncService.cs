@@ -193,7 +193,7 @@ namespace ShopOrderSync
 
             response = vdk.ExecuteRequest<VorderList1Response>(request);
             //检查店铺授权
-            if (!string.IsNullOrEmpty(response.Body) && (response.Body.IndexOf("用户登陆凭证(token)已失效") >= 0 || response.Body.IndexOf("微店未授权此操作") >= 0))
+            if (response != null && !string.IsNullOrEmpty(response.Body) && (response.Body.IndexOf("用户登陆凭证(token)已失效") >= 0 || response.Body.IndexOf("微店未授权此操作") >= 0))
             {
                 //重新授权一次
                 if (string.IsNullOrEmpty(e.Remark))
@@ -203,6 +203,10 @@ namespace ShopOrderSync
                 this.SaveVDShopAuthInfo(e);
                 vdk = new VdianApiClient("OT100002", GlobalSettings.GetProductName(), GlobalSettings.GetAppSecret(), microtime, e.AuthCode);
                 response = vdk.ExecuteRequest<VorderList1Response>(request);
+                if (response != null && !string.IsNullOrEmpty(response.Body) && (response.Body.IndexOf("用户登陆凭证(token)已失效") >= 0 || response.Body.IndexOf("微店未授权此操作") >= 0))
+                {
+                    return "店铺原始授权丢失，请使用最新版本获取2小时授权！";
+                }
             }
 
             if (response == null)
@@ -289,7 +293,7 @@ namespace ShopOrderSync
                 string vdaidurl = "http://www.weidianbang.com/taowedevelop/VdianAddAccount/taoaids/taoaids/taoacs/taoacs";
                 vdaidurl = UrlUtil.AddParmToUrl(vdaidurl, "taoacs", taoAcs);
                 vdaidurl = UrlUtil.AddParmToUrl(vdaidurl, "code", e.Remark);
-                vdaidurl = UrlUtil.AddParmToUrl(vdaidurl, "taoaids", "code");
+                vdaidurl = UrlUtil.AddParmToUrl(vdaidurl, "taoaids", taoaids);
 
 
                 int iRetryCount = 0;
