@@ -183,6 +183,12 @@ namespace PddZhuli.Tests
             Assert.Equal(1, StoredShop().Isdelete);
             Assert.Empty(Renrafen.ToolBox.Tool.ToolServer.ShopData.GetPddSortsByShopId(shop.Id));
             Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => (int)r.Tag == shop.Id);
+
+            // adding the deleted shop again takes up its row
+            link = AuthorizeLink();
+            Assert.True(WithAnswers(() => (bool)addNewShop.Invoke(shopSet, null), form => AnswerShopDialog(form, "demo_pdd", "演示店", link)));
+            using (Session session = new Session())
+                Assert.Equal(shop.Id, session.GetEntityListByWhere<Sys_shop>("username={0}", "demo_pdd").Single().Id);
         }
             // the pickers that tools open (IProductData.SelectPrdSort, IShopData.SelectShopSorts): each shows the categories and
         // returns what the merchant picks

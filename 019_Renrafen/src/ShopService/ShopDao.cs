@@ -36,7 +36,7 @@ namespace ShopService
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Sys_shop GetShopBySysIdAndAcountContainsDel( int sysid, string accountName )
         {
-            string sql = @"Isdelete=0 and sysid = {0} and username={1}";
+            string sql = @"sysid = {0} and username={1}";
             return CreateSession().GetFristEntityByWhere<Sys_shop>(sql, new object[] { sysid, accountName });
         }
 
