@@ -66,7 +66,7 @@ namespace ShopSync
                     Renrafen.ToolBox.DbEntity.Sys_shopSort shopSort = null;
                     System.Collections.Generic.List<global::Top.Api.Domain.SellerCat> catList = rsp.SellerCats;
 
-                    if (catList.Count > 0)
+                    if (catList != null && catList.Count > 0)
                     {
                         foreach (global::Top.Api.Domain.SellerCat item in catList)
                         {
@@ -121,7 +121,7 @@ namespace ShopSync
                     Renrafen.ToolBox.DbEntity.Sys_shopShip shopShip = null;
                     System.Collections.Generic.List<global::Top.Api.Domain.DeliveryTemplate> products = rsp.DeliveryTemplates;
                     
-					if (products.Count > 0)
+					if (products != null && products.Count > 0)
                     {
                         foreach (global::Top.Api.Domain.DeliveryTemplate item in products)
                         {
@@ -165,7 +165,7 @@ namespace ShopSync
                     Renrafen.ToolBox.DbEntity.Sys_pictureCategory photoCategory = null;
                     System.Collections.Generic.List<global::Top.Api.Domain.PictureCategory> products = rsp.PictureCategories;
 
-					if (products.Count > 0)
+					if (products != null && products.Count > 0)
                     {
                         foreach (global::Top.Api.Domain.PictureCategory item in products)
                         {
