@@ -216,6 +216,7 @@ internal static class ShopTokenManager
                         if (isSuccess)
                         {
                             sys_ShopDao.InsertOrUpdateShop(sysshop);
+                            refreshToken = true;
                         }
                         else
                         {
@@ -246,7 +247,7 @@ internal static class ShopTokenManager
     }
     private static bool Updatepddshop(TELBEVEL.Response.pddPopAuthTokenRefreshResponse rsp, ref Sys_shop sysshop)
     {
-        bool success = true;
+        bool success = sysshop.Remark == StringTable.s3p17td4mM(27398);
         if (sysshop.Remark != StringTable.s3p17td4mM(27398))
         {
             if (rsp != null)
@@ -256,6 +257,7 @@ internal static class ShopTokenManager
                     sysshop.Appkey = rsp.Response.access_token;
                     sysshop.R2_expires_in = DateTime.Now.AddSeconds(DataConvert.ToDouble(DataConvert.ToInt(rsp.Response.refresh_token_expires_in)));
                     sysshop.Appsecret = RijndaelCrypt.EncryptTo(rsp.Response.refresh_token);
+                    success = true;
                     string url = PddAppInfo.RuTEkqVuV5 + StringTable.s3p17td4mM(28594) + PddAppInfo.GetSszgpassword() +
                          "&username=" + sysshop.Username +
                          "&R2_expires_in=" + sysshop.R2_expires_in +
