@@ -221,7 +221,7 @@ namespace SysSortLookup
                                 .Replace("站外", "").Replace("其它", "");
 
                         tmpName = tmpName.TrimEnd('子');
-                        if (tmpName.IndexOf(platformName, StringComparison.OrdinalIgnoreCase) >= 0 || platformName.IndexOf(tmpName) >= 0)
+                        if (platformName != null && (tmpName.IndexOf(platformName, StringComparison.OrdinalIgnoreCase) >= 0 || platformName.IndexOf(tmpName) >= 0))
                         {
                             resultNewList.Add(childList[i]);
                         }
@@ -398,6 +398,7 @@ namespace SysSortLookup
                 {
                     //如果有父类的话,则直接匹配子类
                     var childSortList = GetPlatformSysSortListByParentId(platformSortList, resultSysSort.Id);
+                    var parentSysSort = resultSysSort;
                     if (childSortList == null || childSortList.Count <= 0)
                     {
                         return resultSysSort;
@@ -425,7 +426,7 @@ namespace SysSortLookup
                         }
                     }
 
-                    if (resultSysSort == null)
+                    if (resultSysSort == parentSysSort)
                     {
                         //进行split分割匹配
                         for (var j = 0; j < childSortList.Count; j++)
