@@ -68,11 +68,15 @@ namespace ToolCatalog
         /// </summary>
         private IList<Tool_productsInfo> FindToolByPage(string strSorts,int type,int iPage)
         {
+            return FindToolByPage(strSorts, null, null, type, iPage);
+        }
+        private IList<Tool_productsInfo> FindToolByPage(string strSorts, string toolFilter, object[] filterParams, int type, int iPage)
+        {
             if (string.IsNullOrEmpty(strSorts))
             {
                 return new List<Tool_productsInfo>();
             }
-            string sqlFindTool = "select * from Tool_productsInfo where Sort in (" + strSorts + ") ";
+            string sqlFindTool = "select * from Tool_productsInfo where Sort in (" + strSorts + ") " + toolFilter + " ";
             //推荐
             if (type == 1)
             {
@@ -98,7 +102,7 @@ namespace ToolCatalog
                 sqlFindTool += "order by OrderNum";
             }
 
-            DataTable dt = this.CreateSession().GetDataTable<Tool_productsInfo>(sqlFindTool, null);
+            DataTable dt = this.CreateSession().GetDataTable(sqlFindTool, filterParams);
             if (dt == null || dt.Rows.Count <= 0)
             {
                 return new List<Tool_productsInfo>();
@@ -210,7 +214,7 @@ namespace ToolCatalog
                 return lst;
             }
             string strSorts = Tool_productsInfo.ConnectValuesWithChar(lst, "SortCode", WrapCharType.SingleQuote, true);
-            return FindToolByPage(strSorts, type, iPage);
+            return FindToolByPage(strSorts, " and (SungleCode=? or SungleCode is null) ", new object[] { sMainSort }, type, iPage);
         }
 
         /// <summary>
@@ -292,6 +296,7 @@ namespace ToolCatalog
                     lstParams.Add(likeKey);
                 }
             }
+            string toolFilter = " and " + sqlFind.Substring(sqlFind.IndexOf(" where (SungleCode") + 7);
             sqlFind += ") and Visible=1 ";
                 
             object[] objParams = lstParams.ToArray();
@@ -304,7 +309,7 @@ namespace ToolCatalog
                 return lst;
             }
             string strSorts = Tool_productsInfo.ConnectValuesWithChar(lst, "SortCode", WrapCharType.SingleQuote, true);
-            return FindToolByPage(strSorts, type, iPage);
+            return FindToolByPage(strSorts, toolFilter, objParams, type, iPage);
         }
 
         /// <summary>
