@@ -38,6 +38,7 @@ namespace ToolUpgradeHost
 
         #region 辅助
         static bool downLoadOrUpdateProcessing = false;
+        static readonly object queueLock = new object();
         private IUpgradeDao dataOperate;
         #endregion
 
@@ -329,16 +330,19 @@ namespace ToolUpgradeHost
             {
                 return;
             }
-            //将要下载更新的工具放到队列中
-            toolsInQueue[toolCode] = toolName;
-            filesInQueue[toolCode] = fileNeedDown;
-            
-            if (!downLoadOrUpdateProcessing)
+            lock (queueLock)
             {
-                downLoadOrUpdateProcessing = true;
-                Thread downOrUpdateThread = new Thread(new ThreadStart(DownLoadOrUpdate));
-                downOrUpdateThread.IsBackground = true;
-                downOrUpdateThread.Start();
+                //将要下载更新的工具放到队列中
+                toolsInQueue[toolCode] = toolName;
+                filesInQueue[toolCode] = fileNeedDown;
+
+                if (!downLoadOrUpdateProcessing)
+                {
+                    downLoadOrUpdateProcessing = true;
+                    Thread downOrUpdateThread = new Thread(new ThreadStart(DownLoadOrUpdate));
+                    downOrUpdateThread.IsBackground = true;
+                    downOrUpdateThread.Start();
+                }
             }
         }
         #endregion
@@ -349,28 +353,34 @@ namespace ToolUpgradeHost
         /// </summary>
         private void DownLoadOrUpdate()
         {
+            bool drained = false;
             try
             {
                 //只要还有正在进行或者等待中的任务就继续循环，每轮之间暂停300毫秒
-                while (toolsInQueue.Count > 0 || progressing.Count > 0)
+                while (HasPendingTasks())
                 {
                     //如果正在进行的下载更新小于2个，而且有未下载或者更新的任务，则启动一个新的下载或者更新任务
                     if (progressing.Count < 2 && toolsInQueue.Count > 0)
                     {
-                        string[] arrToolCodes = new string[toolsInQueue.Count];
-                        toolsInQueue.Keys.CopyTo(arrToolCodes, 0);
-                        string toolCode = arrToolCodes[0];
-                        string toolName = toolsInQueue[toolCode];
+                        string toolCode;
+                        string toolName;
                         UpgradeTask url = new UpgradeTask(dataOperate);
                         IList<FileBean> files = null;
-                        if (filesInQueue.ContainsKey(toolCode))
+                        lock (queueLock)
                         {
-                            files = filesInQueue[toolCode];
-                        }
-                        toolsInQueue.Remove(toolCode);
-                        if (filesInQueue.ContainsKey(toolCode))
-                        {
-                            filesInQueue.Remove(toolCode);
+                            string[] arrToolCodes = new string[toolsInQueue.Count];
+                            toolsInQueue.Keys.CopyTo(arrToolCodes, 0);
+                            toolCode = arrToolCodes[0];
+                            toolName = toolsInQueue[toolCode];
+                            if (filesInQueue.ContainsKey(toolCode))
+                            {
+                                files = filesInQueue[toolCode];
+                            }
+                            toolsInQueue.Remove(toolCode);
+                            if (filesInQueue.ContainsKey(toolCode))
+                            {
+                                filesInQueue.Remove(toolCode);
+                            }
                         }
                         progressing[toolCode] = url;
                         url.Start(toolCode, toolName, files);
@@ -406,12 +416,18 @@ namespace ToolUpgradeHost
                         }
                     }
                     //尚未开始的任务显示为等待状态
-                    foreach (KeyValuePair<string, string> waiting in toolsInQueue)
+                    List<KeyValuePair<string, string>> waitingTools;
+                    lock (queueLock)
+                    {
+                        waitingTools = new List<KeyValuePair<string, string>>(toolsInQueue);
+                    }
+                    foreach (KeyValuePair<string, string> waiting in waitingTools)
                     {
                         DelUpgradeParam(waiting.Key, 100, 0, "工具" + waiting.Value + "正在等待下载或更新", "");
                     }
                     System.Threading.Thread.Sleep(300);
                 }
+                drained = true;
             }
             catch (Exception ex)
             {
@@ -419,8 +435,30 @@ namespace ToolUpgradeHost
             }
             finally
             {
-                downLoadOrUpdateProcessing = false;//注意不要忘了修改此变量的值，否则会造成工具无法更新下载的情况
+                if (!drained)
+                {
+                    lock (queueLock)
+                    {
+                        downLoadOrUpdateProcessing = false;//注意不要忘了修改此变量的值，否则会造成工具无法更新下载的情况
+                    }
+                }
                 Thread.CurrentThread.Abort();
+            }
+        }
+
+        /// <summary>
+        /// 是否还有任务；没有时复位处理标志
+        /// </summary>
+        private static bool HasPendingTasks()
+        {
+            lock (queueLock)
+            {
+                if (toolsInQueue.Count > 0 || progressing.Count > 0)
+                {
+                    return true;
+                }
+                downLoadOrUpdateProcessing = false;
+                return false;
             }
         }
         #endregion
