@@ -87,13 +87,15 @@ namespace UpgradeWorker
 
         public string GetStatusText()
         {
-            if (downloader != null)
+            SegmentedDownloader currentDownloader = downloader;
+            if (currentDownloader != null)
             {
-                return statusText + StringTable.Get(5162) + downloader.FileSize() + StringTable.Get(5168) + downloader.DownloadedBytes() + StringTable.Get(5174);
+                return statusText + StringTable.Get(5162) + currentDownloader.FileSize() + StringTable.Get(5168) + currentDownloader.DownloadedBytes() + StringTable.Get(5174);
             }
-            if (installer != null)
+            UpdateFileInstaller currentInstaller = installer;
+            if (currentInstaller != null)
             {
-                return statusText + StringTable.Get(5168) + installer.GetInstalledFiles().Count + StringTable.Get(5174);
+                return statusText + StringTable.Get(5168) + currentInstaller.GetInstalledFiles().Count + StringTable.Get(5174);
             }
             return statusText;
         }
