@@ -56,7 +56,7 @@ namespace VdianClient
 
 		public TResponse ExecuteRequestWithKey<TResponse>(IRequest<TResponse> request, string key) where TResponse : VResponse
 		{
-			return xWxkJcuYHQ(request, null, 0);
+			return xWxkJcuYHQ(request, key, 0);
 		}
 	}
 }
