@@ -49,7 +49,7 @@ namespace TELBEVEL
             try
             {
                 //转换Json
-                GetItemListResponse info = (GetItemListResponse)JsonClassDic.JsonStringToEntity("{" + responseString + "}", typeof(GetItemListResponse));       //转换为返回对象
+                GetItemListResponse info = (GetItemListResponse)JsonClassDic.JsonStringToEntity(responseString, typeof(GetItemListResponse));       //转换为返回对象
                 if (info == null) return null;
                 info.Body = responseString;
                 return info;
