@@ -17,7 +17,7 @@ namespace TELBEVEL
 
         public GetMyGoodsResponse GetGood()
         {
-            string url = "https://mobile.yangkeduo.com/proxy/api/api/alexa/appeal/reduce?pdduid=0&pddmmv=7.6.0.4" + goodsId;
+            string url = "https://mobile.yangkeduo.com/proxy/api/api/alexa/appeal/reduce?pdduid=0&pddmmv=7.6.0.4&goodsId=" + goodsId;
 
             IDictionary<string, string> o = new Dictionary<string, string>();
             o.Add("goodsId", goodsId);
