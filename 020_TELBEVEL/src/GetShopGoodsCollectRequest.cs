@@ -52,7 +52,7 @@ namespace TELBEVEL
             parameterNames.Add("mall_id", this.mall_id+"");
             parameterNames.Add("source", this.length.ToString() == "0" ? "random" : this.idx_type.ToString());
             parameterNames.Add("page_size", this.length.ToString() == "0" ? "20" : this.length.ToString());
-            parameterNames.Add("page_offset", this.offset.ToString() == "0" ? "0" : (this.offset * this.length).ToString());
+            parameterNames.Add("page_offset", this.offset.ToString() == "0" ? "0" : (this.offset * (this.length.ToString() == "0" ? 20 : this.length)).ToString());
             if (!String.IsNullOrEmpty(this.goods_id))
             {
                 parameterNames.Add("goods_id", this.goods_id);

@@ -55,7 +55,7 @@ namespace TELBEVEL
             requestobject.Add(ApiConfig.interfaceUrl(ApiKeys.ListSortField), ApiConfig.interfaceUrl(ApiKeys.ListSortValue));
 
             requestobject.Add(ApiConfig.interfaceUrl(ApiKeys.LengthField), length.ToString() == DefaultValues.NoValue ? DefaultValues.Length : length.ToString());
-            requestobject.Add(ApiConfig.interfaceUrl(ApiKeys.OffsetField), offset.ToString() == DefaultValues.NoValue ? DefaultValues.NoValue : (offset * length).ToString());
+            requestobject.Add(ApiConfig.interfaceUrl(ApiKeys.OffsetField), offset.ToString() == DefaultValues.NoValue ? DefaultValues.NoValue : (offset * (length.ToString() == DefaultValues.NoValue ? int.Parse(DefaultValues.Length) : length)).ToString());
             if (!string.IsNullOrEmpty(goods_id))
             {
                 requestobject.Add(ApiConfig.interfaceUrl(ApiKeys.GoodsIdField), goods_id);
