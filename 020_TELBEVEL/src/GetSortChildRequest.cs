@@ -52,7 +52,7 @@ namespace TELBEVEL
         {
             string url = PostDateFunc.APIServer;
             if (!string.IsNullOrEmpty(level) && !string.IsNullOrEmpty(parentId))
-                url = url + "/services/category/getNextSubdivision/?level=&parentId=" + parentId;
+                url = url + "/services/category/getNextSubdivision/?level=" + level + "&parentId=" + parentId;
             else
                 url = url + "/services/category/getNextSubdivision/?_";
             ServicePointManager.DefaultConnectionLimit = 200;
