@@ -251,7 +251,7 @@ namespace TELBEVEL
                         goodsDetailResponse.Body = returnString;
                         return goodsDetailResponse;
                     }
-                    else if (goodsDetailResponse.goodInfo != null && !string.IsNullOrEmpty(goodsDetailResponse.goodInfo.goods_sn))
+                    else if (goodsDetailResponse.goodInfo != null && !string.IsNullOrEmpty(goodsDetailResponse.goodInfo.goods_sn) && goodsDetailResponse.goodInfo.goods_sn.Length >= 6)
                     {
                         string goods_sn = goodsDetailResponse.goodInfo.goods_sn;
                         string year = "20" + goods_sn.Substring(0, 2);
