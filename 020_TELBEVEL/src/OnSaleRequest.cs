@@ -44,7 +44,7 @@ namespace TELBEVEL
 
         public OnSaleResponse OnSale()
         {
-            string url = "http://mms.pinduoduo.com/mangkhut/mms/recentOrderList?ts=1567584492559&pageNumber=1&pageSize=20&orderSnList=&keyWord=&statusList="+ mall_id + "&productIds="+ goodsId + "&orderGroupStatuses=&afterSaleStatuses=&complaintStatus=&ecTaxStatus=&remarkStatus=&isHaitao=&isJxOrder=&urgeShippingStatus=&timeType=1&limit=forward&_pag_name=mms_recent_order_list&_pag_code=14002&verifyL2=false";
+            string url = "http://mms.pinduoduo.com/mangkhut/mms/recentOrderList?ts=1567584492559&pageNumber=1&pageSize=20&orderSnList=&keyWord=&statusList=&productIds="+ goodsId + "&orderGroupStatuses=&afterSaleStatuses=&complaintStatus=&ecTaxStatus=&remarkStatus=&isHaitao=&isJxOrder=&urgeShippingStatus=&timeType=1&limit=forward&_pag_name=mms_recent_order_list&_pag_code=14002&verifyL2=false";
                                                         
                                                         HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(ApiConfig.interfaceUrl(url));
                                                 
