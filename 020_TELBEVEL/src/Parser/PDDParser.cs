@@ -31,7 +31,7 @@ namespace TELBEVEL.Parser
         {
             var typeOfT = typeof(T);
             var rootName = GetRoot(responseResult);
-            var fullName = typeOfT.FullName;
+            var fullName = typeOfT.FullName + "_" + rootName;
          XmlSerializer serializer=null;
             bool isFind= serializerDict.TryGetValue(fullName,out serializer);
 
