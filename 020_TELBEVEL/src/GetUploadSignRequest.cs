@@ -84,7 +84,7 @@ namespace TELBEVEL
 			}
 			try
 			{
-                GetUploadSignResponse response = (GetUploadSignResponse)JsonClassDic.JsonStringToEntity("{\"Body\":" + text2 + "}", typeof(GetUploadSignResponse));
+                GetUploadSignResponse response = (GetUploadSignResponse)JsonClassDic.JsonStringToEntity("{\"result\":" + text2 + "}", typeof(GetUploadSignResponse));
                 if (response == null)
                 {
                     return null;

@@ -31,7 +31,7 @@ namespace TELBEVEL
 			string date = PostDateFunc.GetDate(httpWebRequest);
 			try
 			{
-                QueryMallExpiredSoonOrdersResponse response = (QueryMallExpiredSoonOrdersResponse)JsonClassDic.JsonStringToEntity("{\"Body\":" + date + "}", typeof(QueryMallExpiredSoonOrdersResponse));
+                QueryMallExpiredSoonOrdersResponse response = (QueryMallExpiredSoonOrdersResponse)JsonClassDic.JsonStringToEntity("{\"result\":" + date + "}", typeof(QueryMallExpiredSoonOrdersResponse));
                 if (response == null)
                 {
                     return null;
