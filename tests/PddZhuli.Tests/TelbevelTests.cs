@@ -101,5 +101,18 @@ namespace PddZhuli.Tests
                 });
             Assert.Equal("access_token已过期", msg);
         }
+
+        // 下载店铺商品: the goods list is asked for with the API's own parameter names, for the shop's app, signed
+        [Fact]
+        public void GoodsListIsAskedWithTheApisParameterNames()
+        {
+            IDictionary<string, string> sent = null;
+            Serve("{\"goods_list_get_response\":{\"goods_list\":[],\"total_count\":0}}", p => sent = p,
+                url => new PDDClient(url, "client", "secret", "token").Execute(new GetGoodsRequest { outerID = "A-1", IsOnsale = "1", page = "1", pageSize = "10" }).Body);
+            Assert.Equal("client", sent["client_id"]);
+            Assert.Equal("A-1", sent["outer_id"]);
+            Assert.Equal("10", sent["page_size"]);
+            Assert.Equal(Sign(sent, "secret"), sent["sign"]);
+        }
     }
 }

@@ -97,15 +97,16 @@ namespace TELBEVEL.Request
         {
             PDDDictionary paramdic = new PDDDictionary();
             paramdic.Add("access_token", token);
+            paramdic.Add("client_id", appkey);
             paramdic.Add("type", this.GetApiName());
             paramdic.Add("data_type", "JSON");
             paramdic.Add("version", "v1");
             paramdic.Add("timestamp", timestamp);
-            paramdic.Add("isOnsale", this.IsOnsale);
-            paramdic.Add("outerID", this.outerID);
-            paramdic.Add("goodsName", this.goodsName);
+            paramdic.Add("is_onsale", this.IsOnsale);
+            paramdic.Add("outer_id", this.outerID);
+            paramdic.Add("goods_name", this.goodsName);
             paramdic.Add("page", this.page);
-            paramdic.Add("pageSize", this.pageSize);
+            paramdic.Add("page_size", this.pageSize);
             return paramdic;
         }
 
@@ -118,15 +119,16 @@ namespace TELBEVEL.Request
         {
             PDDDictionary paramdic = new PDDDictionary();
             paramdic.Add("access_token", token);
+            paramdic.Add("client_id", appkey);
             paramdic.Add("type", this.GetApiName());
             paramdic.Add("data_type", "JSON");
             paramdic.Add("version", "v1");
             paramdic.Add("timestamp", timestamp);
-            paramdic.Add("isOnsale", this.IsOnsale);
-            paramdic.Add("outerID", this.outerID);
-            paramdic.Add("goodsName", this.goodsName);
+            paramdic.Add("is_onsale", this.IsOnsale);
+            paramdic.Add("outer_id", this.outerID);
+            paramdic.Add("goods_name", this.goodsName);
             paramdic.Add("page", this.page);
-            paramdic.Add("pageSize", this.pageSize);
+            paramdic.Add("page_size", this.pageSize);
             return paramdic;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
