@@ -290,6 +290,8 @@ namespace TELBEVEL.Request
             parameters.Add("image_url", image_url);
             parameters.Add("carousel_gallery", carousel_gallery);
             parameters.Add("detail_gallery", detail_gallery);
+            parameters.Add("invoice_status", invoice_status);
+            parameters.Add("goods_properties", goods_properties);
             parameters.Add("quanguolianbao", quanguolianbao);
             parameters.Add("zhihuanbuxiu", zhihuanbuxiu);
             parameters.Add("oversea_goods", oversea_goods);
