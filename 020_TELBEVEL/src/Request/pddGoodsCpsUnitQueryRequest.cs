@@ -76,7 +76,7 @@ namespace TELBEVEL.Request
         public string GetMD5(string ConvertString)
         {
             MD5CryptoServiceProvider provider = new MD5CryptoServiceProvider();
-            string str = BitConverter.ToString(provider.ComputeHash(Encoding.Default.GetBytes(ConvertString)));
+            string str = BitConverter.ToString(provider.ComputeHash(Encoding.UTF8.GetBytes(ConvertString)));
             str = str.Replace("-", "");
             return str;
         }
