@@ -59,7 +59,7 @@ namespace TELBEVEL.Request
             PDDDictionary dicParam = new PDDDictionary();
             dicParam.Add("access_token", token);
             dicParam.Add("type", this.GetApiName());
-            dicParam.Add("client_id", "YOUR_CLIENT_ID");
+            dicParam.Add("client_id", appkey);
             dicParam.Add("timestamp", appTs);
             dicParam.Add("data_type", "JSON");
             dicParam.Add("cat_id", cat_id);
