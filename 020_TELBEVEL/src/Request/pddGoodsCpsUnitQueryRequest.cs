@@ -105,7 +105,7 @@ namespace TELBEVEL.Request
             string str4 = appsecret + BuildSignString(registerParamList) + appsecret;
             string str5 = GetMD5(str4);
             str5 = str5.ToUpper();
-            registerParamList.Add("is_open_sign_data", str5);
+            registerParamList.Add(Base._sign, str5);
             return JsonConvert.SerializeObject(registerParamList, Formatting.Indented).Replace("\\/", "/");
         }
 
