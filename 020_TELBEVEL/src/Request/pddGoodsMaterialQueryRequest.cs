@@ -51,7 +51,7 @@ namespace TELBEVEL.Request
             string stamp = ConvertDateTimeInt(localTime);
             IDictionary<string, string> parameters = GetBusinessParams(stamp, token, appkey);
             md5str = appsecret + GetStr(parameters) + appsecret;
-            string sign = GetMD5(md5str);
+            string sign = GetMD5(md5str).ToUpper();
             IDictionary<string, string> param = GetRequestParams(stamp, token, appkey);
             param.Add("sign", sign);
             return param;
