@@ -42,6 +42,7 @@ namespace TELBEVEL.Request
 		private IDictionary<string, string> base_pddp_dic(string timeStamp, string token, string appkey)
 		{
 			PDDDictionary pdp = new PDDDictionary();
+			pdp.Add("client_id", appkey);
 			pdp.Add("access_token", token);
 			pdp.Add("type", this.GetApiName());
 			pdp.Add("data_type", "JSON");
@@ -56,6 +57,7 @@ namespace TELBEVEL.Request
 		private IDictionary<string, string> base_pddp1_dic(string timeStamp, string token, string appkey)
 		{
 			PDDDictionary pdp = new PDDDictionary();
+			pdp.Add("client_id", appkey);
 			pdp.Add("access_token", token);
 			pdp.Add("type", this.GetApiName());
 			pdp.Add("data_type", "JSON");
