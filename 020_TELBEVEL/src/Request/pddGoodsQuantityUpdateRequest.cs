@@ -31,6 +31,7 @@ namespace TELBEVEL.Request
             IDictionary<String, String> parameters = GetBusinessParams(TimeStamp, token, appkey);
             beforeSign = appsecret + GetStr(parameters) + appsecret;
             string sign = GetMD5(beforeSign);
+            sign = sign.ToUpper();
             IDictionary<String, String> rparameters = GetRequestParams(TimeStamp, token, appkey);
             rparameters.Add("sign", sign);
             return rparameters;
