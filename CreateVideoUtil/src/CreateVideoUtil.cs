@@ -62,9 +62,9 @@ namespace CreateVideoUtil
             string args = "-y -loglevel error -f image2 -framerate 1/" + SecondsPerPicture + " -i \"" + Path.Combine(entity.newPicPath, "pic%d") + "\"";
             if (!string.IsNullOrEmpty(entity.bgm) && File.Exists(entity.bgm))
             {
-                args += " -stream_loop -1 -i \"" + entity.bgm + "\" -c:a aac -t " + count * SecondsPerPicture;
+                args += " -stream_loop -1 -i \"" + entity.bgm + "\" -c:a aac";
             }
-            args += " -vf \"" + scale + "\" -c:v libx264 \"" + entity.videoPath + "\"";
+            args += " -t " + count * SecondsPerPicture + " -vf \"" + scale + "\" -c:v libx264 \"" + entity.videoPath + "\"";
             Ffmpeg(args);
         }
 
