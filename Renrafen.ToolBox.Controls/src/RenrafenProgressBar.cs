@@ -18,6 +18,20 @@ namespace Renrafen.ToolBox.Controls
             Maximum = Math.Max(1, maximum);
             Value = Math.Max(Minimum, Math.Min(value, Maximum));
             Text = string.IsNullOrEmpty(message) ? caption : caption + " " + message;
+            Invalidate();
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x000F && !string.IsNullOrEmpty(Text))
+            {
+                using (var g = CreateGraphics())
+                {
+                    TextRenderer.DrawText(g, Text, Font, ClientRectangle, ForeColor,
+                        TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                }
+            }
         }
     }
 }
