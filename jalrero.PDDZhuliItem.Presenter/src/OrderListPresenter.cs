@@ -108,7 +108,7 @@ namespace jalrero.PDDZhuliItem.Presenter
             _orderListService.delItemListByIds(itemIdList);
         }
 
-        // 抓取、复制店铺（issue 24）
+        // 抓取、复制店铺
         public int CatchPDDShopCopy(string fromShopId, PDDCommonProperty common) { return 0; }
         /// <summary>
         /// 抓取地址（每行一个）的商品，各按其网站抓取；返回不符合规范（不支持的网站）或抓取失败的条数
