@@ -8,7 +8,7 @@ namespace ConditionEditors
 {
     internal class ConditionTypeSelector : DevExpress.XtraEditors.XtraUserControl
     {
-        private sNr1yfyhAFI8O1xRNnI.ConditionItem currentItem;
+        private Conditions2.ConditionItem currentItem;
         private ToolConditionEvents.ToolConditionHandler selectionChanged;
 
         private DevExpress.XtraEditors.LabelControl titleLabel;
@@ -27,7 +27,7 @@ namespace ConditionEditors
             }
         }
 
-        public sNr1yfyhAFI8O1xRNnI.ConditionItem GetSelectedItem() { return currentItem; }
+        public Conditions2.ConditionItem GetSelectedItem() { return currentItem; }
 
         public void AddSelectionChanged(ToolConditionEvents.ToolConditionHandler handler) { selectionChanged += handler; }
 
@@ -40,7 +40,7 @@ namespace ConditionEditors
             InitializeComponent();
         }
 
-        public void ShowItem(sNr1yfyhAFI8O1xRNnI.ConditionItem item)
+        public void ShowItem(Conditions2.ConditionItem item)
         {
             if (item == null)
             {

@@ -5,7 +5,7 @@ using Renrafen.ToolBox.DbEntity;
 using ShopData;
 using ShopDataServices;
 using ShopSync;
-using NOGg4gnitXhm6clqZKM;
+using AlibabaShopSync;
 using TELBEVEL.Request;
 using TELBEVEL.Response;
 

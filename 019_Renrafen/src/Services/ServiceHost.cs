@@ -1,4 +1,4 @@
-using kcJdwRI3Ue8uXWbpHL;
+using ServiceHostBases;
 using Renrafen.ToolBox.Common;
 
 namespace Services

@@ -2,7 +2,7 @@ namespace ShopAuthorization4;
 using App.Alibaba.Config;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using NOGg4gnitXhm6clqZKM;
+using AlibabaShopSync;
 using ShopData;
 using ShopPresenter;
 using StringResources;

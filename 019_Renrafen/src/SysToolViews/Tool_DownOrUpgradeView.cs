@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Renrafen.ToolBox.Tool;
 using App.ToolLauncher;
 
-namespace HZUgubnNttP2b1x8POV
+namespace SysToolViews
 {
 	/// <summary>
 	/// 系统工具“下载升级”的页

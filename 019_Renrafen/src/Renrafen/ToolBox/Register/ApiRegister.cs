@@ -11,7 +11,7 @@ using App.Api.Tmc;
 using App.Wuliu.Tool;
 using App.Api.Extra;
 using App.Wuliu.Waybill;
-using PCNvKOgs6dEVexn6wiS;
+using Tmall.SizeMapping;
 using App.Alibaba.Items;
 using AlibabaOrderAdapter;
 using PddGoodsApi;

@@ -15,7 +15,7 @@ namespace Renrafen.ToolBox.Register
         {
             builder.Register<global::App.Tools.Views.ToolView2>().As<ToolViewBase>().Named(SysToolEnum.Tool_StartPage.ToString());
             builder.Register<global::ShopSetToolView>().As<ToolViewBase>().Named(SysToolEnum.Tool_ShopSet.ToString());
-            builder.Register<global::HZUgubnNttP2b1x8POV.Tool_DownOrUpgradeView>().As<ToolViewBase>().Named(SysToolEnum.Tool_DownOrUpgrade.ToString()).SingletonScoped();
+            builder.Register<global::SysToolViews.Tool_DownOrUpgradeView>().As<ToolViewBase>().Named(SysToolEnum.Tool_DownOrUpgrade.ToString()).SingletonScoped();
             builder.Register<global::App.Login.Views.LoginForm2>().As<global::LoginViews.ILoginView>().Named(LoginViewEnum.COMMON_LOGIN_VIEW.ToString());
             builder.Register<global::ReportView>().As<global::App.ProgressView.IDownloadProgressView>();
             builder.Register<global::MainShell.MainForm>().As<global::App.MainView.IMainView>();

@@ -1,4 +1,4 @@
-namespace NOGg4gnitXhm6clqZKM
+namespace AlibabaShopSync
 {
     using Alibaba.Api;
     using Alibaba.Api.Request;

@@ -4,7 +4,7 @@ using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.Tool;
 using Renrafen.ToolBox.DbEntity;
 
-namespace gpJZVUtBwudIUHvaiYD
+namespace ToolInfo
 {
     /// <summary>
     /// 服务接口

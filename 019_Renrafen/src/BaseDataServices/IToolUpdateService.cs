@@ -3,7 +3,7 @@ using Renrafen.ToolBox.IService;
 using Renrafen.ToolBox.Tool;
 using Renrafen.ToolBox.Common;
 
-namespace zvmk5Xgnc7HQCAMdvCP
+namespace BaseDataServices
 {
     /// <summary>
     /// 更新服务接口

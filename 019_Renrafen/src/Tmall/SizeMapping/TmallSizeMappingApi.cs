@@ -4,7 +4,7 @@ using SizeMappingService;
 using Renrafen.CommonUtil;
 using StringResources;
 
-namespace PCNvKOgs6dEVexn6wiS
+namespace Tmall.SizeMapping
 {
     class TmallSizeMappingApi : Renrafen.ToolBox.Tool.IAPITmallItemSizeMapping
     {

@@ -3,7 +3,7 @@ using Alibaba.Api;
 using Alibaba.Api.Request;
 using Alibaba.Api.Response;
 
-namespace YSkEVdc0rXWRgeSIctb
+namespace AlibabaApiCore
 {
     /// <summary>
     /// 阿里巴巴商品服务接口
