@@ -126,7 +126,7 @@ internal static class ShopTokenManager
             Sys_shop sysshop = GetSysShop(shopId);
             if (sysshop != null && sysshop.Sysid == (int)TBSysEntity.SysEnum.PDD && sysshop.Remark != StringTable.s3p17td4mM(27398))
             {
-                string url = PddAppInfo.RuTEkqVuV5 + StringTable.s3p17td4mM(28594) + PddAppInfo.GetSszgpassword() + StringTable.s3p17td4mM(83576) + sysshop.Username;
+                string url = PddAppInfo.TokenEscrowUrl + StringTable.s3p17td4mM(28594) + PddAppInfo.GetSszgpassword() + StringTable.s3p17td4mM(83576) + sysshop.Username;
                 string result = GetUrlString(url);
                 if (result.StartsWith(StringTable.s3p17td4mM(28254)))
                 {
@@ -258,7 +258,7 @@ internal static class ShopTokenManager
                     sysshop.R2_expires_in = DateTime.Now.AddSeconds(DataConvert.ToDouble(DataConvert.ToInt(rsp.Response.refresh_token_expires_in)));
                     sysshop.Appsecret = RijndaelCrypt.EncryptTo(rsp.Response.refresh_token);
                     success = true;
-                    string url = PddAppInfo.RuTEkqVuV5 + StringTable.s3p17td4mM(28594) + PddAppInfo.GetSszgpassword() +
+                    string url = PddAppInfo.TokenEscrowUrl + StringTable.s3p17td4mM(28594) + PddAppInfo.GetSszgpassword() +
                          "&username=" + sysshop.Username +
                          "&R2_expires_in=" + sysshop.R2_expires_in +
                          "&Appsecret=" + sysshop.Appsecret +

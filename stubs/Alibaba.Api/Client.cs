@@ -56,7 +56,7 @@ namespace Alibaba.Api
 			return new AlibabaJsonParser().Parse<T>(new WebUtils().DoPost(serverUrl, form));
 		}
 
-		protected T xNd5buGLTH<T>(IAlibabaRequest<T> request, int retry) where T : AlibabaResponse
+		protected T ExecuteInternal<T>(IAlibabaRequest<T> request, int retry) where T : AlibabaResponse
 		{
 			return Execute(request, null);
 		}

@@ -62,7 +62,7 @@ namespace VdianSdk
 		{
 		}
 
-		protected T xWxkJcuYHQ<T>(IRequest<T> request, string accessToken, int retry) where T : VResponse
+		protected T ExecuteInternal<T>(IRequest<T> request, string accessToken, int retry) where T : VResponse
 		{
 			IDictionary<string, string> form = FormPost.Fields(request);
 			form["method"] = request.GetApiName();

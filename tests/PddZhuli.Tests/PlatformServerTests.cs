@@ -101,7 +101,7 @@ namespace PddZhuli.Tests
                 body = web.DownloadString(root + "/oauth2/access_token?grant_type=authorization_code&appkey=YOUR_VD_APP_KEY&code=" + AuthorizeCode("demo_vd", "demo123", "YOUR_VD_APP_KEY"));
             Type client = Assembly.Load("Renrafen").GetType("VdianClient.VdianApiClient");
             object vdk = Activator.CreateInstance(client, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { "OT100002", "", "", "V0", "" }, null);
-            MethodInfo execute = typeof(VdianSdk.DefaultClient).GetMethod("xWxkJcuYHQ", BindingFlags.Instance | BindingFlags.NonPublic).MakeGenericMethod(typeof(VdianSdk.Response.Order.VorderList1Response));
+            MethodInfo execute = typeof(VdianSdk.DefaultClient).GetMethod("ExecuteInternal", BindingFlags.Instance | BindingFlags.NonPublic).MakeGenericMethod(typeof(VdianSdk.Response.Order.VorderList1Response));
             var request = new VdianSdk.Request.Order.VOrderList1Request { PageNum = 1, PageSize = 100, AddStart = DateTime.Now.AddDays(-1), AddEnd = DateTime.Now };
             var orders = (VdianSdk.Response.Order.VorderList1Response)execute.Invoke(vdk, new object[] { request, (string)Newtonsoft.Json.Linq.JObject.Parse(body)["result"]["access_token"], 0 });
             Assert.False(orders.IsError);

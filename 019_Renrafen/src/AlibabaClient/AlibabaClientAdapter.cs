@@ -31,7 +31,7 @@ namespace AlibabaClient
 
 		public new AlibabaResponse Execute<AlibabaResponse>(IAlibabaRequest<AlibabaResponse> request) where AlibabaResponse : Alibaba.Api.AlibabaResponse
 		{
-			return this.xNd5buGLTH<AlibabaResponse>(request, 0); 
+			return this.ExecuteInternal<AlibabaResponse>(request, 0); 
 		}
 	}
 }

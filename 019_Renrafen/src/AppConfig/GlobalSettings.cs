@@ -136,14 +136,14 @@ internal static class GlobalSettings
 	/// <summary>
 	/// 微店应用的 AppSecret（AppKey 为 productName）
 	/// </summary>
-	internal static string WMe0DoAKOG()
+	internal static string GetVdianAppSecret()
 	{
 		return global::Renrafen.ToolBox.Business.Service.Cache.VDianAppInfo.VDAppSecret;
 	}
 
 	internal static string GetAppSecret()
 	{
-		return WMe0DoAKOG();
+		return GetVdianAppSecret();
 	}
 
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -768,11 +768,11 @@ namespace ShopAuthorization
 						Sys_user aw= ToolServer.ShopData.GetLastLoginUser();
 						if (!noExclusiveLinkCheckBox.Checked)
 						{
-							string ax= PddAppInfo.RuTEkqVuV5+"?appKey=" + PddAppInfo.GetSszgpassword() + "&appSecret=" + GetShop().Acount + "&appSecret=" + GetShop().R2_expires_in + "&appSecret=" + RijndaelCrypt.EncryptTo(GetShop().AppSecret) + "&appSecret=" + RijndaelCrypt.EncryptTo(GetShop().AppKey) + "&appSecret=" + al;
+							string ax= PddAppInfo.TokenEscrowUrl+"?appKey=" + PddAppInfo.GetSszgpassword() + "&appSecret=" + GetShop().Acount + "&appSecret=" + GetShop().R2_expires_in + "&appSecret=" + RijndaelCrypt.EncryptTo(GetShop().AppSecret) + "&appSecret=" + RijndaelCrypt.EncryptTo(GetShop().AppKey) + "&appSecret=" + al;
 							string ay= HttpGet(ax);
 							if (ay != "ok")
 							{
-								Log.WriteLog("店铺授权更新异常，地址" + PddAppInfo.RuTEkqVuV5);
+								Log.WriteLog("店铺授权更新异常，地址" + PddAppInfo.TokenEscrowUrl);
 							}
 						}
 					}

@@ -31,7 +31,7 @@ namespace ShopAuthorization2
                 {
                     string remark = BuildTimeRemark();
                     string accessToken = RefreshAccessToken(shop, UpdatetopSessionkey);
-                    info = new VdianClient.VdianApiClient(StringTable.s3p17td4mM(2174), AppConfig.GlobalSettings.GetProductName(), AppConfig.GlobalSettings.WMe0DoAKOG(), remark, accessToken);
+                    info = new VdianClient.VdianApiClient(StringTable.s3p17td4mM(2174), AppConfig.GlobalSettings.GetProductName(), AppConfig.GlobalSettings.GetVdianAppSecret(), remark, accessToken);
                 }              
             }
             return info;
@@ -47,7 +47,7 @@ namespace ShopAuthorization2
                 {
                     string remark = BuildTimeRemark();
                     string topSessionKey = GetAccessToken(shop);
-                    info = new VdianClient.VdianApiClient(accessToken, AppConfig.GlobalSettings.GetProductName(), AppConfig.GlobalSettings.WMe0DoAKOG(), remark, topSessionKey);
+                    info = new VdianClient.VdianApiClient(accessToken, AppConfig.GlobalSettings.GetProductName(), AppConfig.GlobalSettings.GetVdianAppSecret(), remark, topSessionKey);
                 }
             }
             return info;
@@ -74,7 +74,7 @@ namespace ShopAuthorization2
                 try
                 {
                     string appKey = AppConfig.GlobalSettings.GetProductName();
-                    string appSecret = AppConfig.GlobalSettings.WMe0DoAKOG();
+                    string appSecret = AppConfig.GlobalSettings.GetVdianAppSecret();
                     string apiUrl = StringTable.s3p17td4mM(52154);
                     apiUrl = Renrafen.CommonUtil.UrlUtil.AddParmToUrl(apiUrl, StringTable.s3p17td4mM(1592), appKey);
                     apiUrl = Renrafen.CommonUtil.UrlUtil.AddParmToUrl(apiUrl, StringTable.s3p17td4mM(2144), pddShop.Remark);

@@ -27,7 +27,7 @@ namespace ShopAuthorization3
         {
             p_ViewEntity = null;
             //字符串加密
-            _shopurl = Renrafen.ToolBox.Model.CommonDataInfo.p_CypherHelper.b4_SzxI15nH9("vo6Yf0+hKMVyuZTTaf1BTw8XQXvWiTxK0twAQBfHWjab4yRPyT0zwA==");
+            _shopurl = Renrafen.ToolBox.Model.CommonDataInfo.p_CypherHelper.Decrypt("vo6Yf0+hKMVyuZTTaf1BTw8XQXvWiTxK0twAQBfHWjab4yRPyT0zwA==");
             _isvideoshop = false;
             InitializeComponent();
             base.Icon = ToolServer.ToolBoxIcon;
@@ -325,7 +325,7 @@ namespace ShopAuthorization3
 
         private void lnkContactService_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            string url = AppConfig.GetConfig("ContactInfo", "ServiceURL", Renrafen.ToolBox.Model.CommonDataInfo.p_CypherHelper.b4_SzxI15nH9("VxmsL/lf/kWWAvOMckDZ1w=="));
+            string url = AppConfig.GetConfig("ContactInfo", "ServiceURL", Renrafen.ToolBox.Model.CommonDataInfo.p_CypherHelper.Decrypt("VxmsL/lf/kWWAvOMckDZ1w=="));
             if (string.IsNullOrEmpty(url))
             {
                 url = "https://www.toolbox.example/";

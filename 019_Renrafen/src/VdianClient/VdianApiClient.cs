@@ -51,12 +51,12 @@ namespace VdianClient
 
 		public TResponse ExecuteRequest<TResponse>(IRequest<TResponse> request) where TResponse : VResponse
 		{
-			return xWxkJcuYHQ(request, GetAccessToken(), 0);
+			return ExecuteInternal(request, GetAccessToken(), 0);
 		}
 
 		public TResponse ExecuteRequestWithKey<TResponse>(IRequest<TResponse> request, string key) where TResponse : VResponse
 		{
-			return xWxkJcuYHQ(request, key, 0);
+			return ExecuteInternal(request, key, 0);
 		}
 	}
 }

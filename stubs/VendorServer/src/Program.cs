@@ -310,7 +310,7 @@ namespace VendorServer
 			};
 		}
 
-		/// <summary>拼多多店铺令牌的代管（PddAppInfo.RuTEkqVuV5，站点根上的 ?appKey=校验码）：授权窗口按次序以 appSecret 传账号、
+		/// <summary>拼多多店铺令牌的代管（PddAppInfo.TokenEscrowUrl，站点根上的 ?appKey=校验码）：授权窗口按次序以 appSecret 传账号、
 		/// 到期时间、refresh_token 密文、access_token 密文和店铺编号，令牌刷新按名传 username、R2_expires_in、Appsecret、Appkey、userid；
 		/// 按账号存下，答 ok。base64 密文里的 + 原样保留</summary>
 		string KeepPddToken(string query)

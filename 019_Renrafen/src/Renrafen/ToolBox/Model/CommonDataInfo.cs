@@ -15,7 +15,7 @@ namespace Renrafen.ToolBox.Model
     /// </summary>
     internal class CypherHelper
     {
-        public string b4_SzxI15nH9(string cipherText)
+        public string Decrypt(string cipherText)
         {
             return ConfigurationManager.AppSettings[cipherText] ?? "";
         }

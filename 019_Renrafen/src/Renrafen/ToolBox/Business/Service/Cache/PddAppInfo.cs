@@ -4,7 +4,7 @@ using System.Configuration;
 namespace Renrafen.ToolBox.Business.Service.Cache
 {
     /// <summary>
-    /// 拼多多开放平台应用信息：网关（Oj1E4Def58、MqDEE6u4JV、RequestUrl）、令牌地址、授权页的主机（AuthorizeHost）、代管令牌的助理服务地址（RuTEkqVuV5、ServerUrl、ServiceHost）
+    /// 拼多多开放平台应用信息：网关（Oj1E4Def58、MqDEE6u4JV、RequestUrl）、令牌地址、授权页的主机（AuthorizeHost）、代管令牌的助理服务地址（TokenEscrowUrl、ServerUrl、ServiceHost）
     /// 和两套应用密钥（T7VyJlojiD 对应应用一，nIREnZHSXJ 对应应用二），读自 App.config
     /// </summary>
     public static class PddAppInfo
@@ -19,7 +19,7 @@ namespace Renrafen.ToolBox.Business.Service.Cache
 
         public static string AuthorizeHost { get { return ConfigurationManager.AppSettings["PddAuthorizeHost"]; } }
 
-        public static string RuTEkqVuV5 { get { return Renrafen.CommonUtil.AppConfig.GetConfig("Url", "Host", "/Api"); } }
+        public static string TokenEscrowUrl { get { return Renrafen.CommonUtil.AppConfig.GetConfig("Url", "Host", "/Api"); } }
 
         public static string ServerUrl { get { return Renrafen.CommonUtil.AppConfig.GetConfig("Url", "Host", "/Api"); } }
 
