@@ -5,8 +5,8 @@ namespace TELBEVEL
 		static AppInfo()
 		{
 			AppInfo.RenrafenRequestUrl = "";
-			AppInfo.RequestNewUrl = kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(17736);
-			AppInfo.RequestUrl = kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(17812);
+			AppInfo.RequestNewUrl = TELBEVEL.Internal.StringTable.GetString(17736);
+			AppInfo.RequestUrl = TELBEVEL.Internal.StringTable.GetString(17812);
 		}
 
 		public static string RenrafenRequestUrl;

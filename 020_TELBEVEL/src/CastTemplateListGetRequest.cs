@@ -100,29 +100,29 @@ namespace TELBEVEL
 
 		public CastTemplateListGetResponse CastTemplateListGet()
 		{
-			string email_address = kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(17566);
+			string email_address = TELBEVEL.Internal.StringTable.GetString(17566);
 			if (string.IsNullOrEmpty(this.pageNo))
 			{
-				this.pageNo = kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(1288);
+				this.pageNo = TELBEVEL.Internal.StringTable.GetString(1288);
 			}
 			if (string.IsNullOrEmpty(this.pageSize))
 			{
-				this.pageSize = kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(17692);
+				this.pageSize = TELBEVEL.Internal.StringTable.GetString(17692);
 			}
 			IDictionary<string, string> ps = new Dictionary<string, string>();
-			ps.Add(kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(14628), this.mall_id);
-			ps.Add(kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(17700), this.pageNo);
-			ps.Add(kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(17716), this.pageSize);
-			HttpWebRequest httpWebRequest = PostDateFunc.GetWebRequest(email_address, kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(58));
-			httpWebRequest.Headers.Add(kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(2588), this.cookie);
+			ps.Add(TELBEVEL.Internal.StringTable.GetString(14628), this.mall_id);
+			ps.Add(TELBEVEL.Internal.StringTable.GetString(17700), this.pageNo);
+			ps.Add(TELBEVEL.Internal.StringTable.GetString(17716), this.pageSize);
+			HttpWebRequest httpWebRequest = PostDateFunc.GetWebRequest(email_address, TELBEVEL.Internal.StringTable.GetString(58));
+			httpWebRequest.Headers.Add(TELBEVEL.Internal.StringTable.GetString(2588), this.cookie);
 			httpWebRequest.ProtocolVersion = HttpVersion.Version11;
 			string str1 = PostDateFunc.PostDateUploadPic(httpWebRequest, ps);
 			CastTemplateListGetResponse castTemplateListGetResponse;
 			if (string.IsNullOrEmpty(str1))
 			{
-				email_address = email_address.Replace(kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(6694), kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(6716));
-				httpWebRequest = PostDateFunc.GetWebRequest(email_address, kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(58));
-				httpWebRequest.Headers.Add(kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(2588), this.cookie);
+				email_address = email_address.Replace(TELBEVEL.Internal.StringTable.GetString(6694), TELBEVEL.Internal.StringTable.GetString(6716));
+				httpWebRequest = PostDateFunc.GetWebRequest(email_address, TELBEVEL.Internal.StringTable.GetString(58));
+				httpWebRequest.Headers.Add(TELBEVEL.Internal.StringTable.GetString(2588), this.cookie);
 				str1 = PostDateFunc.PostDate(httpWebRequest, ps);
 				if (string.IsNullOrEmpty(str1))
 				{

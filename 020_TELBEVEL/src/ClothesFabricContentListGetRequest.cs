@@ -63,10 +63,10 @@ namespace TELBEVEL
 
 		public ClothesFabricContentListGetResponse ClothesFabricContentListGet()
 		{
-			string email_address = kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(11758) + this.mall_id + kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(17462);
+			string email_address = TELBEVEL.Internal.StringTable.GetString(11758) + this.mall_id + TELBEVEL.Internal.StringTable.GetString(17462);
 			IDictionary<string, string> ps = new Dictionary<string, string>();
-			HttpWebRequest webRequest = PostDateFunc.GetWebRequest(email_address, kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(58));
-			webRequest.Headers.Add(kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(2588), this.cookie);
+			HttpWebRequest webRequest = PostDateFunc.GetWebRequest(email_address, TELBEVEL.Internal.StringTable.GetString(58));
+			webRequest.Headers.Add(TELBEVEL.Internal.StringTable.GetString(2588), this.cookie);
 			string str1 = PostDateFunc.PostDate(webRequest, ps);
 			ClothesFabricContentListGetResponse clothesFabricContentListGetResponse;
 			if (string.IsNullOrEmpty(str1))

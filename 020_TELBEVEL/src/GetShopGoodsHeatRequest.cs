@@ -1,4 +1,4 @@
-using kVN05BA65OJavnrq2J;
+using TELBEVEL.Internal;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -144,11 +144,11 @@ namespace TELBEVEL
             string text = "https://mobile.yangkeduo.com/proxy/api/api/fmulds/get_shopgoods_heat";
             string dateByUTF = string.Empty;
             IDictionary<string, string> dictionary = new Dictionary<string, string>();
-            dictionary.Add("scene", zBULjBgwh1utbLPY4e.U2GRmcJyv5(8788));
-            dictionary.Add("access", zBULjBgwh1utbLPY4e.U2GRmcJyv5(8810));
-            dictionary.Add("days", days.ToString() == zBULjBgwh1utbLPY4e.U2GRmcJyv5(1924) ? zBULjBgwh1utbLPY4e.U2GRmcJyv5(8836) : days.ToString());
-            dictionary.Add("offset", offset.ToString() == zBULjBgwh1utbLPY4e.U2GRmcJyv5(1924) ? zBULjBgwh1utbLPY4e.U2GRmcJyv5(8858) : offset.ToString());
-            dictionary.Add("page", (index.ToString() == zBULjBgwh1utbLPY4e.U2GRmcJyv5(1924)) ? zBULjBgwh1utbLPY4e.U2GRmcJyv5(1924) : (offset * index).ToString());
+            dictionary.Add("scene", StringTable.GetString(8788));
+            dictionary.Add("access", StringTable.GetString(8810));
+            dictionary.Add("days", days.ToString() == StringTable.GetString(1924) ? StringTable.GetString(8836) : days.ToString());
+            dictionary.Add("offset", offset.ToString() == StringTable.GetString(1924) ? StringTable.GetString(8858) : offset.ToString());
+            dictionary.Add("page", (index.ToString() == StringTable.GetString(1924)) ? StringTable.GetString(1924) : (offset * index).ToString());
             if (!string.IsNullOrEmpty(query))
             {
                 dictionary.Add("query", query);
@@ -167,10 +167,10 @@ namespace TELBEVEL
             }
             string s = JsonConvert.SerializeObject(dictionary);
             WebRequest webRequest = WebRequest.Create(text);
-            webRequest.Method = zBULjBgwh1utbLPY4e.U2GRmcJyv5(58);
+            webRequest.Method = StringTable.GetString(58);
             byte[] bytes = Encoding.UTF8.GetBytes(s);
-            webRequest.Headers.Add(zBULjBgwh1utbLPY4e.U2GRmcJyv5(2588), cookie);
-            webRequest.ContentType = zBULjBgwh1utbLPY4e.U2GRmcJyv5(8954);
+            webRequest.Headers.Add(StringTable.GetString(2588), cookie);
+            webRequest.ContentType = StringTable.GetString(8954);
             webRequest.ContentLength = Encoding.UTF8.GetByteCount(s);
             try
             {

@@ -1,4 +1,4 @@
-using kVN05BA65OJavnrq2J;
+using TELBEVEL.Internal;
 using System;
 using System.Net;
 
@@ -64,7 +64,7 @@ namespace TELBEVEL
             }
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(ApiConfig.interfaceUrl(text));
             httpWebRequest.Timeout = 15000;
-            httpWebRequest.Method = zBULjBgwh1utbLPY4e.U2GRmcJyv5(2740);
+            httpWebRequest.Method = StringTable.GetString(2740);
             string dateByUTF = global::PostDateFunc.GetDateByUTF8(httpWebRequest);
             if (string.IsNullOrEmpty(dateByUTF))
             {
@@ -87,7 +87,7 @@ namespace TELBEVEL
             {
                 return new getCaptchaCodeResponse
                 {
-                    Body = ex.Message + zBULjBgwh1utbLPY4e.U2GRmcJyv5(8648) + dateByUTF
+                    Body = ex.Message + StringTable.GetString(8648) + dateByUTF
                 };
             }
         }

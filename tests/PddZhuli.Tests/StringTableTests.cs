@@ -29,7 +29,7 @@ namespace PddZhuli.Tests
         public void TelbevelReadsItsOwnTable()
         {
             Assert.Equal("http://open.yangkeduo.com/api/router", TELBEVEL.AppInfo.RequestNewUrl);
-            Assert.Equal("POST", kVN05BA65OJavnrq2J.zBULjBgwh1utbLPY4e.U2GRmcJyv5(58));
+            Assert.Equal("POST", TELBEVEL.Internal.StringTable.GetString(58));
         }
     }
 }

@@ -2,19 +2,19 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml.Linq;
 
-namespace kVN05BA65OJavnrq2J
+namespace TELBEVEL.Internal
 {
 	/// <summary>
 	/// TELBEVEL's string table: the string of an id, read from Strings.xml, embedded in this assembly.
 	/// </summary>
-	public static class zBULjBgwh1utbLPY4e
+	public static class StringTable
 	{
 		private static readonly Dictionary<int, string> strings = Load();
 
 		private static Dictionary<int, string> Load()
 		{
 			Dictionary<int, string> table = new Dictionary<int, string>();
-			using (Stream stream = typeof(zBULjBgwh1utbLPY4e).Assembly.GetManifestResourceStream("kVN05BA65OJavnrq2J.Strings.xml"))
+			using (Stream stream = typeof(StringTable).Assembly.GetManifestResourceStream("TELBEVEL.Internal.Strings.xml"))
 			{
 				foreach (XElement s in XDocument.Load(stream, LoadOptions.PreserveWhitespace).Root.Elements("s"))
 				{
@@ -24,7 +24,7 @@ namespace kVN05BA65OJavnrq2J
 			return table;
 		}
 
-		public static string U2GRmcJyv5(int id)
+		public static string GetString(int id)
 		{
 			string text;
 			if (!strings.TryGetValue(id, out text))
