@@ -134,7 +134,7 @@ namespace PddZhuli.Tests
         [Fact]
         public void APddShopIsAddedFromTheStartPageWithACodeFromThePlatform()
         {
-            object startPage = Resolve("StartPagePresenters2.IStartPagePresenter");
+            object startPage = Resolve("StartPagePresenters.IStartPagePresenter");
             string link = AuthorizeLink();
             bool added = WithAnswers(() => (bool)startPage.GetType().GetMethod("AddNewShop", Type.EmptyTypes).Invoke(startPage, null),
                 form => AnswerShopDialog(form, "demo_pdd", "演示店", link));

@@ -18,7 +18,7 @@ namespace BaseDataSync
             SysBaseDataTypeEnum dataType;
             if (Enum.TryParse(tableName, true, out dataType))
             {
-                new BaseDataSync2.BaseDataSyncer(ObjectGetter.GetDao<IUpdateTrackingDao>()).SyncType(dataType);
+                new BaseDataSync.BaseDataSyncer(ObjectGetter.GetDao<IUpdateTrackingDao>()).SyncType(dataType);
             }
             else
             {

@@ -5,7 +5,7 @@ using Renrafen.ToolBox.Common;
 using Renrafen.DataUtil;
 using Renrafen.CommonUtil;
 using ConfigAccess;
-using App.DbUpdate2;
+using App.DbUpdate;
 
 namespace DbSchemaUpdater
 {

@@ -16,11 +16,11 @@ namespace ExceptionHandling
 
     internal class ExceptionPresenter : IConfirmPresenter, IPresenterBase
     {
-        private App.ErrorReporting2.IErrorReportService errorReportService;
+        private App.ErrorReporting.IErrorReportService errorReportService;
         private IConfirmView confirmView;
         private static IList<Exception> handledExceptions = new List<Exception>();
 
-        public ExceptionPresenter(App.ErrorReporting2.IErrorReportService reportService,
+        public ExceptionPresenter(App.ErrorReporting.IErrorReportService reportService,
                     IConfirmView view)
         {
             errorReportService = null;

@@ -22,13 +22,13 @@ namespace ShopDbRepair
         /// <summary>
         /// 数据库层逻辑对象，所有逻辑都在这个里面实现掉
         /// </summary>
-        private App.DbUpdate2.IDbUpdateDao _logic;
+        private App.DbUpdate.IDbUpdateDao _logic;
 
         /// <summary>
         /// 视图层服务层构造函数
         /// </summary>
         /// <param name="logicObj"></param>
-        public ToolDbUpdater(App.DbUpdate2.IDbUpdateDao logicObj)
+        public ToolDbUpdater(App.DbUpdate.IDbUpdateDao logicObj)
         {
             _logic = null;
             _logic = logicObj;

@@ -18,7 +18,7 @@ namespace ShopTools
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using StartPagePresenters2;
+    using StartPagePresenters;
     using ProductView;
     using StringResources;
     using Alibaba.Api;

@@ -15,7 +15,7 @@ using App.MainFrame;
 using ProductView;
 using TextEntities;
 using ShopPresenters;
-using StartPagePresenters2;
+using StartPagePresenters;
 
 namespace StartPagePresenters
 {

@@ -10,7 +10,7 @@ using Renrafen.ApiClient;
 using Renrafen.ApiClient.Request.Login;
 using Renrafen.ApiClient.Response.Login;
 using App.UpdateTracking;
-using BaseDataSync2;
+using BaseDataSync;
 using PropertyCopy;
 using SysBaseService;
 using Request = Renrafen.ApiClient.Request;

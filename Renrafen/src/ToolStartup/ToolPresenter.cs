@@ -5,7 +5,7 @@ using Renrafen.ToolBox.ViewEntity;
 using Renrafen.DataUtil;
 using ShopStoreData;
 using ToolInitPresenters;
-using StartPagePresenters2;
+using StartPagePresenters;
 using ShopData2;
 using System.Collections.Generic;
 namespace ToolStartup

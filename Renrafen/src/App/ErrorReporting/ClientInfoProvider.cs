@@ -6,7 +6,7 @@ using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Tool;
 using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Engine;
-using App.ErrorReporting2;
+using App.ErrorReporting;
 using ToolDaos;
 using CommonUtil = Renrafen.CommonUtil;
 

@@ -12,7 +12,7 @@ namespace Renrafen.ToolBox.Register
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::PropertySizeStore.PropertySizeDao>()).As<global::PropertySizeData.IPropertyDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::App.ShopData.ShopRepository>()).As<global::ShopData.IShopDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ConfigStore.ConfigDao>()).As<global::ConfigDaos.IConfigDao>();
-			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::SysInfoData2.SysInfoDao>()).As<global::SysInfoData.ISysInfoDao>();
+			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::SysInfoData.SysInfoDao>()).As<global::SysInfoData.ISysInfoDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::App.BasicData.BasicDataDao>()).As<global::App.SysDataAccess.ISysBaseDataDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::PropertyStore.PropertyDao>()).As<global::App.PropertyData.IPropertyDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::DataAccess.BaseDao>()).As<global::BaseDataAccess.IBaseDao>();
@@ -22,7 +22,7 @@ namespace Renrafen.ToolBox.Register
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolBox.Tools.ToolUsageDao>()).As<global::ToolData2.IToolDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::RelToolStore.RelToolDao>()).As<global::RelToolData.IRelToolDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolVersions.ToolVersionDao>()).As<global::ToolData.IUpgradeDao>();
-			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolService2.ToolDao2>()).As<global::ToolDaos.IToolDao>();
+			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolDaos.ToolDao2>()).As<global::ToolDaos.IToolDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::App.Dao.SystemData.SystemDataDao>()).As<global::UpdateTimeDaos.IUpdateTimeDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolCatalog.ToolDao2>()).As<global::ToolSortDao.IToolSortDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::App.Tools.Data.ToolRepository>()).As<global::ToolDataAccess.IToolDataAccess>();
@@ -30,7 +30,7 @@ namespace Renrafen.ToolBox.Register
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ShopSortStore.ShopSortDao>()).As<global::ShopSortDaos.IShopSortDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ShopService.ShopDao>()).As<global::ShopStoreData.IShopStoreDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolProductSorts.ToolProductSortService>()).As<global::ToolDao.IToolDao>();
-			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::DbSchemaUpdater.DbUpdater>()).As<global::App.DbUpdate2.IDbUpdateDao>();
+			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::DbSchemaUpdater.DbUpdater>()).As<global::App.DbUpdate.IDbUpdateDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::Messaging.MessageRepository>()).As<global::MessageData.IMessageDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::App.Dao.Login.LoginDao2>()).As<global::LoginDao.ILoginDao>();
 		}

@@ -27,7 +27,7 @@ namespace Renrafen.ToolBox.Register
             builder.Register<global::App.OutCode.ToolBoxPresenter>().As<global::StartPresenter.IStartPresenter>();
             builder.Register<global::ExitPrompt.ExitPromptPresenter>().As<global::App.StartupRun.IStartupPresenter>();
             builder.Register<global::DialogHost.FormPresenter>().As<global::StartupPresenters.IStartupPresenter>();
-            builder.Register<global::StartPagePresenters.StartPagePresenter>().As<global::StartPagePresenters2.IStartPagePresenter>();
+            builder.Register<global::StartPagePresenters.StartPagePresenter>().As<global::StartPagePresenters.IStartPagePresenter>();
             builder.Register<global::OrderLinks.OrderPresenter2>().As<global::OrderPresenter.IOrderPresenter>();
             builder.Register<global::ToolLaunching.ToolLaunchPresenter>().As<global::App.ToolSearch.IToolSearchPresenter>();
             builder.Register<global::ToolStartup.ToolPresenter>().As<global::ToolInitPresenters.IToolInitPresenter>();
@@ -45,7 +45,7 @@ namespace Renrafen.ToolBox.Register
             builder.Register<global::VDianApi.VDianApiClient>().As<global::Renrafen.ToolBox.Tool.IAPIVDian>();
             builder.Register<global::App.Alibaba.Api.AlibabaApiAdapter>().As<global::Renrafen.ToolBox.Tool.IAPIAlibaba>();
             builder.Register<global::ToolUpgrade.ToolDbUpgrader>().As<global::Renrafen.ToolBox.Tool.IUpgradeToolDb>();
-            builder.Register<global::ShopManagement3.ShopPresenter2>().As<global::ShopSetPresenter.IShopSetPresenter>();
+            builder.Register<global::ShopSetPresenter.ShopPresenter2>().As<global::ShopSetPresenter.IShopSetPresenter>();
             builder.Register<global::ShopEditing2.ShopEditPresenter>().As<global::ShopPresenters.IShopPresenter>()
                 .Named(global::Renrafen.ToolBox.IService.ShopPresenterTypeEnum.ShopPresenter_TB.ToString());
             builder.Register<global::ShopPresentation.ShopEditPresenter>().As<global::ShopPresenters.IShopPresenter>()

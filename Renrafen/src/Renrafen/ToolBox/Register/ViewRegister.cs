@@ -33,7 +33,7 @@ namespace Renrafen.ToolBox.Register
             builder.Register<global::ShopAuthorization.ShopEditForm2>().As<global::ShopEditView.IShopEditView>();
             builder.Register<global::ShopBinding.ShopEditForm2>().As<global::ShopEditTurnViews.IShopEditTurnView>();
             builder.Register<global::ShopAuthorization3.ShopEditForm2>().As<global::ShopEditViews.IShopEditView>();
-            builder.Register<global::App.ShopAuth2.ShopEditForm2>().As<global::App.ShopEditing.IShopEditView>();
+            builder.Register<global::App.ShopAuth.ShopEditForm2>().As<global::App.ShopEditing.IShopEditView>();
             builder.Register<global::App.ToolDetail.ToolDetailView>().As<global::ToolView.IToolView>();
             builder.Register<global::UsageSelection.UsageSelectionForm>().As<global::App.UseDialogHost.IUseDialogHostView>();
             builder.Register<global::UseDialogs.UseDialog2>().As<global::ToolSetView.IToolSetView>();

@@ -213,7 +213,7 @@ namespace MainView
 {
     internal interface IMainView : Renrafen.ToolBox.Common.IViewBase
     {
-        StartPagePresenters2.IStartPagePresenter Presenter { get; set; }
+        StartPagePresenters.IStartPagePresenter Presenter { get; set; }
 
         System.Windows.Forms.UserControl ToUserControl();
 

@@ -1,7 +1,7 @@
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 
-namespace ServiceHosts2
+namespace ServiceHosts
 {
     internal class ShopServiceHost : ExtraApis.IExtraApi, IServiceBase
     {

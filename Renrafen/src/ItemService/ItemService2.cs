@@ -1,4 +1,4 @@
-namespace ItemApi2
+namespace ItemService
 {
     /// <summary>
     /// 淘宝商品接口：以店铺的授权调用淘宝开放平台

@@ -5,7 +5,7 @@ using System.CodeDom.Compiler;
 using System.Runtime.CompilerServices;
 using TopApi;
 
-namespace FenxiaoApi2
+namespace FenxiaoService
 {
 	internal class FenxiaoGateway : IFenxiaoService, IServiceBase
 	{

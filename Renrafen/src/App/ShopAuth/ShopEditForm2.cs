@@ -14,7 +14,7 @@ using Renrafen.ToolBox.Common;
 using Renrafen.CommonUtil;
 using Renrafen.DataUtil;
 
-namespace App.ShopAuth2
+namespace App.ShopAuth
 {
     internal class ShopEditForm2 : DevExpress.XtraEditors.XtraForm, App.ShopEditing.IShopEditView
     {

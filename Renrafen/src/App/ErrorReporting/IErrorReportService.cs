@@ -1,4 +1,4 @@
-namespace App.ErrorReporting2
+namespace App.ErrorReporting
 {
     using Renrafen.ToolBox.Common;
     using System;

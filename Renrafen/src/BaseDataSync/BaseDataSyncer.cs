@@ -6,7 +6,7 @@ using Renrafen.CommonUtil;
 using Renrafen.ToolBox.IDao;
 using Renrafen.ToolBox.Business.Service.BaseData;
 
-namespace BaseDataSync2
+namespace BaseDataSync
 {
     class BaseDataSyncer
     {

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using Renrafen.CommonUtil;
 
-namespace Core2.ToolBox.Business
+namespace Renrafen.ToolBox.Business
 {
     internal class WatermarkImage
     {

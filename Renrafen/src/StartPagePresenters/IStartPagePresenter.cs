@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using Renrafen.ToolBox.Common;
 
-namespace StartPagePresenters2
+namespace StartPagePresenters
 {
     internal interface IStartPagePresenter : IPresenterBase
     {

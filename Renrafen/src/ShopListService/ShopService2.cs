@@ -10,7 +10,7 @@ using ShopStoreData;
 using ShopData2;
 using System;
 using System.Collections.Generic;
-namespace ShopManagement5
+namespace ShopListService
 {
     class ShopService2 : IShopListService, IServiceBase
     {

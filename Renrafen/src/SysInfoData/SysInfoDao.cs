@@ -5,7 +5,7 @@ using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using SysInfoData;
 
-namespace SysInfoData2
+namespace SysInfoData
 {
     class SysInfoDao : AppConfigBase, ISysInfoDao, IDaoBase
     {

@@ -17,7 +17,7 @@ using ShopPresenters;
 using App.MainFrame;
 using StringResources;
 
-namespace ShopManagement3
+namespace ShopSetPresenter
 {
 	class ShopPresenter2 : IShopSetPresenter, IPresenterBase
 	{

@@ -1,4 +1,4 @@
-namespace App.DbUpdate2
+namespace App.DbUpdate
 {
     using Renrafen.ToolBox.Common;
     using System.Collections.Generic;

@@ -7,7 +7,7 @@ using Renrafen.ToolBox.Common;
 using SaveServices;
 using UserData;
 
-namespace Core2.ToolBox.Business
+namespace Renrafen.ToolBox.Business
 {
     internal class PasswordService : ISaveService, IServiceBase
     {

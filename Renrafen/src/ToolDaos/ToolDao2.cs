@@ -1,4 +1,4 @@
-namespace ToolService2
+namespace ToolDaos
 {
     using Renrafen.ApiClient;
     using Renrafen.ApiClient.Request.ErrorInfo;

@@ -18,7 +18,7 @@ using ProductView;
 using ShopData2;
 
 
-namespace Core2.ToolBox.Business
+namespace Renrafen.ToolBox.Business
 {
     internal class ShopToolService : IShopService, IServiceBase
     {
