@@ -228,7 +228,7 @@ namespace PddZhuli.Tests
             string session = link.Substring(link.IndexOf("top_session=") + 12).Split('&')[0];
             Assert.True(WithAnswers(() => Renrafen.ToolBox.Tool.ToolServer.ShopData.AddNewTBShop(), form =>
             {
-                if (form.GetType().FullName != "ShopAuthorization3.ShopEditForm2")
+                if (form.GetType().FullName != "TaobaoShopAuthorization.ShopEditForm2")
                     return;
                 ((Control)Field(form, "txtAcount")).Text = "demo_tb";
                 ((Control)Field(form, "txtShopName")).Text = "淘宝演示店";

@@ -7,7 +7,7 @@ using Renrafen.ToolBox.ViewEntity;
 using Renrafen.DataUtil;
 using ShopListService;
 using ShopStoreData;
-using ShopData2;
+using ShopViewServices;
 using AlibabaOrderServices;
 using Alibaba.Api.Request;
 using Alibaba.Api.Response;

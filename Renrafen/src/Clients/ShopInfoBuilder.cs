@@ -54,7 +54,7 @@ namespace Clients
 
                 return new AlibabaClientAdapter(gatewayUrl, App.Alibaba.Config.ShopCredentials.GetShopAppKey(shop), App.Alibaba.Config.ShopCredentials.GetShopAppSecret(shop), string.Empty, StringResources.StringTable.GetString(10810));
             }
-            string authCode = ShopAuthorization4.ShopAuthCache.GetAuthCode(shop);
+            string authCode = ShopAuthCaching.ShopAuthCache.GetAuthCode(shop);
             return new AlibabaClientAdapter(gatewayUrl, App.Alibaba.Config.ShopCredentials.GetShopAppKey(shop), App.Alibaba.Config.ShopCredentials.GetShopAppSecret(shop), authCode, StringResources.StringTable.GetString(10810));
         }
 

@@ -105,7 +105,7 @@ namespace ConditionBar
         /// </summary>
         private void OnSelectChanged()
         {
-            IList<Conditions2.ConditionItem> arr = GetConditionList();
+            IList<ConditionItems.ConditionItem> arr = GetConditionList();
             if (SelectChanged != null)
             {
                 SelectChanged(arr);
@@ -116,9 +116,9 @@ namespace ConditionBar
         /// 获取条件集合
         /// </summary>
         /// <returns></returns>
-        public IList<Conditions2.ConditionItem> GetConditionList()
+        public IList<ConditionItems.ConditionItem> GetConditionList()
         {
-            IList<Conditions2.ConditionItem> arr = new List<Conditions2.ConditionItem>();
+            IList<ConditionItems.ConditionItem> arr = new List<ConditionItems.ConditionItem>();
             foreach (Control con in this.Controls)
             {
                 if (con is ConditionEditor)
@@ -231,7 +231,7 @@ namespace ConditionBar
         /// 将一个设置项加到选择控件上来
         /// </summary>
         /// <param name="con"></param>
-        public void AddSelectItem(Conditions2.ConditionItem con)
+        public void AddSelectItem(ConditionItems.ConditionItem con)
         {
             if (con == null)
                 return;
@@ -264,7 +264,7 @@ namespace ConditionBar
         /// 条件控件关闭时
         /// </summary>
         /// <param name="e"></param>
-        private void tempItem_Close(Conditions2.ConditionItem e)
+        private void tempItem_Close(ConditionItems.ConditionItem e)
         {
             if (e != null)
             {

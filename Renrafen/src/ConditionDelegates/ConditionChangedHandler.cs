@@ -1,4 +1,4 @@
 namespace ConditionDelegates
 {
-    internal delegate void ConditionChangedHandler(Conditions2.ConditionItem conditon);
+    internal delegate void ConditionChangedHandler(ConditionItems.ConditionItem conditon);
 }

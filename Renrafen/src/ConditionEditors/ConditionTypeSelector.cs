@@ -8,7 +8,7 @@ namespace ConditionEditors
 {
     internal class ConditionTypeSelector : DevExpress.XtraEditors.XtraUserControl
     {
-        private Conditions2.ConditionItem currentItem;
+        private ConditionItems.ConditionItem currentItem;
         private ToolConditionEvents.ToolConditionHandler selectionChanged;
 
         private DevExpress.XtraEditors.LabelControl titleLabel;
@@ -27,7 +27,7 @@ namespace ConditionEditors
             }
         }
 
-        public Conditions2.ConditionItem GetSelectedItem() { return currentItem; }
+        public ConditionItems.ConditionItem GetSelectedItem() { return currentItem; }
 
         public void AddSelectionChanged(ToolConditionEvents.ToolConditionHandler handler) { selectionChanged += handler; }
 
@@ -40,7 +40,7 @@ namespace ConditionEditors
             InitializeComponent();
         }
 
-        public void ShowItem(Conditions2.ConditionItem item)
+        public void ShowItem(ConditionItems.ConditionItem item)
         {
             if (item == null)
             {

@@ -6,5 +6,5 @@ using ListConditionCallbacks;
 
 namespace ListConditionCallbacks
 {
-    internal delegate void ListConditionHandler(IList<Conditions2.ConditionItem> listCondition);
+    internal delegate void ListConditionHandler(IList<ConditionItems.ConditionItem> listCondition);
 }

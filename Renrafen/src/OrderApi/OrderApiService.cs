@@ -13,11 +13,11 @@ namespace OrderApi
 		public VOrderDeliverResponse DeliverOrder(VOrderDeliverRequest req, int ty)
 		{
 			VOrderDeliverResponse result = null;
-			VdianClient.VdianApiClient client = ShopAuthorization2.ShopSessionHelper.GetAuthorizedShop(ty);
+			VdianClient.VdianApiClient client = ShopSessions.ShopSessionHelper.GetAuthorizedShop(ty);
 			result = client.ExecuteRequest<VOrderDeliverResponse>(req);
 			if (!string.IsNullOrEmpty(result.Body) && result.Body.IndexOf(StringResources.StringTable.s3p17td4mM(14206)) >= 0)
 			{
-				client = ShopAuthorization2.ShopSessionHelper.BuildShopCredential(ty, true);
+				client = ShopSessions.ShopSessionHelper.BuildShopCredential(ty, true);
 				result = client.ExecuteRequest<VOrderDeliverResponse>(req);
 			}
 			return result;
@@ -26,11 +26,11 @@ namespace OrderApi
 		public VOrderExpressModifyResponse ModifyOrderExpress(VOrderExpressModifyRequest req, int ty)
 		{
 			VOrderExpressModifyResponse result = null;
-			VdianClient.VdianApiClient client = ShopAuthorization2.ShopSessionHelper.GetAuthorizedShop(ty);
+			VdianClient.VdianApiClient client = ShopSessions.ShopSessionHelper.GetAuthorizedShop(ty);
 			result = client.ExecuteRequest<VOrderExpressModifyResponse>(req);
 			if (!string.IsNullOrEmpty(result.Body) && result.Body.IndexOf(StringResources.StringTable.s3p17td4mM(14206)) >= 0)
 			{
-				client = ShopAuthorization2.ShopSessionHelper.BuildShopCredential(ty, true);
+				client = ShopSessions.ShopSessionHelper.BuildShopCredential(ty, true);
 				result = client.ExecuteRequest<VOrderExpressModifyResponse>(req);
 			}
 			return result;
@@ -39,11 +39,11 @@ namespace OrderApi
 		public VOrderGetResponse GetOrderDetail(VOrderGetRequest req, int ty)
 		{
 			VOrderGetResponse result = null;
-			VdianClient.VdianApiClient client = ShopAuthorization2.ShopSessionHelper.GetAuthorizedShop(ty);
+			VdianClient.VdianApiClient client = ShopSessions.ShopSessionHelper.GetAuthorizedShop(ty);
 			result = client.ExecuteRequest<VOrderGetResponse>(req);
 			if (!string.IsNullOrEmpty(result.Body) && result.Body.IndexOf(StringResources.StringTable.s3p17td4mM(14206)) >= 0)
 			{
-				client = ShopAuthorization2.ShopSessionHelper.BuildShopCredential(ty, true);
+				client = ShopSessions.ShopSessionHelper.BuildShopCredential(ty, true);
 				result = client.ExecuteRequest<VOrderGetResponse>(req);
 			}
 			return result;
@@ -52,11 +52,11 @@ namespace OrderApi
 		public VorderList1Response GetOrderList(VOrderList1Request req, int ty)
 		{
 			VorderList1Response result = null;
-			VdianClient.VdianApiClient client = ShopAuthorization2.ShopSessionHelper.GetAuthorizedShop(ty);
+			VdianClient.VdianApiClient client = ShopSessions.ShopSessionHelper.GetAuthorizedShop(ty);
 			result = client.ExecuteRequest<VorderList1Response>(req);
 			if (!string.IsNullOrEmpty(result.Body) && result.Body.IndexOf(StringResources.StringTable.s3p17td4mM(14206)) >= 0)
 			{
-				client = ShopAuthorization2.ShopSessionHelper.BuildShopCredential(ty, true);
+				client = ShopSessions.ShopSessionHelper.BuildShopCredential(ty, true);
 				result = client.ExecuteRequest<VorderList1Response>(req);
 			}
 			return result;
@@ -65,11 +65,11 @@ namespace OrderApi
 		public VOrderPriceModifyResponse ModifyOrderPrice(VOrderPriceModifyRequest req, int ty)
 		{
 			VOrderPriceModifyResponse result = null;
-			VdianClient.VdianApiClient client = ShopAuthorization2.ShopSessionHelper.GetAuthorizedShop(ty);
+			VdianClient.VdianApiClient client = ShopSessions.ShopSessionHelper.GetAuthorizedShop(ty);
 			result = client.ExecuteRequest<VOrderPriceModifyResponse>(req);
 			if (!string.IsNullOrEmpty(result.Body) && result.Body.IndexOf(StringResources.StringTable.s3p17td4mM(14206)) >= 0)
 			{
-				client = ShopAuthorization2.ShopSessionHelper.BuildShopCredential(ty, true);
+				client = ShopSessions.ShopSessionHelper.BuildShopCredential(ty, true);
 				result = client.ExecuteRequest<VOrderPriceModifyResponse>(req);
 			}
 			return result;
@@ -78,11 +78,11 @@ namespace OrderApi
 		public VOrderRefundResponse RefundOrder(VOrderRefundRequest req, int ty)
 		{
 			VOrderRefundResponse result = null;
-			VdianClient.VdianApiClient client = ShopAuthorization2.ShopSessionHelper.GetAuthorizedShop(ty);
+			VdianClient.VdianApiClient client = ShopSessions.ShopSessionHelper.GetAuthorizedShop(ty);
 			result = client.ExecuteRequest<VOrderRefundResponse>(req);
 			if (!string.IsNullOrEmpty(result.Body) && result.Body.IndexOf(StringResources.StringTable.s3p17td4mM(14206)) >= 0)
 			{
-				client = ShopAuthorization2.ShopSessionHelper.BuildShopCredential(ty, true);
+				client = ShopSessions.ShopSessionHelper.BuildShopCredential(ty, true);
 				result = client.ExecuteRequest<VOrderRefundResponse>(req);
 			}
 			return result;
@@ -91,11 +91,11 @@ namespace OrderApi
 		public VGetProductItemResponse VGetProductItem(VGetProductItemRequest req, int ty)
 		{
 			VGetProductItemResponse result = null;
-			VdianClient.VdianApiClient client = ShopAuthorization2.ShopSessionHelper.GetAuthorizedShop(ty);
+			VdianClient.VdianApiClient client = ShopSessions.ShopSessionHelper.GetAuthorizedShop(ty);
 			result = client.ExecuteRequest<VGetProductItemResponse>(req);
 			if (!string.IsNullOrEmpty(result.Body) && result.Body.IndexOf(StringResources.StringTable.s3p17td4mM(14206)) >= 0)
 			{
-				client = ShopAuthorization2.ShopSessionHelper.BuildShopCredential(ty, true);
+				client = ShopSessions.ShopSessionHelper.BuildShopCredential(ty, true);
 				result = client.ExecuteRequest<VGetProductItemResponse>(req);
 			}
 			return result;
@@ -104,11 +104,11 @@ namespace OrderApi
 		public VGetProductItemListResponse VGetProductItemList(VGetProductItemListRequest req, int ty)
 		{
 			VGetProductItemListResponse result = null;
-			VdianClient.VdianApiClient client = ShopAuthorization2.ShopSessionHelper.GetAuthorizedShop(ty);
+			VdianClient.VdianApiClient client = ShopSessions.ShopSessionHelper.GetAuthorizedShop(ty);
 			result = client.ExecuteRequest<VGetProductItemListResponse>(req);
 			if (!string.IsNullOrEmpty(result.Body) && result.Body.IndexOf(StringResources.StringTable.s3p17td4mM(14206)) >= 0)
 			{
-				client = ShopAuthorization2.ShopSessionHelper.BuildShopCredential(ty, true);
+				client = ShopSessions.ShopSessionHelper.BuildShopCredential(ty, true);
 				result = client.ExecuteRequest<VGetProductItemListResponse>(req);
 			}
 			return result;
@@ -117,11 +117,11 @@ namespace OrderApi
 		public VGetItemDetailResponse VGetItemDetail(VGetItemDetailRequest req, int ty)
 		{
 			VGetItemDetailResponse result = null;
-			VdianClient.VdianApiClient client = ShopAuthorization2.ShopSessionHelper.GetAuthorizedShop(ty);
+			VdianClient.VdianApiClient client = ShopSessions.ShopSessionHelper.GetAuthorizedShop(ty);
 			result = client.ExecuteRequest<VGetItemDetailResponse>(req);
 			if (!string.IsNullOrEmpty(result.Body) && result.Body.IndexOf(StringResources.StringTable.s3p17td4mM(14206)) >= 0)
 			{
-				client = ShopAuthorization2.ShopSessionHelper.BuildShopCredential(ty, true);
+				client = ShopSessions.ShopSessionHelper.BuildShopCredential(ty, true);
 				result = client.ExecuteRequest<VGetItemDetailResponse>(req);
 			}
 			return result;
@@ -130,11 +130,11 @@ namespace OrderApi
 		public VWareNewAddResponse VWareAdd(VWareNewAddRequest req, int ty)
 		{
 			VWareNewAddResponse result = null;
-			VdianClient.VdianApiClient client = ShopAuthorization2.ShopSessionHelper.GetAuthorizedShop(ty);
+			VdianClient.VdianApiClient client = ShopSessions.ShopSessionHelper.GetAuthorizedShop(ty);
 			result = client.ExecuteRequest<VWareNewAddResponse>(req);
 			if (!string.IsNullOrEmpty(result.Body) && result.Body.IndexOf(StringResources.StringTable.s3p17td4mM(14206)) >= 0)
 			{
-				client = ShopAuthorization2.ShopSessionHelper.BuildShopCredential(ty, true);
+				client = ShopSessions.ShopSessionHelper.BuildShopCredential(ty, true);
 				result = client.ExecuteRequest<VWareNewAddResponse>(req);
 			}
 			return result;

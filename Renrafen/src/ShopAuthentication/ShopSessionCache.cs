@@ -12,7 +12,7 @@ using Top.Api.Util;
 using Top.Api;
 using Top.Api.Request;
 using Renrafen.ToolBox.Engine;
-using Settings2;
+using TaobaoAppSettings;
 using ShopStoreData;
 using ShopSync;
 using TopApi;

@@ -6,9 +6,9 @@ using Renrafen.ToolBox;
 using Renrafen.CommonUtil;
 using StringResources;
 using ShopSaving;
-using ShopData2;
+using ShopViewServices;
 using ShopStoreData;
-using Settings2;
+using TaobaoAppSettings;
 
 namespace ShopCheck
 {

@@ -3,7 +3,7 @@ using System;
 namespace ShopChecking {
     /// <summary>阿里巴巴新增或修改店铺逻辑类
     /// </summary>
-    internal class ShopChecker : ShopSaving.ShopSaverBase, App.ShopAccess.IShopService, ShopData2.IShopViewService, Renrafen.ToolBox.Common.IServiceBase {
+    internal class ShopChecker : ShopSaving.ShopSaverBase, App.ShopAccess.IShopService, ShopViewServices.IShopViewService, Renrafen.ToolBox.Common.IServiceBase {
 
         private ShopStoreData.IShopStoreDao shopDao;
 

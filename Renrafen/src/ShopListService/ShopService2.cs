@@ -7,7 +7,7 @@ using Renrafen.ToolBox.ViewEntity;
 using Renrafen.DataUtil;
 using ShopListService;
 using ShopStoreData;
-using ShopData2;
+using ShopViewServices;
 using System;
 using System.Collections.Generic;
 namespace ShopListService

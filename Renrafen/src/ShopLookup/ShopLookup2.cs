@@ -6,7 +6,7 @@ using StringResources;
 using ShopStoreData;
 using ShopAuthentication;
 using TopApi;
-using Settings2;
+using TaobaoAppSettings;
 using Renrafen.CommonUtil;
 
 namespace ShopLookup {

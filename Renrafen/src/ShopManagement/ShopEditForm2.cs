@@ -487,7 +487,7 @@ namespace ShopManagement
         private void AuthorizeLink_Click(object sender, EventArgs e)
         {
             string authorizeUrl = @"https://api.evvadex.com/api/flash/Authorize.aspx";
-            string state = Settings2.RuntimeSettings.PrimaryValue();
+            string state = TaobaoAppSettings.RuntimeSettings.PrimaryValue();
             authorizeUrl = Renrafen.CommonUtil.UrlUtil.RemoveParmFromUrl(authorizeUrl, "state");
             authorizeUrl = Renrafen.CommonUtil.UrlUtil.AddParmToUrl(authorizeUrl, "state", state);
             authorizeUrl = @"http://shop.pinduoduo.com/afterSale.html?" + authorizeUrl;

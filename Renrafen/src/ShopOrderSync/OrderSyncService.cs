@@ -17,7 +17,7 @@ namespace ShopOrderSync
     /// <summary>
     /// 账号服务类
     /// </summary>
-    internal class OrderSyncService : ShopSaving.ShopSaverBase, OrderSyncContracts.IOrderSync, ShopData2.IShopViewService, Renrafen.ToolBox.Common.IServiceBase
+    internal class OrderSyncService : ShopSaving.ShopSaverBase, OrderSyncContracts.IOrderSync, ShopViewServices.IShopViewService, Renrafen.ToolBox.Common.IServiceBase
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public OrderSyncService(ShopStoreData.IShopStoreDao e)

@@ -124,7 +124,7 @@ namespace ShopSaving {
             shopDao.InsertOrUpdateShop(o);
 
             if (o.Sysid == 7) {
-                ShopAuthorization4.ShopAuthCache.ClearAuthCode(o.Id);
+                ShopAuthCaching.ShopAuthCache.ClearAuthCode(o.Id);
             }
 
             //如果是新增，那么需要发一个NET请求刷新一些基础数据

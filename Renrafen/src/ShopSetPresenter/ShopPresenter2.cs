@@ -12,7 +12,7 @@ using ShopSetPresenter;
 using ShopListService;
 using App.ShopList;
 using ImageUseDialog;
-using ShopData2;
+using ShopViewServices;
 using ShopPresenters;
 using App.MainFrame;
 using StringResources;

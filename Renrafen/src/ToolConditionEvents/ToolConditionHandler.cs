@@ -6,5 +6,5 @@ namespace ToolConditionEvents
     /// 通知方法类
     /// </summary>
     /// <param name="conditon">拼多多类目</param>
-    internal delegate void ToolConditionHandler(Conditions2.ConditionItem conditon);
+    internal delegate void ToolConditionHandler(ConditionItems.ConditionItem conditon);
 }

@@ -6,7 +6,7 @@ using Renrafen.DataUtil;
 using ShopStoreData;
 using ToolInitPresenters;
 using StartPagePresenters;
-using ShopData2;
+using ShopViewServices;
 using System.Collections.Generic;
 namespace ToolStartup
 {

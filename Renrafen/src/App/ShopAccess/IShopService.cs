@@ -4,7 +4,7 @@ namespace App.ShopAccess
     using Renrafen.ToolBox.DbEntity;
     using System.Runtime.CompilerServices;
 
-    internal interface IShopService : ShopData2.IShopViewService, IServiceBase
+    internal interface IShopService : ShopViewServices.IShopViewService, IServiceBase
     {
         Sys_shop GetShopBySysIdAndAcount(string mainAccount);
     }

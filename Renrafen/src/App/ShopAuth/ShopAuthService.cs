@@ -4,7 +4,7 @@ using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.ViewEntity;
 using TELBEVEL;
 using ShopSaving;
-using ShopData2;
+using ShopViewServices;
 using ShopStoreData;
 using ShopCheckers;
 

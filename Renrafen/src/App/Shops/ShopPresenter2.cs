@@ -11,7 +11,7 @@ using ShopEditView;
 using ShopEditTurnViews;
 using ShopCheck;
 using ShopCheckers;
-using ShopData2;
+using ShopViewServices;
 
 namespace App.Shops
 {

@@ -4,7 +4,7 @@ namespace App.ToolSearchService
     using Renrafen.ToolBox.Common;
     using System.Runtime.CompilerServices;
     using Renrafen.CommonUtil;
-    using Conditions2;
+    using ConditionItems;
     using Renrafen.ToolBox.ViewEntity;
     using ProductView;
 

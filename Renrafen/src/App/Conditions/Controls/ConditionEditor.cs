@@ -11,7 +11,7 @@ namespace App.Conditions.Controls
 {
     class ConditionEditor : XtraUserControl
     {
-        private Conditions2.ConditionItem myLink;
+        private ConditionItems.ConditionItem myLink;
 
         private ConditionChangedHandler conditionChanged;
 
@@ -32,7 +32,7 @@ namespace App.Conditions.Controls
             }
         }
 
-        public Conditions2.ConditionItem GetCurrentItem()
+        public ConditionItems.ConditionItem GetCurrentItem()
         {
             return myLink;
         }
@@ -53,7 +53,7 @@ namespace App.Conditions.Controls
             myLink = null;
         }
 
-        public void SetLink(Conditions2.ConditionItem link)
+        public void SetLink(ConditionItems.ConditionItem link)
         {
             if (link == null)
             {

@@ -15,7 +15,7 @@ using ShopServices;
 using ToolDataAccess;
 using TextEntities;
 using ProductView;
-using ShopData2;
+using ShopViewServices;
 
 
 namespace Renrafen.ToolBox.Business

@@ -36,7 +36,7 @@ namespace Renrafen.ToolBox.Register
             builder.Register<global::SysSortTool.SysSortToolHost>().As<global::ToolOpenPresenter.IToolOpenPresenter>();
             builder.Register<global::BaseDataAdapters.BaseDataProxy>().As<global::Renrafen.ToolBox.Tool.IBaseData>();
             builder.Register<global::ProductData.ProductDataAdapter>().As<global::Renrafen.ToolBox.Tool.IProductData>();
-            builder.Register<global::ShopManagement4.ShopDataProxy>().As<global::Renrafen.ToolBox.Tool.IShopData>();
+            builder.Register<global::ShopDataProxies.ShopDataProxy>().As<global::Renrafen.ToolBox.Tool.IShopData>();
             builder.Register<global::ConfigData.ConfigDataWrapper>().As<global::Renrafen.ToolBox.Tool.IConfigData>();
             builder.Register<global::SysInfoProviders.SysInfoProvider>().As<global::Renrafen.ToolBox.Tool.ISysData>();
             builder.Register<global::App.Taobao.Api.TaobaoApiAdapter>().As<global::Renrafen.ToolBox.Tool.IAPITaobao>();
@@ -46,7 +46,7 @@ namespace Renrafen.ToolBox.Register
             builder.Register<global::App.Alibaba.Api.AlibabaApiAdapter>().As<global::Renrafen.ToolBox.Tool.IAPIAlibaba>();
             builder.Register<global::ToolUpgrade.ToolDbUpgrader>().As<global::Renrafen.ToolBox.Tool.IUpgradeToolDb>();
             builder.Register<global::ShopSetPresenter.ShopPresenter2>().As<global::ShopSetPresenter.IShopSetPresenter>();
-            builder.Register<global::ShopEditing2.ShopEditPresenter>().As<global::ShopPresenters.IShopPresenter>()
+            builder.Register<global::ShopEditPresenters.ShopEditPresenter>().As<global::ShopPresenters.IShopPresenter>()
                 .Named(global::Renrafen.ToolBox.IService.ShopPresenterTypeEnum.ShopPresenter_TB.ToString());
             builder.Register<global::ShopPresentation.ShopEditPresenter>().As<global::ShopPresenters.IShopPresenter>()
                 .Named(global::Renrafen.ToolBox.IService.ShopPresenterTypeEnum.ShopPresenter_Alibaba.ToString());

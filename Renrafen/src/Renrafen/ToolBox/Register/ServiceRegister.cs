@@ -67,7 +67,7 @@ using ShopListService;
 using ShopListService;
 using App.ShopAuth;
 using ShopCheckers;
-using ShopData2;
+using ShopViewServices;
 using ShopCheck;
 using ShopCheckables;
 using ShopChecking;
@@ -128,7 +128,7 @@ namespace Renrafen.ToolBox.Register
             builder.Register<ToolAssemblyLoader>().As<IToolAssemblyService>().SingletonScoped();
             builder.Register<ClientInfoProvider>().As<IErrorReportService>().SingletonScoped();
             builder.Register<IeInfoUpdater>().As<IBrowserSetupService>();
-            builder.Register<ToolCatalog2.ToolCatalogService>().As<IToolSearchService>();
+            builder.Register<ToolSearchServices.ToolCatalogService>().As<IToolSearchService>();
             builder.Register<ShopToolService>().As<ShopServices.IShopService>();
             builder.Register<SortService2>().As<ISortService>().SingletonScoped();
             builder.Register<ShopSortService>().As<IShopSortService>().SingletonScoped();

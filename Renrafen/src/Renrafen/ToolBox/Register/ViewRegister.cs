@@ -26,13 +26,13 @@ namespace Renrafen.ToolBox.Register
             builder.Register<global::App.Views.Progress.ProgressForm>().As<global::ProgressViews.IProgressView>();
             builder.Register<global::SortPicker.SortPickerForm>().As<global::ToolUseDialog.IToolUseDialogView>();
             builder.Register<global::SortSelection.SortSelectDialog>().As<global::SortView.ISortView>();
-            builder.Register<global::ShopManagement2.ShopListView>().As<global::App.ShopList.IShopListView>();
+            builder.Register<global::ShopListViews.ShopListView>().As<global::App.ShopList.IShopListView>();
             builder.Register<global::ShopManagement.ShopEditForm2>().As<global::ShopEditForm.IShopEditForm>();
             builder.Register<global::ShopAccount.ShopBindingForm>().As<global::ShopView.IShopView>();
             builder.Register<global::ShopSelection.ShopSelectionForm>().As<global::ImageUseDialog.IImageUseDialogView>();
             builder.Register<global::ShopAuthorization.ShopEditForm2>().As<global::ShopEditView.IShopEditView>();
             builder.Register<global::ShopBinding.ShopEditForm2>().As<global::ShopEditTurnViews.IShopEditTurnView>();
-            builder.Register<global::ShopAuthorization3.ShopEditForm2>().As<global::ShopEditViews.IShopEditView>();
+            builder.Register<global::TaobaoShopAuthorization.ShopEditForm2>().As<global::ShopEditViews.IShopEditView>();
             builder.Register<global::App.ShopAuth.ShopEditForm2>().As<global::App.ShopEditing.IShopEditView>();
             builder.Register<global::App.ToolDetail.ToolDetailView>().As<global::ToolView.IToolView>();
             builder.Register<global::UsageSelection.UsageSelectionForm>().As<global::App.UseDialogHost.IUseDialogHostView>();

@@ -1,9 +1,9 @@
-using Settings2;
+using TaobaoAppSettings;
 
 namespace Renrafen.ToolBox.Service.Cache
 {
     /// <summary>
-    /// 淘宝开放平台应用的 AppKey 和 AppSecret（同 Settings2.RuntimeSettings）
+    /// 淘宝开放平台应用的 AppKey 和 AppSecret（同 TaobaoAppSettings.RuntimeSettings）
     /// </summary>
     public static class TaobaoAppInfo
     {

@@ -2,7 +2,7 @@ using Renrafen.ToolBox.Common;
 using App.ShopEditing;
 using OrderSyncContracts;
 using Renrafen.ToolBox.ViewEntity;
-using ShopData2;
+using ShopViewServices;
 using Renrafen.CommonUtil;
 using Renrafen.ToolBox.Tool;
 using Renrafen.ToolBox.DbEntity;

@@ -10,7 +10,7 @@ using Renrafen.CommonUtil;
 
 #endregion
 
-namespace ShopManagement4
+namespace ShopDataProxies
 {
     internal class ShopDataProxy : IShopData
     {

@@ -1,7 +1,7 @@
 using System.Configuration;
 using StringResources;
 
-namespace Settings2 {
+namespace TaobaoAppSettings {
 	/// <summary>
 	/// 淘宝开放平台的地址：接口网关（Url）和授权页（PreInstallAuthUrl，后接 AppKey）
 	/// </summary>

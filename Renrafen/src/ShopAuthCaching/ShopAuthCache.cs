@@ -1,4 +1,4 @@
-namespace ShopAuthorization4;
+namespace ShopAuthCaching;
 using App.Alibaba.Config;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -1,7 +1,7 @@
 using System;
 using StringTable = StringResources.StringTable;
 
-namespace ShopAuthorization2
+namespace ShopSessions
 {
     static class ShopSessionHelper
     {

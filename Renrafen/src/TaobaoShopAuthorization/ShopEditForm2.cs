@@ -11,7 +11,7 @@ using Renrafen.ToolBox.Controls;
 using Renrafen.ToolBox.ViewEntity;
 using Renrafen.ToolBox.Tool;
 
-namespace ShopAuthorization3
+namespace TaobaoShopAuthorization
 {
     using AppConfig = Renrafen.CommonUtil.AppConfig;
     /// <summary>
@@ -200,7 +200,7 @@ namespace ShopAuthorization3
                 ViewEntity.R2_expires_in = ToolServer.Taobao.TaobaoTime.AddSeconds(DataConvert.ToDouble(tbopen_r2_expires_in));
             }
             ViewEntity.SysId = 1;
-            ViewEntity.AppKey = Settings2.RuntimeSettings.PrimaryValue();
+            ViewEntity.AppKey = TaobaoAppSettings.RuntimeSettings.PrimaryValue();
             ViewEntity.AppSecret = "**************";
             return ViewEntity;
         }
@@ -319,7 +319,7 @@ namespace ShopAuthorization3
 
         private void llblApplyAuth_Click(object sender, EventArgs e)
         {
-            var url = Settings2.TaobaoSetting.PreInstallAuthUrl + Settings2.RuntimeSettings.PrimaryValue() + "&redirect_uri=" + _shopurl;
+            var url = TaobaoAppSettings.TaobaoSetting.PreInstallAuthUrl + TaobaoAppSettings.RuntimeSettings.PrimaryValue() + "&redirect_uri=" + _shopurl;
             UrlUtil.OpenUrlUseDefaultBrowser(url);
         }
 
@@ -335,14 +335,14 @@ namespace ShopAuthorization3
 
         private void btnContectService_Click(object sender, EventArgs e)
         {
-            var appKey = Settings2.RuntimeSettings.PrimaryValue();
+            var appKey = TaobaoAppSettings.RuntimeSettings.PrimaryValue();
             var url = $"https://kf.taobao.com/getcustomerservice.htm?siteId=cntaobao&sellNick={appKey}&type=taobao";
             UrlUtil.OpenUrlUseDefaultBrowser(url);
         }
 
         private void linkContectService_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            var appKey = Settings2.RuntimeSettings.PrimaryValue();
+            var appKey = TaobaoAppSettings.RuntimeSettings.PrimaryValue();
             var url = $"https://kf.taobao.com/getcustomerservice.htm?siteId=cntaobao&sellNick={appKey}&type=taobao";
             Clipboard.SetDataObject(url);
             DevExpress.XtraEditors.XtraMessageBox.Show("复制成功，快去浏览器粘贴使用吧");

@@ -1,6 +1,6 @@
 using System.Configuration;
 
-namespace Settings2 {
+namespace TaobaoAppSettings {
 	/// <summary>
 	/// 淘宝开放平台应用的 AppKey（PrimaryValue）和 AppSecret（SecondaryValue），读自 App.config 的 appSettings
 	/// </summary>

@@ -1,4 +1,4 @@
-namespace ShopManagement2
+namespace ShopListViews
 {
     partial class ShopListView
     {

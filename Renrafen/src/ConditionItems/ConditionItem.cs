@@ -1,4 +1,4 @@
-namespace Conditions2
+namespace ConditionItems
 {
     internal class ConditionItem
     {

@@ -1,7 +1,7 @@
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.ViewEntity;
 
-namespace ShopData2
+namespace ShopViewServices
 {
     internal interface IShopViewService : IServiceBase
     {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.ViewEntity;
 
-namespace ShopManagement2
+namespace ShopListViews
 {
     internal partial class ShopListView : XtraUserControl, App.ShopList.IShopListView, IViewBase
     {

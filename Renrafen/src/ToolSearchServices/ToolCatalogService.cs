@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using Renrafen.CommonUtil;
 
-namespace ToolCatalog2
+namespace ToolSearchServices
 {
     using System;
     using System.Collections.Generic;
@@ -93,7 +93,7 @@ namespace ToolCatalog2
         /// <param name="pageSize">一页的大小</param>
         /// <param name="pageCount">总页数</param>
         /// <returns>工具列表信息</returns>
-        public IList<ProductViewModel> FindTool(IList<Conditions2.ConditionItem> listCondition, ToolSortTypeEnum toolSort, int pageSize, out int pageCount)
+        public IList<ProductViewModel> FindTool(IList<ConditionItems.ConditionItem> listCondition, ToolSortTypeEnum toolSort, int pageSize, out int pageCount)
         {
             if (listCondition == null || listCondition.Count <= 0)
             {
@@ -111,7 +111,7 @@ namespace ToolCatalog2
         /// <param name="listCondition">查询条件</param>
         /// <param name="toolSort">工具排序类型</param>
         /// <returns>工具列表信息</returns>
-        public IList<ProductViewModel> FindToolNoPage(IList<Conditions2.ConditionItem> listCondition, ToolSortTypeEnum toolSort)
+        public IList<ProductViewModel> FindToolNoPage(IList<ConditionItems.ConditionItem> listCondition, ToolSortTypeEnum toolSort)
         {
             int pageCount = 0;
             if (listCondition == null || listCondition.Count <= 0)
@@ -155,7 +155,7 @@ namespace ToolCatalog2
         /// <param name="pageSize">一页的大小</param>
         /// <param name="pageCount">总页数</param>
         /// <returns>工具列表信息</returns>
-        private IList<ProductViewModel> GetFindTool(IList<Conditions2.ConditionItem> listCondition, ToolSortTypeEnum toolSort, int pageSize, out int pageCount)
+        private IList<ProductViewModel> GetFindTool(IList<ConditionItems.ConditionItem> listCondition, ToolSortTypeEnum toolSort, int pageSize, out int pageCount)
         {
             pageCount = 0;
             string keys = null;

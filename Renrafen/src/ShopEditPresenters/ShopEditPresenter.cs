@@ -3,9 +3,9 @@ using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.ViewEntity;
 using ShopPresenters;
 using ShopEditViews;
-using ShopData2;
+using ShopViewServices;
 using ShopCheckables;
-namespace ShopEditing2
+namespace ShopEditPresenters
 {
     class ShopEditPresenter : IAddShopHandler, IShopPresenter, IPresenterBase
     {
