@@ -4,7 +4,7 @@ using Renrafen.ToolBox.DbEntity;
 using Renrafen.ToolBox.Tool;
 using Renrafen.ToolBox.Common;
 using ToolInfo;
-using ToolData2;
+using ToolUsageData;
 using System.Threading;
 using Renrafen.ApiClient.Service;
 using Renrafen.CommonUtil;

@@ -4,7 +4,7 @@ using System.Text;
 
 namespace ToolBox.Tools
 {
-    internal partial class ToolUsageDao : ConfigAccess.AppConfigBase, ToolData2.IToolDao, Renrafen.ToolBox.Common.IDaoBase
+    internal partial class ToolUsageDao : ConfigAccess.AppConfigBase, ToolUsageData.IToolDao, Renrafen.ToolBox.Common.IDaoBase
     {
         /// <summary>
         /// 取得未读消息数量

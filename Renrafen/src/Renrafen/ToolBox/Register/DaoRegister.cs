@@ -19,7 +19,7 @@ namespace Renrafen.ToolBox.Register
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolBox.Account.LoginDao2>()).As<global::LoginDaos.ILoginDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::UserPasswords.UserLoginDao>()).As<global::UserData.IPasswordDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolBox.Data.ToolBoxDao>()).As<global::App.UpdateTracking.IUpdateTrackingDao>();
-			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolBox.Tools.ToolUsageDao>()).As<global::ToolData2.IToolDao>();
+			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolBox.Tools.ToolUsageDao>()).As<global::ToolUsageData.IToolDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::RelToolStore.RelToolDao>()).As<global::RelToolData.IRelToolDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolVersions.ToolVersionDao>()).As<global::ToolData.IUpgradeDao>();
 			((IRegistrar<IReflectiveRegistrar>)builder.Register<global::ToolDaos.ToolDao2>()).As<global::ToolDaos.IToolDao>();

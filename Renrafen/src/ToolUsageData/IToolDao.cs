@@ -2,7 +2,7 @@ using Renrafen.ToolBox.Common;
 using Renrafen.ToolBox.DbEntity;
 using System.Collections.Generic;
 
-namespace ToolData2
+namespace ToolUsageData
 {
     internal interface IToolDao : IDaoBase
     {
