@@ -76,7 +76,6 @@ internal static class ShopAuthCache
     private static RefreshTask currentTask;
     private static IShopDao shopDao;
     private static object syncRoot;
-    private static bool refreshRequestFailed;
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     static ShopAuthCache()
@@ -179,9 +178,10 @@ internal static class ShopAuthCache
             string username = string.Empty;
             string sszgusername = string.Empty;
             DateTime dt = DateTime.Now;
-            authcode = RefreshSessionKey(refreshToken, shop, out dt, out username, out sszgusername);
+            bool requestFailed;
+            authcode = RefreshSessionKey(refreshToken, shop, out dt, out username, out sszgusername, out requestFailed);
 
-            if (string.IsNullOrEmpty(authcode) && refreshRequestFailed)
+            if (string.IsNullOrEmpty(authcode) && requestFailed)
             {
                 return true;
             }
@@ -217,9 +217,10 @@ internal static class ShopAuthCache
     /// <param name="expiresAt">返回获取的session key 的失效时间</param>
     /// <param name="userName">返回用户名</param>
     /// <param name="localUserName">返回本地登录用户名</param>
+    /// <param name="requestFailed">返回请求是否出错</param>
     /// <returns></returns>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private static string RefreshSessionKey(string refreshToken, Sys_shop shop, out DateTime expiresAt, out string userName, out string localUserName)
+    private static string RefreshSessionKey(string refreshToken, Sys_shop shop, out DateTime expiresAt, out string userName, out string localUserName, out bool requestFailed)
     {
         lock (syncRoot)
         {
@@ -227,7 +228,7 @@ internal static class ShopAuthCache
             expiresAt = DateTime.Now;
             userName = string.Empty;
             localUserName = string.Empty;
-            refreshRequestFailed = false;
+            requestFailed = false;
             SecurityProtocolType securityProtocol = ServicePointManager.SecurityProtocol;
             try
             {
@@ -264,7 +265,7 @@ internal static class ShopAuthCache
             {
                 Log.WriteLog(StringTable.GetString(64678), exc);
                 authCode = string.Empty;
-                refreshRequestFailed = true;
+                requestFailed = true;
             }
             finally
             {
