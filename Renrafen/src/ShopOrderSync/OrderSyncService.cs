@@ -193,7 +193,7 @@ namespace ShopOrderSync
 
             response = vdk.ExecuteRequest<VorderList1Response>(request);
             //检查店铺授权
-            if (response != null && !string.IsNullOrEmpty(response.Body) && (response.Body.IndexOf("用户登陆凭证(token)已失效") >= 0 || response.Body.IndexOf("微店未授权此操作") >= 0))
+            if (IsAuthLost(response))
             {
                 //重新授权一次
                 if (string.IsNullOrEmpty(e.Remark))
@@ -203,7 +203,7 @@ namespace ShopOrderSync
                 this.SaveVDShopAuthInfo(e);
                 vdk = new VdianApiClient("OT100002", GlobalSettings.GetProductName(), GlobalSettings.GetAppSecret(), microtime, e.AuthCode);
                 response = vdk.ExecuteRequest<VorderList1Response>(request);
-                if (response != null && !string.IsNullOrEmpty(response.Body) && (response.Body.IndexOf("用户登陆凭证(token)已失效") >= 0 || response.Body.IndexOf("微店未授权此操作") >= 0))
+                if (IsAuthLost(response))
                 {
                     return "店铺原始授权丢失，请使用最新版本获取2小时授权！";
                 }
@@ -215,6 +215,14 @@ namespace ShopOrderSync
             }
 
             return string.Empty;
+        }
+
+        /// <summary>
+        /// 微店是否答复店铺授权已失效
+        /// </summary>
+        private static bool IsAuthLost(VorderList1Response response)
+        {
+            return response != null && !string.IsNullOrEmpty(response.Body) && (response.Body.IndexOf("用户登陆凭证(token)已失效") >= 0 || response.Body.IndexOf("微店未授权此操作") >= 0);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
