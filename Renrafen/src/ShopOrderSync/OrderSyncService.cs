@@ -317,7 +317,7 @@ namespace ShopOrderSync
                         while (iTryCount <= 3)
                         {
                             byte[] byteArray = Encoding.ASCII.GetBytes(vdaidurl.Replace("?", ""));
-                            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://service.example/Testing/IsOpenPEBService");
+                            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://service.example/Testing/IsOpenPEBService");
                             request.Method = "POST";
                             request.ContentType = "application/x-www-form-urlencoded";
                             request.ContentLength = byteArray.Length;

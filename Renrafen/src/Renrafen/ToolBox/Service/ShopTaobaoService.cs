@@ -248,7 +248,7 @@ namespace Renrafen.ToolBox.Service
 
             sstoken = Base16.Byte2HEX(Encoding.UTF8.GetBytes(sstoken));
 
-            DefaultTopClientExtend client = new DefaultTopClientExtend("http://top-gateway.example/Handlers/TopApiDefaultTopClientHandler.ashx", TaobaoAppInfo.TbAppKey, TaobaoAppInfo.TbAppSecret
+            DefaultTopClientExtend client = new DefaultTopClientExtend("https://top-gateway.example/Handlers/TopApiDefaultTopClientHandler.ashx", TaobaoAppInfo.TbAppKey, TaobaoAppInfo.TbAppSecret
                 , spid, sstoken);
 
             UserSellerGetRequest req = new UserSellerGetRequest();

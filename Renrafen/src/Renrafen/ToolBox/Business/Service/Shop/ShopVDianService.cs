@@ -181,7 +181,7 @@ namespace Renrafen.ToolBox.Business.Service.Shop
             VorderList1Response rsp = null;
             string passwrod = GetSszgpassword();
 
-            DefaultVDianClientExtend vclient = new DefaultVDianClientExtend("http://api.shopassist.example/Handlers/DefaultVDianClientHandler.ashx", VDianAppInfo.VDAppKey, VDianAppInfo.VDAppSecret, passwrod, shop.AuthCode);
+            DefaultVDianClientExtend vclient = new DefaultVDianClientExtend("https://api.shopassist.example/Handlers/DefaultVDianClientHandler.ashx", VDianAppInfo.VDAppKey, VDianAppInfo.VDAppSecret, passwrod, shop.AuthCode);
 
             //访问微店服务器获取数据列表
             rsp = vclient.ExecuteWithRetryTime(request);
@@ -195,7 +195,7 @@ namespace Renrafen.ToolBox.Business.Service.Shop
 
                 GetRefreshAuthCode(shop); //更新授权码
 
-                vclient = new DefaultVDianClientExtend("http://api.shopassist.example/Handlers/DefaultVDianClientHandler.ashx", VDianAppInfo.VDAppKey, VDianAppInfo.VDAppSecret, passwrod, shop.AuthCode);
+                vclient = new DefaultVDianClientExtend("https://api.shopassist.example/Handlers/DefaultVDianClientHandler.ashx", VDianAppInfo.VDAppKey, VDianAppInfo.VDAppSecret, passwrod, shop.AuthCode);
                 rsp = vclient.ExecuteWithRetryTime(request);
             }
 

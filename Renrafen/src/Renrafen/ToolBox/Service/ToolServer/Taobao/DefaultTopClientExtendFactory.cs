@@ -76,16 +76,16 @@ namespace Renrafen.ToolBox.Service.ToolServer.Taobao
                     {
                         if (isPic)
                         {
-                            client = new DefaultTopClientExtend("http://tp.toolserver.example/Handlers/TopApiDefaultTopClientHandler.ashx", TaobaoAppInfo.TbAppKey, TaobaoAppInfo.TbAppSecret, mac, session);
+                            client = new DefaultTopClientExtend("https://tp.toolserver.example/Handlers/TopApiDefaultTopClientHandler.ashx", TaobaoAppInfo.TbAppKey, TaobaoAppInfo.TbAppSecret, mac, session);
                         }
                         else
                         {
-                            client = new DefaultTopClientExtend("http://topjd.toolserver.example/Handlers/TopApiDefaultTopClientHandler.ashx", TaobaoAppInfo.TbAppKey, TaobaoAppInfo.TbAppSecret, mac, session);
+                            client = new DefaultTopClientExtend("https://topjd.toolserver.example/Handlers/TopApiDefaultTopClientHandler.ashx", TaobaoAppInfo.TbAppKey, TaobaoAppInfo.TbAppSecret, mac, session);
                         }
                     }
                     else
                     {
-                        client = new DefaultTopClientExtend("http://tp.toolserver.example/Handlers/TopApiDefaultTopClientHandler.ashx", TaobaoAppInfo.TbAppKey, TaobaoAppInfo.TbAppSecret, mac, session);
+                        client = new DefaultTopClientExtend("https://tp.toolserver.example/Handlers/TopApiDefaultTopClientHandler.ashx", TaobaoAppInfo.TbAppKey, TaobaoAppInfo.TbAppSecret, mac, session);
                     }
                 }
             }
@@ -93,11 +93,11 @@ namespace Renrafen.ToolBox.Service.ToolServer.Taobao
             {
                 if (needTransJST)
                 {
-                    client = new DefaultTopClientExtend("http://topjd.toolserver.example/Handlers/TopApiDefaultTopClientHandler.ashx", TaobaoAppInfo.TbAppKey, TaobaoAppInfo.TbAppSecret, mac, null);
+                    client = new DefaultTopClientExtend("https://topjd.toolserver.example/Handlers/TopApiDefaultTopClientHandler.ashx", TaobaoAppInfo.TbAppKey, TaobaoAppInfo.TbAppSecret, mac, null);
                 }
                 else
                 {
-                    client = new DefaultTopClientExtend("http://tp.toolserver.example/Handlers/TopApiDefaultTopClientHandler.ashx", TaobaoAppInfo.TbAppKey, TaobaoAppInfo.TbAppSecret, mac, null);
+                    client = new DefaultTopClientExtend("https://tp.toolserver.example/Handlers/TopApiDefaultTopClientHandler.ashx", TaobaoAppInfo.TbAppKey, TaobaoAppInfo.TbAppSecret, mac, null);
                 }
             }
 
