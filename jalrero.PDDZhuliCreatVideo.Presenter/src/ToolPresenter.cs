@@ -129,7 +129,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
                 catch (Exception ex)
                 {
                     Log.WriteLog("获取上一版本号失败," + ex.ToString());
-                    return null;
+                    return returnstr;
                 }
             }
         }
@@ -162,7 +162,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
                 catch (Exception ex)
                 {
                     Log.WriteLog("获取当前版本号失败," + ex.ToString());
-                    return null;
+                    return returnstr;
                 }
             }
         }

@@ -267,7 +267,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
                     {
                       
                         if (!string.IsNullOrEmpty(item.RelationStatus) 
-                            && item.CatchUrl.IndexOf(item.RelationStatus)>=0 && DataConvert.ToDecimal(item.maxTeamPrice) < DataConvert.ToDecimal(item.UploadPrice))
+                            && item.CatchUrl != null && item.CatchUrl.IndexOf(item.RelationStatus)>=0 && DataConvert.ToDecimal(item.maxTeamPrice) < DataConvert.ToDecimal(item.UploadPrice))
                         {
                             item.ErrorMsg = "当前商品价格已经合格。无需再次提交";
                             OrderListPresenter.UpdateItem(item);
@@ -295,7 +295,7 @@ namespace jalrero.PDDZhuliCreatVideo.Presenter
                                 }
                                 else
                                 {
-                                    item.ErrorMsg = addGoodsResp.Body;
+                                    item.ErrorMsg = addGoodsResp == null ? "上传错误" : addGoodsResp.Body;
                                 }
 
                                 OrderListPresenter.UpdateItem(item);

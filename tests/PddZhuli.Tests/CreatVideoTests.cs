@@ -367,5 +367,26 @@ namespace PddZhuli.Tests
             _presenter.UploadItem(new List<string> { goodsId });
             Assert.Equal("当前商品已合规，无需再提交修改", _presenter.GetItemById(goodsId).ErrorMsg);
         }
+
+        // a goods whose relation is set but whose source link is gone, and whose shop the platform cannot be asked for,
+        // gets its failure in its row, and the batch goes on to the next goods
+        [Fact]
+        public void UploadWithoutSourceOrShopIsReportedAndTheBatchGoesOn()
+        {
+            string goodsId = AddGoods("无源T恤");
+            string next = AddGoods("无源后T恤");
+            Sp_pddItem item = Download(goodsId);
+            item.CatchUrl = null;
+            item.RelationStatus = "5001";
+            item.UploadPrice = "价格合格";
+            item.ShopId = 0;
+            _presenter.UpdateItem(item);
+            _presenter.UploadItem(new List<string> { goodsId, next });
+            item = _presenter.GetItemById(goodsId);
+            item.ShopId = _tool.ShopId;
+            _presenter.UpdateItem(item);
+            Assert.Equal("上传错误", item.ErrorMsg);
+            Assert.Equal("请先填入商品抓取源链接并获取预提交价格", _presenter.GetItemById(next).ErrorMsg);
+        }
     }
 }
