@@ -683,6 +683,10 @@ namespace Renrafen.DataUtil
 
                     primarykeyTables.Add(tableName, primaryKeys);
                 }
+                else
+                {
+                    primaryKeys = (List<string>)(primarykeyTables[tableName]);
+                }
             }
             return primaryKeys;
         }

@@ -458,7 +458,7 @@ namespace Renrafen.DataUtil
                 case "decimal":
                     return DbType.Decimal;
                 case "float":
-                    return DbType.Single;
+                    return DbType.Double;
                 case "image":
                     return DbType.Binary;
                 case "int":
@@ -468,7 +468,7 @@ namespace Renrafen.DataUtil
                 case "numeric":
                     return DbType.Decimal;
                 case "real":
-                    return DbType.Double;
+                    return DbType.Single;
                 case "smalldatetime":
                     return DbType.DateTime;
                 case "smallint":
@@ -478,7 +478,7 @@ namespace Renrafen.DataUtil
                 case "sql_variant":
                     return DbType.Object;
                 case "timestamp":
-                    return DbType.DateTime;
+                    return DbType.Binary;
                 case "tinyint":
                     return DbType.Byte;
                 case "varbinary":
@@ -1761,6 +1761,7 @@ namespace Renrafen.DataUtil
             SqlCeCommand oleCommand = null;
             try
             {
+                IList<string> primaryKeys = GetPrimaryKeys(tableName);
                 if (!_useTrans)
                 {
                     OpenConnection();
@@ -1777,8 +1778,6 @@ namespace Renrafen.DataUtil
                 }
                 oleCommand.IndexName = indexName;
                 oleCommand.SetRange(DbRangeOptions.Match, startData, null);
-
-                IList<string> primaryKeys = GetPrimaryKeys(tableName);
 
                 using (SqlCeResultSet rs = oleCommand.ExecuteResultSet(ResultSetOptions.Updatable))
                 {
@@ -1884,6 +1883,7 @@ namespace Renrafen.DataUtil
             SqlCeCommand oleCommand = null;
             try
             {
+                IList<string> primaryKeys = GetPrimaryKeys(tableName);
                 if (!_useTrans)
                 {
                     OpenConnection();
@@ -1900,8 +1900,6 @@ namespace Renrafen.DataUtil
                 }
                 oleCommand.IndexName = indexName;
                 oleCommand.SetRange(DbRangeOptions.Match, startData, null);
-
-                IList<string> primaryKeys = GetPrimaryKeys(tableName);
 
                 using (SqlCeResultSet rs = oleCommand.ExecuteResultSet(ResultSetOptions.Updatable))
                 {

@@ -424,7 +424,7 @@ namespace Renrafen.DataUtil
                 case "decimal":
                     return DbType.Decimal;
                 case "float":
-                    return DbType.Single;
+                    return DbType.Double;
                 case "image":
                     return DbType.Binary;
                 case "int":
@@ -434,7 +434,7 @@ namespace Renrafen.DataUtil
                 case "numeric":
                     return DbType.Decimal;
                 case "real":
-                    return DbType.Double;
+                    return DbType.Single;
                 case "smalldatetime":
                     return DbType.DateTime;
                 case "smallint":
@@ -444,7 +444,7 @@ namespace Renrafen.DataUtil
                 case "sql_variant":
                     return DbType.Object;
                 case "timestamp":
-                    return DbType.DateTime;
+                    return DbType.Binary;
                 case "tinyint":
                     return DbType.Byte;
                 case "varbinary":
@@ -743,6 +743,10 @@ namespace Renrafen.DataUtil
                         }
 
                         hshTablePrimaryKeys.Add(tableName, pkList);
+                    }
+                    else
+                    {
+                        pkList = (IList<string>)hshTablePrimaryKeys[tableName];
                     }
                 }
             }
