@@ -284,5 +284,47 @@ namespace PddZhuli.Tests
             Assert.True(refreshed.R2_expires_in > DateTime.Now.AddDays(1));
             Assert.Contains(Renrafen.CommonUtil.RijndaelCrypt.EncryptTo(refreshed.Appkey), File.ReadAllText(Path.Combine(_vendorData, "pddtokens.json")));
         }
+
+        // 设置 → 自动登录 (ExitSettingsService): switched on for the last user, who signed in without it, and off again
+        [Fact]
+        public void AutoLoginIsSwitchedOnAndOffInTheSettings()
+        {
+            using (Session session = new Session())
+            {
+                session.ExecuteNonQuery("delete from sys_user");
+                session.Insert(new Sys_user { Username = "demo_user", Password = "", Latestlogintime = DateTime.Now, AutoLogin = false });
+            }
+            object settings = Resolve("AlertSettingsService.IAlertSettingsService");
+            MethodInfo setAutoLogin = settings.GetType().GetMethod("SetAutoLogin"), isAutoLogin = settings.GetType().GetMethod("IsAutoLogin");
+            setAutoLogin.Invoke(settings, new object[] { true });
+            Assert.True((bool)isAutoLogin.Invoke(settings, null));
+            setAutoLogin.Invoke(settings, new object[] { false });
+            Assert.False((bool)isAutoLogin.Invoke(settings, null));
+            using (Session session = new Session())
+                session.ExecuteNonQuery("delete from sys_user");
+        }
+
+        // the base-data update's clean-up (BaseDataSyncWorker through IUpdateTimeDao): the rows whose delete flag is set
+        // leave the table, the others stay, by table name and by entity
+        [Fact]
+        public void BaseDataCleanUpDeletesTheRowsMarkedDeleted()
+        {
+            object dao = Resolve("UpdateTimeDaos.IUpdateTimeDao");
+            MethodInfo[] deletes = dao.GetType().GetMethods().Where(m => m.Name == "DeleteDataWhichHasDel").ToArray();
+            foreach (Action delete in new Action[] {
+                () => deletes.Single(m => !m.IsGenericMethod).Invoke(dao, new object[] { "pdd_sort", "isdelete" }),
+                () => deletes.Single(m => m.IsGenericMethod).MakeGenericMethod(typeof(Pdd_sort)).Invoke(dao, new object[] { "isdelete" }) })
+            {
+                using (Session session = new Session())
+                {
+                    session.ExecuteNonQuery("delete from pdd_sort where shopid=990099");
+                    session.Insert(new Pdd_sort { Shopid = 990099, Cat_name = "已删", Isdelete = 1 });
+                    session.Insert(new Pdd_sort { Shopid = 990099, Cat_name = "在用", Isdelete = 0 });
+                }
+                delete();
+                using (Session session = new Session())
+                    Assert.Equal(new[] { "在用" }, session.GetEntityListByWhere<Pdd_sort>("shopid={0}", 990099).Select(s => s.Cat_name));
+            }
+        }
     }
 }

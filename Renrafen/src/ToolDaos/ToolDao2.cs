@@ -64,7 +64,7 @@ if_dels_id = @0 ";
                 return nameList;
             }
 
-            string haveProducts = Tool_productsInfo.ConnectValuesWithChar(nameList, "|", WrapCharType.WithoutWrap, true);
+            string haveProducts = Tool_productsInfo.ConnectValuesWithChar(nameList, "type", WrapCharType.WithoutWrap, true);
             if (string.IsNullOrEmpty(haveProducts))
             {
                 return new List<Tool_productsInfo>();

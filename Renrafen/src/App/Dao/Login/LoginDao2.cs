@@ -23,7 +23,7 @@ namespace App.Dao.Login {
         /// </summary>
         /// <param name="autoLogin">是否自动登录</param>
         public void SaveAutoLogin(bool autoLogin) {
-            Sys_user user = this.CreateSession().GetFristEntityByWhere<Sys_user>("autoLogin=1", null);
+            Sys_user user = this.CreateSession().GetFristEntityByWhere<Sys_user>("1=1 order by autoLogin desc, Latestlogintime desc", null);
             if (user == null) {
                 return;
             }

@@ -95,7 +95,7 @@ namespace App.Dao.SystemData {
         /// <param name="primaryKeyName">主键名id</param>
         public void DeleteDataWhichHasDel<T>(string primaryKeyName) where T:BaseEntity {
             if (string.IsNullOrEmpty(primaryKeyName) || !IsIdentifier(primaryKeyName)) { return; }
-            string strWhere = primaryKeyName+"=?";                         //通过主键id筛选出需要进行删除的数据
+            string strWhere = primaryKeyName+"=1";                         //筛选出标记为删除的数据
             this.CreateSession().DeleteByWhere<T>(strWhere, null);
         }
 
@@ -116,7 +116,7 @@ namespace App.Dao.SystemData {
             if (string.IsNullOrEmpty(primaryKey) || string.IsNullOrEmpty(tableName)) { return; }
             if (!IsIdentifier(tableName) || !IsIdentifier(primaryKey)) { return; }
             try {
-                string strWhere = "where " + primaryKey + "=?";                         //通过主键id筛选出需要进行删除的数据
+                string strWhere = "where " + primaryKey + "=1";                         //筛选出标记为删除的数据
                 string commandText = "DELETE FROM " + tableName + " "+ strWhere;
                 this.CreateSession().ExecuteNonQuery(commandText);
             } catch (Exception ex) {
