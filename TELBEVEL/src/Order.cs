@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Newtonsoft.Json;
 
 namespace TELBEVEL
@@ -51,7 +52,7 @@ namespace TELBEVEL
         [JsonProperty("uid")]
         public string uid { get; set; }
         [JsonProperty("orderGoodsList")]
-        public OrderGood OrderGood { get; set; }
+        public IList<OrderGood> OrderGood { get; set; }
     }
 
     public class OrderGood
