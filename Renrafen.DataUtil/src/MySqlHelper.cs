@@ -27,6 +27,7 @@ namespace Renrafen.DataUtil
         bool _isBusying;
         bool _useTrans;
         int _beginNum;
+        bool _innerRollback;
         readonly int Defaut_TimeOut = 60;
 
         public MySqlHelper()
@@ -1021,6 +1022,7 @@ namespace Renrafen.DataUtil
                 {
                     this._oleTrans = this._oleConn.BeginTransaction(level);
                     this._useTrans = true;
+                    this._innerRollback = false;
                 }
                 else
                 {
@@ -1039,6 +1041,11 @@ namespace Renrafen.DataUtil
             {
                 if (this._beginNum == 0 && this._oleConn != null && this._oleTrans != null)
                 {
+                    if (this._innerRollback)
+                    {
+                        this._oleTrans.Rollback();
+                        throw new Exception("内层事务已回滚，整个事务已回滚");
+                    }
                     this._oleTrans.Commit();
                 }
             }
@@ -1097,6 +1104,7 @@ namespace Renrafen.DataUtil
                 else
                 {
                     this._beginNum--;
+                    this._innerRollback = true;
                 }
             }
         }

@@ -41,6 +41,7 @@ namespace Renrafen.DataUtil
         private bool _isBusying;
         private bool _useTrans;
         private int _beginNum;
+        private bool _innerRollback;
         private bool _useConnPool;
         private SqlCeConnectionPool _pool;
         private static object _lockObj = new object();
@@ -1514,6 +1515,7 @@ namespace Renrafen.DataUtil
                 {
                     _oleTrans = (SqlCeTransaction)_oleConn.BeginTransaction(level);
                     _useTrans = true;
+                    _innerRollback = false;
                 }
                 else
                 {
@@ -1538,6 +1540,11 @@ namespace Renrafen.DataUtil
                 {
                     if (_oleConn != null && _oleTrans != null)
                     {
+                        if (_innerRollback)
+                        {
+                            _oleTrans.Rollback();
+                            throw new Exception("内层事务已回滚，整个事务已回滚");
+                        }
                         _oleTrans.Commit();
                     }
                 }
@@ -1607,6 +1614,7 @@ namespace Renrafen.DataUtil
                 else
                 {
                     _beginNum -= 1;
+                    _innerRollback = true;
                 }
             }
         }

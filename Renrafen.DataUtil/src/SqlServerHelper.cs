@@ -21,6 +21,7 @@ namespace Renrafen.DataUtil
         private bool _isBusying;
         private bool _useTrans;
         private int _beginNum;
+        private bool _innerRollback;
 
         /// <summary>
         /// 数据库类型
@@ -1219,6 +1220,7 @@ namespace Renrafen.DataUtil
                 {
                     _oleTrans = _oleConn.BeginTransaction(level);
                     _useTrans = true;
+                    _innerRollback = false;
                 }
                 else
                 {
@@ -1242,6 +1244,11 @@ namespace Renrafen.DataUtil
                 {
                     if (_oleConn != null && _oleTrans != null)
                     {
+                        if (_innerRollback)
+                        {
+                            _oleTrans.Rollback();
+                            throw new Exception("内层事务已回滚，整个事务已回滚");
+                        }
                         _oleTrans.Commit();
                     }
                 }
@@ -1319,6 +1326,7 @@ namespace Renrafen.DataUtil
                 else
                 {
                     _beginNum--;
+                    _innerRollback = true;
                 }
             }
         }

@@ -45,6 +45,21 @@ namespace PddZhuli.Tests
             }
         }
 
+        // a nested transaction that rolls back undoes the outer one's work: the outer commit is refused, nothing is kept
+        [Fact]
+        public void InnerRollbackIsNotCommittedByTheOuterTransaction()
+        {
+            using (Session session = NewTable())
+            {
+                session.BeginTransaction();
+                session.Insert(new Pdd_template { Templateid = "t1", Shopid = 7 });
+                session.BeginTransaction();
+                session.Rollback();
+                Assert.ThrowsAny<System.Exception>(() => session.Commit());
+                Assert.Equal(0, session.GetCount<Pdd_template>("1=1"));
+            }
+        }
+
         // a null parameter becomes "is null", a missing one is an error
         [Fact]
         public void WhereParametersTurnNullIntoIsNull()
