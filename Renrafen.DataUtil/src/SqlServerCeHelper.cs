@@ -2103,7 +2103,7 @@ namespace Renrafen.DataUtil
         /// 从数据表中获取数据集
         /// </summary>
         /// <param name="tableName">数据表名称</param>
-        /// <param name="indexName">数据表索引名称，如果为空，则使用第一个索引</param>
+        /// <param name="indexName">数据表索引名称，如果为空，则不用索引，按表的顺序读取</param>
         /// <param name="startData">开始关键值</param>
         /// <param name="endData">结束关键值</param>
         /// <returns>返回查询后的结果集</returns>
@@ -2117,7 +2117,7 @@ namespace Renrafen.DataUtil
         /// 从数据表中获取数据集
         /// </summary>
         /// <param name="tableName">数据表名称</param>
-        /// <param name="indexName">数据表索引名称，如果为空，则使用第一个索引</param>
+        /// <param name="indexName">数据表索引名称，如果为空，则不用索引，按表的顺序读取</param>
         /// <param name="startData">开始关键值</param>
         /// <param name="endData">结束关键值</param>
         /// <param name="pageIndex">页码:1为第一页，为空则表示全部</param>
@@ -2133,7 +2133,7 @@ namespace Renrafen.DataUtil
         /// 从数据表中获取数据集
         /// </summary>
         /// <param name="tableName">数据表名称</param>
-        /// <param name="indexName">数据表索引名称，如果为空，则使用第一个索引</param>
+        /// <param name="indexName">数据表索引名称，如果为空，则不用索引，按表的顺序读取</param>
         /// <param name="dbRangeOptions">关键值查询方式</param>
         /// <param name="startData">开始关键值</param>
         /// <param name="endData">结束关键值</param>
@@ -2150,7 +2150,7 @@ namespace Renrafen.DataUtil
         /// 从数据表中获取数据集
         /// </summary>
         /// <param name="tableName">数据表名称</param>
-        /// <param name="indexName">数据表索引名称，如果为空，则使用第一个索引</param>
+        /// <param name="indexName">数据表索引名称，如果为空，则不用索引，按表的顺序读取</param>
         /// <param name="dbRangeOptions">关键值查询方式</param>
         /// <param name="startData">开始关键值</param>
         /// <param name="endData">结束关键值</param>
@@ -2206,7 +2206,7 @@ namespace Renrafen.DataUtil
                         dtReturn.Columns.Add(oleReader.GetName(i), oleReader.GetFieldType(i));
                     }
 
-                    if (oleReader.Seek(DbSeekOptions.FirstEqual))
+                    if (string.IsNullOrEmpty(indexName) || oleReader.Seek(DbSeekOptions.FirstEqual))
                     {
                         while (oleReader.Read())
                         {

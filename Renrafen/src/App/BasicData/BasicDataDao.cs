@@ -423,7 +423,7 @@ namespace App.BasicData
         /// <returns></returns>
         public Sys_shipCompany ConvertShipCompanyBySysIdAndName(int sys_id, string name)
         {
-            string sql = "SELECT * FROM Sys_shipCompany WHERE (VBaseSys_id = 1 or VBaseSys_id IN (SELECT sys_id FROM Sys_sysShipCompany WHERE State = 1)) AND  name like '" + DbUtil.OerateSpecialChar(name) + "%' LIMIT 1";
+            string sql = "SELECT * FROM Sys_shipCompany WHERE (VBaseSys_id = 1 or VBaseSys_id IN (SELECT sys_id FROM Sys_sysShipCompany WHERE sys_id = ? AND State = 1)) AND  name like '" + DbUtil.OerateSpecialChar(name) + "%' LIMIT 1";
             object[] parameter = { sys_id };
             DataTable dt = this.CreateSession().GetDataTable(sql, parameter);
             
@@ -431,8 +431,8 @@ namespace App.BasicData
             
             if (list.Count <= 0)
             {
-                sql = "SELECT * FROM Sys_shipCompany WHERE (VBaseSys_id = 1 or VBaseSys_id IN (SELECT sys_id FROM Sys_sysShipCompany WHERE State = 1)) AND  name like '%" + DbUtil.OerateSpecialChar(name) + "%'";
-                dt = this.CreateSession().GetDataTable(sql, null);
+                sql = "SELECT * FROM Sys_shipCompany WHERE (VBaseSys_id = 1 or VBaseSys_id IN (SELECT sys_id FROM Sys_sysShipCompany WHERE sys_id = ? AND State = 1)) AND  name like '%" + DbUtil.OerateSpecialChar(name) + "%'";
+                dt = this.CreateSession().GetDataTable(sql, parameter);
                 list = Sys_shipCompany.TransDataTableToEntityList(dt);
 
                 if (list.Count <= 0)
