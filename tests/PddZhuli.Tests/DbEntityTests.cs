@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using Renrafen.DataUtil;
@@ -72,6 +73,19 @@ namespace PddZhuli.Tests
 			Assert.Equal(2, all.Count);
 			var shops = (System.Collections.Generic.IList<Sys_sysSort>)dao.GetType().GetMethod("GetSortListNew").Invoke(dao, new object[] { 99, 9901, 99 });
 			Assert.Equal("男装", Assert.Single(shops).Name);
+
+			// the picker opened for the shop (SortPresenter over SortService2) offers the same categories when it searches by name
+			object service = Activator.CreateInstance(Host.GetType("Sort.Wrappers.SortService2"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { dao }, null);
+			using (var form = (System.Windows.Forms.Form)Activator.CreateInstance(Host.GetType("SortPicker.SortPickerForm"), true))
+			{
+				Activator.CreateInstance(Host.GetType("App.Sorting.SortPresenter"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { service, form }, null);
+				Func<string, FieldInfo> field = name => form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+				field("_sysId").SetValue(form, 99);
+				field("_shopId").SetValue(form, 99);
+				((System.Windows.Forms.TextBox)field("_search").GetValue(form)).Text = "装";
+				form.GetType().GetMethod("Search", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+				Assert.Equal("男装", Assert.Single(((System.Windows.Forms.TreeView)field("_tree").GetValue(form)).Nodes.Cast<System.Windows.Forms.TreeNode>()).Text);
+			}
 		}
 
 		// the message centre's store (MessagePoller saves, MessagePresenter reads through IMessageDao = MessageRepository):

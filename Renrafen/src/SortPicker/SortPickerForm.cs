@@ -102,7 +102,16 @@ namespace SortPicker
                 AddNodes(_tree.Nodes, GetSorts(0));
                 return;
             }
-            AddNodes(_tree.Nodes, Presenter.SearchSortList(_sysId, _search.Text.Trim()), true);
+            IList<Sys_sysSort> found = Presenter.SearchSortList(_sysId, _search.Text.Trim());
+            if (_shopId > 0)
+            {
+                // 为店铺选择时只留下店铺已授权的类目（与逐级展开相同）
+                found = new List<Sys_sysSort>(found).FindAll(delegate(Sys_sysSort sort)
+                {
+                    return new List<Sys_sysSort>(GetSorts(sort.Parentid)).Exists(delegate(Sys_sysSort shopSort) { return shopSort.Id == sort.Id; });
+                });
+            }
+            AddNodes(_tree.Nodes, found, true);
         }
 
         private void Confirm()
